@@ -334,6 +334,7 @@ internal partial class Module1 {
 
 	internal unsafe static void CopyConstructLicenseVector(std.gj* this_,std.gj* _Right,std.ej tag) {
 		CopyAllocator((std.ie*)this_,(std.ie*)_Right);
+		InitSkuList((std.pl*)this_);
 		FNELicense* last=*(FNELicense**)((byte*)_Right+4);
 		FNELicense* first=*(FNELicense**)_Right;
 		AssignLicenses(this_,first,last,default(std.forward_iterator_tag));

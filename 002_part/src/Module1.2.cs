@@ -1,0 +1,336 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+using Microsoft.Win32;
+
+internal partial class Module1 {
+	internal static bool mBrowserSignOn;
+	internal static bool cacheIsSet;
+	internal static ProdCode cachedProd;
+	internal static LevCode cachedLev;
+	internal static OfficeVer cachedOfficeVer;
+	internal static int writeableBranch;
+
+	[DllImport("libc", EntryPoint = "memcpy", CallingConvention = CallingConvention.Cdecl)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe void* memcpy(void* p0, void* p1, uint p2);
+
+	[DllImport("libc", EntryPoint = "strlen", CallingConvention = CallingConvention.Cdecl)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe uint strlen(sbyte* p0);
+
+	[DllImport("stubs", EntryPoint = "_mktime64", CallingConvention = CallingConvention.Cdecl)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe long _mktime64(tm* p0);
+
+	[DllImport("stubs", EntryPoint = "_difftime64", CallingConvention = CallingConvention.Cdecl)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern double _difftime64(long p0, long p1);
+
+	[DllImport("stubs", EntryPoint = "InitializeCriticalSectionAndSpinCount", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe int InitializeCriticalSectionAndSpinCount(_RTL_CRITICAL_SECTION* p0, uint p1);
+
+	[DllImport("stubs", EntryPoint = "DeleteCriticalSection", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe void DeleteCriticalSection(_RTL_CRITICAL_SECTION* p0);
+
+	[DllImport("stubs", EntryPoint = "EnterCriticalSection", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe void EnterCriticalSection(_RTL_CRITICAL_SECTION* p0);
+
+	[DllImport("stubs", EntryPoint = "LeaveCriticalSection", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe void LeaveCriticalSection(_RTL_CRITICAL_SECTION* p0);
+
+	internal static RegistryKey GetWriteableRegistryBranch() {
+		switch (writeableBranch) {
+			case 1: return Registry.LocalMachine;
+			case 2: return Registry.CurrentUser;
+			case 3: return null;
+		}
+		if (CheckForWriteableKey(Registry.LocalMachine)) {
+			writeableBranch=1;
+			return Registry.LocalMachine;
+		}
+		if (CheckForWriteableKey(Registry.CurrentUser)) {
+			writeableBranch=2;
+			return Registry.CurrentUser;
+		}
+		writeableBranch=3;
+		return null;
+	}
+
+	internal static RegistryKey OpenSubkeyReadonly(string pathname) {
+		RegistryKey branch=Registry.LocalMachine;
+		string subkey=pathname;
+		if (subkey.StartsWith("HKLM\\")) {
+			subkey=subkey.Substring(5);
+		} else if (subkey.StartsWith("HKCU\\")) {
+			branch=Registry.CurrentUser;
+			subkey=subkey.Substring(5);
+		}
+		return branch.OpenSubKey(subkey);
+	}
+
+	internal static string CreateSecurityKeyString(ProdCode prod, LevCode lev, OfficeVer ver, int officeVersion) {
+		string key=CreateSecurityKeyString(prod, ver, lev);
+		return officeVersion==0 ? key : key + "\\" + officeVersion;
+	}
+
+	internal unsafe static int DecryptLaunchCount(long encrypted, ProgInfo* pi) {
+		return DecryptLaunchCount(encrypted, *(ProdCode*)((byte*)pi+12), *(LevCode*)((byte*)pi+16), *(OfficeVer*)((byte*)pi+20));
+	}
+
+	// Versions before Office97 (8.0), which VersionDoubleToVersionCode cannot tell apart, validate nothing.
+	internal static bool IsExcludedParentVersion(double potentialParentVer) {
+		return potentialParentVer<VersionCodeToVersionDouble(OfficeVer.Office97)-0.01;
+	}
+
+	// An activation code XXXX-XXXX-XXXX-XXXX carries its timebomb in its last group: the days
+	// since 1 January 2000, in hex; 0000 or a code of another form carries none.
+	internal unsafe static long GetTimebombFromActCode(std.cw* actcode) {
+		if (*(uint*)((byte*)actcode+16)!=19u) {
+			return 0;
+		}
+		string days=new string(StringData(actcode), 15, 4);
+		if (!int.TryParse(days, System.Globalization.NumberStyles.AllowHexSpecifier, null, out int numDays) || numDays==0) {
+			return 0;
+		}
+		tm timebomb;
+		int* fields=(int*)&timebomb;
+		for (int field=0;field<9;field++) {
+			fields[field]=0;
+		}
+		fields[3]=1+numDays;
+		fields[5]=100;
+		fields[8]=-1;
+		return fn_mktime(&timebomb);
+	}
+
+	internal unsafe static void* AllocateRecords(uint count, uint recordSize) {
+		return (void*)Marshal.AllocHGlobal((int)(count*recordSize));
+	}
+
+	internal unsafe static void DeallocateLicenses(void* ptr, uint size) {
+		Marshal.FreeHGlobal((IntPtr)ptr);
+	}
+
+	internal unsafe static void DeletePointer(void* ptr) {
+		Marshal.FreeHGlobal((IntPtr)ptr);
+	}
+
+	// std::string: the characters in place (or a pointer to them once the capacity reaches 16) at 0, size at 16, capacity at 20.
+	internal unsafe static std.cw* StringInit(std.cw* this_) {
+		*(int*)((byte*)this_+16)=0;
+		*(int*)((byte*)this_+20)=15;
+		*(sbyte*)this_=0;
+		return this_;
+	}
+
+	internal unsafe static void StringDestroy(std.cw* this_) {
+		if (16u<=*(uint*)((byte*)this_+20)) {
+			DeletePointer(*(void**)this_);
+		}
+		StringInit(this_);
+	}
+
+	internal unsafe static void StringReserve(std.cw* this_, uint newSize) {
+		uint capacity=*(uint*)((byte*)this_+20);
+		if (newSize<=capacity) {
+			return;
+		}
+		uint newCapacity=Math.Max(newSize | 15u, capacity+capacity/2);
+		sbyte* newData=(sbyte*)AllocateRecords(newCapacity+1, 1);
+		memcpy(newData, StringData(this_), *(uint*)((byte*)this_+16)+1);
+		if (16u<=capacity) {
+			DeletePointer(*(void**)this_);
+		}
+		*(sbyte**)this_=newData;
+		*(uint*)((byte*)this_+20)=newCapacity;
+	}
+
+	internal unsafe static std.cw* StringAssign(std.cw* this_, sbyte* _Ptr, uint _Count) {
+		StringReserve(this_, _Count);
+		sbyte* data=StringData(this_);
+		memcpy(data, _Ptr, _Count);
+		data[_Count]=0;
+		*(uint*)((byte*)this_+16)=_Count;
+		return this_;
+	}
+
+	internal unsafe static void StringPushBack(std.cw* this_, sbyte _Ch) {
+		uint size=*(uint*)((byte*)this_+16);
+		StringReserve(this_, size+1);
+		sbyte* data=StringData(this_);
+		data[size]=_Ch;
+		data[size+1]=0;
+		*(uint*)((byte*)this_+16)=size+1;
+	}
+
+	internal unsafe static std.cw* StringReplace(std.cw* str, uint _Off, uint _N0, sbyte* _Ptr, uint _Count) {
+		uint oldSize=*(uint*)((byte*)str+16);
+		if (_Off>oldSize) {
+			throw new ArgumentOutOfRangeException(nameof(_Off), "invalid string position");
+		}
+		_N0=Math.Min(_N0, oldSize-_Off);
+		uint newSize=oldSize-_N0+_Count;
+		uint capacity=*(uint*)((byte*)str+20);
+		sbyte* oldData=StringData(str);
+		if (newSize<=capacity) {
+			uint tail=oldSize-_Off-_N0+1u;
+			Buffer.MemoryCopy(oldData+_Off+_N0, oldData+_Off+_Count, tail, tail);
+			memcpy(oldData+_Off, _Ptr, _Count);
+		} else {
+			uint newCapacity=Math.Max(newSize | 15u, capacity+capacity/2);
+			sbyte* newData=(sbyte*)AllocateRecords(newCapacity+1, 1);
+			ReplaceCopyBlocks((std.az.__l2.oi*)str, newData, oldData, oldSize, _Off, _N0, _Ptr, _Count);
+			if (16u<=capacity) {
+				DeletePointer(oldData);
+			}
+			*(sbyte**)str=newData;
+			*(uint*)((byte*)str+20)=newCapacity;
+		}
+		*(uint*)((byte*)str+16)=newSize;
+		return str;
+	}
+
+	internal unsafe static int StringCompare(sbyte* left, uint leftSize, sbyte* right, uint rightSize) {
+		for (uint pos=0;pos<leftSize && pos<rightSize;pos++) {
+			if (left[pos]!=right[pos]) {
+				return (byte)left[pos]<(byte)right[pos] ? -1 : 1;
+			}
+		}
+		return leftSize.CompareTo(rightSize);
+	}
+
+	internal unsafe static bool StringGreaterThanChars(std.cw* _Left, sbyte* _Right) {
+		return StringCompare(StringData(_Left), *(uint*)((byte*)_Left+16), _Right, strlen(_Right))>0;
+	}
+
+	internal unsafe static uint FindInString(sbyte* _Haystack, uint _Hay_size, uint _Start_at, sbyte* _Needle, uint _Needle_size) {
+		if (_Needle_size>_Hay_size || _Start_at>_Hay_size-_Needle_size) {
+			return uint.MaxValue;
+		}
+		for (uint pos=_Start_at;pos<=_Hay_size-_Needle_size;pos++) {
+			if (StringCompare(_Haystack+pos, _Needle_size, _Needle, _Needle_size)==0) {
+				return pos;
+			}
+		}
+		return uint.MaxValue;
+	}
+
+	// FNELicense (88 bytes): name at 0, version at 24, the flags and the expiry tm at 48.
+	internal unsafe static void ConstructLicenseCopy(FNELicense* _Dest, FNELicense* _Src) {
+		StringInit((std.cw*)_Dest);
+		StringInit((std.cw*)((byte*)_Dest+24));
+		AssignLicense(_Dest, _Src);
+	}
+
+	internal unsafe static void ConstructLicenseValue(FNELicense* _Dest, FNELicense* _Src) {
+		ConstructLicenseCopy(_Dest, _Src);
+	}
+
+	internal unsafe static void AssignLicense(FNELicense* _Dest, FNELicense* _Src) {
+		if (_Dest==_Src) {
+			return;
+		}
+		StringAssign((std.cw*)_Dest, StringData((std.cw*)_Src), *(uint*)((byte*)_Src+16));
+		StringAssign((std.cw*)((byte*)_Dest+24), StringData((std.cw*)((byte*)_Src+24)), *(uint*)((byte*)_Src+40));
+		memcpy((byte*)_Dest+48, (byte*)_Src+48, 40u);
+	}
+
+	internal unsafe static void DestroyLicense(FNELicense* _Ptr) {
+		StringDestroy((std.cw*)_Ptr);
+		StringDestroy((std.cw*)((byte*)_Ptr+24));
+	}
+
+	internal unsafe static bool AreLicensesEqual(FNELicense* _Left, FNELicense* _Right) {
+		return StringCompare(StringData((std.cw*)_Left), *(uint*)((byte*)_Left+16), StringData((std.cw*)_Right), *(uint*)((byte*)_Right+16))==0
+			&& StringCompare(StringData((std.cw*)((byte*)_Left+24)), *(uint*)((byte*)_Left+40), StringData((std.cw*)((byte*)_Right+24)), *(uint*)((byte*)_Right+40))==0;
+	}
+
+	internal unsafe static void DestroyLicenses(FNELicense* _First, FNELicense* _Last, std.ie* allocator) {
+		for (;_First!=_Last;_First=(FNELicense*)((byte*)_First+88)) {
+			DestroyLicense(_First);
+		}
+	}
+
+	internal unsafe static FNELicense* CopyConstructLicenses(FNELicense* _First, FNELicense* _Last, FNELicense* _Dest, std.ie* allocator) {
+		for (;_First!=_Last;_First=(FNELicense*)((byte*)_First+88)) {
+			ConstructLicenseCopy(_Dest, _First);
+			_Dest=(FNELicense*)((byte*)_Dest+88);
+		}
+		return _Dest;
+	}
+
+	internal unsafe static FNELicense* CopyConstructLicenseRange(FNELicense* _First, FNELicense* _Last, FNELicense* _Dest, std.ie* allocator) {
+		return CopyConstructLicenses(_First, _Last, _Dest, allocator);
+	}
+
+	internal unsafe static void ClearAndReserveLicenses(std.gj* dis, uint _Newsize) {
+		uint capacity=LicenseCapacity(dis);
+		uint newCapacity=Math.Max(_Newsize, capacity+capacity/2);
+		ChangeLicenseArray(dis, (FNELicense*)AllocateRecords(newCapacity, 88u), 0u, newCapacity);
+	}
+
+	// A vector of records at 0 (first), 4 (last) and 8 (end); an SKU_FNELicense (104 bytes)
+	// holds its FNELicense after a 16-byte head, so a record's licence stands 88 bytes before its end.
+	internal unsafe static void CopyRecord(byte* _Dest, byte* _Src, int recordSize) {
+		memcpy(_Dest, _Src, (uint)(recordSize-88));
+		ConstructLicenseCopy((FNELicense*)(_Dest+recordSize-88), (FNELicense*)(_Src+recordSize-88));
+	}
+
+	internal unsafe static void DestroyRecords(byte* _First, byte* _Last, int recordSize) {
+		for (;_First!=_Last;_First+=recordSize) {
+			DestroyLicense((FNELicense*)(_First+recordSize-88));
+		}
+	}
+
+	internal unsafe static void EmplaceRecordReallocate(byte** vec, byte* _Whereptr, byte* _Val, int recordSize) {
+		uint size=(uint)((vec[1]-vec[0])/recordSize);
+		uint capacity=(uint)((vec[2]-vec[0])/recordSize);
+		uint newCapacity=Math.Max(size+1, capacity+capacity/2);
+		byte* newVec=(byte*)AllocateRecords(newCapacity, (uint)recordSize);
+		byte* newWhere=newVec+(_Whereptr-vec[0]);
+		CopyRecord(newWhere, _Val, recordSize);
+		byte* dest=newVec;
+		for (byte* src=vec[0];src!=vec[1];src+=recordSize,dest+=recordSize) {
+			if (dest==newWhere) {
+				dest+=recordSize;
+			}
+			CopyRecord(dest, src, recordSize);
+		}
+		if (vec[0]!=null) {
+			DestroyRecords(vec[0], vec[1], recordSize);
+			DeletePointer(vec[0]);
+		}
+		vec[0]=newVec;
+		vec[1]=newVec+(size+1)*recordSize;
+		vec[2]=newVec+newCapacity*recordSize;
+	}
+
+	internal unsafe static void EmplaceLicenseReallocate(std.gj* dis, FNELicense* _Whereptr, FNELicense* _Val) {
+		EmplaceRecordReallocate((byte**)dis, (byte*)_Whereptr, (byte*)_Val, 88);
+	}
+
+	internal unsafe static void EmplaceSkuReallocate(std.pl* this_, SKU_FNELicense* _Whereptr, SKU_FNELicense* _Val) {
+		EmplaceRecordReallocate((byte**)this_, (byte*)_Whereptr, (byte*)_Val, 104);
+	}
+
+	internal unsafe static void EmplaceBackSkuUnchecked(std.pl* this_, SKU_FNELicense* _Val) {
+		byte** lastSlot=(byte**)((byte*)this_+4);
+		CopyRecord(*lastSlot, (byte*)_Val, 104);
+		*lastSlot+=104;
+	}
+
+	internal unsafe static void TidySkus(std.pl* this_) {
+		byte** vec=(byte**)this_;
+		if (vec[0]!=null) {
+			DestroyRecords(vec[0], vec[1], 104);
+			DeletePointer(vec[0]);
+		}
+		InitSkuList(this_);
+	}
+}

@@ -1,0 +1,134 @@
+using System.Runtime.InteropServices;
+
+// The native types and enums of the activation library that the parts use and none declares.
+// Structs stay opaque (the code reaches their fields by byte offsets in the 32-bit layout)
+// unless a local, a by-value copy or sizeof needs their size.
+
+public enum ProdCode
+{
+	ChemUnknown = 0,
+	ChemDraw = 1,
+	ChemDrawPro = 2,
+	ChemInk = 3,
+	ChemDraw3D = 4,
+	ChemOffice = 5,
+	ChemFinder = 6,
+	OpenIt = 7,
+	eChemStandAlone = 8,
+	eChemDrawPro = 9,
+	eChemInkPro = 10,
+	eChemStudent = 11,
+	eChemDrawPro3D = 12,
+	ChemDrawPro3D = 13,
+	ChemDrawPro3DandOffice = 14,
+	ChemDrawPro3Dx64 = 15,
+	Draw2DX64 = 16,
+	ThreeD32 = 17,
+	ChemDrawPro3D32 = 18,
+	ChemOffice32 = 19,
+	Product14 = 20,
+	Product15 = 21,
+	Product16 = 22,
+	ChemDraw3DandOffice = 23,
+	ChemDraw3DandOffice32 = 24,
+	Product18 = 25,
+	Product19 = 26,
+	Product20 = 27,
+	Product21 = 28,
+	Product22 = 29,
+	Product23 = 30,
+	Product25 = 31,
+	Product26 = 32,
+	Product29 = 33,
+	ProEno = 34,
+}
+
+public enum LevCode
+{
+	Ent = 0,
+	StOf = 1,
+	Prof = 2,
+	Mbrowser = 5,
+}
+
+public enum OfficeVer
+{
+	OfficeANY = 0,
+	OfficeV35 = 1,
+	OfficeV40 = 2,
+	OfficeV45 = 3,
+	OfficeV50 = 4,
+	OfficeV60 = 5,
+	Office95 = 6,
+	Office97 = 7,
+	Office2000 = 8,
+	Office2002 = 9,
+	Office2003 = 10,
+	Office2007 = 11,
+	OfficeV13 = 12,
+	Office2010 = 13,
+	Office2013 = 14,
+	Office2016 = 15,
+	OfficeV17 = 16,
+	OfficeV18 = 17,
+	OfficeV19 = 18,
+	OfficeV20 = 19,
+}
+
+public enum SKUActivated
+{
+	Enterprise = 0,
+	Standard = 1,
+	Professional = 2,
+	ProfessionalOffice = 3,
+}
+
+public struct ProgInfo
+{
+	public struct ValidProductAndLevel { }
+}
+
+public struct UserInfo { }
+public struct ActivationRegEntry { }
+public struct FNELicense { }
+public struct SKU_FNELicense { }
+public struct FNEActivation { }
+
+[StructLayout(LayoutKind.Sequential, Size = 36)]
+public struct tm { }
+public struct _RTL_CRITICAL_SECTION { }
+
+namespace cs
+{
+	public struct CriticalSection { }
+	public struct CriticalSectionLocker { }
+}
+
+namespace af
+{
+	public struct __clr_placement_new_t { }
+}
+
+namespace i
+{
+	public struct __clr_placement_new_t { }
+}
+
+namespace std
+{
+	public struct forward_iterator_tag { }
+	public struct _Container_base0 { }
+	public struct az { public struct __l2 { public struct oi { } } }
+	public struct cw { }
+	public struct ei { }
+	public struct ej { }
+	public struct ga { }
+	public struct gj { }
+	public struct hx { }
+	public struct ie { }
+	public struct nr { }
+	public struct pk { }
+	public struct pl { }
+	public struct pm { }
+	public struct pn { }
+}
