@@ -88,144 +88,52 @@ internal partial class Module1 {
 		return potentialParentVer<VersionCodeToVersionDouble(OfficeVer.Office97)-0.01;
 	}
 
-	// An activation code XXXX-XXXX-XXXX-XXXX carries its timebomb in its last group: the days
-	// since 1 January 2000, in hex; 0000 or a code of another form carries none.
 	internal unsafe static long GetTimebombFromActCode(std.cw* actcode) {
-		if (*(uint*)((byte*)actcode+16)!=19u) {
-			return 0;
-		}
-		string days=new string(StringData(actcode), 15, 4);
-		if (!int.TryParse(days, System.Globalization.NumberStyles.AllowHexSpecifier, null, out int numDays) || numDays==0) {
-			return 0;
-		}
-		tm timebomb;
-		int* fields=(int*)&timebomb;
-		for (int field=0;field<9;field++) {
-			fields[field]=0;
-		}
-		fields[3]=1+numDays;
-		fields[5]=100;
-		fields[8]=-1;
-		return fn_mktime(&timebomb);
+		return TimebombFromActCode(NativeStringText(actcode, 1));
 	}
 
 	internal unsafe static void* AllocateRecords(uint count, uint recordSize) {
-		return (void*)Marshal.AllocHGlobal((int)(count*recordSize));
+		return AllocateNative(count*recordSize);
 	}
 
 	internal unsafe static void DeallocateLicenses(void* ptr, uint size) {
-		Marshal.FreeHGlobal((IntPtr)ptr);
+		FreeNative(ptr);
 	}
 
 	internal unsafe static void DeletePointer(void* ptr) {
-		Marshal.FreeHGlobal((IntPtr)ptr);
+		FreeNative(ptr);
 	}
 
-	// std::string: the characters in place (or a pointer to them once the capacity reaches 16) at 0, size at 16, capacity at 20.
 	internal unsafe static std.cw* StringInit(std.cw* this_) {
-		*(int*)((byte*)this_+16)=0;
-		*(int*)((byte*)this_+20)=15;
-		*(sbyte*)this_=0;
+		NativeStringInit(this_, 1);
 		return this_;
 	}
 
-	internal unsafe static void StringDestroy(std.cw* this_) {
-		if (16u<=*(uint*)((byte*)this_+20)) {
-			DeletePointer(*(void**)this_);
-		}
-		StringInit(this_);
-	}
-
-	internal unsafe static void StringReserve(std.cw* this_, uint newSize) {
-		uint capacity=*(uint*)((byte*)this_+20);
-		if (newSize<=capacity) {
-			return;
-		}
-		uint newCapacity=Math.Max(newSize | 15u, capacity+capacity/2);
-		sbyte* newData=(sbyte*)AllocateRecords(newCapacity+1, 1);
-		memcpy(newData, StringData(this_), *(uint*)((byte*)this_+16)+1);
-		if (16u<=capacity) {
-			DeletePointer(*(void**)this_);
-		}
-		*(sbyte**)this_=newData;
-		*(uint*)((byte*)this_+20)=newCapacity;
-	}
-
 	internal unsafe static std.cw* StringAssign(std.cw* this_, sbyte* _Ptr, uint _Count) {
-		StringReserve(this_, _Count);
-		sbyte* data=StringData(this_);
-		memcpy(data, _Ptr, _Count);
-		data[_Count]=0;
-		*(uint*)((byte*)this_+16)=_Count;
+		NativeStringAssign(this_, _Ptr, _Count, 1);
 		return this_;
 	}
 
 	internal unsafe static void StringPushBack(std.cw* this_, sbyte _Ch) {
-		uint size=*(uint*)((byte*)this_+16);
-		StringReserve(this_, size+1);
-		sbyte* data=StringData(this_);
-		data[size]=_Ch;
-		data[size+1]=0;
-		*(uint*)((byte*)this_+16)=size+1;
+		NativeStringReplace(this_, *(uint*)((byte*)this_+16), 0u, &_Ch, 1u, 1);
 	}
 
 	internal unsafe static std.cw* StringReplace(std.cw* str, uint _Off, uint _N0, sbyte* _Ptr, uint _Count) {
-		uint oldSize=*(uint*)((byte*)str+16);
-		if (_Off>oldSize) {
-			throw new ArgumentOutOfRangeException(nameof(_Off), "invalid string position");
-		}
-		_N0=Math.Min(_N0, oldSize-_Off);
-		uint newSize=oldSize-_N0+_Count;
-		uint capacity=*(uint*)((byte*)str+20);
-		sbyte* oldData=StringData(str);
-		if (newSize<=capacity) {
-			uint tail=oldSize-_Off-_N0+1u;
-			Buffer.MemoryCopy(oldData+_Off+_N0, oldData+_Off+_Count, tail, tail);
-			memcpy(oldData+_Off, _Ptr, _Count);
-		} else {
-			uint newCapacity=Math.Max(newSize | 15u, capacity+capacity/2);
-			sbyte* newData=(sbyte*)AllocateRecords(newCapacity+1, 1);
-			ReplaceCopyBlocks((std.az.__l2.oi*)str, newData, oldData, oldSize, _Off, _N0, _Ptr, _Count);
-			if (16u<=capacity) {
-				DeletePointer(oldData);
-			}
-			*(sbyte**)str=newData;
-			*(uint*)((byte*)str+20)=newCapacity;
-		}
-		*(uint*)((byte*)str+16)=newSize;
+		NativeStringReplace(str, _Off, _N0, _Ptr, _Count, 1);
 		return str;
 	}
 
-	internal unsafe static int StringCompare(sbyte* left, uint leftSize, sbyte* right, uint rightSize) {
-		for (uint pos=0;pos<leftSize && pos<rightSize;pos++) {
-			if (left[pos]!=right[pos]) {
-				return (byte)left[pos]<(byte)right[pos] ? -1 : 1;
-			}
-		}
-		return leftSize.CompareTo(rightSize);
-	}
-
 	internal unsafe static bool StringGreaterThanChars(std.cw* _Left, sbyte* _Right) {
-		return StringCompare(StringData(_Left), *(uint*)((byte*)_Left+16), _Right, strlen(_Right))>0;
+		return NativeCompare((byte*)StringData(_Left), *(uint*)((byte*)_Left+16), (byte*)_Right, strlen(_Right))>0;
 	}
 
 	internal unsafe static uint FindInString(sbyte* _Haystack, uint _Hay_size, uint _Start_at, sbyte* _Needle, uint _Needle_size) {
-		if (_Needle_size>_Hay_size || _Start_at>_Hay_size-_Needle_size) {
-			return uint.MaxValue;
-		}
-		for (uint pos=_Start_at;pos<=_Hay_size-_Needle_size;pos++) {
-			if (StringCompare(_Haystack+pos, _Needle_size, _Needle, _Needle_size)==0) {
-				return pos;
-			}
-		}
-		return uint.MaxValue;
+		return NativeFind((byte*)_Haystack, _Hay_size, _Start_at, (byte*)_Needle, _Needle_size);
 	}
 
 	// FNELicense (88 bytes): name at 0, version at 24, the flags and the expiry tm at 48.
 	internal unsafe static void ConstructLicenseCopy(FNELicense* _Dest, FNELicense* _Src) {
-		StringInit((std.cw*)_Dest);
-		StringInit((std.cw*)((byte*)_Dest+24));
-		AssignLicense(_Dest, _Src);
+		NativeLicenseCopy((byte*)_Dest, (byte*)_Src, 24, 88, true);
 	}
 
 	internal unsafe static void ConstructLicenseValue(FNELicense* _Dest, FNELicense* _Src) {
@@ -233,27 +141,16 @@ internal partial class Module1 {
 	}
 
 	internal unsafe static void AssignLicense(FNELicense* _Dest, FNELicense* _Src) {
-		if (_Dest==_Src) {
-			return;
-		}
-		StringAssign((std.cw*)_Dest, StringData((std.cw*)_Src), *(uint*)((byte*)_Src+16));
-		StringAssign((std.cw*)((byte*)_Dest+24), StringData((std.cw*)((byte*)_Src+24)), *(uint*)((byte*)_Src+40));
-		memcpy((byte*)_Dest+48, (byte*)_Src+48, 40u);
-	}
-
-	internal unsafe static void DestroyLicense(FNELicense* _Ptr) {
-		StringDestroy((std.cw*)_Ptr);
-		StringDestroy((std.cw*)((byte*)_Ptr+24));
+		NativeLicenseCopy((byte*)_Dest, (byte*)_Src, 24, 88, false);
 	}
 
 	internal unsafe static bool AreLicensesEqual(FNELicense* _Left, FNELicense* _Right) {
-		return StringCompare(StringData((std.cw*)_Left), *(uint*)((byte*)_Left+16), StringData((std.cw*)_Right), *(uint*)((byte*)_Right+16))==0
-			&& StringCompare(StringData((std.cw*)((byte*)_Left+24)), *(uint*)((byte*)_Left+40), StringData((std.cw*)((byte*)_Right+24)), *(uint*)((byte*)_Right+40))==0;
+		return NativeStringsEqual(_Left, _Right) && NativeStringsEqual((byte*)_Left+24, (byte*)_Right+24);
 	}
 
 	internal unsafe static void DestroyLicenses(FNELicense* _First, FNELicense* _Last, std.ie* allocator) {
 		for (;_First!=_Last;_First=(FNELicense*)((byte*)_First+88)) {
-			DestroyLicense(_First);
+			NativeLicenseDestroy((byte*)_First, 24);
 		}
 	}
 
@@ -284,7 +181,7 @@ internal partial class Module1 {
 
 	internal unsafe static void DestroyRecords(byte* _First, byte* _Last, int recordSize) {
 		for (;_First!=_Last;_First+=recordSize) {
-			DestroyLicense((FNELicense*)(_First+recordSize-88));
+			NativeLicenseDestroy(_First+recordSize-88, 24);
 		}
 	}
 

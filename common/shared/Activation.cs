@@ -34,6 +34,18 @@ internal partial class Module1
 		return (int)(encrypted ^ key);
 	}
 
+	// An activation code XXXX-XXXX-XXXX-XXXX carries its timebomb in its last group: the days
+	// since 1 January 2000 (UTC), in hex; 0000 or a code of another form carries none.
+	internal static long TimebombFromActCode(string actcode)
+	{
+		int days;
+		if (actcode.Length != 19 || !int.TryParse(actcode.Substring(15), System.Globalization.NumberStyles.AllowHexSpecifier, null, out days) || days == 0)
+		{
+			return 0;
+		}
+		return new DateTimeOffset(2000, 1, 1, 0, 0, 0, TimeSpan.Zero).AddDays(days).ToUnixTimeSeconds();
+	}
+
 	// 0: the code carries no timebomb; 1: its timebomb has not gone off yet; 2: it has expired.
 	internal static int GetTimebombStatus(long timebomb)
 	{

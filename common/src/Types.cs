@@ -75,6 +75,19 @@ public enum OfficeVer
 	OfficeV20 = 19,
 }
 
+public enum ActivationReturnValue
+{
+	CANCEL_BUTTON,
+	ACTIVATE_ONLINE,
+	ACTIVATE_EMAIL,
+	ACTIVATE_UPLOAD,
+	ACTIVATE_LATER,
+	DEACTIVATE_ONLINE,
+	DEACTIVATE_EMAIL,
+	DEACTIVATE_UPLOAD,
+	DEACTIVATE_LATER,
+}
+
 public enum SKUActivated
 {
 	Enterprise = 0,
@@ -93,6 +106,10 @@ public struct ActivationRegEntry { }
 public struct FNELicense { }
 public struct SKU_FNELicense { }
 public struct FNEActivation { }
+public struct FNEActivationHelperBase { }
+public struct FNEActivationHelperWin { }
+public struct BitQueue { }
+public struct SBlock { }
 
 [StructLayout(LayoutKind.Sequential, Size = 36)]
 public struct tm { }
@@ -116,19 +133,48 @@ namespace i
 
 namespace std
 {
-	public struct forward_iterator_tag { }
-	public struct _Container_base0 { }
+	public struct ak { }
+	public struct am { }
 	public struct az { public struct __l2 { public struct oi { } } }
+	public struct bx { }
+	public struct ce { }
+	public struct _Container_base0 { }
+	public struct _Container_base12 { }
+	public struct _Container_proxy { }
+	public struct cv { }
 	public struct cw { }
+	public struct cz { }
+	public struct db { }
 	public struct ei { }
 	public struct ej { }
+	public struct forward_iterator_tag { }
 	public struct ga { }
 	public struct gj { }
+	public struct hq { }
+	public struct ht { }
+	public struct hu { }
+	public struct hv { }
 	public struct hx { }
+	public struct hy { }
 	public struct ie { }
+	public struct _Iterator_base0 { }
+	public struct _Iterator_base12 { }
+	public struct kd { }
+	public struct ke { }
+	public struct kf { }
+	public struct kg { }
+	public struct ki { }
+	public struct kp { }
+	public struct kr { }
+	public struct kv { }
+	public struct kw { }
+	public struct kz { }
+	public struct la { }
+	public struct _Nonscalar_ptr_iterator_tag { }
 	public struct nr { }
 	public struct pk { }
 	public struct pl { }
 	public struct pm { }
 	public struct pn { }
+	public struct _Scalar_ptr_iterator_tag { }
 }
