@@ -173,34 +173,23 @@ internal partial class Module1 {
 	}
 
 	// A vector of records at 0 (first), 4 (last) and 8 (end); an SKU_FNELicense (104 bytes)
-	// holds its FNELicense after a 16-byte head, so a record's licence stands 88 bytes before its end.
-	internal unsafe static void CopyRecord(byte* _Dest, byte* _Src, int recordSize) {
-		memcpy(_Dest, _Src, (uint)(recordSize-88));
-		ConstructLicenseCopy((FNELicense*)(_Dest+recordSize-88), (FNELicense*)(_Src+recordSize-88));
-	}
-
-	internal unsafe static void DestroyRecords(byte* _First, byte* _Last, int recordSize) {
-		for (;_First!=_Last;_First+=recordSize) {
-			NativeLicenseDestroy(_First+recordSize-88, 24);
-		}
-	}
-
+	// holds its FNELicense after a 16-byte head.
 	internal unsafe static void EmplaceRecordReallocate(byte** vec, byte* _Whereptr, byte* _Val, int recordSize) {
 		uint size=(uint)((vec[1]-vec[0])/recordSize);
 		uint capacity=(uint)((vec[2]-vec[0])/recordSize);
 		uint newCapacity=Math.Max(size+1, capacity+capacity/2);
 		byte* newVec=(byte*)AllocateRecords(newCapacity, (uint)recordSize);
 		byte* newWhere=newVec+(_Whereptr-vec[0]);
-		CopyRecord(newWhere, _Val, recordSize);
+		NativeRecordCopy(newWhere, _Val, recordSize, 88, 24);
 		byte* dest=newVec;
 		for (byte* src=vec[0];src!=vec[1];src+=recordSize,dest+=recordSize) {
 			if (dest==newWhere) {
 				dest+=recordSize;
 			}
-			CopyRecord(dest, src, recordSize);
+			NativeRecordCopy(dest, src, recordSize, 88, 24);
 		}
 		if (vec[0]!=null) {
-			DestroyRecords(vec[0], vec[1], recordSize);
+			NativeRecordsDestroy(vec[0], vec[1], recordSize, 88, 24);
 			DeletePointer(vec[0]);
 		}
 		vec[0]=newVec;
@@ -218,14 +207,14 @@ internal partial class Module1 {
 
 	internal unsafe static void EmplaceBackSkuUnchecked(std.pl* this_, SKU_FNELicense* _Val) {
 		byte** lastSlot=(byte**)((byte*)this_+4);
-		CopyRecord(*lastSlot, (byte*)_Val, 104);
+		NativeRecordCopy(*lastSlot, (byte*)_Val, 104, 88, 24);
 		*lastSlot+=104;
 	}
 
 	internal unsafe static void TidySkus(std.pl* this_) {
 		byte** vec=(byte**)this_;
 		if (vec[0]!=null) {
-			DestroyRecords(vec[0], vec[1], 104);
+			NativeRecordsDestroy(vec[0], vec[1], 104, 88, 24);
 			DeletePointer(vec[0]);
 		}
 		InitSkuList(this_);

@@ -172,4 +172,38 @@ internal partial class Module1
 	{
 		return NativeCompare(NativeStringData(left, 1), *(uint*)((byte*)left + 16), NativeStringData(right, 1), *(uint*)((byte*)right + 16)) == 0;
 	}
+
+	// A record that holds an FNELicense of licenseSize bytes (strings of stringSize) after a plain head.
+	internal static unsafe void NativeRecordCopy(byte* dest, byte* src, int recordSize, int licenseSize, int stringSize)
+	{
+		Buffer.MemoryCopy(src, dest, recordSize - licenseSize, recordSize - licenseSize);
+		NativeLicenseCopy(dest + recordSize - licenseSize, src + recordSize - licenseSize, stringSize, licenseSize, true);
+	}
+
+	internal static unsafe void NativeRecordsDestroy(byte* first, byte* last, int recordSize, int licenseSize, int stringSize)
+	{
+		for (; first != last; first += recordSize)
+		{
+			NativeLicenseDestroy(first + recordSize - licenseSize, stringSize);
+		}
+	}
+
+	// Moves a vector of such records (first 0, last 4, end 8) to a new block of capacity records.
+	internal static unsafe void NativeRecordsReallocate(byte** vector, uint capacity, int recordSize, int licenseSize, int stringSize)
+	{
+		uint size = (uint)((vector[1] - vector[0]) / recordSize);
+		byte* first = (byte*)AllocateNative(capacity * (uint)recordSize);
+		for (uint i = 0; i < size; i++)
+		{
+			NativeRecordCopy(first + i * recordSize, vector[0] + i * recordSize, recordSize, licenseSize, stringSize);
+		}
+		if (vector[0] != null)
+		{
+			NativeRecordsDestroy(vector[0], vector[1], recordSize, licenseSize, stringSize);
+			FreeNative(vector[0]);
+		}
+		vector[0] = first;
+		vector[1] = first + size * recordSize;
+		vector[2] = first + capacity * recordSize;
+	}
 }

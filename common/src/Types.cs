@@ -41,6 +41,8 @@ public enum ProdCode
 	Product26 = 32,
 	Product29 = 33,
 	ProEno = 34,
+	CD = 35,
+	CO = 36,
 }
 
 public enum LevCode
@@ -49,6 +51,8 @@ public enum LevCode
 	StOf = 1,
 	Prof = 2,
 	Mbrowser = 5,
+	Professional = 6,
+	Prime = 7,
 }
 
 public enum OfficeVer

@@ -1,0 +1,225 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Threading;
+using System.Windows.Forms;
+using FNEActivationDlg;
+using Microsoft.Win32;
+using Xunit;
+
+public unsafe class Part005Tests
+{
+	static std.ak* NewString(string text)
+	{
+		std.ak* s = (std.ak*)Marshal.AllocHGlobal(28);
+		Module1.NativeStringInit(s, 1);
+		Module1.bli(s, 0u, 0u, (sbyte*)Marshal.StringToHGlobalAnsi(text), (uint)text.Length);
+		return s;
+	}
+
+	static FNELicense* NewLicense(string name, string vendor)
+	{
+		byte* license = (byte*)Marshal.AllocHGlobal(96);
+		for (int i = 0; i < 96; i++)
+			license[i] = 0;
+		Module1.NativeStringInit(license, 1);
+		Module1.NativeStringInit(license + 28, 1);
+		Module1.biz((FNELicense*)license, NewString(name));
+		Module1.SetVendor((FNELicense*)license, NewString(vendor));
+		return (FNELicense*)license;
+	}
+
+	static std.ht* NewLicenses()
+	{
+		int* licenses = (int*)Marshal.AllocHGlobal(16);
+		licenses[0] = licenses[1] = licenses[2] = 0;
+		return (std.ht*)licenses;
+	}
+
+	// Points ShowWebPage at a script that records what it was given, and returns that record's path.
+	static string RecordPages()
+	{
+		string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+		Directory.CreateDirectory(folder);
+		string script = Path.Combine(folder, "browser"), record = Path.Combine(folder, "pages");
+		File.WriteAllText(script, "#!/bin/sh\necho \"$1\" >> '" + record + "'\n");
+		Process.Start("chmod", "+x " + script).WaitForExit();
+		Environment.SetEnvironmentVariable("ACTIVATION_BROWSER", script);
+		return record;
+	}
+
+	static string Recorded(string record)
+	{
+		for (int wait = 0; wait < 100 && !File.Exists(record); wait++)
+			Thread.Sleep(100);
+		Thread.Sleep(100);
+		return File.ReadAllText(record);
+	}
+
+	static Control Find(Form form, string name) => form.Controls.Find(name, true)[0];
+
+	static void Type(Form form, string name, string text)
+	{
+		Find(form, name).Text = text;
+		Application.DoEvents();
+	}
+
+	[Fact]
+	public void D1_DialogGatesActivateAndHandsBackWhatWasTyped()
+	{
+		byte* uinfo = (byte*)Marshal.AllocHGlobal(112);
+		for (int offset = 0; offset < 112; offset += 28)
+			Module1.NativeStringInit(uinfo + offset, 1);
+		using (Dialog dialog = new Dialog())
+		{
+			dialog.m_uinfo = (UserInfo*)uinfo;
+			dialog.Show();
+			Application.DoEvents();
+			Assert.Equal(250, dialog.Size.Height);
+			Assert.False(Find(dialog, "radioButtonEmail").Visible);
+			Type(dialog, "textBoxName", "Ada Lovelace");
+			Type(dialog, "textBoxActivationCode", "Q7RT-88KD");
+			Assert.False(Find(dialog, "buttonActivate").Enabled);
+			Type(dialog, "textBoxActivationCode", "Q7RT-88KD-M2ZX-0100");
+			Assert.False(Find(dialog, "buttonActivate").Enabled);
+			Type(dialog, "textBoxEmail", "ada@example.org");
+			Assert.True(Find(dialog, "buttonActivate").Enabled);
+
+			((Button)Find(dialog, "buttonMoreOptions")).PerformClick();
+			Assert.Equal(470, dialog.Size.Height);
+			Assert.True(Find(dialog, "radioButtonUpload").Visible);
+			((RadioButton)Find(dialog, "radioButtonUpload")).Checked = true;
+			((Button)Find(dialog, "buttonActivate")).PerformClick();
+			Assert.Equal(ActivationReturnValue.ACTIVATE_UPLOAD, dialog.m_return);
+			Assert.Equal("Q7RT-88KD-M2ZX-0100", dialog.m_actcode);
+			((Button)Find(dialog, "buttonDeactivate")).PerformClick();
+			Assert.Equal(ActivationReturnValue.DEACTIVATE_UPLOAD, dialog.m_return);
+
+			((Button)Find(dialog, "buttonQuit")).PerformClick();
+			Assert.Equal(ActivationReturnValue.CANCEL_BUTTON, dialog.m_return);
+		}
+		Assert.Equal("Ada Lovelace", Module1.GetString((std.ak*)(uinfo + 28)));
+		Assert.Equal("ada@example.org", Module1.GetString((std.ak*)(uinfo + 84)));
+		RegistryKey saved = Module1.GetWriteableRegistryBranch().OpenSubKey(Module1.CommonDetailsKey);
+		Assert.Equal("Ada Lovelace", saved.GetValue("User Name"));
+	}
+
+	[Fact]
+	public void ActivationCodeMustFollowTheMask()
+	{
+		using (Dialog dialog = new Dialog())
+		{
+			Assert.True(dialog.IsActivationCode("Q7RT-88KD-M2ZX-0100"));
+			Assert.False(dialog.IsActivationCode("Q7RT-88KD-M2ZX-010"));
+			Assert.False(dialog.IsActivationCode("Q7RT88KDM2ZX01000000"));
+			Assert.False(dialog.IsActivationCode("Q7RT_88KD-M2ZX-0100"));
+		}
+	}
+
+	[Fact]
+	public void D2_LicenceRecords()
+	{
+		std.ht* licenses = NewLicenses();
+		FNELicense* professional = NewLicense("co_professional", "GalleVan");
+		for (int n = 0; n < 9; n++)
+			Module1.PushBackLicense(licenses, n == 4 ? professional : NewLicense("feature" + n, "GalleVan"));
+		Assert.Equal(9u, Module1.bbw(licenses));
+		Assert.True(Module1.bed(licenses) >= 9u);
+		Module1.PushBackLicense(licenses, Module1.bvi(licenses, 0));
+		Assert.Equal("feature0", Module1.GetString((std.ak*)Module1.bvi(licenses, 9)));
+
+		std.ht* copy = NewLicenses();
+		Module1.AssignLicenses(copy, licenses);
+		Assert.Equal(10u, Module1.bbw(copy));
+		Assert.True(Module1.bhe(Module1.bvi(copy, 4), professional));
+		Assert.True(Module1.biy(Module1.bvi(copy, 3), professional));
+		Module1.SetVendor(Module1.bvi(copy, 4), NewString("Other"));
+		Assert.False(Module1.bhe(Module1.bvi(copy, 4), professional));
+		bool expired = true;
+		Module1.SetExpired(Module1.bvi(copy, 4), &expired);
+		Assert.Equal(1, *((byte*)Module1.bvi(copy, 4) + 56));
+
+		ProdCode prod;
+		LevCode lev;
+		Assert.Equal(2, Module1.bib(NewString("cd_professional"), &prod, &lev));
+		Assert.Equal((ProdCode.CD, LevCode.Professional), (prod, lev));
+		Assert.Equal(0, Module1.bib(NewString("unknown"), &prod, &lev));
+
+		byte* helper = (byte*)Marshal.AllocHGlobal(20);
+		Buffer.MemoryCopy(licenses, helper + 4, 16, 16);
+		Assert.True(Module1.big((FNEActivationHelperBase*)helper, professional));
+		Assert.False(Module1.big((FNEActivationHelperBase*)helper, NewLicense("co_professional", "Other")));
+		Assert.True(Module1.bih((FNEActivationHelperBase*)helper, licenses, NewString("co_professional")));
+		Assert.False(Module1.bih((FNEActivationHelperBase*)helper, licenses, NewString("cd_prime")));
+	}
+
+	[Fact]
+	public void D3_EmailRequestIsComposedAndOpened()
+	{
+		string record = RecordPages();
+		Module1.biv(null, NewString("activate@vendor.example"), NewString("Activation request"), NewString("Please activate"), NewString("/tmp/request.bin"));
+		string mail = Recorded(record);
+		Assert.StartsWith("mailto:activate@vendor.example?subject=Activation%20request&attachment=/tmp/request.bin&body=Please%20activate", mail);
+		Assert.Contains("following%20file%3A%20request.bin", mail);
+	}
+
+	[Fact]
+	public void D4_StoredStateAndPages()
+	{
+		Assert.Equal(Registry.LocalMachine, Module1.GetWriteableRegistryBranch());
+		Assert.Equal(-1, Module1.GetLaunchCountValue(ProdCode.CO, LevCode.Prime, OfficeVer.Office2010));
+		Assert.Equal(0, Module1.GetNagTime(OfficeVer.Office2010, false));
+		Assert.Equal(-1, Module1.GetNagTime(OfficeVer.Office2010, true));
+		RegistryKey key = Registry.LocalMachine.CreateSubKey(Module1.CreateSecurityKeyString(ProdCode.CO, OfficeVer.Office2010, LevCode.Prime));
+		key.SetValue("Launch Count", (0x5A3C96E1L ^ (36L << 16 | 7L << 8 | 13L)) ^ 12);
+		key.Close();
+		Assert.Equal(12, Module1.GetLaunchCountValue(ProdCode.CO, LevCode.Prime, OfficeVer.Office2010));
+		key = Registry.LocalMachine.CreateSubKey(Module1.CreateSecurityKeyString(ProdCode.ChemUnknown, OfficeVer.Office2010, LevCode.Ent));
+		key.SetValue("RegistrationNag", 636000000000000000L);
+		key.Close();
+		Assert.Equal(636000000000000000L, Module1.GetNagTime(OfficeVer.Office2010, false));
+		Assert.True(Module1.TimeToNagAgain(636000000000000000L));
+		Assert.False(Module1.TimeToNagAgain(DateTime.Now.AddDays(-1).Ticks));
+
+		byte* pinfo = (byte*)Marshal.AllocHGlobal(32);
+		*(int*)(pinfo + 12) = (int)ProdCode.CO;
+		*(int*)(pinfo + 16) = (int)LevCode.Prime;
+		*(int*)(pinfo + 20) = (int)OfficeVer.Office2010;
+		Assert.False(Module1.BACheckProductLicensed((ProgInfo*)pinfo, false));
+		(Module1.aqa, Module1.aqb, Module1.aqc, Module1.aqd) = (true, ProdCode.CO, LevCode.Prime, OfficeVer.Office2010);
+		Assert.True(Module1.BACheckProductLicensed((ProgInfo*)pinfo, false));
+		Module1.BAResetCache();
+		Assert.False(Module1.BAIsCacheSet());
+
+		Assert.Equal(2, Module1.GetTimebombStatusFromActCode(NewString("Q7RT-88KD-M2ZX-0100")));
+		byte[] code = { 1, 2, 4 }, encrypted = new byte[3];
+		fixed (byte* input = code, output = encrypted)
+			Module1.ActCodeEncrypt(input, output, 3);
+		Assert.Equal(new byte[] { 0xF9, 0xFA, 0xFC }, encrypted);
+		var response = new Dictionary<string, string>();
+		Module1.bhc(response, "Status", "<Status> refused </Status>");
+		Module1.bhc(response, "Code", "<Code>7");
+		Assert.Equal("refused", response["Status"]);
+		Assert.False(response.ContainsKey("Code"));
+
+		string record = RecordPages();
+		Module1.CreateAndShowActivationHTMLPage("registerproduct.html", "Ada Lovelace", "15.0", "S-1", "Engines", "ada@example.org", "Q7RT-88KD-M2ZX-0100");
+		string shown = new Uri(Recorded(record).Trim()).LocalPath;
+		string page = File.ReadAllText(shown);
+		Assert.Contains("Ada Lovelace", page);
+		Assert.Contains("registerproductfax.html", page);
+		Assert.Contains("Q7RT-88KD-M2ZX-0100", File.ReadAllText(Path.Combine(Path.GetDirectoryName(shown), "registerproductemail.html")));
+	}
+
+	[Theory]
+	[InlineData("Lovelace", "", "Lovelace")]
+	[InlineData(" Augusta Ada  King ", "Augusta Ada ", "King")]
+	public void NameSplitTakesTheLastWordAsLastName(string name, string first, string last)
+	{
+		string f = null, l = null;
+		Module1.NameSplit(name, ref f, ref l);
+		Assert.Equal((first, last), (f, l));
+	}
+}
