@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.InteropServices;
 
 // The native types and enums of the activation library that the parts use and none declares.
@@ -112,12 +113,56 @@ public struct SKU_FNELicense { }
 public struct FNEActivation { }
 public struct FNEActivationHelperBase { }
 public struct FNEActivationHelperWin { }
+public struct ActivateCheck { }
 public struct BitQueue { }
+public struct CBlowFish { }
+public struct HandleSlot { }
 public struct SBlock { }
 
 [StructLayout(LayoutKind.Sequential, Size = 36)]
 public struct tm { }
 public struct _RTL_CRITICAL_SECTION { }
+public struct _EXCEPTION_POINTERS { }
+
+// The FlexNet Embedded client's objects.
+public struct flcComm { }
+public struct flcError { }
+public struct flcLicense { }
+public struct flcLicensing { }
+public struct _s__ThrowInfo { }
+
+public enum __enative_startup_state
+{
+	__uninitialized,
+	__initializing,
+	__initialized,
+}
+
+// The C++/CLI runtime support of a mixed-mode module.
+namespace b
+{
+	public struct LanguageSupport { }
+	public class ThisModule { }
+
+	// The list of a module's uninitializers: each runs when its domain unloads or, in the default
+	// domain, when the process exits.
+	public class ModuleUninitializer
+	{
+		public static readonly ModuleUninitializer _ModuleUninitializer = new ModuleUninitializer();
+
+		public void AddHandler(System.EventHandler handler)
+		{
+			if (System.AppDomain.CurrentDomain.IsDefaultAppDomain())
+				System.AppDomain.CurrentDomain.ProcessExit += handler;
+			else
+				System.AppDomain.CurrentDomain.DomainUnload += handler;
+		}
+	}
+	public class Progress
+	{
+		public enum State { Uninitialized, Started, Succeeded }
+	}
+}
 
 namespace cs
 {
@@ -139,20 +184,41 @@ namespace std
 {
 	public struct ak { }
 	public struct am { }
+	public struct AssignOps { }
+	public struct at { public struct sentry { } }
+	public struct au { }
+	public struct _Aux_cont { }
+	public struct av { }
 	public struct az { public struct __l2 { public struct oi { } } }
 	public struct bx { }
 	public struct ce { }
 	public struct _Container_base0 { }
 	public struct _Container_base12 { }
+	public struct _Container_base_aux { }
 	public struct _Container_proxy { }
+	public struct CopyOps { }
 	public struct cv { }
 	public struct cw { }
 	public struct cz { }
 	public struct db { }
+	public struct dt { }
+	public struct du { }
 	public struct ei { }
 	public struct ej { }
+	public struct exception { }
+	public struct _Fac_node { }
 	public struct forward_iterator_tag { }
+	public struct ForwardOps { }
+	public struct fs { }
+	public struct fx { }
+	public struct fy { }
+	public struct fz { }
 	public struct ga { }
+	public struct gb { }
+	public struct gc { }
+	public struct gd { }
+	public struct ge { }
+	public struct gf { }
 	public struct gj { }
 	public struct hq { }
 	public struct ht { }
@@ -161,8 +227,10 @@ namespace std
 	public struct hx { }
 	public struct hy { }
 	public struct ie { }
+	public struct ios_base { }
 	public struct _Iterator_base0 { }
 	public struct _Iterator_base12 { }
+	public struct _Iterator_base_aux { }
 	public struct kd { }
 	public struct ke { }
 	public struct kf { }
@@ -174,11 +242,25 @@ namespace std
 	public struct kw { }
 	public struct kz { }
 	public struct la { }
+	public struct locale { public struct facet { } }
+	public struct logic_error { }
 	public struct _Nonscalar_ptr_iterator_tag { }
 	public struct nr { }
 	public struct pk { }
 	public struct pl { }
 	public struct pm { }
 	public struct pn { }
+	public struct random_access_iterator_tag { }
+	public struct _Range_checked_iterator_tag { }
+	public struct runtime_error { }
 	public struct _Scalar_ptr_iterator_tag { }
+	public struct _Unchanged_checked_iterator_base_type_tag { }
+	public struct ValueLifetimeOps { }
+}
+
+namespace System.Runtime.CompilerServices
+{
+	// Marks the method that runs when a part's module loads, as a C++/CLI module initializer does.
+	[AttributeUsage(AttributeTargets.Method, Inherited = false)]
+	public sealed class ModuleInitializerAttribute : Attribute { }
 }

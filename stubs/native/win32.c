@@ -7,12 +7,7 @@
 #include <pthread.h>
 #include <stdint.h>
 #include <time.h>
-
-#if defined(__i386__)
-#define WINAPI __attribute__((stdcall))
-#else
-#define WINAPI
-#endif
+#include "stubs.h"
 
 _Static_assert(sizeof(pthread_mutex_t) <= 24, "a CRITICAL_SECTION holds 24 bytes");
 

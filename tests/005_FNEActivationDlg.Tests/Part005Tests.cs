@@ -38,26 +38,6 @@ public unsafe class Part005Tests
 		return (std.ht*)licenses;
 	}
 
-	// Points ShowWebPage at a script that records what it was given, and returns that record's path.
-	static string RecordPages()
-	{
-		string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-		Directory.CreateDirectory(folder);
-		string script = Path.Combine(folder, "browser"), record = Path.Combine(folder, "pages");
-		File.WriteAllText(script, "#!/bin/sh\necho \"$1\" >> '" + record + "'\n");
-		Process.Start("chmod", "+x " + script).WaitForExit();
-		Environment.SetEnvironmentVariable("ACTIVATION_BROWSER", script);
-		return record;
-	}
-
-	static string Recorded(string record)
-	{
-		for (int wait = 0; wait < 100 && !File.Exists(record); wait++)
-			Thread.Sleep(100);
-		Thread.Sleep(100);
-		return File.ReadAllText(record);
-	}
-
 	static Control Find(Form form, string name) => form.Controls.Find(name, true)[0];
 
 	static void Type(Form form, string name, string text)
@@ -158,9 +138,9 @@ public unsafe class Part005Tests
 	[Fact]
 	public void D3_EmailRequestIsComposedAndOpened()
 	{
-		string record = RecordPages();
+		string record = Desktop.RecordPages();
 		Module1.biv(null, NewString("activate@vendor.example"), NewString("Activation request"), NewString("Please activate"), NewString("/tmp/request.bin"));
-		string mail = Recorded(record);
+		string mail = Desktop.Recorded(record);
 		Assert.StartsWith("mailto:activate@vendor.example?subject=Activation%20request&attachment=/tmp/request.bin&body=Please%20activate", mail);
 		Assert.Contains("following%20file%3A%20request.bin", mail);
 	}
@@ -204,9 +184,9 @@ public unsafe class Part005Tests
 		Assert.Equal("refused", response["Status"]);
 		Assert.False(response.ContainsKey("Code"));
 
-		string record = RecordPages();
+		string record = Desktop.RecordPages();
 		Module1.CreateAndShowActivationHTMLPage("registerproduct.html", "Ada Lovelace", "15.0", "S-1", "Engines", "ada@example.org", "Q7RT-88KD-M2ZX-0100");
-		string shown = new Uri(Recorded(record).Trim()).LocalPath;
+		string shown = new Uri(Desktop.Recorded(record).Trim()).LocalPath;
 		string page = File.ReadAllText(shown);
 		Assert.Contains("Ada Lovelace", page);
 		Assert.Contains("registerproductfax.html", page);

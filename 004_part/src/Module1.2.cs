@@ -1,0 +1,433 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+using System.Text;
+using System.Windows.Forms;
+using Microsoft.Win32;
+
+internal partial class Module1
+{
+    // The C++/CLI start-up state: no DllMain or vcclrit call is in progress; the default domain's
+    // per-process and native start, the count of domains that use the module, and the lists of
+    // functions to run at process exit (il, im, ik) and the facets to release (kj).
+    internal static uint __native_dllmain_reason = uint.MaxValue;
+    internal static uint __native_vcclrit_reason = uint.MaxValue;
+    internal static __enative_startup_state __native_startup_state;
+    internal static bool ht;
+    internal static bool hu;
+    internal static bool hv;
+    internal static bool ig;
+    internal static int hw;
+    internal static uint ik;
+    internal static unsafe void* il;
+    internal static unsafe void* im;
+    internal static unsafe std._Fac_node* kj;
+    internal static int qp;
+
+    [DllImport("stubs", EntryPoint = "FlcErrorCreate", CallingConvention = CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int FlcErrorCreate(flcError** p0);
+
+    [DllImport("stubs", EntryPoint = "FlcErrorDelete", CallingConvention = CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int FlcErrorDelete(flcError** p0);
+
+    [DllImport("stubs", EntryPoint = "FlcLicensingCreate", CallingConvention = CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int FlcLicensingCreate(flcLicensing** p0, byte* p1, uint p2, sbyte* p3, sbyte* p4, flcError* p5);
+
+    [DllImport("stubs", EntryPoint = "FlcLicensingDelete", CallingConvention = CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int FlcLicensingDelete(flcLicensing** p0, flcError* p1);
+
+    [DllImport("stubs", EntryPoint = "FlcAddTrustedStorageLicenseSource", CallingConvention = CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int FlcAddTrustedStorageLicenseSource(flcLicensing* p0, flcError* p1);
+
+    [DllImport("stubs", EntryPoint = "FlcAcquireLicenses", CallingConvention = CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int FlcAcquireLicenses(flcLicensing* p0, flcLicense** p1, sbyte* p2, sbyte* p3, uint p4, flcError* p5);
+
+    [DllImport("stubs", EntryPoint = "FlcCommCreate", CallingConvention = CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int FlcCommCreate(flcComm** p0, flcError* p1);
+
+    [DllImport("stubs", EntryPoint = "FlcCommDelete", CallingConvention = CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int FlcCommDelete(flcComm** p0, flcError* p1);
+
+    [DllImport("stubs", EntryPoint = "FlcCommSendBinaryMessage", CallingConvention = CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int FlcCommSendBinaryMessage(flcComm* p0, void* p1, uint p2, void** p3, uint* p4, flcError* p5);
+
+    // The module's start, as a C++/CLI module initializer runs it when the library loads.
+    [ModuleInitializer]
+    internal static unsafe void ModuleStart()
+    {
+        void* languageSupport = null;
+        AllocateHandleSlot((b.LanguageSupport*)&languageSupport);
+        InitializeNativeModule((b.LanguageSupport*)&languageSupport);
+        FreeHandleSlot((b.LanguageSupport*)&languageSupport);
+    }
+
+    // The module has per-process initializers (its process exit list) and native ones (the C runtime's).
+    internal static bool wd()
+    {
+        return true;
+    }
+
+    internal static bool we()
+    {
+        return true;
+    }
+
+    // The start of the module in the default domain.
+    internal static void wh()
+    {
+        if (wd() && !ht)
+        {
+            _initatexit_m();
+            ht = true;
+        }
+        if (we() && !hv && __native_startup_state == __enative_startup_state.__uninitialized)
+        {
+            __native_startup_state = __enative_startup_state.__initialized;
+            hv = true;
+            ig = true;
+        }
+        nativeLoaded = true;
+    }
+
+    internal static unsafe void wv(b.LanguageSupport* d)
+    {
+        initProgress = b.Progress.State.Started;
+        _initatexit_app_domain();
+        if (ShouldRunStartup())
+        {
+            ReportDefaultAppDomainFailure(d);
+        }
+        initProgress = b.Progress.State.Succeeded;
+        registerProgress = b.Progress.State.Started;
+        SetHandleMessage((HandleSlot*)d, "The C++ module failed to load during registration for the unload events.\n");
+        b.ModuleUninitializer._ModuleUninitializer.AddHandler(new EventHandler(OnAppDomainUnload));
+        registerProgress = b.Progress.State.Succeeded;
+        exitCallbackEnabled = 1;
+        hu = true;
+    }
+
+    // The end of the module in the default domain, once the last domain that used it unloads.
+    internal static unsafe void wy()
+    {
+        OnProcessExit(null);
+    }
+
+    internal static unsafe void xl(object value)
+    {
+        managedHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
+    }
+
+    internal static unsafe object xm()
+    {
+        return managedHandle == null ? null : GCHandle.FromIntPtr(new IntPtr(managedHandle)).Target;
+    }
+
+    internal static unsafe void xn()
+    {
+        GCHandle.FromIntPtr(new IntPtr(managedHandle)).Free();
+        managedHandle = null;
+    }
+
+    // An exit list: encoded begin and end pointers and the room it has, its entries encoded
+    // function pointers (held as void*: the runtime takes no type that points to a function
+    // pointer); functions are added at its end and run from its end to its start, once each.
+    internal static unsafe int AddToExitList(delegate*<void> pf, ref void* begin, ref void* end, ref uint size)
+    {
+        void** first = (void**)_decode_pointer(begin);
+        void** last = (void**)_decode_pointer(end);
+        if (first == null)
+        {
+            return -1;
+        }
+        if ((uint)(last - first) == size)
+        {
+            IntPtr grown = Marshal.ReAllocHGlobal((IntPtr)first, (IntPtr)(size * 2u * 4u));
+            last = (void**)grown.ToPointer() + (last - first);
+            first = (void**)grown.ToPointer();
+            size *= 2u;
+        }
+        *last = _encode_pointer(pf);
+        begin = _encode_pointer(first);
+        end = _encode_pointer(last + 1);
+        return 0;
+    }
+
+    internal static unsafe void RunExitList(ref void* begin, ref void* end, ref uint size)
+    {
+        void** first = (void**)_decode_pointer(begin);
+        void** last = (void**)_decode_pointer(end);
+        if (size == 0u || first == null)
+        {
+            return;
+        }
+        while (--last >= first)
+        {
+            if (*last != null && *last != _encoded_null())
+            {
+                void* function = _decode_pointer(*last);
+                *last = _encoded_null();
+                ((delegate*<void>)function)();
+            }
+        }
+        Marshal.FreeHGlobal((IntPtr)first);
+        begin = end = _encoded_null();
+        size = 0u;
+    }
+
+    internal static unsafe int _atexit_m_appdomain(delegate*<void> pf)
+    {
+        return AddToExitList(pf, ref __onexitbegin_app_domain, ref __onexitend_app_domain, ref __exit_list_size_app_domain);
+    }
+
+    internal static unsafe void _app_exit_callback()
+    {
+        RunExitList(ref __onexitbegin_app_domain, ref __onexitend_app_domain, ref __exit_list_size_app_domain);
+    }
+
+    internal static unsafe void _exit_callback()
+    {
+        RunExitList(ref il, ref im, ref ik);
+    }
+
+    internal static unsafe void yp(std._Fac_node* d)
+    {
+        std.locale.facet* released = FacetDecref(*(std.locale.facet**)((byte*)d + 4));
+        if (released != null)
+        {
+            delete(released);
+        }
+    }
+
+    // The licence check: a product needs activation unless the licence service grants the feature of its product and level, at its version.
+    internal static unsafe bool aae(ActivateCheck* d, LevCode lev, OfficeVer ver, ProdCode prod)
+    {
+        flcError* error;
+        flcLicensing* licensing;
+        flcLicense* license;
+        FlcErrorCreate(&error);
+        IntPtr feature = Marshal.StringToHGlobalAnsi((prod + "_" + lev).ToLowerInvariant());
+        IntPtr version = Marshal.StringToHGlobalAnsi(((int)ver).ToString());
+        bool licensed = false;
+        if (FlcLicensingCreate(&licensing, null, 0u, null, null, error) != 0)
+        {
+            licensed = FlcAddTrustedStorageLicenseSource(licensing, error) != 0
+                && FlcAcquireLicenses(licensing, &license, (sbyte*)feature, (sbyte*)version, 1u, error) != 0;
+            FlcLicensingDelete(&licensing, error);
+        }
+        Marshal.FreeHGlobal(feature);
+        Marshal.FreeHGlobal(version);
+        FlcErrorDelete(&error);
+        return !licensed;
+    }
+
+    // -1 where the product needs activation (the user warned if asked), else 0.
+    internal static unsafe int aab(ActivateCheck* d, bool showWarning)
+    {
+        if (!NeedsActivation(d))
+        {
+            return 0;
+        }
+        if (showWarning)
+        {
+            ShowMessageBox("You must activate " + GetActivationProduct(d) + " to continue.", "GalleVan Software Activation", MessageBoxButtons.OK);
+        }
+        return -1;
+    }
+
+    // Tries to activate: the user's details go to the licence server, and the product counts as activated once the service grants it.
+    internal static unsafe bool zp(ActivateCheck* d)
+    {
+        flcError* error;
+        flcComm* comm;
+        void* response;
+        uint responseSize;
+        FlcErrorCreate(&error);
+        byte[] request = Encoding.UTF8.GetBytes(GetString((std.ValueLifetimeOps*)((byte*)d + 28)) + "\n" + GetString((std.ValueLifetimeOps*)((byte*)d + 84)));
+        bool sent = false;
+        if (FlcCommCreate(&comm, error) != 0)
+        {
+            fixed (byte* message = request)
+            {
+                sent = FlcCommSendBinaryMessage(comm, message, (uint)request.Length, &response, &responseSize, error) != 0;
+            }
+            FlcCommDelete(&comm, error);
+        }
+        FlcErrorDelete(&error);
+        return sent && !NeedsActivation(d);
+    }
+
+    internal static RegistryKey OpenSubkeyWriteable(string pathname)
+    {
+        RegistryKey branch = GetWriteableRegistryBranch();
+        return branch == null ? null : branch.CreateSubKey(pathname);
+    }
+
+    internal static void SetNagSecurityKey(OfficeVer ver, ValueType nagTime)
+    {
+        RegistryKey key = OpenSubkeyWriteable(CreateSecurityKeyString(ProdCode.ChemUnknown, ver, LevCode.Ent));
+        if (key != null)
+        {
+            key.SetValue("RegistrationNag", ((DateTime)nagTime).Ticks, RegistryValueKind.QWord);
+            key.Close();
+        }
+    }
+
+    // The deque<unsigned char> of a BitQueue: its auxiliary object 0, allocators 4, 8, 12, map 16,
+    // map size 20, offset 24, size 28; blocks of 16.
+    internal static unsafe void abx(std.fs* d)
+    {
+        std._Aux_cont* aux = AllocateGbAux((std.gb*)((byte*)d + 4), 1u);
+        InitAuxContainer(aux, (std._Container_base_aux*)d);
+        *(std._Aux_cont**)d = aux;
+        *(int*)((byte*)d + 16) = 0;
+        *(int*)((byte*)d + 20) = 0;
+        *(int*)((byte*)d + 24) = 0;
+        *(int*)((byte*)d + 28) = 0;
+    }
+
+    internal static unsafe void aby(std.fs* d)
+    {
+        byte** map = *(byte***)((byte*)d + 16);
+        uint mapSize = *(uint*)((byte*)d + 20);
+        for (uint block = 0u; block < mapSize; block++)
+        {
+            if (map[block] != null)
+            {
+                FreeFtBytes((std.ForwardOps*)((byte*)d + 12), map[block], 16u);
+            }
+        }
+        if (map != null)
+        {
+            FreeGcBytePtrs((std.gc*)((byte*)d + 8), map, mapSize);
+        }
+        ReleaseFxBase((std.fx*)d);
+    }
+
+    internal static unsafe void acj(std.ga* d)
+    {
+        FreeGbAuxBlock((std.gb*)((byte*)d + 4), *(std._Aux_cont**)d, 1u);
+        *(std._Aux_cont**)d = null;
+    }
+
+    internal static unsafe void GrowBitQueueMap(std.fs* d, uint count)
+    {
+        byte*** map = (byte***)((byte*)d + 16);
+        uint* mapSize = (uint*)((byte*)d + 20);
+        std.gc* mapAllocator = (std.gc*)((byte*)d + 8);
+        byte* none = null;
+        uint increment = Math.Max(*mapSize / 2u, 8u);
+        if (count < increment)
+        {
+            count = increment;
+        }
+        uint boxOffset = *(uint*)((byte*)d + 24) / 16u;
+        byte** newMap = AllocateGcPtrs(mapAllocator, *mapSize + count);
+        byte** next = CopyPointerRange(*map + boxOffset, *map + *mapSize, newMap + boxOffset, mapAllocator, default, default);
+        if (boxOffset <= count)
+        {
+            next = CopyPointerRange(*map, *map + boxOffset, next, mapAllocator, default, default);
+            FillPointerRange(next, count - boxOffset, &none, mapAllocator, default, default);
+            FillPointerRange(newMap, boxOffset, &none, mapAllocator, default, default);
+        }
+        else
+        {
+            CopyPointerRange(*map, *map + count, next, mapAllocator, default, default);
+            next = CopyPointerRange(*map + count, *map + boxOffset, newMap, mapAllocator, default, default);
+            FillPointerRange(next, count, &none, mapAllocator, default, default);
+        }
+        if (*map != null)
+        {
+            FreeGcBytePtrs(mapAllocator, *map, *mapSize);
+        }
+        *map = newMap;
+        *mapSize += count;
+    }
+
+    internal static unsafe void abt(BitQueue* queue, byte val)
+    {
+        std.fs* d = (std.fs*)queue;
+        uint offset = *(uint*)((byte*)d + 24);
+        uint size = *(uint*)((byte*)d + 28);
+        if ((offset + size) % 16u == 0u && *(uint*)((byte*)d + 20) <= (size + 16u) / 16u)
+        {
+            GrowBitQueueMap(d, 1u);
+        }
+        uint newOffset = offset + size;
+        uint block = newOffset / 16u;
+        uint mapSize = *(uint*)((byte*)d + 20);
+        if (mapSize <= block)
+        {
+            block -= mapSize;
+        }
+        byte** map = *(byte***)((byte*)d + 16);
+        if (map[block] == null)
+        {
+            map[block] = AllocateFtBytes((std.ForwardOps*)((byte*)d + 12), 16u);
+        }
+        ConstructByte((std.ForwardOps*)((byte*)d + 12), map[block] + newOffset % 16u, &val);
+        *(uint*)((byte*)d + 28) = size + 1u;
+    }
+
+    internal static unsafe byte* aca(std.fs* d)
+    {
+        int* front = stackalloc int[2];
+        CreateFzFromFs(d, (std.fz*)front);
+        return GetFzBytePointer((std.fz*)front);
+    }
+
+    internal static unsafe void acb(std.fs* d)
+    {
+        uint* offset = (uint*)((byte*)d + 24);
+        uint* size = (uint*)((byte*)d + 28);
+        *offset = *(uint*)((byte*)d + 20) * 16u <= *offset + 1u ? 0u : *offset + 1u;
+        *size = *size - 1u;
+        if (*size == 0u)
+        {
+            *offset = 0u;
+        }
+    }
+
+    // A deque iterator: the deque's auxiliary object at 0, the offset at 4.
+    internal static unsafe byte* acz(std.gd* d)
+    {
+        std.fs* deque = (std.fs*)GetAuxContainer(*(std._Aux_cont**)d);
+        uint offset = *(uint*)((byte*)d + 4);
+        uint block = offset / 16u;
+        uint mapSize = *(uint*)((byte*)deque + 20);
+        if (mapSize <= block)
+        {
+            block -= mapSize;
+        }
+        return (*(byte***)((byte*)deque + 16))[block] + offset % 16u;
+    }
+
+    internal static unsafe byte* adk(uint count, byte* hint)
+    {
+        return (byte*)@new(count);
+    }
+
+    internal static unsafe byte** ado(uint count, byte** hint)
+    {
+        return (byte**)@new(count * 4u);
+    }
+
+    internal static unsafe std._Aux_cont* adr(uint count, std._Aux_cont* hint)
+    {
+        return (std._Aux_cont*)@new(count * 4u);
+    }
+
+    internal static unsafe void adw(byte** first, uint count, byte** val)
+    {
+        FillPointerValues(first, count, val, default(std._Range_checked_iterator_tag));
+    }
+}
