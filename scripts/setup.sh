@@ -11,13 +11,13 @@ case "$(uname -m)" in
 esac
 libs="libc6 libgcc-s1 zlib1g libgssapi-krb5-2 libcairo2 libexif12 libfontconfig1 libgif7 libglib2.0-0 libharfbuzz0b libjpeg62-turbo libpango-1.0-0 libpangocairo-1.0-0 libpng16-16 libtiff6 libx11-6"
 need=""
-for p in mono-complete xvfb $ccpkg; do dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"; done
+for p in mono-complete xvfb x11-utils xdotool $ccpkg; do dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"; done
 for p in $libs; do dpkg -s "$p:$arch" >/dev/null 2>&1 || need="$need $p:$arch"; done
 if [ -n "$need" ]; then
 	export DEBIAN_FRONTEND=noninteractive
 	dpkg --print-foreign-architectures | grep -qx "$arch" || [ "$(dpkg --print-architecture)" = "$arch" ] || dpkg --add-architecture "$arch"
 	apt-get update -q
-	apt-get install -y -q mono-complete xvfb $ccpkg
+	apt-get install -y -q mono-complete xvfb x11-utils xdotool $ccpkg
 	apt-get install -y -q $(for p in $libs; do echo "$p:$arch"; done)
 fi
 if [ ! -x "$rt/usr/bin/mono-sgen" ] || [ ! -e "$rt/usr/lib/libgdiplus.so.0" ]; then
@@ -27,6 +27,8 @@ if [ ! -x "$rt/usr/bin/mono-sgen" ] || [ ! -e "$rt/usr/lib/libgdiplus.so.0" ]; t
 fi
 sed -e "s|\$mono_libdir|$rt/usr/lib|g" \
     -e "s|target=\"[^\"]*libgdiplus[^\"]*\"|target=\"$rt/usr/lib/libgdiplus.so.0\"|g" /etc/mono/config > "$rt/config"
-sed -i "s|</configuration>|\t<dllmap dll=\"stubs\" target=\"$rt/lib/libstubs.so\" os=\"!windows\"/>\n</configuration>|" "$rt/config"
+for dll in stubs KERNEL32.dll; do
+	sed -i "s|</configuration>|\t<dllmap dll=\"$dll\" target=\"$rt/lib/libstubs.so\" os=\"!windows\"/>\n</configuration>|" "$rt/config"
+done
 mkdir -p "$rt/lib"
 $cc -shared -fPIC -O2 -o "$rt/lib/libstubs.so" "$top"/stubs/native/*.c -lpthread

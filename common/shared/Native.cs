@@ -97,13 +97,19 @@ internal partial class Module1
 		}
 		removed = Math.Min(removed, size - offset);
 		byte[] inserted = new byte[count * charSize];
-		Marshal.Copy((IntPtr)chars, inserted, 0, inserted.Length);
+		if (count != 0)
+		{
+			Marshal.Copy((IntPtr)chars, inserted, 0, inserted.Length);
+		}
 		uint newSize = size - removed + count;
 		NativeStringReserve(str, newSize, charSize);
 		byte* data = NativeStringData(str, charSize);
 		long tail = (size - offset - removed) * charSize;
 		Buffer.MemoryCopy(data + (offset + removed) * charSize, data + (offset + count) * charSize, tail, tail);
-		Marshal.Copy(inserted, 0, (IntPtr)(data + offset * charSize), inserted.Length);
+		if (count != 0)
+		{
+			Marshal.Copy(inserted, 0, (IntPtr)(data + offset * charSize), inserted.Length);
+		}
 		NativeStringSetSize(str, newSize, charSize);
 	}
 

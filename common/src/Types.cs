@@ -7,53 +7,127 @@ using System.Runtime.InteropServices;
 
 public enum ProdCode
 {
-	ChemUnknown = 0,
-	ChemDraw = 1,
-	ChemDrawPro = 2,
-	ChemInk = 3,
-	ChemDraw3D = 4,
-	ChemOffice = 5,
-	ChemFinder = 6,
-	OpenIt = 7,
-	eChemStandAlone = 8,
-	eChemDrawPro = 9,
-	eChemInkPro = 10,
-	eChemStudent = 11,
-	eChemDrawPro3D = 12,
-	ChemDrawPro3D = 13,
-	ChemDrawPro3DandOffice = 14,
-	ChemDrawPro3Dx64 = 15,
-	Draw2DX64 = 16,
-	ThreeD32 = 17,
-	ChemDrawPro3D32 = 18,
-	ChemOffice32 = 19,
-	Product14 = 20,
-	Product15 = 21,
-	Product16 = 22,
-	ChemDraw3DandOffice = 23,
-	ChemDraw3DandOffice32 = 24,
-	Product18 = 25,
-	Product19 = 26,
-	Product20 = 27,
-	Product21 = 28,
-	Product22 = 29,
-	Product23 = 30,
-	Product25 = 31,
-	Product26 = 32,
-	Product29 = 33,
-	ProEno = 34,
-	CD = 35,
-	CO = 36,
+	ChemUnknown = 200,
+	ChemDraw = 201,
+	ChemDrawPro = 202,
+	ChemInk = 203,
+	ChemDraw3D = 204,
+	ChemOffice = 205,
+	ChemFinder = 206,
+	OpenIt = 207,
+	eChemStandAlone = 208,
+	eChemDrawPro = 209,
+	eChemInkPro = 210,
+	eChemStudent = 211,
+	eChemDrawPro3D = 212,
+	ChemDrawPro3D = 213,
+	ChemDrawPro3DandOffice = 214,
+	ChemDrawPro3Dx64 = 215,
+	Draw2DX64 = 216,
+	ThreeD32 = 217,
+	ChemDrawPro3D32 = 218,
+	ChemOffice32 = 219,
+	Product14 = 220,
+	Product15 = 221,
+	Product16 = 222,
+	ChemDraw3DandOffice = 223,
+	ChemDraw3DandOffice32 = 224,
+	Product18 = 225,
+	Product19 = 226,
+	Product20 = 227,
+	Product21 = 228,
+	Product22 = 229,
+	Product23 = 230,
+	Product25 = 231,
+	Product26 = 232,
+	Product29 = 233,
+	ProEno = 234,
+	CD = 235,
+	CO = 236,
+	PROD_BIOASSAY = 37,
+	PROD_BIOREG = 38,
+	PROD_BSDOWNLOADINFO = 39,
+	PROD_CAS = 40,
+	PROD_CBIC = 41,
+	PROD_CBSIS = 42,
+	PROD_CCDC = 43,
+	PROD_CDBLADE = 44,
+	PROD_CFWEB = 45,
+	PROD_CHEM3D = 46,
+	PROD_CHEM3DPRO = 47,
+	PROD_CHEMBIODRAW = 48,
+	PROD_CHEMBIOINFO = 49,
+	PROD_CHEMBIOKNOW = 50,
+	PROD_CHEMDRAW = 0,
+	PROD_CHEMDRAWPROF = 30,
+	PROD_CHEMDRAWSTD = 51,
+	PROD_CHEMFINDER = 52,
+	PROD_CHEMFINDERENT = 53,
+	PROD_CHEMFINDERPRO = 54,
+	PROD_CHEMINFO = 55,
+	PROD_CHEMOFFICE = 56,
+	PROD_CHEMOFFICEES = 57,
+	PROD_CHEMOFFICEPRO = 58,
+	PROD_CHEMOFFICEPROF = 31,
+	PROD_CHEMOFFICESTD = 59,
+	PROD_CROSSFIRE = 60,
+	PROD_ECOWORK = 61,
+	PROD_ENOTEBOOK = 62,
+	PROD_INCHI = 63,
+	PROD_LIBRARY_ANALYSIS = 64,
+	PROD_MEDCHEM = 65,
+	PROD_MEDCHEMENT = 66,
+	PROD_NONEXISTENTPRODCODE = 91,
+	PROD_OFFICEFINDER = 67,
+	prodAccelrys = 68,
+	prodBetaOneOffice = 69,
+	prodChemAxon = 70,
+	prodDataWarrior = 71,
+	prodDeepViewInstrumentDataAdapter = 72,
+	prodDerivative = 73,
+	prodDocumentProcessingPlus = 74,
+	prodELNBuilder = 75,
+	prodExcelPlugin = 76,
+	prodFoundation = 77,
+	prodGeneric = 78,
+	prodHierarchyServerToolkit = 79,
+	prodHierarchyUtility = 80,
+	prodHierarchyViewer = 81,
+	prodIDBS = 82,
+	prodInstrumentLink = 83,
+	prodJChem = 84,
+	prodKnime = 85,
+	prodLinuxJChem = 86,
+	prodMOL2CSV = 87,
+	prodMoleculeML = 88,
+	prodOpenBabel = 89,
+	prodPDB2MOL = 90,
+	prodPowerPoint = 92,
+	prodProfessional = 93,
+	prodSTNExpress = 94,
+	prodSpotfire = 95,
+	prodStandard = 96,
+	prodSwivelPicker = 97,
+	prodVirtualCompound = 98,
+	prodWEBCHEMINFORS = 99,
+	prodWebX = 100,
+	prodWindowsMedia = 101,
+	prodWindowsViewer = 102,
+	prodWord = 103,
 }
 
 public enum LevCode
 {
 	Ent = 0,
-	StOf = 1,
-	Prof = 2,
+	StOf = 3,
+	Prof = 4,
 	Mbrowser = 5,
 	Professional = 6,
 	Prime = 7,
+	LEV_FOCUSEDACT = 2,
+	LEV_STANDARD = 1,
+	prodFull = 8,
+	prodPerp = 9,
 }
 
 public enum OfficeVer
@@ -78,6 +152,34 @@ public enum OfficeVer
 	OfficeV18 = 17,
 	OfficeV19 = 18,
 	OfficeV20 = 19,
+	Office2001 = 20,
+	Office2011 = 21,
+	Office2014 = 22,
+	Office2015 = 23,
+	Office2019 = 24,
+	Office2021 = 25,
+	Office2024 = 26,
+	Office2026 = 27,
+	OfficeNewer = 28,
+	OfficeXP = 29,
+	VER_EXCEL2000 = 30,
+	VER_EXCEL2007 = 31,
+	VER_EXCEL2008 = 32,
+	VER_EXCEL2009 = 33,
+	VER_EXCEL2010 = 34,
+	VER_EXCEL2011 = 35,
+	VER_EXCEL2012 = 36,
+	VER_EXCEL2013 = 37,
+	VER_EXCEL2014 = 38,
+	VER_EXCEL2015 = 39,
+	VER_EXCEL2016 = 40,
+	VER_EXCEL2017 = 41,
+	VER_EXCEL2018 = 42,
+	VER_EXCEL2019 = 43,
+	VER_EXCEL97 = 44,
+	VER_PROJECT98 = 45,
+	VER_UNKNOWN = 46,
+	VER_WORD98 = 47,
 }
 
 public enum ActivationReturnValue
@@ -91,6 +193,7 @@ public enum ActivationReturnValue
 	DEACTIVATE_EMAIL,
 	DEACTIVATE_UPLOAD,
 	DEACTIVATE_LATER,
+	ACTIVATION_FAILED,
 }
 
 public enum SKUActivated
@@ -99,6 +202,14 @@ public enum SKUActivated
 	Standard = 1,
 	Professional = 2,
 	ProfessionalOffice = 3,
+	SKU_ChemDrawProfessionalActivated = 4,
+	SKU_ChemDrawStandardActivated = 5,
+	SKU_DEVELOPERSPERP = 6,
+	SKU_FocusedActivation = 7,
+	SKU_PROFESSIONAL = 8,
+	SKU_STANDARDLIC = 9,
+	SKU_UnknownActivated = 10,
+	SKU_WINVIEWER = 11,
 }
 
 public struct ProgInfo
@@ -123,12 +234,41 @@ public struct SBlock { }
 public struct tm { }
 public struct _RTL_CRITICAL_SECTION { }
 public struct _EXCEPTION_POINTERS { }
+public struct _GUID { }
+public struct _Mbstatet { }
+public struct _WIN32_FIND_DATAA { }
+public struct _bstr_t { public struct Data_t { } }
+public struct _iobuf { }
+public struct __std_exception_data { }
+public struct HINSTANCE__ { }
+public struct HWND__ { }
+public struct IUnknown { }
+public struct iw { }
+public struct tagVARIANT { }
+
+// A DOS path taken apart into its drive, folder, base name and extension.
+public struct DosPath
+{
+	public enum DefaultBehaviorType { DEFAULT_BEHAVIOR, NO_DEFAULT_BEHAVIOR }
+	public enum Part { DRIVE, DIR, BASE, EXT }
+}
+public struct Filename { }
 
 // The FlexNet Embedded client's objects.
+public struct flcCapabilityRequest { }
+public struct flcCapabilityResponse { }
 public struct flcComm { }
+public struct flcDictionary { }
 public struct flcError { }
+public struct flcFeature { }
+public struct flcFeatureCollection { }
+public struct flcHostIds { }
 public struct flcLicense { }
 public struct flcLicensing { }
+public struct flcStatusCollection { }
+public enum FlcDictionaryValueType { FLC_DICTIONARY_STRING_VALUE = 1, FLC_DICTIONARY_INT_VALUE = 2 }
+public enum FlcMachineType { FLC_MACHINE_TYPE_UNKNOWN, FLC_MACHINE_TYPE_PHYSICAL, FLC_MACHINE_TYPE_VIRTUAL }
+public enum FlcMessageType { FLC_MESSAGE_TYPE_UNKNOWN, FLC_MESSAGE_TYPE_CAPABILITY_RESPONSE }
 public struct _s__ThrowInfo { }
 
 public enum __enative_startup_state
@@ -138,11 +278,34 @@ public enum __enative_startup_state
 	__initialized,
 }
 
+public enum __scrt_native_startup_state
+{
+	uninitialized,
+	initializing,
+	initialized,
+}
+
 // The C++/CLI runtime support of a mixed-mode module.
 namespace b
 {
 	public struct LanguageSupport { }
 	public class ThisModule { }
+
+	public class ModuleLoadException : Exception
+	{
+		public ModuleLoadException(string message) : base(message) { }
+		public ModuleLoadException(string message, Exception innerException) : base(message, innerException) { }
+	}
+
+	public class ModuleLoadExceptionHandlerException : ModuleLoadException
+	{
+		public Exception NestedException { get; }
+
+		public ModuleLoadExceptionHandlerException(string message, Exception innerException, Exception nestedException) : base(message, innerException)
+		{
+			NestedException = nestedException;
+		}
+	}
 
 	// The list of a module's uninitializers: each runs when its domain unloads or, in the default
 	// domain, when the process exits.
@@ -168,6 +331,8 @@ namespace cs
 {
 	public struct CriticalSection { }
 	public struct CriticalSectionLocker { }
+	public enum csMatchCase { csNoMatchCase, csMatchCase }
+	public enum csWholeWordOnly { csNotWholeWordOnly, csWholeWordOnly }
 }
 
 namespace af
@@ -192,45 +357,80 @@ namespace std
 	public struct az { public struct __l2 { public struct oi { } } }
 	public struct bx { }
 	public struct ce { }
+	public struct codecvt_base { }
 	public struct _Container_base0 { }
 	public struct _Container_base12 { }
 	public struct _Container_base_aux { }
 	public struct _Container_proxy { }
 	public struct CopyOps { }
+	public struct cq { }
+	public struct cr { }
+	public struct ct { }
+	public struct cu { }
 	public struct cv { }
 	public struct cw { }
+	public struct cx { }
+	public struct cy { }
 	public struct cz { }
+	public struct da { }
 	public struct db { }
+	public struct dc { }
+	public struct dd { }
+	public struct de { }
+	public struct df { }
+	public struct dg { }
+	public struct dh { }
+	public struct dj { public struct _Bxty { } }
+	public struct dk { public struct _Bxty { } }
+	public struct dl { }
+	public struct dp { }
 	public struct dt { }
 	public struct du { }
 	public struct ei { }
 	public struct ej { }
 	public struct exception { }
 	public struct _Fac_node { }
+	public struct _Facet_base { }
+	public struct fj { }
 	public struct forward_iterator_tag { }
 	public struct ForwardOps { }
 	public struct fs { }
 	public struct fx { }
 	public struct fy { }
 	public struct fz { }
+	public struct g { public struct __l2 { public struct cj { } } }
 	public struct ga { }
-	public struct gb { }
+	public struct gb { public enum _Initfl { _Newfl, _Openfl, _Closefl } }
 	public struct gc { }
 	public struct gd { }
 	public struct ge { }
 	public struct gf { }
 	public struct gj { }
+	public struct gl { }
+	public struct gm { }
+	public struct go { }
+	public struct h { public struct __l2 { public struct ck { } } }
+	public struct hk { }
+	public struct hl { }
+	public struct hn { }
+	public struct ho { }
 	public struct hq { }
 	public struct ht { }
 	public struct hu { }
 	public struct hv { }
 	public struct hx { }
 	public struct hy { }
+	public struct i { public struct __l2 { public struct cm { } } }
 	public struct ie { }
+	public struct io { }
 	public struct ios_base { }
+	public struct ip { }
+	public struct iq { }
 	public struct _Iterator_base0 { }
 	public struct _Iterator_base12 { }
 	public struct _Iterator_base_aux { }
+	public struct j { public struct __l2 { public struct ch { } } }
+	public struct k { public struct __l2 { public struct ci { } } }
 	public struct kd { }
 	public struct ke { }
 	public struct kf { }
@@ -241,21 +441,29 @@ namespace std
 	public struct kv { }
 	public struct kw { }
 	public struct kz { }
+	public struct l { public struct __l2 { public struct cg { } } }
 	public struct la { }
-	public struct locale { public struct facet { } }
+	public struct locale { public struct facet { } public struct id { } public struct _Locimp { } }
 	public struct logic_error { }
+	public struct m { public struct __l2 { public struct cp { } } }
 	public struct _Nonscalar_ptr_iterator_tag { }
 	public struct nr { }
+	public struct o { public struct __l2 { public struct il { } } }
+	public struct p { public struct __l2 { public struct cl { } } }
 	public struct pk { }
 	public struct pl { }
 	public struct pm { }
 	public struct pn { }
+	public struct q { public struct __l2 { public struct cf { } } }
+	public struct r { public struct __l2 { public struct ex { } } }
 	public struct random_access_iterator_tag { }
 	public struct _Range_checked_iterator_tag { }
 	public struct runtime_error { }
 	public struct _Scalar_ptr_iterator_tag { }
+	public struct u { public struct __l11 { public struct co { } } }
 	public struct _Unchanged_checked_iterator_base_type_tag { }
 	public struct ValueLifetimeOps { }
+	public struct w { public struct __l11 { public struct ik { } } }
 }
 
 namespace System.Runtime.CompilerServices

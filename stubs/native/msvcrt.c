@@ -26,6 +26,8 @@ static uintptr_t pointer_secret(void)
 void *_encode_pointer(void *ptr) { return (void *)((uintptr_t)ptr ^ pointer_secret()); }
 void *_decode_pointer(void *ptr) { return (void *)((uintptr_t)ptr ^ pointer_secret()); }
 void *_encoded_null(void) { return _encode_pointer(NULL); }
+WINAPI void *EncodePointer(void *ptr) { return _encode_pointer(ptr); }
+WINAPI void *DecodePointer(void *ptr) { return _decode_pointer(ptr); }
 
 /* The CRT's cleanup without ending the process: what is buffered goes out. */
 void _cexit(void) { fflush(NULL); }
@@ -65,4 +67,28 @@ THISCALL void *FacetDecref(void *facet)
 	if (0 < *refs && *refs < (unsigned)-1)
 		--*refs;
 	return *refs == 0 ? facet : NULL;
+}
+
+void DeleteArray(void *block) { free(block); }
+
+/* BSTR: the length in bytes in the 4 bytes before the UTF-16 characters, which end with a 0. */
+WINAPI unsigned short *SysAllocString(const unsigned short *text)
+{
+	unsigned length = 0;
+	if (text == NULL)
+		return NULL;
+	while (text[length] != 0)
+		length++;
+	unsigned *block = malloc(4 + 2 * (length + 1));
+	if (block == NULL)
+		return NULL;
+	*block = 2 * length;
+	memcpy(block + 1, text, 2 * (length + 1));
+	return (unsigned short *)(block + 1);
+}
+
+WINAPI void SysFreeString(unsigned short *bstr)
+{
+	if (bstr != NULL)
+		free((unsigned *)bstr - 1);
 }

@@ -220,7 +220,7 @@ public unsafe class Part002Tests
 		ProgInfo* pi = NewProgInfo(ProdCode.ChemFinder, LevCode.Prof, OfficeVer.Office2013);
 		Assert.Equal(-1, Module1.GetLaunchCountValue(pi));
 		RegistryKey key = Module1.GetWriteableRegistryBranch().CreateSubKey(Module1.CreateSecurityKeyString(ProdCode.ChemFinder, LevCode.Prof, OfficeVer.Office2013, 0));
-		key.SetValue("Launch Count", 0x5A3A94EFL ^ 7);
+		key.SetValue("Launch Count", (0x5A3C96E1L ^ ((long)ProdCode.ChemFinder << 16 | (long)LevCode.Prof << 8 | (long)OfficeVer.Office2013)) ^ 7);
 		key.Close();
 		Assert.Equal(7, Module1.GetLaunchCountValue(pi));
 

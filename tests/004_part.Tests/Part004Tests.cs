@@ -95,7 +95,7 @@ public unsafe class Part004Tests
 		Assert.True(Module1.NeedsActivation(check));
 
 		key = Module1.OpenSubkeyWriteable(Module1.CreateSecurityKeyString(ProdCode.ChemOffice, OfficeVer.Office2013, LevCode.Ent));
-		key.SetValue("Launch Count", (0x5A3C96E1L ^ (5L << 16 | 0L << 8 | 14L)) ^ 3);
+		key.SetValue("Launch Count", (0x5A3C96E1L ^ ((long)ProdCode.ChemOffice << 16 | (long)LevCode.Ent << 8 | (long)OfficeVer.Office2013)) ^ 3);
 		key.Close();
 		Assert.Equal(3, Module1.GetLaunchCountValue(ProdCode.ChemOffice, LevCode.Ent, OfficeVer.Office2013));
 	}

@@ -153,7 +153,7 @@ public unsafe class Part005Tests
 		Assert.Equal(0, Module1.GetNagTime(OfficeVer.Office2010, false));
 		Assert.Equal(-1, Module1.GetNagTime(OfficeVer.Office2010, true));
 		RegistryKey key = Registry.LocalMachine.CreateSubKey(Module1.CreateSecurityKeyString(ProdCode.CO, OfficeVer.Office2010, LevCode.Prime));
-		key.SetValue("Launch Count", (0x5A3C96E1L ^ (36L << 16 | 7L << 8 | 13L)) ^ 12);
+		key.SetValue("Launch Count", (0x5A3C96E1L ^ ((long)ProdCode.CO << 16 | (long)LevCode.Prime << 8 | (long)OfficeVer.Office2010)) ^ 12);
 		key.Close();
 		Assert.Equal(12, Module1.GetLaunchCountValue(ProdCode.CO, LevCode.Prime, OfficeVer.Office2010));
 		key = Registry.LocalMachine.CreateSubKey(Module1.CreateSecurityKeyString(ProdCode.ChemUnknown, OfficeVer.Office2010, LevCode.Ent));
