@@ -80,6 +80,13 @@ public unsafe class Part005Tests
 			((Button)Find(dialog, "buttonQuit")).PerformClick();
 			Assert.Equal(ActivationReturnValue.CANCEL_BUTTON, dialog.m_return);
 		}
+		using (Dialog dialog = new Dialog())
+		{
+			dialog.m_return = ActivationReturnValue.ACTIVATE_ONLINE;
+			dialog.Shown += (sender, e) => dialog.Close();
+			dialog.ShowDialog();
+			Assert.Equal(ActivationReturnValue.CANCEL_BUTTON, dialog.m_return);
+		}
 		Assert.Equal("Ada Lovelace", Module1.GetString((std.ak*)(uinfo + 28)));
 		Assert.Equal("ada@example.org", Module1.GetString((std.ak*)(uinfo + 84)));
 		RegistryKey saved = Module1.GetWriteableRegistryBranch().OpenSubKey(Module1.CommonDetailsKey);

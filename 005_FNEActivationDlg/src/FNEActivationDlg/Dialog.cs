@@ -538,7 +538,7 @@ namespace FNEActivationDlg
 
         private void Dialog_FormClosed(object sender, FormClosedEventArgs e)
         {
-            if (e.CloseReason == CloseReason.UserClosing && DialogResult == DialogResult.Cancel) // The user closed the dialog by clicking the 'X' at the upper right
+            if (e.CloseReason == CloseReason.UserClosing && DialogResult != DialogResult.OK) // The user closed the dialog by clicking the 'X' at the upper right
                 m_return = ActivationReturnValue.CANCEL_BUTTON;
         }
 
