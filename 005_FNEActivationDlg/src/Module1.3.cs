@@ -106,7 +106,8 @@ internal unsafe partial class Module1
 
     internal static sbyte* aut(sbyte* dest, sbyte* src, uint count)
     {
-        return aus(dest, src, count);
+        NativeMove(dest, src, count);
+        return dest;
     }
 
     internal static void awu(std.ak* d, uint newSize)

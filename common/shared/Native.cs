@@ -20,6 +20,14 @@ internal partial class Module1
 		}
 	}
 
+	// memmove: the runtime's block copy does not take overlapping blocks.
+	internal static unsafe void NativeMove(void* dest, void* src, uint count)
+	{
+		byte[] moved = new byte[count];
+		Marshal.Copy((IntPtr)src, moved, 0, (int)count);
+		Marshal.Copy(moved, 0, (IntPtr)dest, (int)count);
+	}
+
 	internal static unsafe byte* NativeStringData(void* str, int charSize)
 	{
 		return *(uint*)((byte*)str + 20) < 16u / (uint)charSize ? (byte*)str : *(byte**)str;
@@ -104,8 +112,7 @@ internal partial class Module1
 		uint newSize = size - removed + count;
 		NativeStringReserve(str, newSize, charSize);
 		byte* data = NativeStringData(str, charSize);
-		long tail = (size - offset - removed) * charSize;
-		Buffer.MemoryCopy(data + (offset + removed) * charSize, data + (offset + count) * charSize, tail, tail);
+		NativeMove(data + (offset + count) * charSize, data + (offset + removed) * charSize, (size - offset - removed) * (uint)charSize);
 		if (count != 0)
 		{
 			Marshal.Copy(inserted, 0, (IntPtr)(data + offset * charSize), inserted.Length);

@@ -350,7 +350,7 @@ namespace std
 	public struct ak { }
 	public struct am { }
 	public struct AssignOps { }
-	public struct at { public struct sentry { } }
+	public struct at { public struct sentry { } public struct __l2 { public struct cnb { } } }
 	public struct au { }
 	public struct _Aux_cont { }
 	public struct av { }

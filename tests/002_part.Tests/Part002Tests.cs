@@ -181,6 +181,8 @@ public unsafe class Part002Tests
 		Assert.Equal("ChemDraw Standard!", Text(text));
 		Assert.True(Module1.StringLessThanWithUChar((sbyte*)Marshal.StringToHGlobalAnsi("ChemDraw Pro"), text));
 		Assert.False(Module1.StringLessThanWithUChar((sbyte*)Marshal.StringToHGlobalAnsi("ChemOffice"), text));
+		Module1.StringReplace(text, 0u, 4u, (sbyte*)Marshal.StringToHGlobalAnsi("Chemical"));
+		Assert.Equal("ChemicalDraw Standard!", Text(text));
 	}
 
 	[Fact]

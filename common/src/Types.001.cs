@@ -1,0 +1,324 @@
+using System.Runtime.InteropServices;
+
+// The native types of part 001 (the activation library as built into the Chem3D module, with
+// its Chem3D model helpers) that no other part declares. Structs stay opaque (the code reaches
+// their fields by byte offsets in the 32-bit layout) unless a local, a by-value copy or sizeof
+// needs their size.
+
+// Chem3D's model objects, CDX objects, colors, periodic table and surfaces.
+public struct Atom { }
+public struct AutoString { }
+public struct CDXAttributes { }
+public struct CDXColor { }
+public struct CDXColorTable { }
+public struct CDXFloat64Matrix3D { }
+public struct CDXFloat64Point3D { }
+public struct CDXFontTable { }
+public struct CDXObject { }
+public struct CDXObjectsByTag { }
+public struct CDXObjectsRange { }
+public struct CDXString { }
+public struct CSWColor { }
+public struct CSWFloatColor { }
+public struct CXmlNode { }
+public struct ColorByAtomProp { }
+public struct ColorSpectra { }
+public struct DensityCube { }
+public struct ExMacroMol { }
+public struct FileCord { }
+public struct Grid3D { }
+public struct IChem3DSurface { }
+public struct MODensityCube { }
+public struct ModelDisplayProperties { }
+public struct ModelFragment { }
+public struct ModelGroupRecord { }
+public struct ModelObject { }
+public struct NameValueCollection { }
+public struct OrbitalSurface { }
+public struct Surface { }
+public struct SurfaceDensityCube { }
+public struct XMLDataSink { }
+public struct abz { }
+public struct apr { }
+public struct aps { }
+public struct apt { }
+public struct apu { }
+public struct apv { }
+public struct apw { }
+public struct apx { }
+public struct apy { }
+public struct apz { }
+public struct ccObject { }
+public struct ccSparseSet_Unit { }
+public struct csRealNum { }
+public struct lt { }
+public struct mf { }
+public struct pe { }
+
+// The type of a value that a NameValueCollection holds.
+public struct ValType
+{
+	public enum Type { Bool, Char, Short, Int, Long, UChar, UShort, UInt, ULong, Float, Double, String }
+}
+
+// A CDX property's tag.
+public enum CDXDatumID : ushort { }
+public enum ccObjectType { }
+public enum ModelDisplayMode { }
+public enum ModelDisplayOption { }
+
+namespace cs
+{
+	public struct csElement { }
+	public struct csPeriodicTable { }
+	public struct csRange { }
+	public struct csRange_double { }
+	public struct csValenceList { }
+	public struct kr { }
+	public struct me { }
+	public enum cs_ElementState { Solid, Liquid, Gas }
+}
+
+// MSVC's containers, strings and their internals over 001's types.
+namespace std
+{
+	public struct LicenseAllocator { }
+	public struct LicenseContainer { }
+	public struct LicenseContainerBase { }
+	public struct LicenseVector { }
+	public struct LicenseVectorAlloc { }
+	public struct LicenseVectorPair { }
+	public struct LicenseVectorVal { }
+	public struct NarrowString { }
+	public struct NarrowStringConstIterator { }
+	public struct NarrowStringIterator { }
+	public struct NarrowStringVal { }
+	public struct TrueTag { }
+	public struct WideString { }
+	public struct WideStringAllocator { }
+	public struct WideStringGrowByLambda { }
+	public struct WideStringReallocateForLambda { }
+	public struct WideStringVal { }
+	public struct _General_ptr_iterator_tag { }
+	public struct _One_then_variadic_args_t { }
+	public struct _Zero_then_variadic_args_t { }
+	public struct aaa { }
+	public struct aab { }
+	public struct aac { }
+	public struct abx { }
+	public struct aby { }
+	public struct acb { }
+	public struct acc { }
+	public struct acx { }
+	public struct adb { }
+	public struct adc { }
+	public struct adf { }
+	public struct adn { }
+	public struct ado { }
+	public struct adq { }
+	public struct adr { }
+	public struct ads { }
+	public struct adt { }
+	public struct adv { }
+	public struct adw { }
+	public struct adx { }
+	public struct ady { }
+	public struct aea { }
+	public struct agl { }
+	public struct ah { }
+	public struct ahe { }
+	public struct ahf { }
+	public struct ahg { }
+	public struct ahh { }
+	public struct ahi { }
+	public struct ahj { }
+	public struct ahk { }
+	public struct ahl { }
+	public struct ahm { }
+	public struct ahq { }
+	public struct ahr { }
+	public struct ahs { }
+	public struct aht { }
+	public struct ahu { }
+	public struct ahw { }
+	public struct ahx { }
+	public struct ai { }
+	public struct aid { }
+	public struct aiu { }
+	public struct aiv { }
+	public struct aiw { }
+	public struct akn { }
+	public struct ako { }
+	public struct akp { }
+	public struct akr { }
+	public struct aks { }
+	public struct akt { }
+	public struct al { }
+	public struct amf { }
+	public struct amj { }
+	public struct amk { }
+	public struct aml { }
+	public struct amm { }
+	public struct amn { }
+	public struct amo { }
+	public struct amq { }
+	public struct an { }
+	public struct ana { }
+	public struct anb { }
+	public struct anc { }
+	public struct ane { }
+	public struct anf { }
+	public struct ang { }
+	public struct anh { }
+	public struct ani { }
+	public struct anj { }
+	public struct ank { }
+	public struct anl { }
+	public struct anm { }
+	public struct ann { }
+	public struct ano { }
+	public struct anq { }
+	public struct aqs { }
+	public struct aqt { }
+	public struct aqu { }
+	public struct aqv { }
+	public struct aqw { }
+	public struct aqx { }
+	public struct aqy { }
+	public struct aqz { }
+	public struct ara { }
+	public struct arb { }
+	public struct arc { }
+	public struct ard { }
+	public struct arf { }
+	public struct arg { }
+	public struct arh { }
+	public struct ari { }
+	public struct arj { }
+	public struct ark { }
+	public struct arl { }
+	public struct arm { }
+	public struct arn { }
+	public struct aro { }
+	public struct arp { }
+	public struct arq { }
+	public struct arr { }
+	public struct ars { }
+	public struct art { }
+	public struct aru { }
+	public struct arw { }
+	public struct arx { }
+	public struct ary { }
+	public struct arz { }
+	public struct asa { }
+	public struct asb { }
+	public struct asc { }
+	public struct asd { }
+	public struct ash { }
+	public struct asi { }
+	public struct asj { }
+	public struct ask { }
+	public struct asz { }
+	public struct ata { }
+	public struct aua { }
+	public struct aub { }
+	public struct auc { }
+	public struct aud { }
+	public struct aue { }
+	public struct aug { }
+	public struct auh { }
+	public struct aui { }
+	public struct avk { }
+	public struct avl { }
+	public struct avm { }
+	public struct avs { }
+	public struct avt { }
+	public struct avu { }
+	public struct avv { }
+	public struct avw { }
+	public struct avx { }
+	public struct avy { }
+	public struct avz { }
+	public struct awa { }
+	public struct awb { }
+	public struct awc { }
+	public struct awd { }
+	public struct awe { }
+	public struct awf { }
+	public struct axm { }
+	public struct axn { }
+	public struct axo { }
+	public struct axp { }
+	public struct axq { }
+	public struct axr { }
+	public struct axs { }
+	public struct axt { }
+	public struct axu { }
+	public struct bao { }
+	public struct bar { }
+	public struct bau { }
+	public struct bax { }
+	public struct bba { }
+	public struct bbd { }
+	public struct bbg { }
+	public struct bbj { }
+	public struct bbm { }
+	public struct clg { }
+	public struct clh { }
+	public struct cli { }
+	public struct clj { }
+	public struct clk { }
+	public struct cmc { }
+	public struct cmp { }
+	public struct cnd { }
+	public struct cne { }
+	public struct cnf { }
+	public struct cng { }
+	public struct cnh { }
+	public struct cni { }
+	public struct ds { }
+	public struct eg { }
+	public struct et { }
+	public struct eu { }
+	public struct ev { }
+	public struct ew { }
+	public struct ey { }
+	public struct fg { }
+	public struct fi { }
+	public struct fl { }
+	public struct gn { }
+	public struct gp { }
+	public struct gq { }
+	public struct gr { }
+	public struct gs { }
+	public struct gt { }
+	public struct gw { }
+	public struct ku { }
+	public struct ky { }
+	public struct lf { }
+	public struct lg { }
+	public struct lo { }
+	public struct lq { }
+	public struct oq { }
+	public struct os { }
+	public struct ot { }
+	public struct ps { }
+	public struct rc { }
+	public struct rg { }
+	public struct ri { }
+	public struct rz { }
+	public struct so { }
+	public struct ss { }
+	public struct st { }
+	public struct th { }
+	public struct tn { }
+	public struct ua { }
+	public struct ug { }
+	public struct yv { }
+	public struct zl { }
+	public struct zs { }
+	public struct zt { }
+	public struct zu { }
+	public struct zv { }
+	public struct zz { }
+}
