@@ -67,30 +67,6 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe std.ku* lrn(std.ku* p0, std.yv* p1);
 
-	[DllImport("stubs", EntryPoint = "FlcErrorCreate", CallingConvention = CallingConvention.Cdecl)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe int FlcErrorCreate(flcError** p0);
-
-	[DllImport("stubs", EntryPoint = "FlcErrorDelete", CallingConvention = CallingConvention.Cdecl)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe int FlcErrorDelete(flcError** p0);
-
-	[DllImport("stubs", EntryPoint = "FlcLicensingCreate", CallingConvention = CallingConvention.Cdecl)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe int FlcLicensingCreate(flcLicensing** p0, byte* p1, uint p2, sbyte* p3, sbyte* p4, flcError* p5);
-
-	[DllImport("stubs", EntryPoint = "FlcLicensingDelete", CallingConvention = CallingConvention.Cdecl)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe int FlcLicensingDelete(flcLicensing** p0, flcError* p1);
-
-	[DllImport("stubs", EntryPoint = "FlcAddTrustedStorageLicenseSource", CallingConvention = CallingConvention.Cdecl)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe int FlcAddTrustedStorageLicenseSource(flcLicensing* p0, flcError* p1);
-
-	[DllImport("stubs", EntryPoint = "FlcAcquireLicenses", CallingConvention = CallingConvention.Cdecl)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe int FlcAcquireLicenses(flcLicensing* p0, flcLicense** p1, sbyte* p2, sbyte* p3, uint p4, flcError* p5);
-
 	// Placement delete: the object's storage belongs to its caller.
 	internal static unsafe void delete(FNELicense* p0, FNELicense* p1)
 	{
