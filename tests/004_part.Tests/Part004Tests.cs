@@ -46,7 +46,7 @@ public unsafe class Part004Tests
 	{
 		Assert.True(Module1.IsStartupDone());
 		Assert.Equal(__enative_startup_state.__initialized, Module1.__native_startup_state);
-		Assert.True(Module1.IsStartupDone() && Module1.__exit_list_size_app_domain >= 32u);
+		Assert.True(Module1.__exit_list_size_app_domain >= 32u);
 		uint* facet = (uint*)Marshal.AllocHGlobal(8);
 		facet[0] = 0;
 		facet[1] = 1;
