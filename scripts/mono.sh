@@ -18,4 +18,4 @@ if [ -z "${DISPLAY:-}" ]; then
 	trap 'kill $xvfb 2>/dev/null; rm -rf "${reg:-/nonexistent}"' EXIT
 	sleep 1
 fi
-MONO_CONFIG="$rt/config" "$rt/usr/bin/mono-sgen" --debug "$@"
+FONTCONFIG_FILE="$rt/fonts.conf" MONO_CONFIG="$rt/config" "$rt/usr/bin/mono-sgen" --debug "$@"

@@ -70,7 +70,7 @@ unsafe class Program
 			Console.WriteLine($"D1 window \"{dialog.Text}\" {dialog.Size.Width}x{dialog.Size.Height}, {dialog.Controls.Count} controls, Activate enabled: {Enabled(dialog, "buttonActivate")}");
 			Type(dialog, "textBoxName", args[0]);
 			Type(dialog, "textBoxCompany", args[1]);
-			Type(dialog, "textBoxActivationCode", args[3].Substring(0, 9));
+			Type(dialog, "textBoxActivationCode", args[3].Substring(0, Math.Min(9, args[3].Length)));
 			Console.WriteLine($"D1 name and a short code typed, Activate enabled: {Enabled(dialog, "buttonActivate")}");
 			Type(dialog, "textBoxEmail", args[2]);
 			Type(dialog, "textBoxActivationCode", args[3]);
@@ -78,7 +78,13 @@ unsafe class Program
 			((Button)dialog.Controls.Find("buttonMoreOptions", true)[0]).PerformClick();
 			Console.WriteLine($"D1 more options: {dialog.Size.Width}x{dialog.Size.Height}, email method visible: {dialog.Controls.Find("radioButtonEmail", true)[0].Visible}");
 			((RadioButton)dialog.Controls.Find("radioButtonEmail", true)[0]).Checked = true;
-			((Button)dialog.Controls.Find("buttonActivate", true)[0]).PerformClick();
+			if (Enabled(dialog, "buttonActivate"))
+				((Button)dialog.Controls.Find("buttonActivate", true)[0]).PerformClick();
+			else
+			{
+				Console.WriteLine("D1 Activate stays disabled (the email or the code is not right), so Cancel");
+				((Button)dialog.Controls.Find("buttonQuit", true)[0]).PerformClick();
+			}
 		};
 		dialog.Shown += (sender, e) => user.Start();
 		dialog.ShowDialog();

@@ -94,6 +94,31 @@ public unsafe class Part005Tests
 	}
 
 	[Fact]
+	public void DialogShowsTheCallersDetailsAndFitsInMoreOptions()
+	{
+		byte* uinfo = (byte*)Marshal.AllocHGlobal(112);
+		for (int offset = 0; offset < 112; offset += 28)
+			Module1.NativeStringInit(uinfo + offset, 1);
+		Module1.bli((std.ak*)uinfo, 0u, 0u, (sbyte*)Marshal.StringToHGlobalAnsi("Engines"), 7u);
+		Module1.bli((std.ak*)(uinfo + 28), 0u, 0u, (sbyte*)Marshal.StringToHGlobalAnsi("Ada Lovelace"), 12u);
+		Module1.bli((std.ak*)(uinfo + 84), 0u, 0u, (sbyte*)Marshal.StringToHGlobalAnsi("ada@example.org"), 15u);
+		using (Dialog dialog = new Dialog())
+		{
+			dialog.m_uinfo = (UserInfo*)uinfo;
+			dialog.Show();
+			Application.DoEvents();
+			Assert.Equal(("Ada Lovelace", "Engines", "ada@example.org"), (Find(dialog, "textBoxName").Text, Find(dialog, "textBoxCompany").Text, Find(dialog, "textBoxEmail").Text));
+			Assert.Equal("ada@example.org", Module1.GetString((std.ak*)(uinfo + 84)));
+
+			((Button)Find(dialog, "buttonMoreOptions")).PerformClick();
+			Application.DoEvents();
+			foreach (Control button in dialog.Controls)
+				if (button is Button)
+					Assert.True(dialog.ClientRectangle.Contains(button.Bounds), $"{button.Name} {button.Bounds} outside {dialog.ClientRectangle}");
+		}
+	}
+
+	[Fact]
 	public void ActivationCodeMustFollowTheMask()
 	{
 		using (Dialog dialog = new Dialog())

@@ -16,9 +16,12 @@ namespace FNEActivationDlg
             base.OnLoad(e);
             if (m_uinfo != null)
             {
-                textBoxCompany.Text = Module1.GetString((std.ak*)m_uinfo);
-                textBoxName.Text = Module1.GetString((std.ak*)((byte*)m_uinfo + 28));
-                textBoxEmail.Text = Module1.GetString((std.ak*)((byte*)m_uinfo + 84));
+                String company = Module1.GetString((std.ak*)m_uinfo);
+                String name = Module1.GetString((std.ak*)((byte*)m_uinfo + 28));
+                String email = Module1.GetString((std.ak*)((byte*)m_uinfo + 84));
+                textBoxCompany.Text = company;
+                textBoxName.Text = name;
+                textBoxEmail.Text = email;
             }
             OnAnyUpdate();
         }
