@@ -487,7 +487,7 @@ internal partial class Module1
 	}
 
 	// Loads the licences: the features that the licence service holds (trusted storage and what
-	// was acquired), and those of them that it grants.
+	// was acquired), and those of them that it grants; the last one granted is the current licence.
 	internal static unsafe void ara(FNEActivationHelperBase* self)
 	{
 		amm((std.cv*)((byte*)self + 4));
@@ -520,6 +520,7 @@ internal partial class Module1
 					LicenseVectorPushBack((std.cv*)((byte*)self + 16), (FNELicense*)license);
 					if (FlcAcquireLicenses(licensing, &acquired, name, version, 1u, error) != 0)
 					{
+						NativeLicenseCopy((byte*)self + 28, license, 24, 88, false);
 						LicenseVectorPushBack((std.cv*)((byte*)self + 4), (FNELicense*)license);
 					}
 					NativeLicenseDestroy(license, 24);
@@ -620,7 +621,7 @@ internal partial class Module1
 		{
 			NativeStringInit((byte*)entry + offset, 1);
 		}
-		RegistryKey key = OpenSubkeyReadonly(CreateSecurityKeyString(GetProductCode(self), GetVersionCode(self), GetLevelCode(self)));
+		RegistryKey key = OpenSubkeyIfDataExists(CreateSecurityKeyString(GetProductCode(self), GetVersionCode(self), GetLevelCode(self)), GetWriteableRegistryBranch() == Registry.CurrentUser);
 		if (key == null)
 		{
 			return;

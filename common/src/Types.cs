@@ -330,6 +330,7 @@ namespace b
 namespace cs
 {
 	public struct CriticalSection { }
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	public struct CriticalSectionLocker { }
 	public enum csMatchCase { csNoMatchCase, csMatchCase }
 	public enum csWholeWordOnly { csNotWholeWordOnly, csWholeWordOnly }

@@ -76,6 +76,7 @@ public unsafe class Part002Tests
 		Assert.False(Module1.IsValidatedBy(pi, ProdCode.ChemInk, LevCode.Ent));
 		Assert.True(Module1.IsValidatedBy(pi, ProdCode.ChemOffice, LevCode.Ent));
 		Assert.Equal(ProdCode.ChemFinder, *(ProdCode*)((byte*)pi + 12));
+		Assert.False(Module1.IsValidatedBy(NewProgInfo(ProdCode.ChemUnknown, LevCode.Prof, OfficeVer.Office2016, ((ProdCode)999, LevCode.Prof)), (ProdCode)998, LevCode.Prof));
 
 		Module1.SelectMBrowserEntry(pi);
 		Assert.Equal(ProdCode.ChemDraw3D, *(ProdCode*)((byte*)pi + 12));

@@ -102,6 +102,22 @@ public unsafe class Part003Tests
 		string page = File.ReadAllText(new Uri(Desktop.Recorded(record).Trim()).LocalPath);
 		Assert.Contains("Ada Lovelace", page);
 		Assert.Contains("Q7RT-88KD-M2ZX-0100", page);
+
+		check = NewCheck(ProdCode.PROD_CHEMINFO, LevCode.LEV_STANDARD, OfficeVer.VER_EXCEL2013);
+		key = Registry.CurrentUser.CreateSubKey(Module1.CreateSecurityKeyString(ProdCode.PROD_CHEMINFO, OfficeVer.VER_EXCEL2013, LevCode.LEV_STANDARD));
+		key.SetValue("User Name", "Grace Hopper");
+		key.Close();
+		record = Desktop.RecordPages();
+		(Module1.ni, Module1.sj) = (true, 2);
+		try
+		{
+			Assert.Equal(ActivationReturnValue.ACTIVATE_EMAIL, Module1.RunActivation(check));
+		}
+		finally
+		{
+			(Module1.ni, Module1.sj) = (false, 0);
+		}
+		Assert.Contains("Grace Hopper", File.ReadAllText(new Uri(Desktop.Recorded(record).Trim()).LocalPath));
 	}
 
 	[Fact]
@@ -131,6 +147,7 @@ public unsafe class Part003Tests
 		ActivateCheck* check = NewCheck(ProdCode.PROD_CHEMDRAWPROF, LevCode.LEV_STANDARD, OfficeVer.VER_EXCEL2016);
 		Assert.True(Module1.IsValidatedBy((ProgInfo*)((byte*)check + 96), ProdCode.PROD_CHEMDRAW, LevCode.LEV_STANDARD));
 		Assert.False(Module1.IsValidatedBy((ProgInfo*)((byte*)check + 96), ProdCode.PROD_CHEMFINDER, LevCode.LEV_STANDARD));
+		Assert.True(Module1.IsValidatedBy((ProgInfo*)((byte*)check + 96), ProdCode.PROD_CHEMOFFICEPROF, LevCode.LEV_STANDARD));
 	}
 
 	[Theory]
