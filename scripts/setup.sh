@@ -10,15 +10,16 @@ case "$(uname -m)" in
 	aarch64|armv7l|armv8l) arch=armhf; cc=arm-linux-gnueabihf-gcc; ccpkg=gcc-arm-linux-gnueabihf ;;
 	*) arch=i386; cc=i686-linux-gnu-gcc; ccpkg=gcc-i686-linux-gnu ;;
 esac
+tools="mono-complete xvfb x11-utils xdotool fonts-liberation $ccpkg"
 libs="libc6 libgcc-s1 zlib1g libgssapi-krb5-2 libcairo2 libexif12 libfontconfig1 libgif7 libglib2.0-0 libharfbuzz0b libjpeg62-turbo libpango-1.0-0 libpangocairo-1.0-0 libpng16-16 libtiff6 libx11-6"
 need=""
-for p in mono-complete xvfb x11-utils xdotool fonts-liberation $ccpkg; do dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"; done
+for p in $tools; do dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"; done
 for p in $libs; do dpkg -s "$p:$arch" >/dev/null 2>&1 || need="$need $p:$arch"; done
 if [ -n "$need" ]; then
 	export DEBIAN_FRONTEND=noninteractive
 	dpkg --print-foreign-architectures | grep -qx "$arch" || [ "$(dpkg --print-architecture)" = "$arch" ] || dpkg --add-architecture "$arch"
 	apt-get update -q
-	apt-get install -y -q mono-complete xvfb x11-utils xdotool fonts-liberation $ccpkg
+	apt-get install -y -q $tools
 	apt-get install -y -q $(for p in $libs; do echo "$p:$arch"; done)
 fi
 if [ ! -x "$rt/usr/bin/mono-sgen" ] || [ ! -e "$rt/usr/lib/libgdiplus.so.0" ]; then
