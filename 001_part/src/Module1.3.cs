@@ -448,6 +448,7 @@ internal partial class Module1
         f = new Form();
         f.TopMost = true;
         DialogResult t = MessageBox.Show(f, s1, s2, buttons, icon, defaultButton);
+        f.Dispose();
         return t;
     }
 

@@ -644,7 +644,7 @@ internal partial class Module1
 		{
 			return 4;
 		}
-		if (element <= 88)
+		if (element <= 86)
 		{
 			return 5;
 		}

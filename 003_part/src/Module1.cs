@@ -2033,6 +2033,7 @@ internal partial class Module1
 		form = new Form();
 		form.TopMost = true;
 		DialogResult result = MessageBox.Show(form, s1, s2, buttons, icon, defaultButton);
+		form.Dispose();
 		return result;
 	}
 
@@ -3385,7 +3386,7 @@ internal partial class Module1
 						}
 						catch (OutOfMemoryException)
 						{
-							IntPtr newList = Marshal.ReAllocHGlobal(new IntPtr(begin), new IntPtr((int)(*__pexit_list_size * 4u + 8u)));
+							IntPtr newList = Marshal.ReAllocHGlobal(new IntPtr(begin), new IntPtr((int)(*__pexit_list_size * 4u + 16u)));
 							end = (void**)((nint)newList.ToPointer() - (nint)begin + (nint)end);
 							begin = (void**)newList.ToPointer();
 							*__pexit_list_size = *__pexit_list_size + 4u;

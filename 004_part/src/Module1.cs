@@ -1074,6 +1074,7 @@ internal partial class Module1
         process.StartInfo = new ProcessStartInfo(path);
         process.StartInfo.UseShellExecute = true;
         process.Start();
+        process.Dispose();
     }
 
     internal static void CreateAndShowActivationHTMLPage(string filename, string name, string version, string serial, string company, string email, string actcode)
@@ -1100,7 +1101,9 @@ internal partial class Module1
     {
         Form owner = new Form();
         owner.TopMost = true;
-        return MessageBox.Show(owner, s1, s2, buttons);
+        DialogResult result = MessageBox.Show(owner, s1, s2, buttons);
+        owner.Dispose();
+        return result;
     }
 
     internal static void NameSplit(string name, ref string fname, ref string lname)

@@ -669,6 +669,7 @@ internal partial class Module1
         form_for_message_box =(((new Form())));
         form_for_message_box.TopMost = true;
         DialogResult result = MessageBox.Show(form_for_message_box ,s1 , s2 , buttons , icon , defaultButton);
+        form_for_message_box.Dispose();
         return(result);
     }
     internal static  void NameSplit(string name ,ref string fname ,ref string lname )

@@ -23,7 +23,8 @@ namespace Huckel
         public bool CopyData(out Array2D<TYPE> dest)
         {
             dest = new Array2D<TYPE>(nx, ny);
-            mData.CopyTo(dest.mData, 0);
+            if (mData != null)
+                mData.CopyTo(dest.mData, 0);
             return true;
         }
 

@@ -33,11 +33,11 @@ internal partial class Module1
 		string command = Environment.GetEnvironmentVariable("ACTIVATION_BROWSER");
 		if (string.IsNullOrEmpty(command))
 		{
-			Process.Start(target);
+			Process.Start(target)?.Dispose();
 		}
 		else
 		{
-			Process.Start(command, "\"" + target + "\"");
+			Process.Start(command, "\"" + target + "\"")?.Dispose();
 		}
 	}
 }

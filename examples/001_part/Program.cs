@@ -65,6 +65,10 @@ unsafe class Program
 			*(byte**)parent = node;
 		else
 			*(byte**)(parent + 8) = node;
+		if (left && parent == *(byte**)head)
+			*(byte**)head = node;
+		if ((!left || parent == head) && parent == *(byte**)(head + 8))
+			*(byte**)(head + 8) = node;
 		(*(uint*)(tree + 4))++;
 	}
 

@@ -66,7 +66,9 @@ unsafe class Program
 		Module1.StringInit((std.cw*)(record + 40));
 		for (int n = 4; n < args.Length; n++)
 		{
-			Module1.StringAssign((std.cw*)(record + 16), (sbyte*)Marshal.StringToHGlobalAnsi(args[n]), (uint)args[n].Length);
+			IntPtr name = Marshal.StringToHGlobalAnsi(args[n]);
+			Module1.StringAssign((std.cw*)(record + 16), (sbyte*)name, (uint)args[n].Length);
+			Marshal.FreeHGlobal(name);
 			*(int*)record = (int)sku;
 			Module1.PushBackLicense((std.gj*)licences, (FNELicense*)(record + 16));
 			Module1.PushBackSku((std.pl*)skus, (SKU_FNELicense*)record);

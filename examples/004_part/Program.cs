@@ -58,9 +58,11 @@ unsafe class Program
 
 		// F3: saving the details and reading the state back
 		bool saved = Module1.SaveSecurityKeys(prod, lev, ver, args[7], (UserInfo*)check, true);
-		var key = Module1.OpenSubkeyReadonly(Module1.CreateSecurityKeyString(prod, ver, lev));
-		Console.WriteLine($"F3 saved: {saved}; user {key.GetValue("User Name")}, code {key.GetValue("Activation Code")}; launch count {Module1.GetLaunchCountValue(prod, lev, ver)}; still needs activation: {Module1.NeedsActivation((ActivateCheck*)check)}");
-		long nag = Convert.ToInt64(Module1.OpenSubkeyReadonly(Module1.CreateSecurityKeyString(ProdCode.ChemUnknown, ver, LevCode.Ent)).GetValue("RegistrationNag"));
+		using (var key = Module1.OpenSubkeyReadonly(Module1.CreateSecurityKeyString(prod, ver, lev)))
+			Console.WriteLine($"F3 saved: {saved}; user {key.GetValue("User Name")}, code {key.GetValue("Activation Code")}; launch count {Module1.GetLaunchCountValue(prod, lev, ver)}; still needs activation: {Module1.NeedsActivation((ActivateCheck*)check)}");
+		long nag;
+		using (var nagKey = Module1.OpenSubkeyReadonly(Module1.CreateSecurityKeyString(ProdCode.ChemUnknown, ver, LevCode.Ent)))
+			nag = Convert.ToInt64(nagKey.GetValue("RegistrationNag"));
 		Console.WriteLine($"F3 nag time {new DateTime(nag):u}, time to nag again: {Module1.TimeToNagAgain(nag)}");
 
 		// F5: pages, keywords, the bit queue and the code encryption

@@ -166,7 +166,7 @@ public unsafe class Part001Tests
 		Assert.Equal(new[] { false, true, true, false }, new[] { Module1.fdo(56), Module1.fdo(57), Module1.fdo(71), Module1.fdo(72) });
 		Assert.Equal(new[] { false, true, true, false }, new[] { Module1.fdp(88), Module1.fdp(89), Module1.fdp(103), Module1.fdp(104) });
 		Assert.Equal(new[] { false, true, true, false }, new[] { Module1.fdl(20), Module1.fdl(21), Module1.fdl(30), Module1.fdl(31) });
-		Assert.Equal(new[] { 0, 1, 5, 6, -1 }, new[] { Module1.fee(2), Module1.fee(3), Module1.fee(88), Module1.fee(89), Module1.fee(125) });
+		Assert.Equal(new[] { 0, 1, 5, 6, 6, -1 }, new[] { Module1.fee(2), Module1.fee(3), Module1.fee(86), Module1.fee(87), Module1.fee(88), Module1.fee(125) });
 	}
 
 	[Fact]
