@@ -1,5 +1,5 @@
-// Builds an ActivateCheck from its command line, prints the activated SKU (O1) and runs the jobs
-// O2-O7 of 001_part on its input:
+// Builds an ActivateCheck from its command line, prints the activated SKU and runs the codes,
+// licences, stored state, pages, paths and model helpers of 001_part on its input:
 //   product level version name email activationCode dosPath temperature elements licences
 // elements: Z:meltingPoint:boilingPoint,... (degrees Celsius); licences: feature names, comma-separated.
 using System;
@@ -83,18 +83,18 @@ unsafe class Program
 		LevCode lev = (LevCode)Enum.Parse(typeof(LevCode), args[1]);
 		OfficeVer ver = (OfficeVer)Enum.Parse(typeof(OfficeVer), args[2]);
 
-		// O1: the activated SKU of an ActivateCheck
+		// The activated SKU of an ActivateCheck
 		byte* check = Alloc(112);
 		*(int*)(check + 96) = (int)prod;
 		*(int*)(check + 100) = (int)lev;
 		*(int*)(check + 104) = (int)ver;
-		Console.WriteLine($"O1 {Module1.GetProdCode((ActivateCheck*)check)}/{Module1.GetLevCode((ActivateCheck*)check)}: activated SKU {Module1.CheckWhichSKU((ActivateCheck*)check, false)}");
+		Console.WriteLine($"{Module1.GetProdCode((ActivateCheck*)check)}/{Module1.GetLevCode((ActivateCheck*)check)}: activated SKU {Module1.CheckWhichSKU((ActivateCheck*)check, false)}");
 
-		// O2: codes
+		// Codes
 		double verNumber = Module1.VersionCodeToVersionDouble(ver);
-		Console.WriteLine($"O2 version {ver} = {verNumber} -> {Module1.VersionDoubleToVersionCode(verNumber)}, family {Module1.ProductCodeToProductFamilyCode(prod)}, SKU of {prod}/{lev} {Module1.ProductAndLevelToSKU(prod, lev)}, validated by version {verNumber + 1}: {Module1.IsValidatedBy(verNumber, verNumber + 1)}");
+		Console.WriteLine($"Version {ver} = {verNumber} -> {Module1.VersionDoubleToVersionCode(verNumber)}, family {Module1.ProductCodeToProductFamilyCode(prod)}, SKU of {prod}/{lev} {Module1.ProductAndLevelToSKU(prod, lev)}, validated by version {verNumber + 1}: {Module1.IsValidatedBy(verNumber, verNumber + 1)}");
 
-		// O3: licences
+		// Licences
 		byte* helper = Alloc(116);
 		Module1.ConstructActivationHelper((FNEActivationHelperBase*)helper);
 		byte* licenses = Alloc(12);
@@ -113,7 +113,7 @@ unsafe class Program
 			ProdCode p;
 			LevCode l;
 			int family = Module1.GetProductAndLevelFromFeature((std.ds*)license, &p, &l);
-			Console.WriteLine($"O3 feature {feature}: {(family != 0 ? p + "/" + l : "no product")}, in the list: {Module1.IsFeatureActivated((FNEActivationHelperBase*)helper, (std.clg*)licenses, (std.ds*)license)}, activated by the licence service: {Module1.IsLicenseActivated((FNEActivationHelperBase*)helper, license)}");
+			Console.WriteLine($"Feature {feature}: {(family != 0 ? p + "/" + l : "no product")}, in the list: {Module1.IsFeatureActivated((FNEActivationHelperBase*)helper, (std.clg*)licenses, (std.ds*)license)}, activated by the licence service: {Module1.IsLicenseActivated((FNEActivationHelperBase*)helper, license)}");
 		}
 		var names = new List<string>();
 		std.cmc* it = (std.cmc*)Alloc(4), end = (std.cmc*)Alloc(4);
@@ -127,9 +127,9 @@ unsafe class Program
 		Module1.GetSkuVectorEnd((std.cne*)skus, last);
 		for (; Module1.SkuIteratorNotEqual((std.cnd*)first, (std.cnd*)last); Module1.SkuIteratorIncrement((std.cnd*)first))
 			skuCount++;
-		Console.WriteLine($"O3 licence vector: {Module1.LicenseVectorSize((std.LicenseVector*)licenses)} of capacity {Module1.LicenseVectorCapacity((std.LicenseVector*)licenses)}: {string.Join(", ", names)}; SKU licences {skuCount}");
+		Console.WriteLine($"Licence vector: {Module1.LicenseVectorSize((std.LicenseVector*)licenses)} of capacity {Module1.LicenseVectorCapacity((std.LicenseVector*)licenses)}: {string.Join(", ", names)}; SKU licences {skuCount}");
 		Module1.ClearSkuLicenses((std.cne*)skus);
-		Console.WriteLine($"O3 the FNE helper: {Module1.GetActivatedLicenseCount((FNEActivationHelperBase*)helper)} activated, {Module1.GetAppliedLicenseCount((FNEActivationHelperBase*)helper)} applied, current licence \"{Module1.GetString(Module1.GetLicenseName(Module1.GetCurrentLicense((FNEActivationHelperBase*)helper)))}\"");
+		Console.WriteLine($"The FNE helper: {Module1.GetActivatedLicenseCount((FNEActivationHelperBase*)helper)} activated, {Module1.GetAppliedLicenseCount((FNEActivationHelperBase*)helper)} applied, current licence \"{Module1.GetString(Module1.GetLicenseName(Module1.GetCurrentLicense((FNEActivationHelperBase*)helper)))}\"");
 		byte* entry = Alloc(168), other = Alloc(168);
 		for (int offset = 0; offset < 144; offset += 24)
 		{
@@ -143,9 +143,9 @@ unsafe class Program
 		Module1.ActivationRegEntryAssign((ActivationRegEntry*)other, (ActivationRegEntry*)entry);
 		bool equal = Module1.ActivationRegEntryEquals((ActivationRegEntry*)other, (ActivationRegEntry*)entry);
 		Module1.SetNagState((ActivationRegEntry*)other, false, true, 0);
-		Console.WriteLine($"O3 ActivationRegEntry copied: {Module1.GetString((std.NarrowString*)(other + 48))} <{Module1.GetString((std.NarrowString*)(other + 120))}> code {Module1.GetString((std.NarrowString*)(other + 24))}, equal {equal}, after a nag state change {Module1.ActivationRegEntryEquals((ActivationRegEntry*)other, (ActivationRegEntry*)entry)}");
+		Console.WriteLine($"ActivationRegEntry copied: {Module1.GetString((std.NarrowString*)(other + 48))} <{Module1.GetString((std.NarrowString*)(other + 120))}> code {Module1.GetString((std.NarrowString*)(other + 24))}, equal {equal}, after a nag state change {Module1.ActivationRegEntryEquals((ActivationRegEntry*)other, (ActivationRegEntry*)entry)}");
 
-		// O3: the user's name as a wide string (grown past its room in place) and a narrow one with a part replaced
+		// The user's name as a wide string (grown past its room in place) and a narrow one with a part replaced
 		byte* wide = Alloc(24);
 		Module1.WideStringInitEmpty((std.WideString*)wide);
 		fixed (char* name = args[3])
@@ -155,32 +155,32 @@ unsafe class Program
 		byte* narrow = Str(Alloc(24), args[3]);
 		Module1.ReplaceString((std.ds*)narrow, 0, (uint)args[3].IndexOf(' ') + 1, CStr("Name: "));
 		Module1.ReplaceString((std.ds*)narrow, 0, 0, CStr("The user's full name as registered: "));
-		Console.WriteLine($"O3 strings: \"{Module1.wGetString((std.WideString*)wide)}\" ({*(int*)(wide + 16)} characters), \"{Module1.GetString((std.ds*)narrow)}\"");
+		Console.WriteLine($"Strings: \"{Module1.wGetString((std.WideString*)wide)}\" ({*(int*)(wide + 16)} characters), \"{Module1.GetString((std.ds*)narrow)}\"");
 
-		// O4: stored state
+		// Stored state
 		RegistryKey branch = Module1.GetWriteableRegistryBranch();
-		Console.WriteLine($"O4 registry branch {branch?.Name}, nag time before any: {Module1.GetNagTime(ver, false)}");
+		Console.WriteLine($"Registry branch {branch?.Name}, nag time before any: {Module1.GetNagTime(ver, false)}");
 		using (RegistryKey nag = branch.CreateSubKey(Module1.CreateSecurityKeyString(ProdCode.ChemUnknown, ver, LevCode.Ent)))
 			nag.SetValue("RegistrationNag", DateTime.Now.AddDays(-3).Ticks, RegistryValueKind.QWord);
 		long nagTime = Module1.GetNagTime(ver, false);
 		using (RegistryKey key = branch.CreateSubKey(Module1.CreateSecurityKeyString(prod, ver, lev)))
 			key.SetValue("Launch Count", (long)Module1.DecryptLaunchCount(7, prod, lev, ver), RegistryValueKind.QWord);
-		Console.WriteLine($"O4 nag time {new DateTime(nagTime):yyyy-MM-dd}, time to nag again: {Module1.TimeToNagAgain(nagTime)}, launch count {Module1.GetLaunchCountValue(prod, lev, ver)}");
+		Console.WriteLine($"Nag time {new DateTime(nagTime):yyyy-MM-dd}, time to nag again: {Module1.TimeToNagAgain(nagTime)}, launch count {Module1.GetLaunchCountValue(prod, lev, ver)}");
 		byte* prog = Alloc(12);
 		*(int*)prog = (int)prod;
 		*(int*)(prog + 4) = (int)lev;
 		*(int*)(prog + 8) = (int)ver;
 		Module1.BAResetCache();
-		Console.WriteLine($"O4 cache set: {Module1.BAIsCacheSet()}, activation cached: {Module1.IsActivationCached((ProgInfo*)prog, false)}");
+		Console.WriteLine($"Cache set: {Module1.BAIsCacheSet()}, activation cached: {Module1.IsActivationCached((ProgInfo*)prog, false)}");
 		byte[] code = Encoding.ASCII.GetBytes(args[5]);
 		byte[] encrypted = new byte[code.Length];
 		fixed (byte* input = code)
 		fixed (byte* output = encrypted)
 			Module1.ActCodeEncrypt(input, output, code.Length);
 		long timebomb = Module1.TimebombFromActCode(args[5]);
-		Console.WriteLine($"O4 {args[5]} encrypted {BitConverter.ToString(encrypted)}; timebomb {(timebomb == 0 ? "none" : DateTimeOffset.FromUnixTimeSeconds(timebomb).ToString("yyyy-MM-dd"))}, status {Module1.GetTimebombStatusFromActCode((std.ds*)Str(Alloc(24), args[5]))}");
+		Console.WriteLine($"{args[5]} encrypted {BitConverter.ToString(encrypted)}; timebomb {(timebomb == 0 ? "none" : DateTimeOffset.FromUnixTimeSeconds(timebomb).ToString("yyyy-MM-dd"))}, status {Module1.GetTimebombStatusFromActCode((std.ds*)Str(Alloc(24), args[5]))}");
 
-		// O5: offline pages, tags, the message box and the name (the desktop's page opener prints the page)
+		// Offline pages, tags, the message box and the name (the desktop's page opener prints the page)
 		Environment.SetEnvironmentVariable("ACTIVATION_BROWSER", Environment.GetEnvironmentVariable("ACTIVATION_BROWSER") ?? "echo");
 		Module1.CreateAndShowActivationHTMLPage("registerproduct.html", args[3], verNumber.ToString(CultureInfo.InvariantCulture), "", "", args[4], args[5]);
 		var response = new Dictionary<string, string>();
@@ -190,7 +190,7 @@ unsafe class Program
 		Module1.FillIfPresent(response, "serial", reply);
 		string firstName = null, lastName = null;
 		Module1.NameSplit(args[3], ref firstName, ref lastName);
-		Console.WriteLine($"O5 pages written to {Path.Combine(Path.GetTempPath(), "GalleVanActivation")}; tags found: {string.Join(", ", response)}; name split: \"{firstName}\" \"{lastName}\"");
+		Console.WriteLine($"Pages written to {Path.Combine(Path.GetTempPath(), "GalleVanActivation")}; tags found: {string.Join(", ", response)}; name split: \"{firstName}\" \"{lastName}\"");
 		Timer timer = new Timer { Interval = 300 };
 		timer.Tick += (sender, e) =>
 		{
@@ -204,21 +204,21 @@ unsafe class Program
 					}
 		};
 		timer.Start();
-		Console.WriteLine($"O5 message box answered: {Module1.ccShowMessageBox("Activate " + prod + "?", "Activation", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)}");
+		Console.WriteLine($"Message box answered: {Module1.ccShowMessageBox("Activate " + prod + "?", "Activation", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)}");
 
-		// O6: paths
+		// Paths
 		byte* path = Alloc(1032);
 		Module1.InitializeDosPath((DosPath*)path, CStr(args[6]), DosPath.DefaultBehaviorType.DEFAULT_BEHAVIOR);
-		Console.WriteLine($"O6 {new string(Module1.GetFullPath((DosPath*)path))}: drive \"{new string(Module1.GetDrive((DosPath*)path))}\" (index {Module1.GetDriveLetterIndex((DosPath*)path)}), folder \"{new string(Module1.GetDir((DosPath*)path))}\", base \"{new string(Module1.GetBase((DosPath*)path))}\", extension \"{new string(Module1.GetExt((DosPath*)path))}\"");
+		Console.WriteLine($"{new string(Module1.GetFullPath((DosPath*)path))}: drive \"{new string(Module1.GetDrive((DosPath*)path))}\" (index {Module1.GetDriveLetterIndex((DosPath*)path)}), folder \"{new string(Module1.GetDir((DosPath*)path))}\", base \"{new string(Module1.GetBase((DosPath*)path))}\", extension \"{new string(Module1.GetExt((DosPath*)path))}\"");
 		byte* filename = Alloc(1036);
 		Module1.CopyDosPath((DosPath*)(filename + 4), (DosPath*)path);
 		Module1.SetExt((DosPath*)(filename + 4), CStr(".cdx"));
 		Module1.SetBase((DosPath*)(filename + 4), CStr(new string(Module1.GetBase((DosPath*)path)) + "-copy"));
 		string renamed = new string(Module1.GetFullPath((DosPath*)(filename + 4)));
 		Module1.ClearFilename((Filename*)filename);
-		Console.WriteLine($"O6 with base and extension set: {renamed}; cleared: \"{new string(Module1.GetFullPath((DosPath*)(filename + 4)))}\", base empty {Module1.isBaseEmpty((DosPath*)(filename + 4))}");
+		Console.WriteLine($"With base and extension set: {renamed}; cleared: \"{new string(Module1.GetFullPath((DosPath*)(filename + 4)))}\", base empty {Module1.isBaseEmpty((DosPath*)(filename + 4))}");
 
-		// O7: the periodic table: classification and state at the temperature
+		// The periodic table: classification and state at the temperature
 		float temperature = float.Parse(args[7], CultureInfo.InvariantCulture);
 		string[] elements = args[8].Split(',');
 		int top = 0;
@@ -250,11 +250,11 @@ unsafe class Program
 			if (Module1.fec(z)) kinds.Add("halogen");
 			if (Module1.fed(z)) kinds.Add("noble gas");
 			if (Module1.fef(z)) kinds.Add("organic");
-			Console.WriteLine($"O7 element {z}: {string.Join(", ", kinds)}; period index {Module1.fee(z)}; at {temperature} C {Module1.fek(ptab, z, temperature)}");
+			Console.WriteLine($"Element {z}: {string.Join(", ", kinds)}; period index {Module1.fee(z)}; at {temperature} C {Module1.fek(ptab, z, temperature)}");
 		}
-		Console.WriteLine($"O7 periodic table of {Module1.fdf(ptab)} elements, element {top + 1} valid: {Module1.fel(ptab, top + 1)}, equal to itself: {!Module1.fdd(ptab, ptab)}");
+		Console.WriteLine($"Periodic table of {Module1.fdf(ptab)} elements, element {top + 1} valid: {Module1.fel(ptab, top + 1)}, equal to itself: {!Module1.fdd(ptab, ptab)}");
 
-		// O7: a CDX object with its attributes and a child
+		// A CDX object with its attributes and a child
 		byte* cdx = Alloc(24), child = Alloc(24), attributes = Alloc(8);
 		*(byte**)attributes = Module1.TreeBuyHeadNode(24u);
 		foreach (ushort tag in new ushort[] { 0x0200, 0x0100, 0x0300 })
@@ -267,9 +267,9 @@ unsafe class Program
 		*(byte**)(child + 20) = cdx;
 		Module1.fam((CDXObject*)cdx, 1001);
 		Module1.fam((CDXObject*)child, 1002);
-		Console.WriteLine($"O7 CDX object {Module1.fai((CDXObject*)cdx)}: attribute 0x0100 {Module1.fan((CDXObject*)cdx, (CDXDatumID)0x0100)}, 0x0400 {Module1.fan((CDXObject*)cdx, (CDXDatumID)0x0400)}; child {Module1.fai((CDXObject*)child)} of {Module1.fai(Module1.faj((CDXObject*)child))}, child without attributes has 0x0100: {Module1.fan((CDXObject*)child, (CDXDatumID)0x0100)}");
+		Console.WriteLine($"CDX object {Module1.fai((CDXObject*)cdx)}: attribute 0x0100 {Module1.fan((CDXObject*)cdx, (CDXDatumID)0x0100)}, 0x0400 {Module1.fan((CDXObject*)cdx, (CDXDatumID)0x0400)}; child {Module1.fai((CDXObject*)child)} of {Module1.fai(Module1.faj((CDXObject*)child))}, child without attributes has 0x0100: {Module1.fan((CDXObject*)child, (CDXDatumID)0x0100)}");
 
-		// O7: a color table
+		// A color table
 		byte* colors = Alloc(12);
 		ushort* color = stackalloc ushort[3];
 		var indices = new List<int>();
@@ -281,17 +281,17 @@ unsafe class Program
 		color[0] = 60000; color[1] = 1000; color[2] = 2000;
 		byte* copy = Alloc(12);
 		Module1.fbe((CDXColorTable*)copy, (CDXColorTable*)colors);
-		Console.WriteLine($"O7 color table: find-or-add gave {string.Join(" ", indices)}, {Module1.fba((CDXColorTable*)colors)} colors, nearest to dark red {Module1.ltx((CDXColorTable*)colors, (CDXColor*)color, true, false)}, exact {Module1.ltx((CDXColorTable*)colors, (CDXColor*)color, false, false)}, copy holds {Module1.fba((CDXColorTable*)copy)}, appended at {Module1.fbb((CDXColorTable*)copy, (CDXColor*)color)}");
+		Console.WriteLine($"Color table: find-or-add gave {string.Join(" ", indices)}, {Module1.fba((CDXColorTable*)colors)} colors, nearest to dark red {Module1.ltx((CDXColorTable*)colors, (CDXColor*)color, true, false)}, exact {Module1.ltx((CDXColorTable*)colors, (CDXColor*)color, false, false)}, copy holds {Module1.fba((CDXColorTable*)copy)}, appended at {Module1.fbb((CDXColorTable*)copy, (CDXColor*)color)}");
 		Module1.faz((CDXColorTable*)colors);
 		Module1.faz((CDXColorTable*)copy);
 
-		// O7: display properties
+		// Display properties
 		byte* display = Alloc(48);
 		Module1.fbu((ModelDisplayProperties*)display, (ModelDisplayMode)3);
 		Module1.fbt((ModelDisplayProperties*)display, (ModelDisplayOption)2);
-		Console.WriteLine($"O7 display properties: mode {display[41]}, option {display[42]}, changed {display[40] != 0}");
+		Console.WriteLine($"Display properties: mode {display[41]}, option {display[42]}, changed {display[40] != 0}");
 
-		// O7: an orbital surface with a density cube per orbital
+		// An orbital surface with a density cube per orbital
 		byte* orbital = Alloc(260);
 		*(int*)(orbital + 232) = *(int*)(orbital + 236) = 1;
 		*(double*)(orbital + 88) = 0.05;
@@ -305,12 +305,12 @@ unsafe class Program
 			grid[0] = (byte*)Module1.erp(64u, 4u, true);
 			grid[1] = grid[2] = grid[0] + 256;
 		}
-		Console.WriteLine($"O7 orbital surface: ready {Module1.fgc((OrbitalSurface*)orbital)}, {Module1.fgd((OrbitalSurface*)orbital)} density cubes, cube {cubeCount - 1} found {Module1.fge((OrbitalSurface*)orbital, cubeCount - 1) != null}, cube {cubeCount} found {Module1.fge((OrbitalSurface*)orbital, cubeCount) != null}; isovalue {Module1.ffu((IChem3DSurface*)orbital)}, resolution {Module1.ffv((IChem3DSurface*)orbital)}");
+		Console.WriteLine($"Orbital surface: ready {Module1.fgc((OrbitalSurface*)orbital)}, {Module1.fgd((OrbitalSurface*)orbital)} density cubes, cube {cubeCount - 1} found {Module1.fge((OrbitalSurface*)orbital, cubeCount - 1) != null}, cube {cubeCount} found {Module1.fge((OrbitalSurface*)orbital, cubeCount) != null}; isovalue {Module1.ffu((IChem3DSurface*)orbital)}, resolution {Module1.ffv((IChem3DSurface*)orbital)}");
 		for (int i = 0; i < cubeCount; i++)
 			Module1.fga((SurfaceDensityCube*)Module1.fge((OrbitalSurface*)orbital, i));
-		Console.WriteLine($"O7 density cubes emptied: {*(int*)(cubes + 20) == 0}");
+		Console.WriteLine($"Density cubes emptied: {*(int*)(cubes + 20) == 0}");
 
-		// O7: a NameValueCollection of the licence names, looked up by name, and ValType
+		// A NameValueCollection of the licence names, looked up by name, and ValType
 		string[] features = args[9].Split(',');
 		byte* collection = Alloc(16);
 		byte* entries = Alloc(features.Length * 28);
@@ -318,9 +318,9 @@ unsafe class Program
 		*(byte**)(collection + 8) = *(byte**)(collection + 12) = entries + features.Length * 28;
 		for (int i = 0; i < features.Length; i++)
 			Str(entries + i * 28, features[i]);
-		Console.WriteLine($"O7 NameValueCollection: {features[features.Length - 1]} at {Module1.few((NameValueCollection*)collection, (std.ds*)Str(Alloc(24), features[features.Length - 1]))}, missing at {Module1.few((NameValueCollection*)collection, (std.ds*)Str(Alloc(24), "missing"))}; ValType of 1.5 {Module1.fer(1.5)} (numeric {Module1.fes(Module1.fer(1.5))}), of true {Module1.fer(true)} (numeric {Module1.fes(Module1.fer(true))})");
+		Console.WriteLine($"NameValueCollection: {features[features.Length - 1]} at {Module1.few((NameValueCollection*)collection, (std.ds*)Str(Alloc(24), features[features.Length - 1]))}, missing at {Module1.few((NameValueCollection*)collection, (std.ds*)Str(Alloc(24), "missing"))}; ValType of 1.5 {Module1.fer(1.5)} (numeric {Module1.fes(Module1.fer(1.5))}), of true {Module1.fer(true)} (numeric {Module1.fes(Module1.fer(true))})");
 
-		// O7: model-object containers: a vector grown, a map keyed by Atom* and a list
+		// Model-object containers: a vector grown, a map keyed by Atom* and a list
 		byte* vector = Alloc(12);
 		for (int i = 0; i < elements.Length; i++)
 		{
@@ -335,7 +335,7 @@ unsafe class Program
 			*(*(pe***)(vector + 4)) = (pe*)(cells + int.Parse(elements[i].Split(':')[0]) * 448);
 			*(pe***)(vector + 4) += 1;
 		}
-		Console.WriteLine($"O7 vector of model objects: {(*(byte**)(vector + 4) - *(byte**)vector) / 4} held, capacity {Module1.hdh((std.zz*)vector)}");
+		Console.WriteLine($"Vector of model objects: {(*(byte**)(vector + 4) - *(byte**)vector) / 4} held, capacity {Module1.hdh((std.zz*)vector)}");
 		Module1.hdc((std.zz*)vector, null, 0, 0);
 
 		byte* map = Alloc(8);
@@ -353,11 +353,11 @@ unsafe class Program
 		Module1.her((std.akp*)map, found, (Atom**)&atoms[elements.Length - 1]);
 		byte* range = stackalloc byte[8];
 		Module1.heq((std.akp*)map, (std.aue*)range, (Atom**)&atoms[0]);
-		Console.WriteLine($"O7 map of atoms: {Module1.hes((std.akp*)map)} held, atom {elements.Length - 1} -> element {*(int*)(*(byte**)found + 20)}, equal range of atom 0 holds {(*(byte**)range != *(byte**)(range + 4) ? 1 : 0)}");
+		Console.WriteLine($"Map of atoms: {Module1.hes((std.akp*)map)} held, atom {elements.Length - 1} -> element {*(int*)(*(byte**)found + 20)}, equal range of atom 0 holds {(*(byte**)range != *(byte**)(range + 4) ? 1 : 0)}");
 		Module1.hep((std.akp*)map, *Module1.hem((std.akp*)map));
 		*(byte**)(*(byte**)map + 4) = *(byte**)map;
 		*(uint*)(map + 4) = 0;
-		Console.WriteLine($"O7 map emptied: {Module1.hes((std.akp*)map)} held");
+		Console.WriteLine($"Map emptied: {Module1.hes((std.akp*)map)} held");
 
 		byte* list = Alloc(8);
 		Module1.hgm((std.adt*)list);
@@ -377,7 +377,7 @@ unsafe class Program
 		for (byte* node = *(byte**)head; node != head; node = *(byte**)node)
 			held.Add(*(int*)(node + 8));
 		Module1.fbs((std.lf*)list);
-		Console.WriteLine($"O7 list of model objects: {string.Join(" ", held)}; emptied: head {(*(byte**)list == null ? "released" : "kept")}, {*(uint*)(list + 4)} held");
+		Console.WriteLine($"List of model objects: {string.Join(" ", held)}; emptied: head {(*(byte**)list == null ? "released" : "kept")}, {*(uint*)(list + 4)} held");
 		return 0;
 	}
 }

@@ -1,4 +1,5 @@
-// Runs 002_part's jobs W1-W4 on the input of its command line:
+// Runs 002_part's codes, licence and SKU vectors, critical sections and stored state on the input
+// of its command line:
 //   version  parent product:level  valid product:level,...  activation code  licence name...
 using System;
 using System.Runtime.InteropServices;
@@ -31,14 +32,14 @@ unsafe class Program
 		(ProdCode parentProd, LevCode parentLev) = ProductAndLevel(args[1]);
 		string[] valid = args[2].Split(',');
 
-		// W1: codes, IsValidatedBy and SelectMBrowserEntry over a ProgInfo
+		// Codes, IsValidatedBy and SelectMBrowserEntry over a ProgInfo
 		OfficeVer ver = Module1.VersionDoubleToVersionCode(version);
-		Console.WriteLine($"W1 version {version} -> {ver} -> {Module1.VersionCodeToVersionDouble(ver)}");
+		Console.WriteLine($"Version {version} -> {ver} -> {Module1.VersionCodeToVersionDouble(ver)}");
 		SKUActivated sku = Module1.ProductAndLevelToSKU(parentProd, parentLev);
 		ProdCode skuProd;
 		LevCode skuLev;
 		Module1.SKUToProductAndLevel(sku, &skuProd, &skuLev);
-		Console.WriteLine($"W1 {parentProd}/{parentLev} -> SKU {sku} -> {skuProd}/{skuLev}; family {Module1.ProductCodeToProductFamilyCode(parentProd)}");
+		Console.WriteLine($"{parentProd}/{parentLev} -> SKU {sku} -> {skuProd}/{skuLev}; family {Module1.ProductCodeToProductFamilyCode(parentProd)}");
 		byte* pi = (byte*)Marshal.AllocHGlobal(32);
 		int* list = (int*)Marshal.AllocHGlobal(8 * valid.Length);
 		for (int n = 0; n < valid.Length; n++)
@@ -52,12 +53,12 @@ unsafe class Program
 		*(int*)(pi + 12) = *(int*)(pi + 16) = *(int*)(pi + 28) = 0;
 		*(int*)(pi + 20) = (int)ver;
 		bool validated = Module1.IsValidatedBy((ProgInfo*)pi, parentProd, parentLev);
-		Console.WriteLine($"W1 validated by {parentProd}/{parentLev}: {validated}, chosen {(ProdCode)(*(int*)(pi + 12))}/{(LevCode)(*(int*)(pi + 16))}");
-		Console.WriteLine($"W1 version {version} validated by parent version {version}: {Module1.IsValidatedBy(version, version)}");
+		Console.WriteLine($"Validated by {parentProd}/{parentLev}: {validated}, chosen {(ProdCode)(*(int*)(pi + 12))}/{(LevCode)(*(int*)(pi + 16))}");
+		Console.WriteLine($"Version {version} validated by parent version {version}: {Module1.IsValidatedBy(version, version)}");
 		Module1.SelectMBrowserEntry((ProgInfo*)pi);
-		Console.WriteLine($"W1 after SelectMBrowserEntry: {(ProdCode)(*(int*)(pi + 12))}/{(LevCode)(*(int*)(pi + 16))}");
+		Console.WriteLine($"After SelectMBrowserEntry: {(ProdCode)(*(int*)(pi + 12))}/{(LevCode)(*(int*)(pi + 16))}");
 
-		// W2: licence and SKU vectors filled, copied and counted
+		// Licence and SKU vectors filled, copied and counted
 		int* licences = (int*)Marshal.AllocHGlobal(12);
 		int* skus = (int*)Module1.InitSkuList((std.pl*)Marshal.AllocHGlobal(12));
 		licences[0] = licences[1] = licences[2] = 0;
@@ -76,7 +77,7 @@ unsafe class Program
 		int* copy = (int*)Marshal.AllocHGlobal(12);
 		Module1.CopyConstructLicenseVector((std.gj*)copy, (std.gj*)licences, default(std.ej));
 		int count = Module1.LicenseDistance((FNELicense*)copy[0], (FNELicense*)copy[1]);
-		Console.Write($"W2 licences {Module1.LicenseDistance((FNELicense*)licences[0], (FNELicense*)licences[1])} (capacity {Module1.LicenseCapacity((std.gj*)licences)}), copy {count}:");
+		Console.Write($"Licences {Module1.LicenseDistance((FNELicense*)licences[0], (FNELicense*)licences[1])} (capacity {Module1.LicenseCapacity((std.gj*)licences)}), copy {count}:");
 		for (int n = 0; n < count; n++)
 		{
 			Console.Write(" " + Text((std.cw*)Module1.AdvanceLicense((FNELicense*)copy[0], n)));
@@ -85,9 +86,9 @@ unsafe class Program
 		Module1.TidySkuList((std.pl*)skus);
 		std.cw* text = NewString(string.Join(" ", args, 4, args.Length - 4));
 		std.cw* needle = args.Length > 4 ? NewString(args[args.Length - 1]) : NewString("");
-		Console.WriteLine($"W2 \"{Text(needle)}\" found at {Module1.StringFind(text, needle, 0)} in \"{Text(text)}\"");
+		Console.WriteLine($"\"{Text(needle)}\" found at {Module1.StringFind(text, needle, 0)} in \"{Text(text)}\"");
 
-		// W3: a critical section entered and left by two threads
+		// A critical section entered and left by two threads
 		cs.CriticalSection* section = Module1.InitCriticalSection((cs.CriticalSection*)Marshal.AllocHGlobal(24));
 		int counter = 0;
 		ThreadStart work = () =>
@@ -108,16 +109,16 @@ unsafe class Program
 		one.Join();
 		two.Join();
 		Module1.DestroyCriticalSection(section);
-		Console.WriteLine($"W3 two threads counted {counter} of 20000 inside the critical section");
+		Console.WriteLine($"Two threads counted {counter} of 20000 inside the critical section");
 
-		// W4: launch count, timebomb status and the activation cache
+		// Launch count, timebomb status and the activation cache
 		*(int*)(pi + 12) = (int)parentProd;
 		*(int*)(pi + 16) = (int)parentLev;
-		Console.WriteLine($"W4 launch count of {parentProd}/{parentLev}/{ver}: {Module1.GetLaunchCountValue((ProgInfo*)pi)}");
-		Console.WriteLine($"W4 timebomb status of {args[3]}: {Module1.GetTimebombStatusFromActCode(NewString(args[3]))} (0 none, 1 running, 2 expired)");
-		Console.WriteLine($"W4 cache set: {Module1.BAIsCacheSet()}, matches: {Module1.BACheckProdsAgainstCache((ProgInfo*)pi, false)}");
+		Console.WriteLine($"Launch count of {parentProd}/{parentLev}/{ver}: {Module1.GetLaunchCountValue((ProgInfo*)pi)}");
+		Console.WriteLine($"Timebomb status of {args[3]}: {Module1.GetTimebombStatusFromActCode(NewString(args[3]))} (0 none, 1 running, 2 expired)");
+		Console.WriteLine($"Cache set: {Module1.BAIsCacheSet()}, matches: {Module1.BACheckProdsAgainstCache((ProgInfo*)pi, false)}");
 		(Module1.cachedProd, Module1.cachedLev, Module1.cachedOfficeVer, Module1.cacheIsSet) = (parentProd, parentLev, ver, true);
-		Console.WriteLine($"W4 cache set to {parentProd}/{parentLev}/{ver}: {Module1.BAIsCacheSet()}, matches: {Module1.BACheckProdsAgainstCache((ProgInfo*)pi, false)}");
+		Console.WriteLine($"Cache set to {parentProd}/{parentLev}/{ver}: {Module1.BAIsCacheSet()}, matches: {Module1.BACheckProdsAgainstCache((ProgInfo*)pi, false)}");
 		return 0;
 	}
 }

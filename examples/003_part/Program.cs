@@ -1,4 +1,5 @@
-// Loads 003_part (its start runs), builds an ActivateCheck from its command line and runs T2-T7:
+// Loads 003_part (its start runs), builds an ActivateCheck from its command line and runs
+// the activation check and run, codes, stored state, licence helpers and pages on it:
 //   product level version name company email serial activationCode featureName
 using System;
 using System.Collections.Generic;
@@ -54,7 +55,7 @@ unsafe class Program
 		LevCode lev = (LevCode)Enum.Parse(typeof(LevCode), args[1]);
 		OfficeVer ver = (OfficeVer)Enum.Parse(typeof(OfficeVer), args[2]);
 		Environment.SetEnvironmentVariable("ACTIVATION_BROWSER", Environment.GetEnvironmentVariable("ACTIVATION_BROWSER") ?? "echo");
-		Console.WriteLine($"T1 module initialized: {Module1.IsModuleInitialized()}, native state {Module1.__scrt_current_native_startup_state}, domains {Module1.ahv}");
+		Console.WriteLine($"Module initialized: {Module1.IsModuleInitialized()}, native state {Module1.__scrt_current_native_startup_state}, domains {Module1.ahv}");
 
 		// The ActivateCheck: the user's details (4 strings of 24 bytes), then the ProgInfo at 96:
 		// its valid product/level list, product 12, level 16, version 20.
@@ -71,54 +72,49 @@ unsafe class Program
 		*(int*)(check + 116) = (int)ver;
 		ActivateCheck* activateCheck = (ActivateCheck*)check;
 
-		// T2
-		Console.WriteLine($"T2 activation required: {Module1.IsActivationRequired(activateCheck, false, false)}, activated: {Module1.IsActivated(activateCheck, false)}, SKU {Module1.GetActivatedSKU(activateCheck, false)}, {Module1.GetProductCode(activateCheck)}/{Module1.GetLevelCode(activateCheck)}/{Module1.GetVersionCode(activateCheck)}, cached: {Module1.IsActivationCached((ProgInfo*)(check + 96), false)}");
+		Console.WriteLine($"Activation required: {Module1.IsActivationRequired(activateCheck, false, false)}, activated: {Module1.IsActivated(activateCheck, false)}, SKU {Module1.GetActivatedSKU(activateCheck, false)}, {Module1.GetProductCode(activateCheck)}/{Module1.GetLevelCode(activateCheck)}/{Module1.GetVersionCode(activateCheck)}, cached: {Module1.IsActivationCached((ProgInfo*)(check + 96), false)}");
 
-		// T3: the details stored, then activation both ways
+		// The details stored, then activation both ways
 		var key = Module1.GetWriteableRegistryBranch().CreateSubKey(Module1.CreateSecurityKeyString(prod, ver, lev));
 		foreach ((string name, string value) in new[] { ("User Name", args[3]), ("Organization", args[4]), ("Email", args[5]), ("Serial Number", args[6]), ("Activation Code", args[7]) })
 			key.SetValue(name, value);
 		key.Close();
-		Console.WriteLine("T3 FNE activation of the stored details:");
+		Console.WriteLine("FNE activation of the stored details:");
 		AnswerMessageBox();
 		Console.WriteLine($"   returned {Module1.RunActivation(activateCheck)}");
 		Module1.ni = true;
-		Console.Write("T3 legacy activation: the offline page ");
+		Console.Write("Legacy activation: the offline page ");
 		ActivationReturnValue legacy = Module1.RunActivation(activateCheck);
 		System.Threading.Thread.Sleep(300);
 		Console.WriteLine($"   returned {legacy}");
 		Module1.ni = false;
 
-		// T4
 		double version = Module1.VersionCodeToVersionDouble(ver);
 		ProdCode skuProd;
 		LevCode skuLev;
 		SKUActivated sku = Module1.ProductAndLevelToSKU(prod, lev);
 		Module1.SKUToProductAndLevel(sku, &skuProd, &skuLev);
-		Console.WriteLine($"T4 {ver} -> {version} -> {Module1.VersionDoubleToVersionCode(version)}; {prod}/{lev} -> {sku} -> {skuProd}/{skuLev}; family {Module1.ProductCodeToProductFamilyCode(prod)}; {prod}/{lev} validated by PROD_CHEMOFFICEPROF/LEV_STANDARD: {Module1.IsValidatedBy((ProgInfo*)(check + 96), ProdCode.PROD_CHEMOFFICEPROF, LevCode.LEV_STANDARD)}");
+		Console.WriteLine($"{ver} -> {version} -> {Module1.VersionDoubleToVersionCode(version)}; {prod}/{lev} -> {sku} -> {skuProd}/{skuLev}; family {Module1.ProductCodeToProductFamilyCode(prod)}; {prod}/{lev} validated by PROD_CHEMOFFICEPROF/LEV_STANDARD: {Module1.IsValidatedBy((ProgInfo*)(check + 96), ProdCode.PROD_CHEMOFFICEPROF, LevCode.LEV_STANDARD)}");
 
-		// T5
 		byte[] code = Encoding.ASCII.GetBytes(args[7]), encrypted = new byte[code.Length];
 		fixed (byte* input = code, output = encrypted)
 			Module1.ActCodeEncrypt(input, output, code.Length);
-		Console.WriteLine($"T5 branch {Module1.GetWriteableRegistryBranch().Name}, call-home time {Module1.GetFNECallHomeTime(ver)}, launch count {Module1.GetLaunchCountValue(prod, lev, ver)}, cache set {Module1.BAIsCacheSet()}, timebomb status {Module1.GetTimebombStatusFromActCode((std.au*)NewString(args[7]))}, code encrypted {BitConverter.ToString(encrypted)}");
+		Console.WriteLine($"Registry branch {Module1.GetWriteableRegistryBranch().Name}, call-home time {Module1.GetFNECallHomeTime(ver)}, launch count {Module1.GetLaunchCountValue(prod, lev, ver)}, cache set {Module1.BAIsCacheSet()}, timebomb status {Module1.GetTimebombStatusFromActCode((std.au*)NewString(args[7]))}, code encrypted {BitConverter.ToString(encrypted)}");
 
-		// T6
 		FNEActivationHelperWin* helper = Module1.FNEActivationHelperWinConstruct((FNEActivationHelperWin*)Marshal.AllocHGlobal(116));
 		FNEActivationHelperBase* helperBase = (FNEActivationHelperBase*)helper;
 		int rv = Module1.FeatureNameToProductAndLevel((std.au*)NewString(args[8]), &skuProd, &skuLev);
-		Console.WriteLine($"T6 licences activated {Module1.GetActivatedLicenseCount(helperBase)}, available {Module1.GetAvailableLicenseCount(helperBase)}; feature {args[8]} -> {skuProd}/{skuLev} ({rv}); feature activated: {Module1.IsFeatureActivated(helperBase, (std.cv*)((byte*)helper + 4), (std.au*)NewString(args[8]))}");
-		Console.Write("T6 help file: ");
+		Console.WriteLine($"Licences activated {Module1.GetActivatedLicenseCount(helperBase)}, available {Module1.GetAvailableLicenseCount(helperBase)}; feature {args[8]} -> {skuProd}/{skuLev} ({rv}); feature activated: {Module1.IsFeatureActivated(helperBase, (std.cv*)((byte*)helper + 4), (std.au*)NewString(args[8]))}");
+		Console.Write("Help file: ");
 		Module1.ShowHelpFile(helper, (std.au*)NewString(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "activationhelp.html")));
 		System.Threading.Thread.Sleep(300);
 		Module1.FNEActivationHelperWinDestroy(helper);
 
-		// T7
 		var response = new Dictionary<string, string>();
 		Module1.ExtractTagValue(response, "Status", "<Status> refused </Status>");
 		string first = null, last = null;
 		Module1.NameSplit(args[3], ref first, ref last);
-		Console.WriteLine($"T7 tag Status: {response["Status"]}; name split \"{first}\" \"{last}\"; \"{args[5]}\" has '@' at {Module1.StringFind((std.au*)NewString(args[5]), (sbyte)'@', 0)}");
+		Console.WriteLine($"Tag Status: {response["Status"]}; name split \"{first}\" \"{last}\"; \"{args[5]}\" has '@' at {Module1.StringFind((std.au*)NewString(args[5]), (sbyte)'@', 0)}");
 		return 0;
 	}
 }

@@ -1,5 +1,6 @@
 // Loads 004_part (its start runs), builds an ActivateCheck from its command line and runs the
-// jobs F1-F5 on it:  product level version name company email serial activationCode bits
+// activation check, the saved state, the records and the pages on it:
+//   product level version name company email serial activationCode bits
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -33,14 +34,14 @@ unsafe class Program
 		LevCode lev = (LevCode)Enum.Parse(typeof(LevCode), args[1]);
 		OfficeVer ver = (OfficeVer)Enum.Parse(typeof(OfficeVer), args[2]);
 
-		// F1: the start ran when the library loaded
+		// The start ran when the library loaded
 		uint* facet = (uint*)Marshal.AllocHGlobal(8);
 		facet[0] = 0;
 		facet[1] = 1;
 		Module1.RegisterFacet((std.locale.facet*)facet);
-		Console.WriteLine($"F1 started: {Module1.IsStartupDone()}, native state {Module1.__native_startup_state}, domains {Module1.hw}, app-domain exit list room {Module1.__exit_list_size_app_domain}, facet registered: {Module1.kj != null} (released when the domain unloads)");
+		Console.WriteLine($"Started: {Module1.IsStartupDone()}, native state {Module1.__native_startup_state}, domains {Module1.hw}, app-domain exit list room {Module1.__exit_list_size_app_domain}, facet registered: {Module1.kj != null} (released when the domain unloads)");
 
-		// F4: the records
+		// The records
 		byte* check = (byte*)Marshal.AllocHGlobal(136);
 		SetString(check, args[4]);
 		SetString(check + 28, args[3]);
@@ -51,28 +52,28 @@ unsafe class Program
 		for (int offset = 0; offset < 112; offset += 28)
 			SetString(copy + offset, "");
 		Module1.CopyUserInfo((UserInfo*)copy, (UserInfo*)check);
-		Console.WriteLine($"F4 ProgInfo {Module1.GetProgramInfoProduct((ProgInfo*)(check + 112))}/{Module1.GetProgramInfoLevel((ProgInfo*)(check + 112))}/{Module1.GetProgramInfoVersion((ProgInfo*)(check + 112))}, UserInfo copied: {Module1.GetString((std.ValueLifetimeOps*)(copy + 28))} <{Module1.GetString((std.ValueLifetimeOps*)(copy + 84))}>");
+		Console.WriteLine($"ProgInfo {Module1.GetProgramInfoProduct((ProgInfo*)(check + 112))}/{Module1.GetProgramInfoLevel((ProgInfo*)(check + 112))}/{Module1.GetProgramInfoVersion((ProgInfo*)(check + 112))}, UserInfo copied: {Module1.GetString((std.ValueLifetimeOps*)(copy + 28))} <{Module1.GetString((std.ValueLifetimeOps*)(copy + 84))}>");
 
-		// F2: the activation check
-		Console.WriteLine($"F2 needs activation: {Module1.NeedsActivation((ActivateCheck*)check)}, should activate: {Module1.ShouldActivate((ActivateCheck*)check, false, false)}, after trying to activate: {Module1.ShouldActivate((ActivateCheck*)check, false, true)}, product {Module1.GetActivationProduct((ActivateCheck*)check)}, level {Module1.GetActivationLevel((ActivateCheck*)check)}");
+		// The activation check
+		Console.WriteLine($"Needs activation: {Module1.NeedsActivation((ActivateCheck*)check)}, should activate: {Module1.ShouldActivate((ActivateCheck*)check, false, false)}, after trying to activate: {Module1.ShouldActivate((ActivateCheck*)check, false, true)}, product {Module1.GetActivationProduct((ActivateCheck*)check)}, level {Module1.GetActivationLevel((ActivateCheck*)check)}");
 
-		// F3: saving the details and reading the state back
+		// Saving the details and reading the state back
 		bool saved = Module1.SaveSecurityKeys(prod, lev, ver, args[7], (UserInfo*)check, true);
 		using (var key = Module1.OpenSubkeyReadonly(Module1.CreateSecurityKeyString(prod, ver, lev)))
-			Console.WriteLine($"F3 saved: {saved}; user {key.GetValue("User Name")}, code {key.GetValue("Activation Code")}; launch count {Module1.GetLaunchCountValue(prod, lev, ver)}; still needs activation: {Module1.NeedsActivation((ActivateCheck*)check)}");
+			Console.WriteLine($"Saved: {saved}; user {key.GetValue("User Name")}, code {key.GetValue("Activation Code")}; launch count {Module1.GetLaunchCountValue(prod, lev, ver)}; still needs activation: {Module1.NeedsActivation((ActivateCheck*)check)}");
 		long nag;
 		using (var nagKey = Module1.OpenSubkeyReadonly(Module1.CreateSecurityKeyString(ProdCode.ChemUnknown, ver, LevCode.Ent)))
 			nag = Convert.ToInt64(nagKey.GetValue("RegistrationNag"));
-		Console.WriteLine($"F3 nag time {new DateTime(nag):u}, time to nag again: {Module1.TimeToNagAgain(nag)}");
+		Console.WriteLine($"Nag time {new DateTime(nag):u}, time to nag again: {Module1.TimeToNagAgain(nag)}");
 
-		// F5: pages, keywords, the bit queue and the code encryption
+		// Pages, keywords, the bit queue and the code encryption
 		Environment.SetEnvironmentVariable("ACTIVATION_BROWSER", Environment.GetEnvironmentVariable("ACTIVATION_BROWSER") ?? "echo");
-		Console.Write("F5 main page: ");
+		Console.Write("Main page: ");
 		Module1.CreateAndShowActivationHTMLPage("registerproduct.html", args[3], args[2], args[6], args[4], args[5], args[7]);
 		System.Threading.Thread.Sleep(300);
 		var response = new Dictionary<string, string>();
 		Module1.AddKeyword(response, "Serial", "<Serial>" + args[6] + "</Serial>");
-		Console.WriteLine($"F5 keyword Serial: {response["Serial"]}");
+		Console.WriteLine($"Keyword Serial: {response["Serial"]}");
 		byte* queue = (byte*)Marshal.AllocHGlobal(32);
 		Module1.InitBitQueue((BitQueue*)queue);
 		foreach (char bit in args[8])
@@ -84,7 +85,7 @@ unsafe class Program
 		byte[] code = Encoding.ASCII.GetBytes(args[7]), encrypted = new byte[code.Length];
 		fixed (byte* input = code, output = encrypted)
 			Module1.ActCodeEncrypt(input, output, code.Length);
-		Console.WriteLine($"F5 bits pushed {args[8]}, popped {popped}; code encrypted {BitConverter.ToString(encrypted)}");
+		Console.WriteLine($"Bits pushed {args[8]}, popped {popped}; code encrypted {BitConverter.ToString(encrypted)}");
 		return 0;
 	}
 }

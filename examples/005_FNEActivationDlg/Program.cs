@@ -1,6 +1,7 @@
 // A short host of the activation dialog: builds the user's and the program's records from its
 // command line, shows the dialog, types into it the way a user would (a timer of the host's),
-// and prints what came back; then runs 005's jobs D2-D4 on the same input.
+// and prints what came back; then runs 005's licence records, email
+// request, stored state and pages on the same input.
 //   name company email activationCode product level version
 using System;
 using System.IO;
@@ -52,7 +53,7 @@ unsafe class Program
 		if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("ACTIVATION_BROWSER")))
 			Environment.SetEnvironmentVariable("ACTIVATION_BROWSER", "echo");
 
-		// D1: the dialog, with the records of its caller
+		// The dialog, with the records of its caller
 		byte* uinfo = (byte*)Marshal.AllocHGlobal(112);
 		for (int offset = 0; offset < 112; offset += 28)
 			Module1.NativeStringInit(uinfo + offset, 1);
@@ -67,31 +68,31 @@ unsafe class Program
 		user.Tick += (sender, e) =>
 		{
 			user.Stop();
-			Console.WriteLine($"D1 window \"{dialog.Text}\" {dialog.Size.Width}x{dialog.Size.Height}, {dialog.Controls.Count} controls, Activate enabled: {Enabled(dialog, "buttonActivate")}");
+			Console.WriteLine($"Window \"{dialog.Text}\" {dialog.Size.Width}x{dialog.Size.Height}, {dialog.Controls.Count} controls, Activate enabled: {Enabled(dialog, "buttonActivate")}");
 			Type(dialog, "textBoxName", args[0]);
 			Type(dialog, "textBoxCompany", args[1]);
 			Type(dialog, "textBoxActivationCode", args[3].Substring(0, Math.Min(9, args[3].Length)));
-			Console.WriteLine($"D1 name and a short code typed, Activate enabled: {Enabled(dialog, "buttonActivate")}");
+			Console.WriteLine($"Name and a short code typed, Activate enabled: {Enabled(dialog, "buttonActivate")}");
 			Type(dialog, "textBoxEmail", args[2]);
 			Type(dialog, "textBoxActivationCode", args[3]);
-			Console.WriteLine($"D1 email and code typed, Activate enabled: {Enabled(dialog, "buttonActivate")}");
+			Console.WriteLine($"Email and code typed, Activate enabled: {Enabled(dialog, "buttonActivate")}");
 			((Button)dialog.Controls.Find("buttonMoreOptions", true)[0]).PerformClick();
-			Console.WriteLine($"D1 more options: {dialog.Size.Width}x{dialog.Size.Height}, email method visible: {dialog.Controls.Find("radioButtonEmail", true)[0].Visible}");
+			Console.WriteLine($"More options: {dialog.Size.Width}x{dialog.Size.Height}, email method visible: {dialog.Controls.Find("radioButtonEmail", true)[0].Visible}");
 			((RadioButton)dialog.Controls.Find("radioButtonEmail", true)[0]).Checked = true;
 			if (Enabled(dialog, "buttonActivate"))
 				((Button)dialog.Controls.Find("buttonActivate", true)[0]).PerformClick();
 			else
 			{
-				Console.WriteLine("D1 Activate stays disabled (the email or the code is not right), so Cancel");
+				Console.WriteLine("Activate stays disabled (the email or the code is not right), so Cancel");
 				((Button)dialog.Controls.Find("buttonQuit", true)[0]).PerformClick();
 			}
 		};
 		dialog.Shown += (sender, e) => user.Start();
 		dialog.ShowDialog();
-		Console.WriteLine($"D1 m_return {dialog.m_return}, m_actcode {dialog.m_actcode}");
-		Console.WriteLine($"D1 m_uinfo: name {Module1.GetString((std.ak*)(uinfo + 28))}, company {Module1.GetString((std.ak*)uinfo)}, email {Module1.GetString((std.ak*)(uinfo + 84))}");
+		Console.WriteLine($"m_return {dialog.m_return}, m_actcode {dialog.m_actcode}");
+		Console.WriteLine($"m_uinfo: name {Module1.GetString((std.ak*)(uinfo + 28))}, company {Module1.GetString((std.ak*)uinfo)}, email {Module1.GetString((std.ak*)(uinfo + 84))}");
 
-		// D2: licence records
+		// Licence records
 		std.ht* licenses = (std.ht*)Marshal.AllocHGlobal(16);
 		*(int*)licenses = *(int*)((byte*)licenses + 4) = *(int*)((byte*)licenses + 8) = 0;
 		FNELicense* feature = NewLicense("co_professional", "GalleVan");
@@ -103,31 +104,31 @@ unsafe class Program
 		std.ht* copy = (std.ht*)Marshal.AllocHGlobal(16);
 		*(int*)copy = *(int*)((byte*)copy + 4) = *(int*)((byte*)copy + 8) = 0;
 		Module1.AssignLicenses(copy, licenses);
-		Console.WriteLine($"D2 licences {Module1.bbw(licenses)}, copied {Module1.bbw(copy)}, first equals last: {Module1.bhe(Module1.bvi(copy, 0), Module1.bvi(copy, 2))}, expired flags {*((byte*)Module1.bvi(copy, 0) + 56)}, {*((byte*)Module1.bvi(copy, 2) + 56)}");
+		Console.WriteLine($"Licences {Module1.bbw(licenses)}, copied {Module1.bbw(copy)}, first equals last: {Module1.bhe(Module1.bvi(copy, 0), Module1.bvi(copy, 2))}, expired flags {*((byte*)Module1.bvi(copy, 0) + 56)}, {*((byte*)Module1.bvi(copy, 2) + 56)}");
 		ProdCode featureProd;
 		LevCode featureLev;
 		int rv = Module1.bib(NewString("co_professional"), &featureProd, &featureLev);
-		Console.WriteLine($"D2 feature co_professional -> {featureProd}/{featureLev} ({rv}); activated: {Module1.bia(licenses, NewString("co_professional"))}, cd_profe activated: {Module1.bia(licenses, NewString("cd_professional"))}");
+		Console.WriteLine($"Feature co_professional -> {featureProd}/{featureLev} ({rv}); activated: {Module1.bia(licenses, NewString("co_professional"))}, cd_profe activated: {Module1.bia(licenses, NewString("cd_professional"))}");
 
-		// D3: the email activation request
-		Console.Write("D3 ");
+		// The email activation request
+		Console.Write("Email request: ");
 		Module1.biv(null, NewString("activate@vendor.example"), NewString("Activation request"), NewString("Please activate " + args[3]), NewString(Path.Combine(Path.GetTempPath(), "request.bin")));
 		System.Threading.Thread.Sleep(500);
 
-		// D4: stored state and pages
-		Console.WriteLine($"D4 writeable branch {Module1.GetWriteableRegistryBranch()?.Name}, launch count {Module1.GetLaunchCountValue(prod, lev, ver)}, nag time {Module1.GetNagTime(ver, false)}, call-home {Module1.GetNagTime(ver, true)}");
-		Console.WriteLine($"D4 cache set {Module1.BAIsCacheSet()}, product cached {Module1.BACheckProductLicensed((ProgInfo*)pinfo, false)}, timebomb status of {args[3]}: {Module1.GetTimebombStatusFromActCode(NewString(args[3]))}");
+		// Stored state and pages
+		Console.WriteLine($"Writeable branch {Module1.GetWriteableRegistryBranch()?.Name}, launch count {Module1.GetLaunchCountValue(prod, lev, ver)}, nag time {Module1.GetNagTime(ver, false)}, call-home {Module1.GetNagTime(ver, true)}");
+		Console.WriteLine($"Cache set {Module1.BAIsCacheSet()}, product cached {Module1.BACheckProductLicensed((ProgInfo*)pinfo, false)}, timebomb status of {args[3]}: {Module1.GetTimebombStatusFromActCode(NewString(args[3]))}");
 		string first = "", last = "";
 		Module1.NameSplit(args[0], ref first, ref last);
 		byte[] code = System.Text.Encoding.ASCII.GetBytes(args[3]);
 		byte[] encrypted = new byte[code.Length];
 		fixed (byte* input = code, output = encrypted)
 			Module1.ActCodeEncrypt(input, output, code.Length);
-		Console.WriteLine($"D4 name split: \"{first}\" \"{last}\"; code encrypted: {BitConverter.ToString(encrypted)}");
+		Console.WriteLine($"Name split: \"{first}\" \"{last}\"; code encrypted: {BitConverter.ToString(encrypted)}");
 		var response = new System.Collections.Generic.Dictionary<string, string>();
 		Module1.bhc(response, "Status", "<Response><Status> refused </Status></Response>");
-		Console.WriteLine($"D4 tag Status: {response["Status"]}");
-		Console.Write("D4 pages written, main page shown: ");
+		Console.WriteLine($"Tag Status: {response["Status"]}");
+		Console.Write("Pages written, main page shown: ");
 		Module1.CreateAndShowActivationHTMLPage("registerproduct.html", args[0], ver.ToString(), "", args[1], args[2], args[3]);
 		System.Threading.Thread.Sleep(500);
 		return 0;

@@ -47,7 +47,7 @@ public unsafe class Part001Tests
 	}
 
 	[Fact]
-	public void O1_NoSkuIsActivatedWithoutLicences()
+	public void NoSkuIsActivatedWithoutLicences()
 	{
 		byte* check = Alloc(112);
 		*(int*)(check + 96) = (int)ProdCode.prodProfessional;
@@ -60,7 +60,7 @@ public unsafe class Part001Tests
 	}
 
 	[Fact]
-	public void O2_Codes()
+	public void Codes()
 	{
 		Assert.Equal(13.0, Module1.VersionCodeToVersionDouble(OfficeVer.Office2016));
 		Assert.Equal(OfficeVer.Office2016, Module1.VersionDoubleToVersionCode(13.0));
@@ -69,7 +69,7 @@ public unsafe class Part001Tests
 	}
 
 	[Fact]
-	public void O3_LicencesAndRecords()
+	public void LicencesAndRecords()
 	{
 		byte* helper = Alloc(116), licenses = Alloc(12);
 		Module1.ConstructActivationHelper((FNEActivationHelperBase*)helper);
@@ -93,7 +93,7 @@ public unsafe class Part001Tests
 	}
 
 	[Fact]
-	public void O4_StoredState()
+	public void StoredState()
 	{
 		OfficeVer ver = OfficeVer.Office2016;
 		RegistryKey branch = Module1.GetWriteableRegistryBranch();
@@ -109,7 +109,7 @@ public unsafe class Part001Tests
 	}
 
 	[Fact]
-	public void O5_PagesTagsMessageBoxAndName()
+	public void PagesTagsMessageBoxAndName()
 	{
 		string record = Desktop.RecordPages();
 		Module1.CreateAndShowActivationHTMLPage("registerproduct.html", "Ada Lovelace", "13", "SN-1", "Engines", "ada@example.org", "Q7RT-88KD-M2ZX-0100");
@@ -126,7 +126,7 @@ public unsafe class Part001Tests
 	}
 
 	[Fact]
-	public void O6_PartsSetRebuildTheFullPath()
+	public void PartsSetRebuildTheFullPath()
 	{
 		DosPath* path = Path("D:\\mol\\water.mol");
 		Module1.SetBase(path, (sbyte*)Marshal.StringToHGlobalAnsi("ice"));
@@ -136,7 +136,7 @@ public unsafe class Part001Tests
 	}
 
 	[Fact]
-	public void O7_ModelHelpers()
+	public void ModelHelpers()
 	{
 		byte* table = PeriodicTable(80);
 		*(double*)(*(byte**)(table + 4) + 80 * 448 + 200) = -38.83;

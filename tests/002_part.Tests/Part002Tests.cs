@@ -57,7 +57,7 @@ public unsafe class Part002Tests
 	}
 
 	[Fact]
-	public void W1_CodesAndValidation()
+	public void CodesAndValidation()
 	{
 		Assert.Equal(16.0, Module1.VersionCodeToVersionDouble(OfficeVer.Office2016));
 		Assert.Equal(OfficeVer.Office2016, Module1.VersionDoubleToVersionCode(16.0));
@@ -104,7 +104,7 @@ public unsafe class Part002Tests
 	}
 
 	[Fact]
-	public void W2_LicenceAndSkuVectors()
+	public void LicenceAndSkuVectors()
 	{
 		std.gj* licences = (std.gj*)Zeroed(12);
 		for (int n = 0; n < 5; n++)
@@ -170,7 +170,7 @@ public unsafe class Part002Tests
 	}
 
 	[Fact]
-	public void W2_StringFindAppendAndReplace()
+	public void StringFindAppendAndReplace()
 	{
 		std.cw* text = NewString("ChemDraw Professional");
 		std.cw* needle = NewString("Pro");
@@ -187,7 +187,7 @@ public unsafe class Part002Tests
 	}
 
 	[Fact]
-	public void W3_CriticalSectionExcludesTheOtherThread()
+	public void CriticalSectionExcludesTheOtherThread()
 	{
 		cs.CriticalSection* section = Module1.InitCriticalSection((cs.CriticalSection*)Marshal.AllocHGlobal(24));
 		int counter = 0;
@@ -218,7 +218,7 @@ public unsafe class Part002Tests
 	}
 
 	[Fact]
-	public void W4_LaunchCountTimebombAndCache()
+	public void LaunchCountTimebombAndCache()
 	{
 		ProgInfo* pi = NewProgInfo(ProdCode.ChemFinder, LevCode.Prof, OfficeVer.Office2013);
 		Assert.Equal(-1, Module1.GetLaunchCountValue(pi));

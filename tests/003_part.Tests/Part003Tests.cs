@@ -42,7 +42,7 @@ public unsafe class Part003Tests
 	static void CountExit() => exitCalls++;
 
 	[Fact]
-	public void T1_ModuleStartsAndDomainUnloadRunsTheExitCallbacks()
+	public void ModuleStartsAndDomainUnloadRunsTheExitCallbacks()
 	{
 		Assert.True(Module1.IsModuleInitialized());
 		Assert.Equal(__scrt_native_startup_state.initialized, Module1.__scrt_current_native_startup_state);
@@ -61,7 +61,7 @@ public unsafe class Part003Tests
 	}
 
 	[Fact]
-	public void T2_ActivationIsRequiredWhileTheLicenceServiceRefuses()
+	public void ActivationIsRequiredWhileTheLicenceServiceRefuses()
 	{
 		ActivateCheck* check = NewCheck(ProdCode.PROD_CHEMDRAWPROF, LevCode.LEV_STANDARD, OfficeVer.VER_EXCEL2016);
 		Assert.True(Module1.IsActivationRequired(check, false, false));
@@ -74,7 +74,7 @@ public unsafe class Part003Tests
 	}
 
 	[Fact]
-	public void T3_RunActivationBothWays()
+	public void RunActivationBothWays()
 	{
 		ActivateCheck* check = NewCheck(ProdCode.PROD_CHEMFINDER, LevCode.LEV_STANDARD, OfficeVer.VER_EXCEL2013);
 		Desktop.AnswerMessageBox();
@@ -136,7 +136,7 @@ public unsafe class Part003Tests
 	}
 
 	[Fact]
-	public void T4_Codes()
+	public void Codes()
 	{
 		Assert.Equal(15.0, Module1.VersionCodeToVersionDouble(OfficeVer.VER_EXCEL2016));
 		ProdCode prod;
@@ -161,7 +161,7 @@ public unsafe class Part003Tests
 	}
 
 	[Fact]
-	public void T5_StoredState()
+	public void StoredState()
 	{
 		Assert.Equal(-1L, Module1.GetFNECallHomeTime(OfficeVer.VER_EXCEL2011));
 		RegistryKey key = Module1.GetWriteableRegistryBranch().CreateSubKey(Module1.CreateSecurityKeyString(ProdCode.ChemUnknown, OfficeVer.VER_EXCEL2011, LevCode.Ent));
@@ -179,7 +179,7 @@ public unsafe class Part003Tests
 	}
 
 	[Fact]
-	public void T6_LicenceHelpers()
+	public void LicenceHelpers()
 	{
 		FNEActivationHelperWin* helper = Module1.FNEActivationHelperWinConstruct((FNEActivationHelperWin*)Marshal.AllocHGlobal(116));
 		FNEActivationHelperBase* helperBase = (FNEActivationHelperBase*)helper;
@@ -216,7 +216,7 @@ public unsafe class Part003Tests
 	}
 
 	[Fact]
-	public void T7_PagesTagsNamesStringsBstrAndBitQueue()
+	public void PagesTagsNamesStringsBstrAndBitQueue()
 	{
 		var response = new Dictionary<string, string>();
 		Module1.ExtractTagValue(response, "Status", "<Status> refused </Status>");

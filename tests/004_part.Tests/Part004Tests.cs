@@ -42,7 +42,7 @@ public unsafe class Part004Tests
 	static void CountExit() => exitCalls++;
 
 	[Fact]
-	public void F1_ModuleStartsAndUnloadsWithItsExitLists()
+	public void ModuleStartsAndUnloadsWithItsExitLists()
 	{
 		Assert.True(Module1.IsStartupDone());
 		Assert.Equal(__enative_startup_state.__initialized, Module1.__native_startup_state);
@@ -65,7 +65,7 @@ public unsafe class Part004Tests
 	}
 
 	[Fact]
-	public void F2_ActivationIsRequiredWhileTheLicenceServiceRefuses()
+	public void ActivationIsRequiredWhileTheLicenceServiceRefuses()
 	{
 		ActivateCheck* check = NewCheck(ProdCode.ChemDraw, LevCode.Prof, OfficeVer.Office2016, "Engines", "Ada Lovelace", "SN-1", "ada@example.org");
 		Assert.True(Module1.NeedsActivation(check));
@@ -78,7 +78,7 @@ public unsafe class Part004Tests
 	}
 
 	[Fact]
-	public void F3_SecurityKeysAreSavedAndReadBack()
+	public void SecurityKeysAreSavedAndReadBack()
 	{
 		ActivateCheck* check = NewCheck(ProdCode.ChemOffice, LevCode.Ent, OfficeVer.Office2013, "Engines", "Ada Lovelace", "SN-1", "ada@example.org");
 		Assert.Equal(-1, Module1.GetLaunchCountValue(ProdCode.ChemOffice, LevCode.Ent, OfficeVer.Office2013));
@@ -108,7 +108,7 @@ public unsafe class Part004Tests
 	}
 
 	[Fact]
-	public void F4_RecordsAreSetReadAndCopied()
+	public void RecordsAreSetReadAndCopied()
 	{
 		ProgInfo* info = (ProgInfo*)Marshal.AllocHGlobal(24);
 		Module1.InitProgramInfo(info, ProdCode.ChemFinder, LevCode.StOf, OfficeVer.Office2010, OfficeVer.Office2007, 3, 1234);
@@ -134,7 +134,7 @@ public unsafe class Part004Tests
 	}
 
 	[Fact]
-	public void F5_PagesKeywordsMessageBoxBitQueueAndEncryption()
+	public void PagesKeywordsMessageBoxBitQueueAndEncryption()
 	{
 		string record = Desktop.RecordPages();
 		Module1.CreateAndShowActivationHTMLPage("registerproduct.html", "Ada Lovelace", "16.0", "SN-1", "Engines", "ada@example.org", "Q7RT-88KD-M2ZX-0100");

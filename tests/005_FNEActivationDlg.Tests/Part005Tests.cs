@@ -47,7 +47,7 @@ public unsafe class Part005Tests
 	}
 
 	[Fact]
-	public void D1_DialogGatesActivateAndHandsBackWhatWasTyped()
+	public void DialogGatesActivateAndHandsBackWhatWasTyped()
 	{
 		byte* uinfo = (byte*)Marshal.AllocHGlobal(112);
 		for (int offset = 0; offset < 112; offset += 28)
@@ -131,7 +131,7 @@ public unsafe class Part005Tests
 	}
 
 	[Fact]
-	public void D2_LicenceRecords()
+	public void LicenceRecords()
 	{
 		std.ht* licenses = NewLicenses();
 		FNELicense* professional = NewLicense("co_professional", "GalleVan");
@@ -168,7 +168,7 @@ public unsafe class Part005Tests
 	}
 
 	[Fact]
-	public void D3_EmailRequestIsComposedAndOpened()
+	public void EmailRequestIsComposedAndOpened()
 	{
 		string record = Desktop.RecordPages();
 		Module1.biv(null, NewString("activate@vendor.example"), NewString("Activation request"), NewString("Please activate"), NewString("/tmp/request.bin"));
@@ -178,7 +178,7 @@ public unsafe class Part005Tests
 	}
 
 	[Fact]
-	public void D4_StoredStateAndPages()
+	public void StoredStateAndPages()
 	{
 		Assert.Equal(Registry.LocalMachine, Module1.GetWriteableRegistryBranch());
 		Assert.Equal(-1, Module1.GetLaunchCountValue(ProdCode.CO, LevCode.Prime, OfficeVer.Office2010));

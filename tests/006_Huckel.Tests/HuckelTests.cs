@@ -33,7 +33,7 @@ public class HuckelTests
 	}
 
 	[Fact]
-	public void H1_ComputesH2AndWater()
+	public void ComputesH2AndWater()
 	{
 		string h2 = Compute(H2);
 		double[] energies = Values(h2, "energies");
@@ -50,7 +50,7 @@ public class HuckelTests
 	}
 
 	[Fact]
-	public void H2_DriverCommandsAndComputeFlow()
+	public void DriverCommandsAndComputeFlow()
 	{
 		IDriver driver = new Huckel.Driver();
 		Agent agent = new Agent { Structure = H2 };
