@@ -3,9 +3,9 @@ using Microsoft.Win32;
 
 internal unsafe partial class Module1
 {
-    internal static void SetVendor(FNELicense* d, std.ak* vendorStr)
+    internal static void SetVendor(FNELicense* d, std.NarrowString* vendorStr)
     {
-        awq((std.ak*)((byte*)d + 28), vendorStr);
+        StringAssign((std.NarrowString*)((byte*)d + 28), vendorStr);
     }
 
     internal static void SetExpired(FNELicense* d, bool* exp)
@@ -18,7 +18,7 @@ internal unsafe partial class Module1
         return *((byte*)d + 4) != 0;
     }
 
-    internal static std.ht* AssignLicenses(std.ht* d, std.ht* right)
+    internal static std.LicenseVector* AssignLicenses(std.LicenseVector* d, std.LicenseVector* right)
     {
         if (d != right)
         {
@@ -28,20 +28,20 @@ internal unsafe partial class Module1
             FNELicense** rightFirst = (FNELicense**)right;
             FNELicense** rightLast = (FNELicense**)((byte*)right + 4);
 
-            bsu((std._Container_base0*)d);
-            if (bbw(right) == 0u)
+            OrphanAllIterators((std._Container_base0*)d);
+            if (LicenseCount(right) == 0u)
             {
-                bdl(d);
+                ClearLicenses(d);
             }
-            else if (bbw(right) <= bbw(d))
+            else if (LicenseCount(right) <= LicenseCount(d))
             {
                 FNELicense* newLast = CopyLicenses(*rightFirst, *rightLast, *myFirst);
-                bdm(d, newLast, *myLast);
-                *myLast = (FNELicense*)((byte*)*myFirst + bbw(right) * 96u);
+                DestroyLicenses(d, newLast, *myLast);
+                *myLast = (FNELicense*)((byte*)*myFirst + LicenseCount(right) * 96u);
             }
-            else if (bbw(right) <= bed(d))
+            else if (LicenseCount(right) <= LicenseCapacity(d))
             {
-                FNELicense* mid = (FNELicense*)((byte*)*rightFirst + bbw(d) * 96u);
+                FNELicense* mid = (FNELicense*)((byte*)*rightFirst + LicenseCount(d) * 96u);
                 CopyLicenses(*rightFirst, mid, *myFirst);
                 *myLast = UninitCopyLicenses(d, mid, *rightLast, *myLast);
             }
@@ -49,10 +49,10 @@ internal unsafe partial class Module1
             {
                 if (*myFirst != null)
                 {
-                    bdm(d, *myFirst, *myLast);
-                    bdn((std.hv*)((byte*)d + 12), *myFirst, (uint)(((byte*)*myEnd - (byte*)*myFirst) / 96));
+                    DestroyLicenses(d, *myFirst, *myLast);
+                    DeallocateLicenses((std.LicenseAllocator*)((byte*)d + 12), *myFirst, (uint)(((byte*)*myEnd - (byte*)*myFirst) / 96));
                 }
-                if (bik(d, bbw(right)))
+                if (LicenseVectorBuy(d, LicenseCount(right)))
                 {
                     *myLast = UninitCopyLicenses(d, *rightFirst, *rightLast, *myFirst);
                 }
@@ -61,49 +61,49 @@ internal unsafe partial class Module1
         return d;
     }
 
-    internal static void PushBackLicense(std.ht* d, FNELicense* val)
+    internal static void PushBackLicense(std.LicenseVector* d, FNELicense* val)
     {
         FNELicense** myFirst = (FNELicense**)d;
         FNELicense** myLast = (FNELicense**)((byte*)d + 4);
         FNELicense** myEnd = (FNELicense**)((byte*)d + 8);
 
-        if (bdy(d, AddressOfLicense(val)))
+        if (IsInsideLicenses(d, AddressOfLicense(val)))
         {
             uint index = (uint)(((byte*)AddressOfLicense(val) - (byte*)*myFirst) / 96);
             if (*myLast == *myEnd)
             {
-                bdz(d, 1u);
+                ReserveLicenses(d, 1u);
             }
-            bea(d, *myLast, *myLast);
-            ConstructLicense((std.hv*)((byte*)d + 12), *myLast, (FNELicense*)((byte*)*myFirst + index * 96u));
+            OrphanLicenseRange(d, *myLast, *myLast);
+            ConstructLicense((std.LicenseAllocator*)((byte*)d + 12), *myLast, (FNELicense*)((byte*)*myFirst + index * 96u));
             *myLast = (FNELicense*)((byte*)*myLast + 96);
         }
         else
         {
             if (*myLast == *myEnd)
             {
-                bdz(d, 1u);
+                ReserveLicenses(d, 1u);
             }
-            bea(d, *myLast, *myLast);
-            bip((std.hv*)((byte*)d + 12), *myLast, val);
+            OrphanLicenseRange(d, *myLast, *myLast);
+            bip((std.LicenseAllocator*)((byte*)d + 12), *myLast, val);
             *myLast = (FNELicense*)((byte*)*myLast + 96);
         }
     }
 
-    internal static bool StringEquals(sbyte* left, std.ak* right)
+    internal static bool StringEquals(sbyte* left, std.NarrowString* right)
     {
-        return bbp(right, left) == 0;
+        return StringCompare(right, left) == 0;
     }
 
     internal static FNELicense* CopyLicenses(FNELicense* first, FNELicense* last, FNELicense* dest)
     {
-        std._Nonscalar_ptr_iterator_tag category = bfj(first, dest);
+        std._Nonscalar_ptr_iterator_tag category = LicensePointerCategory(first, dest);
         return CopyLicenses(first, last, dest, category);
     }
 
-    internal static FNELicense* UninitCopyLicenses(std.ht* d, FNELicense* first, FNELicense* last, FNELicense* ptr)
+    internal static FNELicense* UninitCopyLicenses(std.LicenseVector* d, FNELicense* first, FNELicense* last, FNELicense* ptr)
     {
-        return UninitializedCopyLicenses(first, last, ptr, (std.hv*)((byte*)d + 12));
+        return UninitializedCopyLicenses(first, last, ptr, (std.LicenseAllocator*)((byte*)d + 12));
     }
 
     internal static FNELicense* AddressOfLicense(FNELicense* val)
@@ -111,25 +111,25 @@ internal unsafe partial class Module1
         return val;
     }
 
-    internal static void ConstructLicense(std.hv* alval, FNELicense* dest, FNELicense* src)
+    internal static void ConstructLicense(std.LicenseAllocator* alval, FNELicense* dest, FNELicense* src)
     {
-        bkv(alval, dest, ForwardLicense(src));
+        ConstructLicenseAt(alval, dest, ForwardLicense(src));
     }
 
     internal static FNELicense* CopyLicenses(FNELicense* first, FNELicense* last, FNELicense* dest, std._Nonscalar_ptr_iterator_tag category)
     {
         for (; first != last; first = (FNELicense*)((byte*)first + 96))
         {
-            bfl(dest, first);
+            AssignLicense(dest, first);
             dest = (FNELicense*)((byte*)dest + 96);
         }
         return dest;
     }
 
-    internal static FNELicense* UninitializedCopyLicenses(FNELicense* first, FNELicense* last, FNELicense* dest, std.hv* al)
+    internal static FNELicense* UninitializedCopyLicenses(FNELicense* first, FNELicense* last, FNELicense* dest, std.LicenseAllocator* al)
     {
-        std._Nonscalar_ptr_iterator_tag category = bfj(first, dest);
-        return bkw(first, last, dest, al, category);
+        std._Nonscalar_ptr_iterator_tag category = LicensePointerCategory(first, dest);
+        return UninitializedCopyLicenses(first, last, dest, al, category);
     }
 
     internal static FNELicense* ForwardLicense(FNELicense* arg)
@@ -137,9 +137,9 @@ internal unsafe partial class Module1
         return arg;
     }
 
-    internal static void SetKey(ActivationRegEntry* d, std.ak* ac)
+    internal static void SetKey(ActivationRegEntry* d, std.NarrowString* ac)
     {
-        awq((std.ak*)((byte*)d + 28), ac);
+        StringAssign((std.NarrowString*)((byte*)d + 28), ac);
     }
 
     internal static void SetDialogState(ActivationRegEntry* d, bool hadExpiredLicense, bool isTrial, long tb)
@@ -155,9 +155,9 @@ internal unsafe partial class Module1
         *(long*)((byte*)d + 168) = nt;
     }
 
-    internal static void SetName(ActivationRegEntry* d, std.ak* s)
+    internal static void SetName(ActivationRegEntry* d, std.NarrowString* s)
     {
-        awq((std.ak*)d, s);
+        StringAssign((std.NarrowString*)d, s);
     }
 
     internal static bool IsValidatedBy(double verToBeChecked, double potentialParentVer)
@@ -205,7 +205,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static int GetTimebombStatusFromActCode(std.ak* actcode)
+    internal static int GetTimebombStatusFromActCode(std.NarrowString* actcode)
     {
         long eval = GetTimebombFromActCode(actcode);
         return GetTimebombStatus(eval);
@@ -213,31 +213,31 @@ internal unsafe partial class Module1
 
     internal static void BAResetCache()
     {
-        aqa = false;
+        cacheIsSet = false;
     }
 
     internal static bool BAIsCacheSet()
     {
-        return aqa;
+        return cacheIsSet;
     }
 
     internal static bool BACheckProductLicensed(ProgInfo* whatToActivate, bool overrideToUseLegacy)
     {
-        if (!aqa || yf && overrideToUseLegacy)
+        if (!cacheIsSet || mBrowserSignOn && overrideToUseLegacy)
         {
             return false;
         }
 
-        OfficeVer ver = ayl(whatToActivate);
-        LevCode lev = ayj(whatToActivate);
-        ProdCode prod = ayh(whatToActivate);
+        OfficeVer ver = GetProgramInfoVersion(whatToActivate);
+        LevCode lev = GetProgramInfoLevel(whatToActivate);
+        ProdCode prod = GetProgramInfoProduct(whatToActivate);
 
-        return aqd == ver && aqc == lev && aqb == prod;
+        return cachedOfficeVer == ver && cachedLev == lev && cachedProd == prod;
     }
 
     internal static void DestroySkuLicense(SKU_FNELicense* d)
     {
-        bft((FNELicense*)((byte*)d + 16));
+        DestroyLicense((FNELicense*)((byte*)d + 16));
     }
 
     internal static int GetLaunchCountValue(ProdCode prod, LevCode level, OfficeVer ver)
@@ -290,29 +290,29 @@ internal unsafe partial class Module1
         return DecryptLaunchCount(actualVal, prod, level, ver);
     }
 
-    internal static std.ak* ReplaceString(std.ak* d, uint off, uint n0, sbyte* ptr)
+    internal static std.NarrowString* ReplaceString(std.NarrowString* d, uint off, uint n0, sbyte* ptr)
     {
-        return bli(d, off, n0, ptr, aur(ptr));
+        return ReplaceString(d, off, n0, ptr, TraitsLength(ptr));
     }
 
-    internal static uint FindString(std.ak* d, std.ak* right, uint off)
+    internal static uint FindString(std.NarrowString* d, std.NarrowString* right, uint off)
     {
-        return bbn(d, bve(right), off, avv(right));
+        return FindString(d, StringConstData(right), off, StringSize(right));
     }
 
-    internal static std.ke* BeginSkus(std.kd* d, std.ke* result)
+    internal static std.SkuIterator* BeginSkus(std.SkuVector* d, std.SkuIterator* result)
     {
         InitSkuIterator(result, *(SKU_FNELicense**)d, (std._Container_base0*)d);
         return result;
     }
 
-    internal static std.ke* EndSkus(std.kd* d, std.ke* result)
+    internal static std.SkuIterator* EndSkus(std.SkuVector* d, std.SkuIterator* result)
     {
         InitSkuIterator(result, *(SKU_FNELicense**)((byte*)d + 4), (std._Container_base0*)d);
         return result;
     }
 
-    internal static void PushBackSku(std.kd* d, SKU_FNELicense* val)
+    internal static void PushBackSku(std.SkuVector* d, SKU_FNELicense* val)
     {
         SKU_FNELicense** myFirst = (SKU_FNELicense**)d;
         SKU_FNELicense** myLast = (SKU_FNELicense**)((byte*)d + 4);
@@ -326,7 +326,7 @@ internal unsafe partial class Module1
                 ReserveSkus(d, 1u);
             }
             OrphanSkuRange(d, *myLast, *myLast);
-            ConstructSkuCopy((std.kg*)((byte*)d + 12), *myLast, (SKU_FNELicense*)((byte*)*myFirst + index * 112u));
+            ConstructSkuCopy((std.SkuAllocator*)((byte*)d + 12), *myLast, (SKU_FNELicense*)((byte*)*myFirst + index * 112u));
             *myLast = (SKU_FNELicense*)((byte*)*myLast + 112);
         }
         else
@@ -336,46 +336,46 @@ internal unsafe partial class Module1
                 ReserveSkus(d, 1u);
             }
             OrphanSkuRange(d, *myLast, *myLast);
-            ConstructSku((std.kg*)((byte*)d + 12), *myLast, val);
+            ConstructSku((std.SkuAllocator*)((byte*)d + 12), *myLast, val);
             *myLast = (SKU_FNELicense*)((byte*)*myLast + 112);
         }
     }
 
-    internal static SKU_FNELicense* DereferenceSkuIterator(std.kf* d)
+    internal static SKU_FNELicense* DereferenceSkuIterator(std.SkuConstIterator* d)
     {
         return *(SKU_FNELicense**)d;
     }
 
-    internal static bool SkuIteratorsDiffer(std.kf* d, std.kf* right)
+    internal static bool SkuIteratorsDiffer(std.SkuConstIterator* d, std.SkuConstIterator* right)
     {
         return !SkuIteratorsEqual(d, right);
     }
 
-    internal static bool IsInsideSkus(std.kd* d, SKU_FNELicense* ptr)
+    internal static bool IsInsideSkus(std.SkuVector* d, SKU_FNELicense* ptr)
     {
         SKU_FNELicense* first = *(SKU_FNELicense**)d;
         SKU_FNELicense* last = *(SKU_FNELicense**)((byte*)d + 4);
         return ptr < last && first <= ptr;
     }
 
-    internal static void ReserveSkus(std.kd* d, uint count)
+    internal static void ReserveSkus(std.SkuVector* d, uint count)
     {
         uint size = SkuCount(d);
         if (SkuMaxSize(d) - count < size)
         {
-            bmg(d);
+            ThrowLengthError(d);
         }
         else
         {
             size = size + count;
             if (SkuCapacity(d) < size)
             {
-                bma(d, GrowSkuCapacityTo(d, size));
+                ReallocateSkus(d, GrowSkuCapacityTo(d, size));
             }
         }
     }
 
-    internal static void TidySkus(std.kd* d)
+    internal static void TidySkus(std.SkuVector* d)
     {
         SKU_FNELicense** myFirst = (SKU_FNELicense**)d;
         SKU_FNELicense** myLast = (SKU_FNELicense**)((byte*)d + 4);
@@ -383,141 +383,141 @@ internal unsafe partial class Module1
 
         if (*myFirst != null)
         {
-            bsu((std._Container_base0*)d);
+            OrphanAllIterators((std._Container_base0*)d);
             DestroySkus(d, *myFirst, *myLast);
-            DeallocateSkus((std.kg*)((byte*)d + 12), *myFirst, (uint)(((byte*)*myEnd - (byte*)*myFirst) / 112));
+            DeallocateSkus((std.SkuAllocator*)((byte*)d + 12), *myFirst, (uint)(((byte*)*myEnd - (byte*)*myFirst) / 112));
         }
         *myFirst = null;
         *myLast = null;
         *myEnd = null;
     }
 
-    internal static void OrphanSkuRange(std.kd* d, SKU_FNELicense* first, SKU_FNELicense* last)
+    internal static void OrphanSkuRange(std.SkuVector* d, SKU_FNELicense* first, SKU_FNELicense* last)
     {
     }
 
-    internal static std.ki* InitSkuVectorValue(std.ki* d, std.kg* al)
+    internal static std.SkuVectorVal* InitSkuVectorValue(std.SkuVectorVal* d, std.SkuAllocator* al)
     {
-        InitSkuAllocator((std.kg*)((byte*)d + 12), al);
+        InitSkuAllocator((std.SkuAllocator*)((byte*)d + 12), al);
         *(int*)d = 0;
         *(int*)((byte*)d + 4) = 0;
         *(int*)((byte*)d + 8) = 0;
         return d;
     }
 
-    internal static void DestroySkuVectorValue(std.ki* d)
+    internal static void DestroySkuVectorValue(std.SkuVectorVal* d)
     {
     }
 
-    internal static std.kg* InitSkuAllocator(std.kg* d)
-    {
-        return d;
-    }
-
-    internal static std.kg* InitSkuAllocator(std.kg* d, std.kg* other)
+    internal static std.SkuAllocator* InitSkuAllocator(std.SkuAllocator* d)
     {
         return d;
     }
 
-    internal static std.kf* IncrementSkuIterator(std.kf* d)
+    internal static std.SkuAllocator* InitSkuAllocator(std.SkuAllocator* d, std.SkuAllocator* other)
+    {
+        return d;
+    }
+
+    internal static std.SkuConstIterator* IncrementSkuIterator(std.SkuConstIterator* d)
     {
         *(SKU_FNELicense**)d = (SKU_FNELicense*)((byte*)*(SKU_FNELicense**)d + 112);
         return d;
     }
 
-    internal static bool SkuIteratorsEqual(std.kf* d, std.kf* right)
+    internal static bool SkuIteratorsEqual(std.SkuConstIterator* d, std.SkuConstIterator* right)
     {
         CheckSkuIteratorCompat(d, right);
         return *(SKU_FNELicense**)d == *(SKU_FNELicense**)right;
     }
 
-    internal static std.ke* InitSkuIterator(std.ke* d, SKU_FNELicense* parg, std._Container_base0* pvector)
+    internal static std.SkuIterator* InitSkuIterator(std.SkuIterator* d, SKU_FNELicense* parg, std._Container_base0* pvector)
     {
-        InitSkuConstIterator((std.kf*)d, parg, pvector);
+        InitSkuConstIterator((std.SkuConstIterator*)d, parg, pvector);
         return d;
     }
 
-    internal static std.ak* ReplaceString(std.ak* d, uint off, uint n0, std.ak* right, uint roff, uint count)
+    internal static std.NarrowString* ReplaceString(std.NarrowString* d, uint off, uint n0, std.NarrowString* right, uint roff, uint count)
     {
         uint* mySize = (uint*)((byte*)d + 16);
 
-        if (*mySize < off || avv(right) < roff)
+        if (*mySize < off || StringSize(right) < roff)
         {
-            aww(d);
+            ThrowOutOfRange(d);
         }
         if (*mySize - off < n0)
         {
             n0 = *mySize - off;
         }
-        uint rightRemaining = avv(right) - roff;
+        uint rightRemaining = StringSize(right) - roff;
         if (rightRemaining < count)
         {
             count = rightRemaining;
         }
-        if (ya - count <= *mySize - n0)
+        if (StringNpos - count <= *mySize - n0)
         {
-            axh(d);
+            ThrowLengthError(d);
         }
 
         uint tailLength = *mySize - n0 - off;
         uint newSize = *mySize + count - n0;
         if (*mySize < newSize)
         {
-            awv(d, newSize, false);
+            StringGrow(d, newSize, false);
         }
 
-        sbyte* buffer = awg(d);
+        sbyte* buffer = StringData(d);
         if (d != right)
         {
-            aut(buffer + off + count, buffer + off + n0, tailLength);
-            aus(buffer + off, bve(right) + roff, count);
+            TraitsMove(buffer + off + count, buffer + off + n0, tailLength);
+            TraitsCopy(buffer + off, StringConstData(right) + roff, count);
         }
         else if (count <= n0)
         {
-            aut(buffer + off, buffer + roff, count);
-            aut(buffer + off + count, buffer + off + n0, tailLength);
+            TraitsMove(buffer + off, buffer + roff, count);
+            TraitsMove(buffer + off + count, buffer + off + n0, tailLength);
         }
         else if (roff <= off)
         {
-            aut(buffer + off + count, buffer + off + n0, tailLength);
-            aut(buffer + off, buffer + roff, count);
+            TraitsMove(buffer + off + count, buffer + off + n0, tailLength);
+            TraitsMove(buffer + off, buffer + roff, count);
         }
         else if (off + n0 <= roff)
         {
-            aut(buffer + off + count, buffer + off + n0, tailLength);
-            aut(buffer + off, buffer + (roff + count - n0), count);
+            TraitsMove(buffer + off + count, buffer + off + n0, tailLength);
+            TraitsMove(buffer + off, buffer + (roff + count - n0), count);
         }
         else
         {
-            aut(buffer + off, buffer + roff, n0);
-            aut(buffer + off + count, buffer + off + n0, tailLength);
-            aut(buffer + off + n0, buffer + roff + count, count - n0);
+            TraitsMove(buffer + off, buffer + roff, n0);
+            TraitsMove(buffer + off + count, buffer + off + n0, tailLength);
+            TraitsMove(buffer + off + n0, buffer + roff + count, count - n0);
         }
-        awu(d, newSize);
+        StringSetSize(d, newSize);
         return d;
     }
 
-    internal static uint SkuCapacity(std.kd* d)
+    internal static uint SkuCapacity(std.SkuVector* d)
     {
         return (uint)(((byte*)*(SKU_FNELicense**)((byte*)d + 8) - (byte*)*(SKU_FNELicense**)d) / 112);
     }
 
-    internal static uint SkuCount(std.kd* d)
+    internal static uint SkuCount(std.SkuVector* d)
     {
         return (uint)(((byte*)*(SKU_FNELicense**)((byte*)d + 4) - (byte*)*(SKU_FNELicense**)d) / 112);
     }
 
-    internal static uint SkuMaxSize(std.kd* d)
+    internal static uint SkuMaxSize(std.SkuVector* d)
     {
-        return SkuAllocatorMaxSize((std.kg*)((byte*)d + 12));
+        return SkuAllocatorMaxSize((std.SkuAllocator*)((byte*)d + 12));
     }
 
-    internal static void DestroySkus(std.kd* d, SKU_FNELicense* first, SKU_FNELicense* last)
+    internal static void DestroySkus(std.SkuVector* d, SKU_FNELicense* first, SKU_FNELicense* last)
     {
-        DestroySkuRange(first, last, (std.kg*)((byte*)d + 12));
+        DestroySkuRange(first, last, (std.SkuAllocator*)((byte*)d + 12));
     }
 
-    internal static uint GrowSkuCapacityTo(std.kd* d, uint count)
+    internal static uint GrowSkuCapacityTo(std.SkuVector* d, uint count)
     {
         uint capacity = SkuCapacity(d);
         capacity = SkuMaxSize(d) - capacity / 2u < capacity ? 0u : capacity + capacity / 2u;
@@ -528,28 +528,28 @@ internal unsafe partial class Module1
         return capacity;
     }
 
-    internal static void DeallocateSkus(std.kg* d, SKU_FNELicense* ptr, uint count)
+    internal static void DeallocateSkus(std.SkuAllocator* d, SKU_FNELicense* ptr, uint count)
     {
         delete((void*)ptr);
     }
 
-    internal static std.kf* InitSkuConstIterator(std.kf* d, SKU_FNELicense* parg, std._Container_base0* pvector)
+    internal static std.SkuConstIterator* InitSkuConstIterator(std.SkuConstIterator* d, SKU_FNELicense* parg, std._Container_base0* pvector)
     {
         *(SKU_FNELicense**)d = parg;
-        ayf((std._Iterator_base0*)d, (void*)pvector);
+        AdoptIteratorBase((std._Iterator_base0*)d, (void*)pvector);
         return d;
     }
 
-    internal static void CheckSkuIteratorCompat(std.kf* d, std.kf* other)
+    internal static void CheckSkuIteratorCompat(std.SkuConstIterator* d, std.SkuConstIterator* other)
     {
     }
 
-    internal static SKU_FNELicense* AllocateSkus(std.kg* d, uint count)
+    internal static SKU_FNELicense* AllocateSkus(std.SkuAllocator* d, uint count)
     {
-        return bmr(count, null);
+        return AllocateSkus(count, null);
     }
 
-    internal static uint SkuAllocatorMaxSize(std.kg* d)
+    internal static uint SkuAllocatorMaxSize(std.SkuAllocator* d)
     {
         uint count = 38347922u;
         return 0u < count ? count : 1u;
@@ -560,30 +560,30 @@ internal unsafe partial class Module1
         return val;
     }
 
-    internal static void ConstructSkuCopy(std.kg* alval, SKU_FNELicense* dest, SKU_FNELicense* src)
+    internal static void ConstructSkuCopy(std.SkuAllocator* alval, SKU_FNELicense* dest, SKU_FNELicense* src)
     {
-        bmu(alval, dest, ForwardSku(src));
+        ConstructSkuCopyAt(alval, dest, ForwardSku(src));
     }
 
-    internal static void ConstructSku(std.kg* alval, SKU_FNELicense* dest, SKU_FNELicense* src)
+    internal static void ConstructSku(std.SkuAllocator* alval, SKU_FNELicense* dest, SKU_FNELicense* src)
     {
         ConstructSkuAt(alval, dest, UncheckedSku(src));
     }
 
-    internal static SKU_FNELicense* UninitCopySkus(std.kd* d, SKU_FNELicense* first, SKU_FNELicense* last, SKU_FNELicense* ptr)
+    internal static SKU_FNELicense* UninitCopySkus(std.SkuVector* d, SKU_FNELicense* first, SKU_FNELicense* last, SKU_FNELicense* ptr)
     {
-        return UninitializedCopySkus(first, last, ptr, (std.kg*)((byte*)d + 12));
+        return UninitializedCopySkus(first, last, ptr, (std.SkuAllocator*)((byte*)d + 12));
     }
 
-    internal static void DestroySkuRange(SKU_FNELicense* first, SKU_FNELicense* last, std.kg* al)
+    internal static void DestroySkuRange(SKU_FNELicense* first, SKU_FNELicense* last, std.SkuAllocator* al)
     {
         std._Nonscalar_ptr_iterator_tag category = SkuPointerCategory(first, last);
         DestroySkuRange(first, last, al, category);
     }
 
-    internal static void ConstructSkuAt(std.kg* d, SKU_FNELicense* ptr, SKU_FNELicense* val)
+    internal static void ConstructSkuAt(std.SkuAllocator* d, SKU_FNELicense* ptr, SKU_FNELicense* val)
     {
-        bmy(ptr, val);
+        CopyConstructSku(ptr, val);
     }
 
     internal static SKU_FNELicense* ForwardSku(SKU_FNELicense* arg)
@@ -596,10 +596,10 @@ internal unsafe partial class Module1
         return arg;
     }
 
-    internal static SKU_FNELicense* UninitializedCopySkus(SKU_FNELicense* first, SKU_FNELicense* last, SKU_FNELicense* dest, std.kg* al)
+    internal static SKU_FNELicense* UninitializedCopySkus(SKU_FNELicense* first, SKU_FNELicense* last, SKU_FNELicense* dest, std.SkuAllocator* al)
     {
         std._Nonscalar_ptr_iterator_tag category = SkuPointerCategory(first, dest);
-        return bnb(first, last, dest, al, NullSku(first), category);
+        return UninitializedCopySkus(first, last, dest, al, NullSku(first), category);
     }
 
     internal static std._Nonscalar_ptr_iterator_tag SkuPointerCategory(SKU_FNELicense* d, SKU_FNELicense* e)
@@ -607,7 +607,7 @@ internal unsafe partial class Module1
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal static void DestroySkuRange(SKU_FNELicense* first, SKU_FNELicense* last, std.kg* al, std._Nonscalar_ptr_iterator_tag category)
+    internal static void DestroySkuRange(SKU_FNELicense* first, SKU_FNELicense* last, std.SkuAllocator* al, std._Nonscalar_ptr_iterator_tag category)
     {
         for (; first != last; first = (SKU_FNELicense*)((byte*)first + 112))
         {
@@ -620,19 +620,19 @@ internal unsafe partial class Module1
         return null;
     }
 
-    internal static void DestroySkuAt(std.kg* alval, SKU_FNELicense* dest)
+    internal static void DestroySkuAt(std.SkuAllocator* alval, SKU_FNELicense* dest)
     {
         DestroySkuObject(alval, dest);
     }
 
-    internal static void DestroySkuObject(std.kg* d, SKU_FNELicense* ptr)
+    internal static void DestroySkuObject(std.SkuAllocator* d, SKU_FNELicense* ptr)
     {
         DestructSku(ptr);
     }
 
-    internal static void ConstructSkuFrom(std.kg* alval, SKU_FNELicense* dest, SKU_FNELicense* src)
+    internal static void ConstructSkuFrom(std.SkuAllocator* alval, SKU_FNELicense* dest, SKU_FNELicense* src)
     {
-        bvr(alval, dest, PassSku(src));
+        ConstructSkuFromAt(alval, dest, PassSku(src));
     }
 
     internal static void DestructSku(SKU_FNELicense* ptr)
@@ -689,32 +689,32 @@ internal unsafe partial class Module1
 
     internal static BitQueue* InitBitQueue(BitQueue* d)
     {
-        bnt((std.kp*)d);
+        InitBitDeque((std.BitDeque*)d);
         return d;
     }
 
     internal static void DestroyBitQueue(BitQueue* d)
     {
-        bnu((std.kp*)d);
+        DestroyBitDeque((std.BitDeque*)d);
     }
 
     internal static void BitPush(BitQueue* d, byte bits, int n)
     {
         for (int i = 0; i < n; i++)
         {
-            bno(d, (byte)(bits & 1));
+            BitDequePushBack(d, (byte)(bits & 1));
             bits = (byte)(bits >> 1);
         }
     }
 
     internal static byte BitPop(BitQueue* d)
     {
-        if (IsBitDequeEmpty((std.kp*)d))
+        if (IsBitDequeEmpty((std.BitDeque*)d))
         {
             return 0;
         }
-        byte front = *bnw((std.kp*)d);
-        bnx((std.kp*)d);
+        byte front = *BitDequeFront((std.BitDeque*)d);
+        BitDequePopFront((std.BitDeque*)d);
         return front;
     }
 
@@ -727,50 +727,50 @@ internal unsafe partial class Module1
     {
         if (output != null)
         {
-            bss(output);
+            DeleteArray(output);
         }
     }
 
-    internal static std.ak* AppendChar(std.ak* d, sbyte ch)
+    internal static std.NarrowString* AppendChar(std.NarrowString* d, sbyte ch)
     {
-        return awr(d, 1u, ch);
+        return StringAppend(d, 1u, ch);
     }
 
-    internal static sbyte* CharPointerAt(std.ak* d, uint off)
+    internal static sbyte* CharPointerAt(std.NarrowString* d, uint off)
     {
-        return bve(d) + off;
+        return StringConstData(d) + off;
     }
 
-    internal static sbyte* GetCString(std.ak* d)
+    internal static sbyte* GetCString(std.NarrowString* d)
     {
-        return avu(d);
+        return StringCStr(d);
     }
 
-    internal static bool IsBitDequeEmpty(std.kp* d)
+    internal static bool IsBitDequeEmpty(std.BitDeque* d)
     {
         return *(int*)((byte*)d + 16) == 0;
     }
 
-    internal static void DestroyBitDequeIterator(std.kv* d)
+    internal static void DestroyBitDequeIterator(std.BitDequeIterator* d)
     {
-        DestroyBitDequeConstIterator((std.kw*)d);
+        DestroyBitDequeConstIterator((std.BitDequeConstIterator*)d);
     }
 
-    internal static void DestroyBitDequeConstIterator(std.kw* d)
+    internal static void DestroyBitDequeConstIterator(std.BitDequeConstIterator* d)
     {
         DestroyIteratorBase((std._Iterator_base12*)d);
     }
 
-    internal static void GrowBitDequeMap(std.kp* d, uint count)
+    internal static void GrowBitDequeMap(std.BitDeque* d, uint count)
     {
         byte*** map = (byte***)((byte*)d + 4);
         uint* mapSize = (uint*)((byte*)d + 8);
-        std.kz* mapAllocator = (std.kz*)((byte*)d + 21);
+        std.DequeMapAllocator* mapAllocator = (std.DequeMapAllocator*)((byte*)d + 21);
 
         //guarantee some room at back, also prevent overflow
         if (BitDequeMaxSize(d) / 16u - *mapSize < count)
         {
-            bol(d);
+            ThrowLengthError(d);
         }
 
         uint increment = *mapSize / 2u;
@@ -810,107 +810,107 @@ internal unsafe partial class Module1
         *mapSize = *mapSize + count;
     }
 
-    internal static std.kr* InitByteAllocator(std.kr* d)
+    internal static std.ByteAllocator* InitByteAllocator(std.ByteAllocator* d)
     {
         return d;
     }
 
-    internal static std.kr* InitByteAllocator(std.kr* d, std.kr* other)
+    internal static std.ByteAllocator* InitByteAllocator(std.ByteAllocator* d, std.ByteAllocator* other)
     {
         return d;
     }
 
-    internal static byte* AllocateBytes(std.kr* d, uint count)
+    internal static byte* AllocateBytes(std.ByteAllocator* d, uint count)
     {
-        return bpg(count, null);
+        return AllocateBytes(count, null);
     }
 
-    internal static byte* DereferenceBitDequeIterator(std.kv* d)
+    internal static byte* DereferenceBitDequeIterator(std.BitDequeIterator* d)
     {
-        return boq((std.kw*)d);
+        return DereferenceBitDequeConstIterator((std.BitDequeConstIterator*)d);
     }
 
-    internal static uint BitDequeMaxSize(std.kp* d)
+    internal static uint BitDequeMaxSize(std.BitDeque* d)
     {
-        return ByteAllocatorMaxSize((std.kr*)((byte*)d + 20));
+        return ByteAllocatorMaxSize((std.ByteAllocator*)((byte*)d + 20));
     }
 
-    internal static void DeallocateBytes(std.kr* d, byte* ptr, uint count)
+    internal static void DeallocateBytes(std.ByteAllocator* d, byte* ptr, uint count)
     {
         delete((void*)ptr);
     }
 
-    internal static void DeallocateMap(std.kz* d, byte** ptr, uint count)
+    internal static void DeallocateMap(std.DequeMapAllocator* d, byte** ptr, uint count)
     {
         delete((void*)ptr);
     }
 
-    internal static byte** AllocateMap(std.kz* d, uint count)
+    internal static byte** AllocateMap(std.DequeMapAllocator* d, uint count)
     {
-        return bph(count, null);
+        return AllocateMap(count, null);
     }
 
-    internal static std.kv* InitBitDequeIterator(std.kv* d, uint off, std._Container_base12* pdeque)
+    internal static std.BitDequeIterator* InitBitDequeIterator(std.BitDequeIterator* d, uint off, std._Container_base12* pdeque)
     {
-        bou((std.kw*)d, off, pdeque);
+        InitBitDequeConstIterator((std.BitDequeConstIterator*)d, off, pdeque);
         return d;
     }
 
-    internal static void DeallocateProxy(std.la* d, std._Container_proxy* ptr, uint count)
+    internal static void DeallocateProxy(std.ProxyAllocator* d, std._Container_proxy* ptr, uint count)
     {
         delete((void*)ptr);
     }
 
-    internal static std._Container_proxy* AllocateProxy(std.la* d, uint count)
+    internal static std._Container_proxy* AllocateProxy(std.ProxyAllocator* d, uint count)
     {
-        return bpi(count, null);
+        return AllocateProxy(count, null);
     }
 
-    internal static uint ByteAllocatorMaxSize(std.kr* d)
+    internal static uint ByteAllocatorMaxSize(std.ByteAllocator* d)
     {
         uint count = uint.MaxValue;
         return 0u < count ? count : 1u;
     }
 
-    internal static void AdoptBitDequeIterator(std.kw* d, std.kp* pdeque)
+    internal static void AdoptBitDequeIterator(std.BitDequeConstIterator* d, std.BitDeque* pdeque)
     {
-        aux((std._Iterator_base12*)d, (std._Container_base12*)pdeque);
+        AdoptIteratorBase((std._Iterator_base12*)d, (std._Container_base12*)pdeque);
     }
 
-    internal static void ConstructByte(std.kr* alval, byte* dest)
+    internal static void ConstructByte(std.ByteAllocator* alval, byte* dest)
     {
-        bpk(alval, dest);
+        ConstructByteAt(alval, dest);
     }
 
-    internal static void ConstructByte(std.kr* alval, byte* dest, byte* src)
+    internal static void ConstructByte(std.ByteAllocator* alval, byte* dest, byte* src)
     {
-        bpj(alval, dest, bpo(src));
+        ConstructByteAt(alval, dest, ForwardByte(src));
     }
 
-    internal static byte** UninitCopyMap(byte** first, byte** last, byte** dest, std.kz* al)
+    internal static byte** UninitCopyMap(byte** first, byte** last, byte** dest, std.DequeMapAllocator* al)
     {
-        std._Scalar_ptr_iterator_tag category = bpp(first, dest);
-        return bpq(first, last, dest, al, category);
+        std._Scalar_ptr_iterator_tag category = MapPointerCategory(first, dest);
+        return UninitCopyMap(first, last, dest, al, category);
     }
 
-    internal static void UninitFillMap(byte** first, uint count, byte** val, std.kz* al)
+    internal static void UninitFillMap(byte** first, uint count, byte** val, std.DequeMapAllocator* al)
     {
-        std._Scalar_ptr_iterator_tag category = bpp(first, first);
-        bps(first, count, val, al, bpr(first), category);
+        std._Scalar_ptr_iterator_tag category = MapPointerCategory(first, first);
+        UninitFillMap(first, count, val, al, NullMapEntry(first), category);
     }
 
-    internal static void DestroyMapRange(byte** first, byte** last, std.kz* al)
+    internal static void DestroyMapRange(byte** first, byte** last, std.DequeMapAllocator* al)
     {
-        std._Scalar_ptr_iterator_tag category = bpp(first, last);
-        bpa(first, last, al, category);
+        std._Scalar_ptr_iterator_tag category = MapPointerCategory(first, last);
+        DestroyMapRange(first, last, al, category);
     }
 
-    internal static void DestroyMapEntry(std.kz* alval, byte** dest)
+    internal static void DestroyMapEntry(std.DequeMapAllocator* alval, byte** dest)
     {
-        bpl(alval, dest);
+        DestroyMapEntryAt(alval, dest);
     }
 
-    internal static std.kz* InitMapAllocator(std.kz* d, std.kr* other)
+    internal static std.DequeMapAllocator* InitMapAllocator(std.DequeMapAllocator* d, std.ByteAllocator* other)
     {
         return d;
     }

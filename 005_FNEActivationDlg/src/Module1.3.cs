@@ -7,16 +7,16 @@ using Microsoft.Win32;
 internal unsafe partial class Module1
 {
     // npos of std::string and std::wstring, and the initial conversion state of a stream position.
-    internal static uint ya = uint.MaxValue;
-    internal static uint yb = uint.MaxValue;
-    internal static int xz = 0;
+    internal static uint StringNpos = uint.MaxValue;
+    internal static uint WideStringNpos = uint.MaxValue;
+    internal static int StreamPosInitialState = 0;
 
     // The activation cache (set, product, level, version), the legacy-activation override and the writeable registry branch.
-    internal static bool aqa;
-    internal static ProdCode aqb;
-    internal static LevCode aqc;
-    internal static OfficeVer aqd;
-    internal static bool yf;
+    internal static bool cacheIsSet;
+    internal static ProdCode cachedProd;
+    internal static LevCode cachedLev;
+    internal static OfficeVer cachedOfficeVer;
+    internal static bool mBrowserSignOn;
     internal static int RegistryBranch;
 
     internal const string CommonDetailsKey = "SOFTWARE\\GalleVan\\Activation";
@@ -42,53 +42,53 @@ internal unsafe partial class Module1
         FreeNative(ptr);
     }
 
-    internal static void bss(sbyte* ptr)
+    internal static void DeleteArray(sbyte* ptr)
     {
         FreeNative(ptr);
     }
 
-    internal static ProdCode ayh(ProgInfo* d)
+    internal static ProdCode GetProgramInfoProduct(ProgInfo* d)
     {
         return *(ProdCode*)((byte*)d + 12);
     }
 
-    internal static LevCode ayj(ProgInfo* d)
+    internal static LevCode GetProgramInfoLevel(ProgInfo* d)
     {
         return *(LevCode*)((byte*)d + 16);
     }
 
-    internal static OfficeVer ayl(ProgInfo* d)
+    internal static OfficeVer GetProgramInfoVersion(ProgInfo* d)
     {
         return *(OfficeVer*)((byte*)d + 20);
     }
 
     // std::string (28 bytes: characters or their pointer at 0, size 16, capacity 20, allocator 24)
-    internal static sbyte* awg(std.ak* d)
+    internal static sbyte* StringData(std.NarrowString* d)
     {
         return (sbyte*)NativeStringData(d, 1);
     }
 
-    internal static sbyte* bve(std.ak* d)
+    internal static sbyte* StringConstData(std.NarrowString* d)
     {
-        return awg(d);
+        return StringData(d);
     }
 
-    internal static sbyte* avu(std.ak* d)
+    internal static sbyte* StringCStr(std.NarrowString* d)
     {
-        return awg(d);
+        return StringData(d);
     }
 
-    internal static uint avv(std.ak* d)
+    internal static uint StringSize(std.NarrowString* d)
     {
         return *(uint*)((byte*)d + 16);
     }
 
-    internal static bool bbm(std.ak* d)
+    internal static bool StringIsEmpty(std.NarrowString* d)
     {
-        return avv(d) == 0u;
+        return StringSize(d) == 0u;
     }
 
-    internal static uint aur(sbyte* ptr)
+    internal static uint TraitsLength(sbyte* ptr)
     {
         uint length = 0u;
         while (ptr[length] != 0)
@@ -98,28 +98,28 @@ internal unsafe partial class Module1
         return length;
     }
 
-    internal static sbyte* aus(sbyte* dest, sbyte* src, uint count)
+    internal static sbyte* TraitsCopy(sbyte* dest, sbyte* src, uint count)
     {
         Buffer.MemoryCopy(src, dest, count, count);
         return dest;
     }
 
-    internal static sbyte* aut(sbyte* dest, sbyte* src, uint count)
+    internal static sbyte* TraitsMove(sbyte* dest, sbyte* src, uint count)
     {
         NativeMove(dest, src, count);
         return dest;
     }
 
-    internal static void awu(std.ak* d, uint newSize)
+    internal static void StringSetSize(std.NarrowString* d, uint newSize)
     {
         NativeStringSetSize(d, newSize, 1);
     }
 
-    internal static bool awv(std.ak* d, uint newSize, bool trim)
+    internal static bool StringGrow(std.NarrowString* d, uint newSize, bool trim)
     {
-        if (ya - 1u < newSize)
+        if (StringNpos - 1u < newSize)
         {
-            axh(d);
+            ThrowLengthError(d);
         }
         if (*(uint*)((byte*)d + 20) < newSize)
         {
@@ -127,83 +127,83 @@ internal unsafe partial class Module1
         }
         else if (trim && newSize < 16u)
         {
-            awu(d, Math.Min(newSize, avv(d)));
+            StringSetSize(d, Math.Min(newSize, StringSize(d)));
             NativeStringShrink(d, 1);
         }
         else if (newSize == 0u)
         {
-            awu(d, 0u);
+            StringSetSize(d, 0u);
         }
         return 0u < newSize;
     }
 
-    internal static void aww(std.ak* d)
+    internal static void ThrowOutOfRange(std.NarrowString* d)
     {
         throw new ArgumentOutOfRangeException("invalid string position");
     }
 
-    internal static void axh(std.ak* d)
+    internal static void ThrowLengthError(std.NarrowString* d)
     {
         throw new InvalidOperationException("string too long");
     }
 
-    internal static std.ak* awq(std.ak* d, std.ak* right)
+    internal static std.NarrowString* StringAssign(std.NarrowString* d, std.NarrowString* right)
     {
         if (d != right)
         {
-            NativeStringAssign(d, bve(right), avv(right), 1);
+            NativeStringAssign(d, StringConstData(right), StringSize(right), 1);
         }
         return d;
     }
 
-    internal static std.ak* awr(std.ak* d, uint count, sbyte ch)
+    internal static std.NarrowString* StringAppend(std.NarrowString* d, uint count, sbyte ch)
     {
         for (uint i = 0u; i < count; i++)
         {
-            NativeStringReplace(d, avv(d), 0u, &ch, 1u, 1);
+            NativeStringReplace(d, StringSize(d), 0u, &ch, 1u, 1);
         }
         return d;
     }
 
-    internal static std.ak* bfb(std.ak* d, uint off, sbyte* ptr, uint count)
+    internal static std.NarrowString* StringInsert(std.NarrowString* d, uint off, sbyte* ptr, uint count)
     {
         NativeStringReplace(d, off, 0u, ptr, count, 1);
         return d;
     }
 
-    internal static std.ak* bli(std.ak* d, uint off, uint n0, sbyte* ptr, uint count)
+    internal static std.NarrowString* ReplaceString(std.NarrowString* d, uint off, uint n0, sbyte* ptr, uint count)
     {
         NativeStringReplace(d, off, n0, ptr, count, 1);
         return d;
     }
 
-    internal static int bbp(std.ak* left, std.ak* right)
+    internal static int StringCompare(std.NarrowString* left, std.NarrowString* right)
     {
-        return NativeCompare((byte*)bve(left), avv(left), (byte*)bve(right), avv(right));
+        return NativeCompare((byte*)StringConstData(left), StringSize(left), (byte*)StringConstData(right), StringSize(right));
     }
 
-    internal static int bbp(std.ak* left, sbyte* right)
+    internal static int StringCompare(std.NarrowString* left, sbyte* right)
     {
-        return NativeCompare((byte*)bve(left), avv(left), (byte*)right, aur(right));
+        return NativeCompare((byte*)StringConstData(left), StringSize(left), (byte*)right, TraitsLength(right));
     }
 
-    internal static uint bbn(std.ak* d, sbyte* ptr, uint off, uint count)
+    internal static uint FindString(std.NarrowString* d, sbyte* ptr, uint off, uint count)
     {
-        return NativeFind((byte*)bve(d), avv(d), off, (byte*)ptr, count);
+        return NativeFind((byte*)StringConstData(d), StringSize(d), off, (byte*)ptr, count);
     }
 
     // std::wstring (28 bytes, 8 characters in place)
-    internal static char* bvf(std.bx* d)
+    internal static char* WideStringData(std.WideString* d)
     {
         return (char*)NativeStringData(d, 2);
     }
 
-    internal static char* awm(std.bx* d)
+    internal static char* WideStringCStr(std.WideString* d)
     {
-        return bvf(d);
+        return WideStringData(d);
     }
 
-    internal static std.bx* awk(std.bx* d, std.bx* right, uint off, uint count)
+    internal static std.WideString* WideStringAssign(std.WideString* d, std.WideString* right, uint off, uint count)
     {
         uint size = *(uint*)((byte*)right + 16);
         if (size < off)
@@ -213,182 +213,182 @@ internal unsafe partial class Module1
         count = Math.Min(count, size - off);
         if (d == right)
         {
-            NativeStringReplace(d, off + count, size, bvf(d), 0u, 2);
-            NativeStringReplace(d, 0u, off, bvf(d), 0u, 2);
+            NativeStringReplace(d, off + count, size, WideStringData(d), 0u, 2);
+            NativeStringReplace(d, 0u, off, WideStringData(d), 0u, 2);
         }
         else
         {
-            NativeStringAssign(d, bvf(right) + off, count, 2);
+            NativeStringAssign(d, WideStringData(right) + off, count, 2);
         }
         return d;
     }
 
-    internal static void awp(std.db* dest, std.db* src)
+    internal static void InitWideStringAllocator(std.WideStringAllocator* dest, std.WideStringAllocator* src)
     {
     }
 
     // std::basic_stringbuf: its streambuf's get area at 4 (first), 8 (next), 12 (end) and put area at 16, 20, 24; the allocator at 68.
-    internal static sbyte* bth(std.ce* d)
+    internal static sbyte* StreamBufEback(std.StreamBuf* d)
     {
         return *(sbyte**)((byte*)d + 4);
     }
 
-    internal static sbyte* bti(std.ce* d)
+    internal static sbyte* StreamBufGptr(std.StreamBuf* d)
     {
         return *(sbyte**)((byte*)d + 8);
     }
 
-    internal static sbyte* btl(std.ce* d)
+    internal static sbyte* StreamBufEgptr(std.StreamBuf* d)
     {
         return *(sbyte**)((byte*)d + 12);
     }
 
-    internal static sbyte* btk(std.ce* d)
+    internal static sbyte* StreamBufPptr(std.StreamBuf* d)
     {
         return *(sbyte**)((byte*)d + 20);
     }
 
-    internal static sbyte* bto(std.ce* d)
+    internal static sbyte* StreamBufEpptr(std.StreamBuf* d)
     {
         return *(sbyte**)((byte*)d + 24);
     }
 
-    internal static void btn(std.ce* d, sbyte* first, sbyte* next, sbyte* last)
+    internal static void StreamBufSetg(std.StreamBuf* d, sbyte* first, sbyte* next, sbyte* last)
     {
         *(sbyte**)((byte*)d + 4) = first;
         *(sbyte**)((byte*)d + 8) = next;
         *(sbyte**)((byte*)d + 12) = last;
     }
 
-    internal static void btq(std.ce* d, sbyte* first, sbyte* next, sbyte* last)
+    internal static void StreamBufSetp(std.StreamBuf* d, sbyte* first, sbyte* next, sbyte* last)
     {
         *(sbyte**)((byte*)d + 16) = first;
         *(sbyte**)((byte*)d + 20) = next;
         *(sbyte**)((byte*)d + 24) = last;
     }
 
-    internal static void btq(std.ce* d, sbyte* first, sbyte* last)
+    internal static void StreamBufSetp(std.StreamBuf* d, sbyte* first, sbyte* last)
     {
-        btq(d, first, first, last);
+        StreamBufSetp(d, first, first, last);
     }
 
-    internal static sbyte* axl(std.cz* d, uint count)
+    internal static sbyte* AllocateChars(std.CharAllocator* d, uint count)
     {
         return (sbyte*)AllocateNative(count);
     }
 
-    internal static void awx(std.cz* d, sbyte* ptr, uint count)
+    internal static void DeallocateChars(std.CharAllocator* d, sbyte* ptr, uint count)
     {
         FreeNative(ptr);
     }
 
     // The vector of 96-byte FNELicense records: first 0, last 4, end 8, allocator 12.
-    internal static uint bbw(std.ht* d)
+    internal static uint LicenseCount(std.LicenseVector* d)
     {
         return (uint)((*(int*)((byte*)d + 4) - *(int*)d) / 96);
     }
 
-    internal static void bdl(std.ht* d)
+    internal static void ClearLicenses(std.LicenseVector* d)
     {
-        bdm(d, *(FNELicense**)d, *(FNELicense**)((byte*)d + 4));
+        DestroyLicenses(d, *(FNELicense**)d, *(FNELicense**)((byte*)d + 4));
         *(int*)((byte*)d + 4) = *(int*)d;
     }
 
-    internal static void beh(std.ht* d)
+    internal static void ThrowLengthError(std.LicenseVector* d)
     {
         throw new InvalidOperationException("vector<T> too long");
     }
 
-    internal static void bec(std.ht* d, uint capacity)
+    internal static void ReallocateLicenses(std.LicenseVector* d, uint capacity)
     {
         NativeRecordsReallocate((byte**)d, capacity, 96, 96, 28);
     }
 
-    internal static FNELicense* bfa(uint count, FNELicense* hint)
+    internal static FNELicense* AllocateLicenses(uint count, FNELicense* hint)
     {
         return (FNELicense*)AllocateNative(count * 96u);
     }
 
-    internal static void bft(FNELicense* d)
+    internal static void DestroyLicense(FNELicense* d)
     {
         NativeLicenseDestroy((byte*)d, 28);
     }
 
-    internal static void bfl(FNELicense* dest, FNELicense* src)
+    internal static void AssignLicense(FNELicense* dest, FNELicense* src)
     {
         NativeLicenseCopy((byte*)dest, (byte*)src, 28, 96, false);
     }
 
-    internal static void bir(FNELicense* ptr, FNELicense* val)
+    internal static void ConstructLicenseCopy(FNELicense* ptr, FNELicense* val)
     {
         NativeLicenseCopy((byte*)ptr, (byte*)val, 28, 96, true);
     }
 
-    internal static void bfe(std.hv* alval, FNELicense* dest, FNELicense* src)
+    internal static void ConstructLicenseValueAt(std.LicenseAllocator* alval, FNELicense* dest, FNELicense* src)
     {
-        bir(dest, src);
+        ConstructLicenseCopy(dest, src);
     }
 
-    internal static void bkv(std.hv* alval, FNELicense* dest, FNELicense* src)
+    internal static void ConstructLicenseAt(std.LicenseAllocator* alval, FNELicense* dest, FNELicense* src)
     {
-        bir(dest, src);
+        ConstructLicenseCopy(dest, src);
     }
 
-    internal static FNELicense* bkw(FNELicense* first, FNELicense* last, FNELicense* dest, std.hv* al, std._Nonscalar_ptr_iterator_tag category)
+    internal static FNELicense* UninitializedCopyLicenses(FNELicense* first, FNELicense* last, FNELicense* dest, std.LicenseAllocator* al, std._Nonscalar_ptr_iterator_tag category)
     {
         for (; first != last; first = (FNELicense*)((byte*)first + 96))
         {
-            bfe(al, dest, first);
+            ConstructLicenseValueAt(al, dest, first);
             dest = (FNELicense*)((byte*)dest + 96);
         }
         return dest;
     }
 
-    internal static FNELicense* bfp(FNELicense* first, FNELicense* last, FNELicense* dest, std.hv* al, FNELicense* hint, std._Nonscalar_ptr_iterator_tag category)
+    internal static FNELicense* UninitializedCopyLicenses(FNELicense* first, FNELicense* last, FNELicense* dest, std.LicenseAllocator* al, FNELicense* hint, std._Nonscalar_ptr_iterator_tag category)
     {
-        return bkw(first, last, dest, al, category);
+        return UninitializedCopyLicenses(first, last, dest, al, category);
     }
 
-    internal static FNELicense* bim(std.hq first, std.hq last, FNELicense* ptr, std.hv* al)
+    internal static FNELicense* UninitializedCopyLicenses(std.LicenseConstIterator first, std.LicenseConstIterator last, FNELicense* ptr, std.LicenseAllocator* al)
     {
-        return bkw(bby(&first), bby(&last), ptr, al, default(std._Nonscalar_ptr_iterator_tag));
+        return UninitializedCopyLicenses(DereferenceLicenseIterator(&first), DereferenceLicenseIterator(&last), ptr, al, default(std._Nonscalar_ptr_iterator_tag));
     }
 
-    internal static void bct(std.hv* dest, std.hv* src)
+    internal static void InitLicenseAllocator(std.LicenseAllocator* dest, std.LicenseAllocator* src)
     {
     }
 
-    internal static FNELicense* bby(std.hq* d)
+    internal static FNELicense* DereferenceLicenseIterator(std.LicenseConstIterator* d)
     {
         return *(FNELicense**)d;
     }
 
-    internal static void bbz(std.hq* d)
+    internal static void IncrementLicenseIterator(std.LicenseConstIterator* d)
     {
         *(FNELicense**)d = (FNELicense*)((byte*)*(FNELicense**)d + 96);
     }
 
-    internal static std.hq* bcu(std.hq* d, FNELicense* parg, std._Container_base0* pvector)
+    internal static std.LicenseConstIterator* InitLicenseConstIterator(std.LicenseConstIterator* d, FNELicense* parg, std._Container_base0* pvector)
     {
         *(FNELicense**)d = parg;
-        ayf((std._Iterator_base0*)d, pvector);
+        AdoptIteratorBase((std._Iterator_base0*)d, pvector);
         return d;
     }
 
-    internal static void bsu(std._Container_base0* d)
+    internal static void OrphanAllIterators(std._Container_base0* d)
     {
     }
 
-    internal static void ayf(std._Iterator_base0* d, void* container)
+    internal static void AdoptIteratorBase(std._Iterator_base0* d, void* container)
     {
     }
 
     // Whether the licences hold one equal to feature (by name and vendor), or one of that feature name.
-    internal static bool bhz(std.ht* licenses, FNELicense* feature)
+    internal static bool ContainsLicense(std.LicenseVector* licenses, FNELicense* feature)
     {
         for (FNELicense* it = *(FNELicense**)licenses; it != *(FNELicense**)((byte*)licenses + 4); it = (FNELicense*)((byte*)it + 96))
         {
-            if (bhe(it, feature))
+            if (LicenseEquals(it, feature))
             {
                 return true;
             }
@@ -396,11 +396,11 @@ internal unsafe partial class Module1
         return false;
     }
 
-    internal static bool bia(std.ht* licenses, std.ak* featureName)
+    internal static bool ContainsFeature(std.LicenseVector* licenses, std.NarrowString* featureName)
     {
         for (FNELicense* it = *(FNELicense**)licenses; it != *(FNELicense**)((byte*)licenses + 4); it = (FNELicense*)((byte*)it + 96))
         {
-            if (bem((std.ak*)it, featureName))
+            if (StringEquals((std.NarrowString*)it, featureName))
             {
                 return true;
             }
@@ -409,51 +409,51 @@ internal unsafe partial class Module1
     }
 
     // The vector of 112-byte SKU_FNELicense records (a 16-byte head, then the FNELicense).
-    internal static void bmg(std.kd* d)
+    internal static void ThrowLengthError(std.SkuVector* d)
     {
         throw new InvalidOperationException("vector<T> too long");
     }
 
-    internal static void bma(std.kd* d, uint capacity)
+    internal static void ReallocateSkus(std.SkuVector* d, uint capacity)
     {
         NativeRecordsReallocate((byte**)d, capacity, 112, 96, 28);
     }
 
-    internal static SKU_FNELicense* bmr(uint count, SKU_FNELicense* hint)
+    internal static SKU_FNELicense* AllocateSkus(uint count, SKU_FNELicense* hint)
     {
         return (SKU_FNELicense*)AllocateNative(count * 112u);
     }
 
-    internal static void bmy(SKU_FNELicense* ptr, SKU_FNELicense* val)
+    internal static void CopyConstructSku(SKU_FNELicense* ptr, SKU_FNELicense* val)
     {
         NativeRecordCopy((byte*)ptr, (byte*)val, 112, 96, 28);
     }
 
-    internal static void bmu(std.kg* alval, SKU_FNELicense* dest, SKU_FNELicense* src)
+    internal static void ConstructSkuCopyAt(std.SkuAllocator* alval, SKU_FNELicense* dest, SKU_FNELicense* src)
     {
-        bmy(dest, src);
+        CopyConstructSku(dest, src);
     }
 
-    internal static void bvr(std.kg* alval, SKU_FNELicense* dest, SKU_FNELicense* src)
+    internal static void ConstructSkuFromAt(std.SkuAllocator* alval, SKU_FNELicense* dest, SKU_FNELicense* src)
     {
-        bmy(dest, src);
+        CopyConstructSku(dest, src);
     }
 
-    internal static SKU_FNELicense* bnb(SKU_FNELicense* first, SKU_FNELicense* last, SKU_FNELicense* dest, std.kg* al, SKU_FNELicense* hint, std._Nonscalar_ptr_iterator_tag category)
+    internal static SKU_FNELicense* UninitializedCopySkus(SKU_FNELicense* first, SKU_FNELicense* last, SKU_FNELicense* dest, std.SkuAllocator* al, SKU_FNELicense* hint, std._Nonscalar_ptr_iterator_tag category)
     {
         for (; first != last; first = (SKU_FNELicense*)((byte*)first + 112))
         {
-            bmy(dest, first);
+            CopyConstructSku(dest, first);
             dest = (SKU_FNELicense*)((byte*)dest + 112);
         }
         return dest;
     }
 
     // The std::deque<unsigned char> of a BitQueue: proxy 0, map 4, map size 8, offset 12, size 16; blocks of 16.
-    internal static void bnt(std.kp* d)
+    internal static void InitBitDeque(std.BitDeque* d)
     {
         std._Container_proxy* proxy = InitContainerProxy(AllocateProxy(null, 1u));
-        *(std.kp**)proxy = d;
+        *(std.BitDeque**)proxy = d;
         *(std._Container_proxy**)d = proxy;
         *(int*)((byte*)d + 4) = 0;
         *(int*)((byte*)d + 8) = 0;
@@ -461,25 +461,25 @@ internal unsafe partial class Module1
         *(int*)((byte*)d + 16) = 0;
     }
 
-    internal static void bnu(std.kp* d)
+    internal static void DestroyBitDeque(std.BitDeque* d)
     {
         byte** map = *(byte***)((byte*)d + 4);
         uint mapSize = *(uint*)((byte*)d + 8);
         for (uint block = 0u; block < mapSize; block++)
         {
-            DeallocateBytes((std.kr*)((byte*)d + 20), map[block], 16u);
+            DeallocateBytes((std.ByteAllocator*)((byte*)d + 20), map[block], 16u);
         }
         if (map != null)
         {
-            DeallocateMap((std.kz*)((byte*)d + 21), map, mapSize);
+            DeallocateMap((std.DequeMapAllocator*)((byte*)d + 21), map, mapSize);
         }
         DeallocateProxy(null, *(std._Container_proxy**)d, 1u);
         *(int*)d = 0;
     }
 
-    internal static void bno(BitQueue* queue, byte val)
+    internal static void BitDequePushBack(BitQueue* queue, byte val)
     {
-        std.kp* d = (std.kp*)queue;
+        std.BitDeque* d = (std.BitDeque*)queue;
         uint offset = *(uint*)((byte*)d + 12);
         uint size = *(uint*)((byte*)d + 16);
         if ((offset + size) % 16u == 0u && *(uint*)((byte*)d + 8) <= (size + 16u) / 16u)
@@ -497,20 +497,20 @@ internal unsafe partial class Module1
         byte** map = *(byte***)((byte*)d + 4);
         if (map[block] == null)
         {
-            map[block] = AllocateBytes((std.kr*)((byte*)d + 20), 16u);
+            map[block] = AllocateBytes((std.ByteAllocator*)((byte*)d + 20), 16u);
         }
-        ConstructByte((std.kr*)((byte*)d + 20), map[block] + newOffset % 16u, &val);
+        ConstructByte((std.ByteAllocator*)((byte*)d + 20), map[block] + newOffset % 16u, &val);
         *(uint*)((byte*)d + 16) = size + 1u;
     }
 
-    internal static byte* bnw(std.kp* d)
+    internal static byte* BitDequeFront(std.BitDeque* d)
     {
         int* iterator = stackalloc int[3];
-        InitBitDequeIterator((std.kv*)iterator, *(uint*)((byte*)d + 12), (std._Container_base12*)d);
-        return DereferenceBitDequeIterator((std.kv*)iterator);
+        InitBitDequeIterator((std.BitDequeIterator*)iterator, *(uint*)((byte*)d + 12), (std._Container_base12*)d);
+        return DereferenceBitDequeIterator((std.BitDequeIterator*)iterator);
     }
 
-    internal static void bnx(std.kp* d)
+    internal static void BitDequePopFront(std.BitDeque* d)
     {
         uint* offset = (uint*)((byte*)d + 12);
         uint* size = (uint*)((byte*)d + 16);
@@ -522,27 +522,27 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void bol(std.kp* d)
+    internal static void ThrowLengthError(std.BitDeque* d)
     {
         throw new InvalidOperationException("deque<T> too long");
     }
 
     // A deque iterator: proxy 0, next iterator 4, offset 8.
-    internal static void bou(std.kw* d, uint off, std._Container_base12* pdeque)
+    internal static void InitBitDequeConstIterator(std.BitDequeConstIterator* d, uint off, std._Container_base12* pdeque)
     {
         InitIteratorBase((std._Iterator_base12*)d);
         *(uint*)((byte*)d + 8) = off;
-        aux((std._Iterator_base12*)d, pdeque);
+        AdoptIteratorBase((std._Iterator_base12*)d, pdeque);
     }
 
-    internal static void aux(std._Iterator_base12* d, std._Container_base12* container)
+    internal static void AdoptIteratorBase(std._Iterator_base12* d, std._Container_base12* container)
     {
         *(std._Container_proxy**)d = container == null ? null : *(std._Container_proxy**)container;
     }
 
-    internal static byte* boq(std.kw* d)
+    internal static byte* DereferenceBitDequeConstIterator(std.BitDequeConstIterator* d)
     {
-        std.kp* deque = **(std.kp***)d;
+        std.BitDeque* deque = **(std.BitDeque***)d;
         uint offset = *(uint*)((byte*)d + 8);
         uint block = offset / 16u;
         uint mapSize = *(uint*)((byte*)deque + 8);
@@ -553,51 +553,51 @@ internal unsafe partial class Module1
         return (*(byte***)((byte*)deque + 4))[block] + offset % 16u;
     }
 
-    internal static byte* bpg(uint count, byte* hint)
+    internal static byte* AllocateBytes(uint count, byte* hint)
     {
         return (byte*)AllocateNative(count);
     }
 
-    internal static byte** bph(uint count, byte** hint)
+    internal static byte** AllocateMap(uint count, byte** hint)
     {
         return (byte**)AllocateNative(count * 4u);
     }
 
-    internal static std._Container_proxy* bpi(uint count, std._Container_proxy* hint)
+    internal static std._Container_proxy* AllocateProxy(uint count, std._Container_proxy* hint)
     {
         return (std._Container_proxy*)AllocateNative(count * 8u);
     }
 
-    internal static void bpj(std.kr* alval, byte* dest, byte* src)
+    internal static void ConstructByteAt(std.ByteAllocator* alval, byte* dest, byte* src)
     {
         *dest = *src;
     }
 
-    internal static void bpk(std.kr* alval, byte* dest)
+    internal static void ConstructByteAt(std.ByteAllocator* alval, byte* dest)
     {
         *dest = 0;
     }
 
-    internal static byte* bpo(byte* src)
+    internal static byte* ForwardByte(byte* src)
     {
         return src;
     }
 
-    internal static void bpl(std.kz* alval, byte** dest)
+    internal static void DestroyMapEntryAt(std.DequeMapAllocator* alval, byte** dest)
     {
     }
 
-    internal static std._Scalar_ptr_iterator_tag bpp(byte** first, byte** dest)
+    internal static std._Scalar_ptr_iterator_tag MapPointerCategory(byte** first, byte** dest)
     {
         return default(std._Scalar_ptr_iterator_tag);
     }
 
-    internal static byte** bpr(byte** first)
+    internal static byte** NullMapEntry(byte** first)
     {
         return null;
     }
 
-    internal static byte** bpq(byte** first, byte** last, byte** dest, std.kz* al, std._Scalar_ptr_iterator_tag category)
+    internal static byte** UninitCopyMap(byte** first, byte** last, byte** dest, std.DequeMapAllocator* al, std._Scalar_ptr_iterator_tag category)
     {
         for (; first != last; first++, dest++)
         {
@@ -606,7 +606,7 @@ internal unsafe partial class Module1
         return dest;
     }
 
-    internal static void bps(byte** first, uint count, byte** val, std.kz* al, byte** hint, std._Scalar_ptr_iterator_tag category)
+    internal static void UninitFillMap(byte** first, uint count, byte** val, std.DequeMapAllocator* al, byte** hint, std._Scalar_ptr_iterator_tag category)
     {
         byte* value = val == null ? null : *val;
         for (uint i = 0u; i < count; i++)
@@ -615,7 +615,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void bpa(byte** first, byte** last, std.kz* al, std._Scalar_ptr_iterator_tag category)
+    internal static void DestroyMapRange(byte** first, byte** last, std.DequeMapAllocator* al, std._Scalar_ptr_iterator_tag category)
     {
         for (; first != last; first++)
         {
@@ -624,7 +624,7 @@ internal unsafe partial class Module1
     }
 
     // Stored state: the timebomb of a code, the nag key, and the user's details.
-    internal static long GetTimebombFromActCode(std.ak* actcode)
+    internal static long GetTimebombFromActCode(std.NarrowString* actcode)
     {
         return TimebombFromActCode(GetString(actcode));
     }
@@ -637,20 +637,20 @@ internal unsafe partial class Module1
             return;
         }
         RegistryKey key = branch.CreateSubKey(CommonDetailsKey + (prod == 0 ? "" : "\\" + (ProdCode)prod));
-        key.SetValue("User Name", GetString((std.ak*)((byte*)uinfo + 28)));
-        key.SetValue("Organization", GetString((std.ak*)uinfo));
-        key.SetValue("Serial Number", GetString((std.ak*)((byte*)uinfo + 56)));
-        key.SetValue("Email", GetString((std.ak*)((byte*)uinfo + 84)));
+        key.SetValue("User Name", GetString((std.NarrowString*)((byte*)uinfo + 28)));
+        key.SetValue("Organization", GetString((std.NarrowString*)uinfo));
+        key.SetValue("Serial Number", GetString((std.NarrowString*)((byte*)uinfo + 56)));
+        key.SetValue("Email", GetString((std.NarrowString*)((byte*)uinfo + 84)));
         key.Close();
     }
 
-    internal static void MessagePopupMoreLessErrorLog(std.ak* inMessage, bool inSpecificErrorDetection)
+    internal static void MessagePopupMoreLessErrorLog(std.NarrowString* inMessage, bool inSpecificErrorDetection)
     {
         string text = GetString(inMessage);
         if (inSpecificErrorDetection)
         {
             text += "\r\n\r\nThe activation log holds the details.";
         }
-        bhb(text, "GalleVan Software Activation", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+        ShowTopMostMessageBox(text, "GalleVan Software Activation", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
     }
 }

@@ -7,154 +7,154 @@ using Microsoft.Win32;
 
 internal partial class Module1
 {
-    internal  static unsafe void bcy(std.hu* d)
+    internal  static unsafe void StringBufTidy(std.StringBuf* d)
     {
         if ((((*(int*)((nint)d +(nint) 64)) & 1) != 0))
         {
             sbyte* e;
-            if (btk(((std.ce*)d)) == null)
+            if (StreamBufPptr(((std.StreamBuf*)d)) == null)
             {
-                e = btl(((std.ce*)d));
+                e = StreamBufEgptr(((std.StreamBuf*)d));
             }
             else
             {
-                e = bto(((std.ce*)d));
+                e = StreamBufEpptr(((std.StreamBuf*)d));
             }
-            awx(((std.cz*)((nint)d +(nint) 68)) , bth(((std.ce*)d)) ,((uint)(((nint)e - (nint)bth(((std.ce*)d)))))  );
+            DeallocateChars(((std.CharAllocator*)((nint)d +(nint) 68)) , StreamBufEback(((std.StreamBuf*)d)) ,((uint)(((nint)e - (nint)StreamBufEback(((std.StreamBuf*)d)))))  );
         }
-        btn(((std.ce*)d) , null , null , null );
-        btq(((std.ce*)d) , null , null );
+        StreamBufSetg(((std.StreamBuf*)d) , null , null , null );
+        StreamBufSetp(((std.StreamBuf*)d) , null , null );
         *(int*)((nint)d +(nint) 60) = (int)0;
         *(int*)((nint)d +(nint) 64) = (*(int*)((nint)d +(nint) 64)) &  -2 ;
     }
 
-    internal  static unsafe std.am* bcz(std.am* d , sbyte* _Parg , std._Container_base0* _Pstring)
+    internal  static unsafe std.NarrowStringIterator* InitStringIterator(std.NarrowStringIterator* d , sbyte* _Parg , std._Container_base0* _Pstring)
     {
-        ayf(((std._Iterator_base0*)d) , (void*) _Pstring);
+        AdoptIteratorBase(((std._Iterator_base0*)d) , (void*) _Pstring);
         *(int*)d = (int)_Parg;
         return(d);
     }
-    internal  static unsafe std.am* bda(std.am* d , int _Off)
+    internal  static unsafe std.NarrowStringIterator* StringIteratorSubtract(std.NarrowStringIterator* d , int _Off)
     {
-        std.am* e = bdr(d ,  -_Off );
+        std.NarrowStringIterator* e = StringIteratorAdd(d ,  -_Off );
         return(e);
     }
-    internal  static unsafe std.cv* bdb(std.cv* d , long _Off)
+    internal  static unsafe std.StreamPos* InitStreamPos(std.StreamPos* d , long _Off)
     {
         *(long*)d = _Off;
         *(long*)((nint)d +(nint) 8) = 0L;
-        *(int*)((nint)d +(nint) 16) = (int)xz;
+        *(int*)((nint)d +(nint) 16) = (int)StreamPosInitialState;
         return(d);
     }
-    internal  static unsafe long bdc(std.cv* d)
+    internal  static unsafe long StreamPosOffset(std.StreamPos* d)
     {
         long e = (*(long*)d + (*(int*)((nint)d +(nint) 8)));
         return(e);
     }
-    internal  static unsafe std.ak* awr(std.ak* d , std.ak* _Right , uint _Roff , uint _Count)
+    internal  static unsafe std.NarrowString* StringAppend(std.NarrowString* d , std.NarrowString* _Right , uint _Roff , uint _Count)
     {
-        if ((avv(_Right)) < _Roff)
+        if ((StringSize(_Right)) < _Roff)
         {
-            aww(d);
+            ThrowOutOfRange(d);
         }
-        uint e = ((avv(_Right)) - _Roff);
+        uint e = ((StringSize(_Right)) - _Roff);
         if (e < _Count)
         {
             _Count = e;
         }
-        if (((uint)(ya - (*(int*)((nint)d +(nint) 16)))) <= _Count)
+        if (((uint)(StringNpos - (*(int*)((nint)d +(nint) 16)))) <= _Count)
         {
-            axh(d);
+            ThrowLengthError(d);
         }
         if ((0u) < _Count)
         {
             e =((uint)((*(int*)((nint)d +(nint) 16)))) + _Count;
             
-                if(awv(d , e , (0 != 0)))
+                if(StringGrow(d , e , (0 != 0)))
             {
-                aus(((awg(d) + (*(int*)((nint)d +(nint) 16))) ), ((bve(_Right) + (int)_Roff) ), _Count);
-                awu(d , e);
+                TraitsCopy(((StringData(d) + (*(int*)((nint)d +(nint) 16))) ), ((StringConstData(_Right) + (int)_Roff) ), _Count);
+                StringSetSize(d , e);
             }
         }
-        std.ak* f = d;
+        std.NarrowString* f = d;
         return(f);
     }
-    internal  static unsafe std.bx* bdg(std.bx* d , std.bx* _Right)
+    internal  static unsafe std.WideString* AssignWideString(std.WideString* d , std.WideString* _Right)
     {
-        std.bx* e = bvj(d , _Right);
+        std.WideString* e = WideStringAssign(d , _Right);
         return(e);
     }
-    internal  static unsafe std.db* bdh(std.bx* d , std.db* e)
+    internal  static unsafe std.WideStringAllocator* GetWideStringAllocator(std.WideString* d , std.WideStringAllocator* e)
     {
-        awp(e , (std.db*)((nint)d +(nint) 24));
-        std.db* f = e;
+        InitWideStringAllocator(e , (std.WideStringAllocator*)((nint)d +(nint) 24));
+        std.WideStringAllocator* f = e;
         return(f);
     }
-    internal  static unsafe void bdj(std.ht* d , FNELicense* _Val)
+    internal  static unsafe void LicenseVectorPushBack(std.LicenseVector* d , FNELicense* _Val)
     {
-        if (bdy(d , bev(_Val)))
+        if (IsInsideLicenses(d , LicenseAddress(_Val)))
         {
-            uint e =((uint)((((nint)bev(_Val) - *(int*)d) / 96)));
+            uint e =((uint)((((nint)LicenseAddress(_Val) - *(int*)d) / 96)));
             if ((*(int*)((nint)d +(nint) 4)) == (*(int*)((nint)d +(nint) 8)))
             {
-                bdz(d , 1u);
+                ReserveLicenses(d , 1u);
             }
-            bea(d , (FNELicense*)(*(int*)((nint)d +(nint) 4)) , (FNELicense*)(*(int*)((nint)d +(nint) 4)));
-            bew(((std.hv*)((nint)d +(nint) 12)) , (FNELicense*)(*(int*)((nint)d +(nint) 4)) , beu((FNELicense*)(*(int*)d +((int)((e * 96u))))));
+            OrphanLicenseRange(d , (FNELicense*)(*(int*)((nint)d +(nint) 4)) , (FNELicense*)(*(int*)((nint)d +(nint) 4)));
+            ConstructLicenseValue(((std.LicenseAllocator*)((nint)d +(nint) 12)) , (FNELicense*)(*(int*)((nint)d +(nint) 4)) , ForwardLicensePointer((FNELicense*)(*(int*)d +((int)((e * 96u))))));
            *(int*)((nint)d +(nint) 4) = (*(int*)((nint)d +(nint) 4) + 96);
         }
         else
         {
             if ((*(int*)((nint)d +(nint) 4)) == (*(int*)((nint)d +(nint) 8)))
             {
-                bdz(d , 1u);
+                ReserveLicenses(d , 1u);
             }
-            bea(d , (FNELicense*)(*(int*)((nint)d +(nint) 4)) , (FNELicense*)(*(int*)((nint)d +(nint) 4)));
-            bew(((std.hv*)((nint)d +(nint) 12)) , (FNELicense*)(*(int*)((nint)d +(nint) 4)) , beu(_Val));
+            OrphanLicenseRange(d , (FNELicense*)(*(int*)((nint)d +(nint) 4)) , (FNELicense*)(*(int*)((nint)d +(nint) 4)));
+            ConstructLicenseValue(((std.LicenseAllocator*)((nint)d +(nint) 12)) , (FNELicense*)(*(int*)((nint)d +(nint) 4)) , ForwardLicensePointer(_Val));
             *(int*)((nint)d +(nint) 4) = (*(int*)((nint)d +(nint) 4) + 96);
         }
     }
-    internal  static unsafe std.hy* bbu(std.ht* d , std.hy* e)
+    internal  static unsafe std.LicenseIterator* BeginLicenses(std.LicenseVector* d , std.LicenseIterator* e)
     {
-        beb(e , (FNELicense*)(*(int*)d) , (std._Container_base0*)d);
-        std.hy* f = e;
+        InitLicenseIterator(e , (FNELicense*)(*(int*)d) , (std._Container_base0*)d);
+        std.LicenseIterator* f = e;
         return(f);
     }
-    internal  static unsafe std.hy* bbv(std.ht* d , std.hy* e)
+    internal  static unsafe std.LicenseIterator* EndLicenses(std.LicenseVector* d , std.LicenseIterator* e)
     {
-        beb(e , (FNELicense*)(*(int*)((nint)d +(nint) 4)) , (std._Container_base0*)d);
-        std.hy* f = e;
+        InitLicenseIterator(e , (FNELicense*)(*(int*)((nint)d +(nint) 4)) , (std._Container_base0*)d);
+        std.LicenseIterator* f = e;
         return(f);
     }
-    internal  static unsafe std.hv* bdk(std.ht* d , std.hv* e)
+    internal  static unsafe std.LicenseAllocator* GetLicenseAllocator(std.LicenseVector* d , std.LicenseAllocator* e)
     {
-        bct(e , ((std.hv*)((nint)d +(nint) 12)));
-        std.hv* f = e;
+        InitLicenseAllocator(e , ((std.LicenseAllocator*)((nint)d +(nint) 12)));
+        std.LicenseAllocator* f = e;
         return(f);
     }
-    internal  static unsafe void bdm(std.ht* d , FNELicense* _First , FNELicense* _Last)
+    internal  static unsafe void DestroyLicenses(std.LicenseVector* d , FNELicense* _First , FNELicense* _Last)
     {
-        bex(_First , _Last , ((std.hv*)((nint)d +(nint) 12)));
+        DestroyLicenseRange(_First , _Last , ((std.LicenseAllocator*)((nint)d +(nint) 12)));
     }
-    internal  static unsafe void bdn(std.hv* d , FNELicense* _Ptr , uint __unnamed001)
+    internal  static unsafe void DeallocateLicenses(std.LicenseAllocator* d , FNELicense* _Ptr , uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
-    internal  static unsafe void bdo(std.hq* d , std.hq* e)
+    internal  static unsafe void CheckLicenseIteratorCompat(std.LicenseConstIterator* d , std.LicenseConstIterator* e)
     {
     }
-    internal  static unsafe void bdp(std.hu* d , sbyte* _Ptr , uint _Count , int _State)
+    internal  static unsafe void StringBufInit(std.StringBuf* d , sbyte* _Ptr , uint _Count , int _State)
     {
         *(int*)((nint)d +(nint) 60) = (int)0;
        *(int*)((nint)d +(nint) 64) = _State;
         if ((_Count != 0u) && (((*(int*)((nint)d +(nint) 64)) & ((int)6)) != ((int)6)))
         {
-            sbyte* e = axl(((std.cz*)((nint)d +(nint) 68)) , _Count);
-            aus(e , _Ptr , _Count);
+            sbyte* e = AllocateChars(((std.CharAllocator*)((nint)d +(nint) 68)) , _Count);
+            TraitsCopy(e , _Ptr , _Count);
             *(int*)((nint)d +(nint) 60) = (int)((e + (int)_Count));
             if (((((*(int*)((nint)d +(nint) 64)) & ((int)4))) == 0))
             {
-                btn(((std.ce*)d) , e , e , ((e + (int)_Count)) );
+                StreamBufSetg(((std.StreamBuf*)d) , e , e , ((e + (int)_Count)) );
             }
             if (((((*(int*)((nint)d +(nint) 64)) & ((int)2))) == 0))
             {
@@ -168,16 +168,16 @@ internal partial class Module1
                     f = e;
                 }
 
-                btq(((std.ce*)d) , e ,f ,((e + (int)_Count)) );
-                if (bti(((std.ce*)d)) == null)
+                StreamBufSetp(((std.StreamBuf*)d) , e ,f ,((e + (int)_Count)) );
+                if (StreamBufGptr(((std.StreamBuf*)d)) == null)
                 {
-                    btn(((std.ce*)d) , e , null , e );
+                    StreamBufSetg(((std.StreamBuf*)d) , e , null , e );
                 }
             }
             *(int*)((nint)d +(nint) 64) = ((*(int*)((nint)d +(nint) 64)) | ((int)1));
         }
     }
-    internal  static unsafe int bdq(std.hu* d , int _Mode)
+    internal  static unsafe int StringBufGetMode(std.StringBuf* d , int _Mode)
     {
         int e = 0;
         if ((_Mode & 1) == 0)
@@ -199,32 +199,32 @@ internal partial class Module1
         int f = e;
         return(f);
     }
-    internal  static unsafe std.am* bdr(std.am* d , int _Off)
+    internal  static unsafe std.NarrowStringIterator* StringIteratorAdd(std.NarrowStringIterator* d , int _Off)
     {
        *(int*)d = *(int*)d + _Off;
-        std.am* e = d;
+        std.NarrowStringIterator* e = d;
         return(e);
     }
-    internal  static unsafe FNELicense* bdu(std.hy* d)
+    internal  static unsafe FNELicense* DereferenceLicenseIterator(std.LicenseIterator* d)
     {
-        FNELicense* e = bby(((std.hq*)d));
+        FNELicense* e = DereferenceLicenseIterator(((std.LicenseConstIterator*)d));
         return(e);
     }
-    internal  static unsafe std.hy* bdv(std.hy* d)
+    internal  static unsafe std.LicenseIterator* IncrementLicenseIterator(std.LicenseIterator* d)
     {
-        bbz(((std.hq*)d));
-        std.hy* e = d;
+        IncrementLicenseIterator(((std.LicenseConstIterator*)d));
+        std.LicenseIterator* e = d;
         return(e);
     }
-    internal  static unsafe std.bx* bvj(std.bx* d , std.bx* _Right)
+    internal  static unsafe std.WideString* WideStringAssign(std.WideString* d , std.WideString* _Right)
     {
-        std.bx* e = awk(d , _Right , 0u ,yb );
+        std.WideString* e = WideStringAssign(d , _Right , 0u ,WideStringNpos );
         return(e);
     }
-    internal  static unsafe bool bdw(std.bx* d , char* _Ptr)
+    internal  static unsafe bool WideStringInside(std.WideString* d , char* _Ptr)
     {
         bool e = false;
-        if ((_Ptr != null) && ((nuint)bvf(d) <= (nuint)_Ptr) && ((nuint)_Ptr < (nuint)((nint)bvf(d) + *(int*)((nint)d +(nint) 16) * 2)))
+        if ((_Ptr != null) && ((nuint)WideStringData(d) <= (nuint)_Ptr) && ((nuint)_Ptr < (nuint)((nint)WideStringData(d) + *(int*)((nint)d +(nint) 16) * 2)))
         {
             e = true;
         }
@@ -235,7 +235,7 @@ internal partial class Module1
         bool f = e;
         return(f);
     }
-    internal  static unsafe bool bdy(std.ht* d , FNELicense* _Ptr)
+    internal  static unsafe bool IsInsideLicenses(std.LicenseVector* d , FNELicense* _Ptr)
     {
         int e;
         if (((nuint)_Ptr < (uint)(*(int*)((nint)d +(nint) 4))) && ((uint)(*(int*)d) <= (nuint)_Ptr))
@@ -249,44 +249,44 @@ internal partial class Module1
         bool f = (e != 0);
         return(f);
     }
-    internal  static unsafe void bdz(std.ht* d , uint _Count)
+    internal  static unsafe void ReserveLicenses(std.LicenseVector* d , uint _Count)
     {
-        uint e = bbw(d);
-        if ((bef(d) - _Count) < e)
+        uint e = LicenseCount(d);
+        if ((LicenseMaxSize(d) - _Count) < e)
         {
-            beh(d);
+            ThrowLengthError(d);
             return;
         }
         e = (e + _Count);
-        if (e <= bed(d))
+        if (e <= LicenseCapacity(d))
         {
             return;
         }
-       bec(d , beg(d ,((uint)(e))) );
+       ReallocateLicenses(d , GrowLicenseCapacityTo(d ,((uint)(e))) );
     }
-    internal  static unsafe void bea(std.ht* d , FNELicense* e , FNELicense* f)
+    internal  static unsafe void OrphanLicenseRange(std.LicenseVector* d , FNELicense* e , FNELicense* f)
     {
     }
-    internal  static unsafe std.hy* beb(std.hy* d , FNELicense* _Parg , std._Container_base0* _Pvector)
+    internal  static unsafe std.LicenseIterator* InitLicenseIterator(std.LicenseIterator* d , FNELicense* _Parg , std._Container_base0* _Pvector)
     {
-        bcu(((std.hq*)d) , _Parg , _Pvector);
+        InitLicenseConstIterator(((std.LicenseConstIterator*)d) , _Parg , _Pvector);
         return(d);
     }
-    internal  static unsafe uint bed(std.ht* d)
+    internal  static unsafe uint LicenseCapacity(std.LicenseVector* d)
     {
         uint e =((uint)(((*(int*)((nint)d +(nint) 8) - *(int*)d) / 96)) );
         return(e);
     }
-    internal  static unsafe uint bef(std.ht* d)
+    internal  static unsafe uint LicenseMaxSize(std.LicenseVector* d)
     {
-        uint e = bej(((std.hv*)((nint)d +(nint) 12)));
+        uint e = LicenseAllocatorMaxSize(((std.LicenseAllocator*)((nint)d +(nint) 12)));
         return(e);
     }
-    internal  static unsafe uint beg(std.ht* d , uint _Count)
+    internal  static unsafe uint GrowLicenseCapacityTo(std.LicenseVector* d , uint _Count)
     {
-        uint e = bed(d);
+        uint e = LicenseCapacity(d);
         uint l;
-        if ((bef(d) - (e / 2u)) < e)
+        if ((LicenseMaxSize(d) - (e / 2u)) < e)
         {
             l = 0u;
         }
@@ -303,12 +303,12 @@ internal partial class Module1
         uint f = e;
         return(f);
     }
-    internal  static unsafe FNELicense* bei(std.hv* d , uint _Count)
+    internal  static unsafe FNELicense* AllocateLicenses(std.LicenseAllocator* d , uint _Count)
     {
-        FNELicense* e = bfa(_Count , null);
+        FNELicense* e = AllocateLicenses(_Count , null);
         return(e);
     }
-    internal  static unsafe uint bej(std.hv* d)
+    internal  static unsafe uint LicenseAllocatorMaxSize(std.LicenseAllocator* d)
     {
         uint e = 44739242u;
         uint l;
@@ -323,10 +323,10 @@ internal partial class Module1
         uint f = l;
         return(f);
     }
-    internal  static unsafe bool bek(std.ak* _Left , std.ak* _Right)
+    internal  static unsafe bool StringNotEquals(std.NarrowString* _Left , std.NarrowString* _Right)
     {
         bool d = false;
-        if (bem(_Left , _Right) == false)
+        if (StringEquals(_Left , _Right) == false)
         {
             d = true;
         }
@@ -337,10 +337,10 @@ internal partial class Module1
         bool e = d;
         return(e);
     }
-    internal  static unsafe bool bem(std.ak* _Left , std.ak* _Right)
+    internal  static unsafe bool StringEquals(std.NarrowString* _Left , std.NarrowString* _Right)
     {
         bool d = false;
-        if ((bbp(_Left , _Right) == 0))
+        if ((StringCompare(_Left , _Right) == 0))
         {
             d = true;
         }
@@ -351,10 +351,10 @@ internal partial class Module1
         bool e = d;
         return(e);
     }
-    internal  static unsafe bool bem(std.ak* _Left , sbyte* _Right)
+    internal  static unsafe bool StringEquals(std.NarrowString* _Left , sbyte* _Right)
     {
         bool d = false;
-        if ((bbp(_Left , _Right) == 0))
+        if ((StringCompare(_Left , _Right) == 0))
         {
             d = true;
         }
@@ -365,25 +365,25 @@ internal partial class Module1
         bool e = d;
         return(e);
     }
-    internal  static unsafe std.db* bep(std.db* _Arg)
+    internal  static unsafe std.WideStringAllocator* ForwardWideStringAllocator(std.WideStringAllocator* _Arg)
     {
-        std.db* d = _Arg;
+        std.WideStringAllocator* d = _Arg;
         return(d);
     }
-    internal  static unsafe std.bx* beq(std.bx* _Arg)
+    internal  static unsafe std.WideString* ForwardWideString(std.WideString* _Arg)
     {
-        std.bx* d = _Arg;
+        std.WideString* d = _Arg;
         return(d);
     }
-    internal  static unsafe std.ht* ber(std.ht* _Arg)
+    internal  static unsafe std.LicenseVector* ForwardLicenseVector(std.LicenseVector* _Arg)
     {
-        std.ht* d = _Arg;
+        std.LicenseVector* d = _Arg;
         return(d);
     }
-    internal  static unsafe bool bes(std.db* _Left , std.db* _Right)
+    internal  static unsafe bool WideStringAllocatorsDiffer(std.WideStringAllocator* _Left , std.WideStringAllocator* _Right)
     {
         bool d = false;
-        if ((bfh(_Left , _Right) == false))
+        if ((WideStringAllocatorsEqual(_Left , _Right) == false))
         {
             d = true;
         }
@@ -394,10 +394,10 @@ internal partial class Module1
         bool e = d;
         return(e);
     }
-    internal  static unsafe bool bet(std.hv* _Left , std.hv* _Right)
+    internal  static unsafe bool LicenseAllocatorsDiffer(std.LicenseAllocator* _Left , std.LicenseAllocator* _Right)
     {
         bool d = false;
-        if ((bfi(_Left , _Right) == false))
+        if ((LicenseAllocatorsEqual(_Left , _Right) == false))
         {
             d = true;
         }
@@ -408,53 +408,53 @@ internal partial class Module1
         bool e = d;
         return(e);
     }
-    internal  static unsafe FNELicense* beu(FNELicense* _Arg)
+    internal  static unsafe FNELicense* ForwardLicensePointer(FNELicense* _Arg)
     {
         FNELicense* d = _Arg;
         return(d);
     }
-    internal  static unsafe FNELicense* bev(FNELicense* _Val)
+    internal  static unsafe FNELicense* LicenseAddress(FNELicense* _Val)
     {
         FNELicense* d = _Val;
         return(d);
     }
-    internal  static unsafe void bew(std.hv* _Alval, FNELicense* _Pdest, FNELicense* _Src)
+    internal  static unsafe void ConstructLicenseValue(std.LicenseAllocator* _Alval, FNELicense* _Pdest, FNELicense* _Src)
     {
-        bfe(_Alval , _Pdest, beu(_Src));
+        ConstructLicenseValueAt(_Alval , _Pdest, ForwardLicensePointer(_Src));
     }
-    internal  static unsafe void bex(FNELicense* _First , FNELicense* _Last , std.hv* _Al)
+    internal  static unsafe void DestroyLicenseRange(FNELicense* _First , FNELicense* _Last , std.LicenseAllocator* _Al)
     {
-        std._Nonscalar_ptr_iterator_tag d = bfj(_First , _Last);
-        bex(_First , _Last , _Al , d);
+        std._Nonscalar_ptr_iterator_tag d = LicensePointerCategory(_First , _Last);
+        DestroyLicenseRange(_First , _Last , _Al , d);
     }
-    internal  static unsafe FNELicense* bey(FNELicense* _First , FNELicense* _Last , FNELicense* _Dest)
+    internal  static unsafe FNELicense* CopyLicenseRange(FNELicense* _First , FNELicense* _Last , FNELicense* _Dest)
     {
         FNELicense* d;
-        std._Nonscalar_ptr_iterator_tag e = bfj(_First , _Dest);
-        d = bey(_First , _Last , _Dest , e);
+        std._Nonscalar_ptr_iterator_tag e = LicensePointerCategory(_First , _Dest);
+        d = CopyLicenseRange(_First , _Last , _Dest , e);
         return(d);
     }
-    internal  static unsafe FNELicense* bez(std.ht* d , FNELicense* _First , FNELicense* _Last , FNELicense* _Ptr)
+    internal  static unsafe FNELicense* LicenseVectorUninitCopy(std.LicenseVector* d , FNELicense* _First , FNELicense* _Last , FNELicense* _Ptr)
     {
-        FNELicense* e = bfk(_First , _Last , _Ptr , ((std.hv*)((nint)d +(nint) 12)));
+        FNELicense* e = UninitializedCopyLicenseRange(_First , _Last , _Ptr , ((std.LicenseAllocator*)((nint)d +(nint) 12)));
         return(e);
     }
-    internal  static unsafe std.ak* bfb(std.ak* d , uint _Off , std.ak* _Right)
+    internal  static unsafe std.NarrowString* StringInsert(std.NarrowString* d , uint _Off , std.NarrowString* _Right)
     {
-        std.ak* e = bfb(d , _Off , _Right , 0u ,uint.MaxValue );
+        std.NarrowString* e = StringInsert(d , _Off , _Right , 0u ,uint.MaxValue );
         return(e);
     }
-    internal  static unsafe std.ak* bfb(std.ak* d , uint _Off , sbyte* _Ptr)
+    internal  static unsafe std.NarrowString* StringInsert(std.NarrowString* d , uint _Off , sbyte* _Ptr)
     {
-        std.ak* e = bfb(d , _Off , _Ptr , aur(_Ptr));
+        std.NarrowString* e = StringInsert(d , _Off , _Ptr , TraitsLength(_Ptr));
         return(e);
     }
-    internal  static unsafe uint bfc(std.ak* d)
+    internal  static unsafe uint StringCapacity(std.NarrowString* d)
     {
         uint e =((uint)((*(int*)((nint)d +(nint) 20))) );
         return(e);
     }
-    internal  static unsafe void bfd(std.ak* d , uint _Newcap)
+    internal  static unsafe void StringReserve(std.NarrowString* d , uint _Newcap)
     {
         if (((uint)((*(int*)((nint)d +(nint) 16)))) <= _Newcap)
         {
@@ -463,35 +463,35 @@ internal partial class Module1
                 return;
             }
             uint e =((uint)((*(int*)((nint)d +(nint) 16))));
-            if (awv(d , _Newcap , true))
+            if (StringGrow(d , _Newcap , true))
             {
-                awu(d , e);
+                StringSetSize(d , e);
             }
         }
     }
-    internal  static unsafe std.ak* bfb(std.ak* d , uint _Off , std.ak* _Right , uint _Roff , uint _Count)
+    internal  static unsafe std.NarrowString* StringInsert(std.NarrowString* d , uint _Off , std.NarrowString* _Right , uint _Roff , uint _Count)
     {
-        if ((((uint)(*(int*)((nint)d +(nint) 16))) < _Off) || ((avv(_Right)) < _Roff))
+        if ((((uint)(*(int*)((nint)d +(nint) 16))) < _Off) || ((StringSize(_Right)) < _Roff))
         {
-            aww(d);
+            ThrowOutOfRange(d);
         }
-        uint e = ((avv(_Right)) - _Roff);
+        uint e = ((StringSize(_Right)) - _Roff);
         if (e < _Count)
         {
             _Count = e;
         }
         if (((uint)(-1 - (*(int*)((nint)d +(nint) 16)))) <= _Count)
         {
-            axh(d);
+            ThrowLengthError(d);
         }
         uint f;
         if ((0u) < _Count)
         {
             e =((uint)((*(int*)((nint)d +(nint) 16)))) + _Count;
             
-                if(awv(d , e , (0 != 0)))
+                if(StringGrow(d , e , (0 != 0)))
             {
-                aut((awg(d) + ((int)(_Off + _Count))) ,(awg(d) + (int)_Off) , (uint)(((*(int*)((nint)d +(nint) 16)) - _Off)));
+                TraitsMove((StringData(d) + ((int)(_Off + _Count))) ,(StringData(d) + (int)_Off) , (uint)(((*(int*)((nint)d +(nint) 16)) - _Off)));
                 if (d == _Right)
                 {
                     if (_Off < _Roff)
@@ -503,92 +503,92 @@ internal partial class Module1
                         f =((uint)((_Roff)));
                     }
 
-                    aut(((awg(d) + (int)_Off) ) , ((awg(d) + (int)f)) , _Count);
+                    TraitsMove(((StringData(d) + (int)_Off) ) , ((StringData(d) + (int)f)) , _Count);
                 }
                 else
                 {
-                    aus(((awg(d) + (int)_Off) ) , ((bve(_Right) + (int)_Roff)) , _Count);
+                    TraitsCopy(((StringData(d) + (int)_Off) ) , ((StringConstData(_Right) + (int)_Roff)) , _Count);
                 }
 
-                awu(d , e);
+                StringSetSize(d , e);
             }
         }
-        std.ak* l = d;
+        std.NarrowString* l = d;
         return(l);
     }
-    internal  static unsafe std.ak* bfg(std.ak* _Arg)
+    internal  static unsafe std.NarrowString* ForwardString(std.NarrowString* _Arg)
     {
-        std.ak* d = _Arg;
+        std.NarrowString* d = _Arg;
         return(d);
     }
-    internal  static unsafe bool bfh(std.db* d , std.db* e)
+    internal  static unsafe bool WideStringAllocatorsEqual(std.WideStringAllocator* d , std.WideStringAllocator* e)
     {
         bool f = true;
         return(f);
     }
-    internal  static unsafe bool bfi(std.hv* d , std.hv* e)
+    internal  static unsafe bool LicenseAllocatorsEqual(std.LicenseAllocator* d , std.LicenseAllocator* e)
     {
         bool f = true;
         return(f);
     }
-    internal  static unsafe std._Nonscalar_ptr_iterator_tag bfj(FNELicense* d , FNELicense* e)
+    internal  static unsafe std._Nonscalar_ptr_iterator_tag LicensePointerCategory(FNELicense* d , FNELicense* e)
     {
         std._Nonscalar_ptr_iterator_tag f;
         std._Nonscalar_ptr_iterator_tag l = default(std._Nonscalar_ptr_iterator_tag);
         f = l;
         return(f);
     }
-    internal  static unsafe void bex(FNELicense* _First , FNELicense* _Last , std.hv* _Al , std._Nonscalar_ptr_iterator_tag __unnamed003)
+    internal  static unsafe void DestroyLicenseRange(FNELicense* _First , FNELicense* _Last , std.LicenseAllocator* _Al , std._Nonscalar_ptr_iterator_tag __unnamed003)
     {
         while (_First != _Last)
         {
-            bfm(_Al , _First);
+            DestroyLicenseAt(_Al , _First);
             _First =((FNELicense*)(((nint)_First + 96)));
         }
     }
-    internal  static unsafe FNELicense* bey(FNELicense* _First , FNELicense* _Last , FNELicense* _Dest , std._Nonscalar_ptr_iterator_tag __unnamed003)
+    internal  static unsafe FNELicense* CopyLicenseRange(FNELicense* _First , FNELicense* _Last , FNELicense* _Dest , std._Nonscalar_ptr_iterator_tag __unnamed003)
     {
         while (_First != _Last)
         {
-            bfl(_Dest , bfn(_First));
+            AssignLicense(_Dest , PassLicense(_First));
             _Dest =((FNELicense*)(((nint)_Dest + 96)));
             _First =((FNELicense*)(((nint)_First + 96)));
         }
         FNELicense* d = _Dest;
         return(d);
     }
-    internal  static unsafe FNELicense* bfk(FNELicense* _First , FNELicense* _Last , FNELicense* _Dest , std.hv* _Al)
+    internal  static unsafe FNELicense* UninitializedCopyLicenseRange(FNELicense* _First , FNELicense* _Last , FNELicense* _Dest , std.LicenseAllocator* _Al)
     {
         FNELicense* d;
-        std._Nonscalar_ptr_iterator_tag e = bfj(_First , _Dest);
-        d = bfp(_First , _Last , _Dest , _Al , bfo(_First) , e);
+        std._Nonscalar_ptr_iterator_tag e = LicensePointerCategory(_First , _Dest);
+        d = UninitializedCopyLicenses(_First , _Last , _Dest , _Al , NullLicense(_First) , e);
         return(d);
     }
-    internal  static unsafe void bfm(std.hv* _Alval, FNELicense* _Pdest)
+    internal  static unsafe void DestroyLicenseAt(std.LicenseAllocator* _Alval, FNELicense* _Pdest)
     {
-        bfq(_Alval , _Pdest);
+        DestroyLicenseObject(_Alval , _Pdest);
     }
-    internal  static unsafe FNELicense* bfn(FNELicense* _Arg)
+    internal  static unsafe FNELicense* PassLicense(FNELicense* _Arg)
     {
         FNELicense* d = _Arg;
         return(d);
     }
-    internal  static unsafe FNELicense* bfo(FNELicense* d)
+    internal  static unsafe FNELicense* NullLicense(FNELicense* d)
     {
         FNELicense* e = (FNELicense*)0;
         return(e);
     }
-    internal  static unsafe void bfq(std.hv* d, FNELicense* _Ptr)
+    internal  static unsafe void DestroyLicenseObject(std.LicenseAllocator* d, FNELicense* _Ptr)
     {
-        bfr(_Ptr);
+        DestructLicense(_Ptr);
     }
-    internal  static unsafe void bfr(FNELicense* _Ptr)
+    internal  static unsafe void DestructLicense(FNELicense* _Ptr)
     {
-        bfs(_Ptr , 0u);
+        DeleteLicense(_Ptr , 0u);
     }
-    internal  static unsafe void* bfs(FNELicense* d , uint e)
+    internal  static unsafe void* DeleteLicense(FNELicense* d , uint e)
     {
-        bft(d);
+        DestroyLicense(d);
         if ((e & 1u) != 0u)
         {
             delete((void*)d);
@@ -596,21 +596,21 @@ internal partial class Module1
         void* f = (void*)d;
         return(f);
     }
-    internal  static unsafe void bge(ActivationRegEntry* d , ActivationRegEntry* rhs)
+    internal  static unsafe void ActivationRegEntryAssign(ActivationRegEntry* d , ActivationRegEntry* rhs)
     {
-        bha((UserInfo*)((nint)d +(nint) 56) , ((UserInfo*)((nint)rhs +(nint) 56)));
-        awq(((std.ak*)((nint)d +(nint) 28)) , ((std.ak*)((nint)rhs +(nint) 28)));
-        awq(((std.ak*)d) , ((std.ak*)rhs));
+        UserInfoAssign((UserInfo*)((nint)d +(nint) 56) , ((UserInfo*)((nint)rhs +(nint) 56)));
+        StringAssign(((std.NarrowString*)((nint)d +(nint) 28)) , ((std.NarrowString*)((nint)rhs +(nint) 28)));
+        StringAssign(((std.NarrowString*)d) , ((std.NarrowString*)rhs));
         *(long*)((nint)d +(nint) 168) = *(long*)((nint)rhs +(nint) 168);
         *(byte*)((nint)d +(nint) 176) = *(byte*)((nint)rhs +(nint) 176);
         *(byte*)((nint)d +(nint) 177) = *(byte*)((nint)rhs +(nint) 177);
         *(byte*)((nint)d +(nint) 178) = *(byte*)((nint)rhs +(nint) 178);
         *(long*)((nint)d +(nint) 184) = *(long*)((nint)rhs +(nint) 184);
     }
-    internal  static unsafe bool bgf(ActivationRegEntry* d , ActivationRegEntry* rhs)
+    internal  static unsafe bool ActivationRegEntryEquals(ActivationRegEntry* d , ActivationRegEntry* rhs)
     {
         bool e = false;
-        if (bem(((std.ak*)((nint)d +(nint) 28)) , ((std.ak*)((nint)rhs +(nint) 28))) && ((*(byte*)((nint)d +(nint) 176)) == (*(byte*)((nint)rhs +(nint) 176))) && ((*(long*)((nint)d +(nint) 168)) == (*(long*)((nint)rhs +(nint) 168))) && ((*(byte*)((nint)d +(nint) 178)) == (*(byte*)((nint)rhs +(nint) 178))) && ((*(long*)((nint)d +(nint) 184)) == (*(long*)((nint)rhs +(nint) 184))))
+        if (StringEquals(((std.NarrowString*)((nint)d +(nint) 28)) , ((std.NarrowString*)((nint)rhs +(nint) 28))) && ((*(byte*)((nint)d +(nint) 176)) == (*(byte*)((nint)rhs +(nint) 176))) && ((*(long*)((nint)d +(nint) 168)) == (*(long*)((nint)rhs +(nint) 168))) && ((*(byte*)((nint)d +(nint) 178)) == (*(byte*)((nint)rhs +(nint) 178))) && ((*(long*)((nint)d +(nint) 184)) == (*(long*)((nint)rhs +(nint) 184))))
         {
             e = true;
         }
@@ -621,21 +621,21 @@ internal partial class Module1
         bool f = e;
         return(f);
     }
-    internal  static unsafe void bha(UserInfo* d , UserInfo* rhs)
+    internal  static unsafe void UserInfoAssign(UserInfo* d , UserInfo* rhs)
     {
-        awq(((std.ak*)d) , ((std.ak*)rhs));
-        awq(((std.ak*)((nint)d +(nint) 28)) , ((std.ak*)((nint)rhs +(nint) 28)));
-        awq(((std.ak*)((nint)d +(nint) 56)) , ((std.ak*)((nint)rhs +(nint) 56)));
-        awq(((std.ak*)((nint)d +(nint) 84)) , ((std.ak*)((nint)rhs +(nint) 84)));
+        StringAssign(((std.NarrowString*)d) , ((std.NarrowString*)rhs));
+        StringAssign(((std.NarrowString*)((nint)d +(nint) 28)) , ((std.NarrowString*)((nint)rhs +(nint) 28)));
+        StringAssign(((std.NarrowString*)((nint)d +(nint) 56)) , ((std.NarrowString*)((nint)rhs +(nint) 56)));
+        StringAssign(((std.NarrowString*)((nint)d +(nint) 84)) , ((std.NarrowString*)((nint)rhs +(nint) 84)));
     }
-    internal  static unsafe string GetString(std.ak* str)
+    internal  static unsafe string GetString(std.NarrowString* str)
     {
-        string d = new string(avu(str));
+        string d = new string(StringCStr(str));
         return(d);
     }
-    internal  static unsafe string wGetString(std.bx* str)
+    internal  static unsafe string wGetString(std.WideString* str)
     {
-        string d = new string(bhd(str));
+        string d = new string(GetWideChars(str));
         return(d);
     }
 
@@ -663,7 +663,7 @@ internal partial class Module1
         }
         ShowWebPage(fileNoForm , (0 != 0));
     }
-    internal  static DialogResult bhb(string s1 , string s2 , MessageBoxButtons buttons , MessageBoxIcon icon , MessageBoxDefaultButton defaultButton)
+    internal  static DialogResult ShowTopMostMessageBox(string s1 , string s2 , MessageBoxButtons buttons , MessageBoxIcon icon , MessageBoxDefaultButton defaultButton)
     {
         Form form_for_message_box = null;
         form_for_message_box =(((new Form())));
@@ -805,7 +805,7 @@ internal partial class Module1
         }
         return(rv);
     }
-    internal  static void bhc(Dictionary<string , string> response , string keyword , string value)
+    internal  static void ExtractTagValue(Dictionary<string , string> response , string keyword , string value)
     {
         int state_begin_idx = value.IndexOf(("<" + keyword) + (">"));
         if (state_begin_idx != -1)
@@ -819,15 +819,15 @@ internal partial class Module1
             }
         }
     }
-    internal static  unsafe char* bhd(std.bx* d)
+    internal static  unsafe char* GetWideChars(std.WideString* d)
     {
-        char* e = awm(d);
+        char* e = WideStringCStr(d);
         return(e);
     }
-    internal static  unsafe bool bhe(FNELicense* d , FNELicense* rhs)
+    internal static  unsafe bool LicenseEquals(FNELicense* d , FNELicense* rhs)
     {
         int e;
-        if (bem(((std.ak*)d) , ((std.ak*)rhs)) && bem(((std.ak*)((nint)d +(nint) 28)) , ((std.ak*)((nint)rhs +(nint) 28))))
+        if (StringEquals(((std.NarrowString*)d) , ((std.NarrowString*)rhs)) && StringEquals(((std.NarrowString*)((nint)d +(nint) 28)) , ((std.NarrowString*)((nint)rhs +(nint) 28))))
         {
             e = 1;
         }
@@ -838,7 +838,7 @@ internal partial class Module1
         bool f = (e != 0);
         return(f);
     }
-    internal static  unsafe tm* bhg(FNELicense* d)
+    internal static  unsafe tm* GetLicenseDateTime(FNELicense* d)
     {
         tm* e = ((tm*)((nint)d +(nint) 60));
         return(e);
@@ -848,22 +848,22 @@ internal partial class Module1
         bool e = ((*(byte*)((nint)d +(nint) 57)) != 0);
         return(e);
     }
-    internal static  unsafe int bib(std.ak* featureName , ProdCode* prod , LevCode* lev)
+    internal static  unsafe int FeatureNameToProductAndLevel(std.NarrowString* featureName , ProdCode* prod , LevCode* lev)
     {
         int rv;
-        if (bem(featureName , FNE_Feature_co_profe))
+        if (StringEquals(featureName , FNE_Feature_co_profe))
         {
             *prod = ProdCode.CO;
             *lev = LevCode.Professional;
             rv = 1;
         }
-        else if (bem(featureName , FNE_Feature_cd_profe))
+        else if (StringEquals(featureName , FNE_Feature_cd_profe))
         {
             *prod = ProdCode.CD;
             *lev = LevCode.Professional;
             rv = 2;
         }
-        else if (bem(featureName , FNE_Feature_cd_prime))
+        else if (StringEquals(featureName , FNE_Feature_cd_prime))
         {
             *prod = 0;
             *lev = LevCode.Prime;
@@ -875,17 +875,17 @@ internal partial class Module1
         }
         return(rv);
     }
-    internal  static  unsafe bool big(FNEActivationHelperBase* d, FNELicense* feature)
+    internal  static  unsafe bool IsLicenseActivated(FNEActivationHelperBase* d, FNELicense* feature)
     {
-        bool e = bhz(((std.ht*)((nint)d +(nint) 4)) , feature);
+        bool e = ContainsLicense(((std.LicenseVector*)((nint)d +(nint) 4)) , feature);
         return(e);
     }
-    internal  static  unsafe bool bih(FNEActivationHelperBase* d , std.ht* activatedLicenses , std.ak* featureName)
+    internal  static  unsafe bool IsFeatureActivated(FNEActivationHelperBase* d , std.LicenseVector* activatedLicenses , std.NarrowString* featureName)
     {
-        bool e = bia(activatedLicenses , featureName);
+        bool e = ContainsFeature(activatedLicenses , featureName);
         return(e);
     }
-    internal static  unsafe bool bij(std.ht* d)
+    internal static  unsafe bool IsLicenseVectorEmpty(std.LicenseVector* d)
     {
         int f;
         if ((*(int*)d) == (*(int*)((nint)d +(nint) 4)))
@@ -899,17 +899,17 @@ internal partial class Module1
         bool e = (f != 0);
         return(e);
     }
-    internal static  unsafe FNELicense* bvi(std.ht* d , uint _Pos)
+    internal static  unsafe FNELicense* GetLicenseAt(std.LicenseVector* d , uint _Pos)
     {
         FNELicense* e = ((FNELicense*)(*(int*)d + (int)(_Pos * 96u)));
         return(e);
     }
-    internal static  unsafe std.hq* bcu(std.hq* d)
+    internal static  unsafe std.LicenseConstIterator* InitLicenseConstIterator(std.LicenseConstIterator* d)
     {
        *(int*)d = (int)0;
         return(d);
     }
-    internal static  unsafe bool bik(std.ht* d , uint _Capacity)
+    internal static  unsafe bool LicenseVectorBuy(std.LicenseVector* d , uint _Capacity)
     {
         *(int*)d = (int)0;
        *(int*)((nint)d +(nint) 4) = (int)0;
@@ -920,49 +920,49 @@ internal partial class Module1
             e = false;
             return(e);
         }
-        if ((bef(d) < _Capacity))
+        if ((LicenseMaxSize(d) < _Capacity))
         {
-            beh(d);
+            ThrowLengthError(d);
         }
         else
         {
-            *(int*)d = (int)bei(((std.hv*)((nint)d +(nint) 12)) , _Capacity);
+            *(int*)d = (int)AllocateLicenses(((std.LicenseAllocator*)((nint)d +(nint) 12)) , _Capacity);
            *(int*)((nint)d +(nint) 4) = *(int*)d;
             *(int*)((nint)d +(nint) 8) = *(int*)d + (int)_Capacity * 96;
         }
         e = true;
         return(e);
     }
-    internal static  unsafe FNELicense* bil(std.ht* d , std.hq _First , std.hq _Last , FNELicense* _Ptr)
+    internal static  unsafe FNELicense* LicenseVectorUninitCopy(std.LicenseVector* d , std.LicenseConstIterator _First , std.LicenseConstIterator _Last , FNELicense* _Ptr)
     {
-        FNELicense* e = bim(_First , _Last , _Ptr , ((std.hv*)((nint)d +(nint) 12)));
+        FNELicense* e = UninitializedCopyLicenses(_First , _Last , _Ptr , ((std.LicenseAllocator*)((nint)d +(nint) 12)));
         return(e);
     }
-    internal static  unsafe std._Nonscalar_ptr_iterator_tag bin(std.hq* d , FNELicense** e)
+    internal static  unsafe std._Nonscalar_ptr_iterator_tag LicensePointerCategory(std.LicenseConstIterator* d , FNELicense** e)
     {
         std._Nonscalar_ptr_iterator_tag f;
         std._Nonscalar_ptr_iterator_tag l = default(std._Nonscalar_ptr_iterator_tag);
         f = l;
         return(f);
     }
-    internal static  unsafe void bip(std.hv* _Alval, FNELicense* _Pdest, FNELicense* _Src)
+    internal static  unsafe void bip(std.LicenseAllocator* _Alval, FNELicense* _Pdest, FNELicense* _Src)
     {
         bvp(_Alval , _Pdest , biq(_Src));
     }
-    internal static  unsafe void bvp(std.hv* d , FNELicense* _Ptr , FNELicense* _Val)
+    internal static  unsafe void bvp(std.LicenseAllocator* d , FNELicense* _Ptr , FNELicense* _Val)
     {
-        bir(_Ptr , _Val);
+        ConstructLicenseCopy(_Ptr , _Val);
     }
     internal static  unsafe FNELicense* biq(FNELicense* _Arg)
     {
         FNELicense* d = _Arg;
         return(d);
     }
-    internal  static  unsafe void biu(FNEActivationHelperWin* d , std.ak* inMessage , bool inSpecificErrorDetection)
+    internal  static  unsafe void MessagePopupMoreLessErrorLog(FNEActivationHelperWin* d , std.NarrowString* inMessage , bool inSpecificErrorDetection)
     {
         MessagePopupMoreLessErrorLog(inMessage , inSpecificErrorDetection);
     }
-    internal  static  unsafe void biv(FNEActivationHelperWin* d , std.ak* inToAddress , std.ak* inSubject , std.ak* inBody , std.ak* inAttachmentPath)
+    internal  static  unsafe void ComposeEmail(FNEActivationHelperWin* d , std.NarrowString* inToAddress , std.NarrowString* inSubject , std.NarrowString* inBody , std.NarrowString* inAttachmentPath)
     {
         string sBody;
         string sEmailComposition = null;
@@ -971,7 +971,7 @@ internal partial class Module1
         sEmailComposition = "mailto:" + GetString(inToAddress);
         sEmailComposition += "?subject=" + GetString(inSubject);
         sBody = GetString(inBody);
-        if (((bbm(inAttachmentPath)==false))) {
+        if (((StringIsEmpty(inAttachmentPath)==false))) {
             sAttachmentPath = GetString(inAttachmentPath);
             sBody += "\r\n\r\nBefore sending, please attach to this email the following file: ";
             sBody += System.IO.Path.GetFileName(sAttachmentPath);
@@ -988,20 +988,20 @@ internal partial class Module1
         uint length = _mbslen((byte*)_String);
         return(length);
     }
-    internal static  double biw(long _Time1 , long _Time2)
+    internal static  double difftime(long _Time1 , long _Time2)
     {
         double value = _difftime64(_Time1 , _Time2);
         return(value);
     }
-    internal static  unsafe long bix(tm* _Tm)
+    internal static  unsafe long mktime(tm* _Tm)
     {
         long time_rv = _mktime64(_Tm);
         return(time_rv);
     }
-    internal static  unsafe bool biy(FNELicense* d , FNELicense* rhs)
+    internal static  unsafe bool LicenseNotEquals(FNELicense* d , FNELicense* rhs)
     {
         int e;
-        if ((bhe(d , rhs) == false))
+        if ((LicenseEquals(d , rhs) == false))
         {
             e = 1;
         }
@@ -1012,8 +1012,8 @@ internal partial class Module1
         bool f = (e != 0);
         return(f);
     }
-    internal static  unsafe void biz(FNELicense* d , std.ak* fName)
+    internal static  unsafe void SetLicenseName(FNELicense* d , std.NarrowString* fName)
     {
-        awq(((std.ak*)d) ,fName);
+        StringAssign(((std.NarrowString*)d) ,fName);
     }
 }

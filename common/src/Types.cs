@@ -348,7 +348,6 @@ namespace i
 
 namespace std
 {
-	public struct ak { }
 	public struct am { }
 	public struct AssignOps { }
 	public struct at { public struct sentry { } public struct __l2 { public struct cnb { } } }
@@ -356,8 +355,7 @@ namespace std
 	public struct _Aux_cont { }
 	public struct av { }
 	public struct az { public struct __l2 { public struct oi { } } }
-	public struct bx { }
-	public struct ce { }
+	public struct StreamBuf { }
 	public struct codecvt_base { }
 	public struct _Container_base0 { }
 	public struct _Container_base12 { }
@@ -369,10 +367,12 @@ namespace std
 	public struct ct { }
 	public struct cu { }
 	public struct cv { }
+	public struct StreamPos { }
 	public struct cw { }
 	public struct cx { }
 	public struct cy { }
 	public struct cz { }
+	public struct CharAllocator { }
 	public struct da { }
 	public struct db { }
 	public struct dc { }
@@ -415,12 +415,10 @@ namespace std
 	public struct hl { }
 	public struct hn { }
 	public struct ho { }
-	public struct hq { }
-	public struct ht { }
-	public struct hu { }
-	public struct hv { }
+	public struct LicenseConstIterator { }
+	public struct StringBuf { }
 	public struct hx { }
-	public struct hy { }
+	public struct LicenseIterator { }
 	public struct i { public struct __l2 { public struct cm { } } }
 	public struct ie { }
 	public struct io { }
@@ -432,18 +430,19 @@ namespace std
 	public struct _Iterator_base_aux { }
 	public struct j { public struct __l2 { public struct ch { } } }
 	public struct k { public struct __l2 { public struct ci { } } }
-	public struct kd { }
-	public struct ke { }
-	public struct kf { }
-	public struct kg { }
-	public struct ki { }
+	public struct SkuVector { }
+	public struct SkuIterator { }
+	public struct SkuConstIterator { }
+	public struct SkuAllocator { }
+	public struct SkuVectorVal { }
 	public struct kp { }
-	public struct kr { }
-	public struct kv { }
-	public struct kw { }
-	public struct kz { }
+	public struct BitDeque { }
+	public struct ByteAllocator { }
+	public struct BitDequeIterator { }
+	public struct BitDequeConstIterator { }
+	public struct DequeMapAllocator { }
 	public struct l { public struct __l2 { public struct cg { } } }
-	public struct la { }
+	public struct ProxyAllocator { }
 	public struct locale { public struct facet { } public struct id { } public struct _Locimp { } }
 	public struct logic_error { }
 	public struct m { public struct __l2 { public struct cp { } } }

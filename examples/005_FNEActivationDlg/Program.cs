@@ -11,12 +11,12 @@ using FNEActivationDlg;
 
 unsafe class Program
 {
-	static std.ak* NewString(string text)
+	static std.NarrowString* NewString(string text)
 	{
-		std.ak* s = (std.ak*)Marshal.AllocHGlobal(28);
+		std.NarrowString* s = (std.NarrowString*)Marshal.AllocHGlobal(28);
 		Module1.NativeStringInit(s, 1);
 		IntPtr chars = Marshal.StringToHGlobalAnsi(text);
-		Module1.bli(s, 0u, 0u, (sbyte*)chars, (uint)text.Length);
+		Module1.ReplaceString(s, 0u, 0u, (sbyte*)chars, (uint)text.Length);
 		return s;
 	}
 
@@ -25,7 +25,7 @@ unsafe class Program
 		byte* license = (byte*)Marshal.AllocHGlobal(96);
 		for (int i = 0; i < 96; i++)
 			license[i] = 0;
-		Module1.awq((std.ak*)license, NewString(name));
+		Module1.StringAssign((std.NarrowString*)license, NewString(name));
 		Module1.NativeStringInit(license + 28, 1);
 		Module1.SetVendor((FNELicense*)license, NewString(vendor));
 		return (FNELicense*)license;
@@ -90,10 +90,10 @@ unsafe class Program
 		dialog.Shown += (sender, e) => user.Start();
 		dialog.ShowDialog();
 		Console.WriteLine($"m_return {dialog.m_return}, m_actcode {dialog.m_actcode}");
-		Console.WriteLine($"m_uinfo: name {Module1.GetString((std.ak*)(uinfo + 28))}, company {Module1.GetString((std.ak*)uinfo)}, email {Module1.GetString((std.ak*)(uinfo + 84))}");
+		Console.WriteLine($"m_uinfo: name {Module1.GetString((std.NarrowString*)(uinfo + 28))}, company {Module1.GetString((std.NarrowString*)uinfo)}, email {Module1.GetString((std.NarrowString*)(uinfo + 84))}");
 
 		// Licence records
-		std.ht* licenses = (std.ht*)Marshal.AllocHGlobal(16);
+		std.LicenseVector* licenses = (std.LicenseVector*)Marshal.AllocHGlobal(16);
 		*(int*)licenses = *(int*)((byte*)licenses + 4) = *(int*)((byte*)licenses + 8) = 0;
 		FNELicense* feature = NewLicense("co_professional", "GalleVan");
 		Module1.PushBackLicense(licenses, feature);
@@ -101,18 +101,18 @@ unsafe class Program
 		bool expired = true;
 		Module1.SetExpired(feature, &expired);
 		Module1.PushBackLicense(licenses, feature);
-		std.ht* copy = (std.ht*)Marshal.AllocHGlobal(16);
+		std.LicenseVector* copy = (std.LicenseVector*)Marshal.AllocHGlobal(16);
 		*(int*)copy = *(int*)((byte*)copy + 4) = *(int*)((byte*)copy + 8) = 0;
 		Module1.AssignLicenses(copy, licenses);
-		Console.WriteLine($"Licences {Module1.bbw(licenses)}, copied {Module1.bbw(copy)}, first equals last: {Module1.bhe(Module1.bvi(copy, 0), Module1.bvi(copy, 2))}, expired flags {*((byte*)Module1.bvi(copy, 0) + 56)}, {*((byte*)Module1.bvi(copy, 2) + 56)}");
+		Console.WriteLine($"Licences {Module1.LicenseCount(licenses)}, copied {Module1.LicenseCount(copy)}, first equals last: {Module1.LicenseEquals(Module1.GetLicenseAt(copy, 0), Module1.GetLicenseAt(copy, 2))}, expired flags {*((byte*)Module1.GetLicenseAt(copy, 0) + 56)}, {*((byte*)Module1.GetLicenseAt(copy, 2) + 56)}");
 		ProdCode featureProd;
 		LevCode featureLev;
-		int rv = Module1.bib(NewString("co_professional"), &featureProd, &featureLev);
-		Console.WriteLine($"Feature co_professional -> {featureProd}/{featureLev} ({rv}); activated: {Module1.bia(licenses, NewString("co_professional"))}, cd_profe activated: {Module1.bia(licenses, NewString("cd_professional"))}");
+		int rv = Module1.FeatureNameToProductAndLevel(NewString("co_professional"), &featureProd, &featureLev);
+		Console.WriteLine($"Feature co_professional -> {featureProd}/{featureLev} ({rv}); activated: {Module1.ContainsFeature(licenses, NewString("co_professional"))}, cd_profe activated: {Module1.ContainsFeature(licenses, NewString("cd_professional"))}");
 
 		// The email activation request
 		Console.Write("Email request: ");
-		Module1.biv(null, NewString("activate@vendor.example"), NewString("Activation request"), NewString("Please activate " + args[3]), NewString(Path.Combine(Path.GetTempPath(), "request.bin")));
+		Module1.ComposeEmail(null, NewString("activate@vendor.example"), NewString("Activation request"), NewString("Please activate " + args[3]), NewString(Path.Combine(Path.GetTempPath(), "request.bin")));
 		System.Threading.Thread.Sleep(500);
 
 		// Stored state and pages
@@ -126,7 +126,7 @@ unsafe class Program
 			Module1.ActCodeEncrypt(input, output, code.Length);
 		Console.WriteLine($"Name split: \"{first}\" \"{last}\"; code encrypted: {BitConverter.ToString(encrypted)}");
 		var response = new System.Collections.Generic.Dictionary<string, string>();
-		Module1.bhc(response, "Status", "<Response><Status> refused </Status></Response>");
+		Module1.ExtractTagValue(response, "Status", "<Response><Status> refused </Status></Response>");
 		Console.WriteLine($"Tag Status: {response["Status"]}");
 		Console.Write("Pages written, main page shown: ");
 		Module1.CreateAndShowActivationHTMLPage("registerproduct.html", args[0], ver.ToString(), "", args[1], args[2], args[3]);

@@ -11,11 +11,11 @@ using Xunit;
 
 public unsafe class Part005Tests
 {
-	static std.ak* NewString(string text)
+	static std.NarrowString* NewString(string text)
 	{
-		std.ak* s = (std.ak*)Marshal.AllocHGlobal(28);
+		std.NarrowString* s = (std.NarrowString*)Marshal.AllocHGlobal(28);
 		Module1.NativeStringInit(s, 1);
-		Module1.bli(s, 0u, 0u, (sbyte*)Marshal.StringToHGlobalAnsi(text), (uint)text.Length);
+		Module1.ReplaceString(s, 0u, 0u, (sbyte*)Marshal.StringToHGlobalAnsi(text), (uint)text.Length);
 		return s;
 	}
 
@@ -26,16 +26,16 @@ public unsafe class Part005Tests
 			license[i] = 0;
 		Module1.NativeStringInit(license, 1);
 		Module1.NativeStringInit(license + 28, 1);
-		Module1.biz((FNELicense*)license, NewString(name));
+		Module1.SetLicenseName((FNELicense*)license, NewString(name));
 		Module1.SetVendor((FNELicense*)license, NewString(vendor));
 		return (FNELicense*)license;
 	}
 
-	static std.ht* NewLicenses()
+	static std.LicenseVector* NewLicenses()
 	{
 		int* licenses = (int*)Marshal.AllocHGlobal(16);
 		licenses[0] = licenses[1] = licenses[2] = 0;
-		return (std.ht*)licenses;
+		return (std.LicenseVector*)licenses;
 	}
 
 	static Control Find(Form form, string name) => form.Controls.Find(name, true)[0];
@@ -87,8 +87,8 @@ public unsafe class Part005Tests
 			dialog.ShowDialog();
 			Assert.Equal(ActivationReturnValue.CANCEL_BUTTON, dialog.m_return);
 		}
-		Assert.Equal("Ada Lovelace", Module1.GetString((std.ak*)(uinfo + 28)));
-		Assert.Equal("ada@example.org", Module1.GetString((std.ak*)(uinfo + 84)));
+		Assert.Equal("Ada Lovelace", Module1.GetString((std.NarrowString*)(uinfo + 28)));
+		Assert.Equal("ada@example.org", Module1.GetString((std.NarrowString*)(uinfo + 84)));
 		RegistryKey saved = Module1.GetWriteableRegistryBranch().OpenSubKey(Module1.CommonDetailsKey);
 		Assert.Equal("Ada Lovelace", saved.GetValue("User Name"));
 	}
@@ -99,16 +99,16 @@ public unsafe class Part005Tests
 		byte* uinfo = (byte*)Marshal.AllocHGlobal(112);
 		for (int offset = 0; offset < 112; offset += 28)
 			Module1.NativeStringInit(uinfo + offset, 1);
-		Module1.bli((std.ak*)uinfo, 0u, 0u, (sbyte*)Marshal.StringToHGlobalAnsi("Engines"), 7u);
-		Module1.bli((std.ak*)(uinfo + 28), 0u, 0u, (sbyte*)Marshal.StringToHGlobalAnsi("Ada Lovelace"), 12u);
-		Module1.bli((std.ak*)(uinfo + 84), 0u, 0u, (sbyte*)Marshal.StringToHGlobalAnsi("ada@example.org"), 15u);
+		Module1.ReplaceString((std.NarrowString*)uinfo, 0u, 0u, (sbyte*)Marshal.StringToHGlobalAnsi("Engines"), 7u);
+		Module1.ReplaceString((std.NarrowString*)(uinfo + 28), 0u, 0u, (sbyte*)Marshal.StringToHGlobalAnsi("Ada Lovelace"), 12u);
+		Module1.ReplaceString((std.NarrowString*)(uinfo + 84), 0u, 0u, (sbyte*)Marshal.StringToHGlobalAnsi("ada@example.org"), 15u);
 		using (Dialog dialog = new Dialog())
 		{
 			dialog.m_uinfo = (UserInfo*)uinfo;
 			dialog.Show();
 			Application.DoEvents();
 			Assert.Equal(("Ada Lovelace", "Engines", "ada@example.org"), (Find(dialog, "textBoxName").Text, Find(dialog, "textBoxCompany").Text, Find(dialog, "textBoxEmail").Text));
-			Assert.Equal("ada@example.org", Module1.GetString((std.ak*)(uinfo + 84)));
+			Assert.Equal("ada@example.org", Module1.GetString((std.NarrowString*)(uinfo + 84)));
 
 			((Button)Find(dialog, "buttonMoreOptions")).PerformClick();
 			Application.DoEvents();
@@ -133,45 +133,45 @@ public unsafe class Part005Tests
 	[Fact]
 	public void LicenceRecords()
 	{
-		std.ht* licenses = NewLicenses();
+		std.LicenseVector* licenses = NewLicenses();
 		FNELicense* professional = NewLicense("co_professional", "GalleVan");
 		for (int n = 0; n < 9; n++)
 			Module1.PushBackLicense(licenses, n == 4 ? professional : NewLicense("feature" + n, "GalleVan"));
-		Assert.Equal(9u, Module1.bbw(licenses));
-		Assert.True(Module1.bed(licenses) >= 9u);
-		Module1.PushBackLicense(licenses, Module1.bvi(licenses, 0));
-		Assert.Equal("feature0", Module1.GetString((std.ak*)Module1.bvi(licenses, 9)));
+		Assert.Equal(9u, Module1.LicenseCount(licenses));
+		Assert.True(Module1.LicenseCapacity(licenses) >= 9u);
+		Module1.PushBackLicense(licenses, Module1.GetLicenseAt(licenses, 0));
+		Assert.Equal("feature0", Module1.GetString((std.NarrowString*)Module1.GetLicenseAt(licenses, 9)));
 
-		std.ht* copy = NewLicenses();
+		std.LicenseVector* copy = NewLicenses();
 		Module1.AssignLicenses(copy, licenses);
-		Assert.Equal(10u, Module1.bbw(copy));
-		Assert.True(Module1.bhe(Module1.bvi(copy, 4), professional));
-		Assert.True(Module1.biy(Module1.bvi(copy, 3), professional));
-		Module1.SetVendor(Module1.bvi(copy, 4), NewString("Other"));
-		Assert.False(Module1.bhe(Module1.bvi(copy, 4), professional));
+		Assert.Equal(10u, Module1.LicenseCount(copy));
+		Assert.True(Module1.LicenseEquals(Module1.GetLicenseAt(copy, 4), professional));
+		Assert.True(Module1.LicenseNotEquals(Module1.GetLicenseAt(copy, 3), professional));
+		Module1.SetVendor(Module1.GetLicenseAt(copy, 4), NewString("Other"));
+		Assert.False(Module1.LicenseEquals(Module1.GetLicenseAt(copy, 4), professional));
 		bool expired = true;
-		Module1.SetExpired(Module1.bvi(copy, 4), &expired);
-		Assert.Equal(1, *((byte*)Module1.bvi(copy, 4) + 56));
+		Module1.SetExpired(Module1.GetLicenseAt(copy, 4), &expired);
+		Assert.Equal(1, *((byte*)Module1.GetLicenseAt(copy, 4) + 56));
 
 		ProdCode prod;
 		LevCode lev;
-		Assert.Equal(2, Module1.bib(NewString("cd_professional"), &prod, &lev));
+		Assert.Equal(2, Module1.FeatureNameToProductAndLevel(NewString("cd_professional"), &prod, &lev));
 		Assert.Equal((ProdCode.CD, LevCode.Professional), (prod, lev));
-		Assert.Equal(0, Module1.bib(NewString("unknown"), &prod, &lev));
+		Assert.Equal(0, Module1.FeatureNameToProductAndLevel(NewString("unknown"), &prod, &lev));
 
 		byte* helper = (byte*)Marshal.AllocHGlobal(20);
 		Buffer.MemoryCopy(licenses, helper + 4, 16, 16);
-		Assert.True(Module1.big((FNEActivationHelperBase*)helper, professional));
-		Assert.False(Module1.big((FNEActivationHelperBase*)helper, NewLicense("co_professional", "Other")));
-		Assert.True(Module1.bih((FNEActivationHelperBase*)helper, licenses, NewString("co_professional")));
-		Assert.False(Module1.bih((FNEActivationHelperBase*)helper, licenses, NewString("cd_prime")));
+		Assert.True(Module1.IsLicenseActivated((FNEActivationHelperBase*)helper, professional));
+		Assert.False(Module1.IsLicenseActivated((FNEActivationHelperBase*)helper, NewLicense("co_professional", "Other")));
+		Assert.True(Module1.IsFeatureActivated((FNEActivationHelperBase*)helper, licenses, NewString("co_professional")));
+		Assert.False(Module1.IsFeatureActivated((FNEActivationHelperBase*)helper, licenses, NewString("cd_prime")));
 	}
 
 	[Fact]
 	public void EmailRequestIsComposedAndOpened()
 	{
 		string record = Desktop.RecordPages();
-		Module1.biv(null, NewString("activate@vendor.example"), NewString("Activation request"), NewString("Please activate"), NewString("/tmp/request.bin"));
+		Module1.ComposeEmail(null, NewString("activate@vendor.example"), NewString("Activation request"), NewString("Please activate"), NewString("/tmp/request.bin"));
 		string mail = Desktop.Recorded(record);
 		Assert.StartsWith("mailto:activate@vendor.example?subject=Activation%20request&attachment=/tmp/request.bin&body=Please%20activate", mail);
 		Assert.Contains("following%20file%3A%20request.bin", mail);
@@ -200,7 +200,7 @@ public unsafe class Part005Tests
 		*(int*)(pinfo + 16) = (int)LevCode.Prime;
 		*(int*)(pinfo + 20) = (int)OfficeVer.Office2010;
 		Assert.False(Module1.BACheckProductLicensed((ProgInfo*)pinfo, false));
-		(Module1.aqa, Module1.aqb, Module1.aqc, Module1.aqd) = (true, ProdCode.CO, LevCode.Prime, OfficeVer.Office2010);
+		(Module1.cacheIsSet, Module1.cachedProd, Module1.cachedLev, Module1.cachedOfficeVer) = (true, ProdCode.CO, LevCode.Prime, OfficeVer.Office2010);
 		Assert.True(Module1.BACheckProductLicensed((ProgInfo*)pinfo, false));
 		Module1.BAResetCache();
 		Assert.False(Module1.BAIsCacheSet());
@@ -211,8 +211,8 @@ public unsafe class Part005Tests
 			Module1.ActCodeEncrypt(input, output, 3);
 		Assert.Equal(new byte[] { 0xF9, 0xFA, 0xFC }, encrypted);
 		var response = new Dictionary<string, string>();
-		Module1.bhc(response, "Status", "<Status> refused </Status>");
-		Module1.bhc(response, "Code", "<Code>7");
+		Module1.ExtractTagValue(response, "Status", "<Status> refused </Status>");
+		Module1.ExtractTagValue(response, "Code", "<Code>7");
 		Assert.Equal("refused", response["Status"]);
 		Assert.False(response.ContainsKey("Code"));
 

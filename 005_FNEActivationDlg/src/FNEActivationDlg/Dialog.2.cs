@@ -16,9 +16,9 @@ namespace FNEActivationDlg
             base.OnLoad(e);
             if (m_uinfo != null)
             {
-                String company = Module1.GetString((std.ak*)m_uinfo);
-                String name = Module1.GetString((std.ak*)((byte*)m_uinfo + 28));
-                String email = Module1.GetString((std.ak*)((byte*)m_uinfo + 84));
+                String company = Module1.GetString((std.NarrowString*)m_uinfo);
+                String name = Module1.GetString((std.NarrowString*)((byte*)m_uinfo + 28));
+                String email = Module1.GetString((std.NarrowString*)((byte*)m_uinfo + 84));
                 textBoxCompany.Text = company;
                 textBoxName.Text = name;
                 textBoxEmail.Text = email;
@@ -35,9 +35,9 @@ namespace FNEActivationDlg
             m_actcode = textBoxActivationCode.Text.Trim();
             if (m_uinfo != null)
             {
-                SetString((std.ak*)m_uinfo, textBoxCompany.Text.Trim());
-                SetString((std.ak*)((byte*)m_uinfo + 28), textBoxName.Text.Trim());
-                SetString((std.ak*)((byte*)m_uinfo + 84), textBoxEmail.Text.Trim());
+                SetString((std.NarrowString*)m_uinfo, textBoxCompany.Text.Trim());
+                SetString((std.NarrowString*)((byte*)m_uinfo + 28), textBoxName.Text.Trim());
+                SetString((std.NarrowString*)((byte*)m_uinfo + 84), textBoxEmail.Text.Trim());
             }
             bool detailsRight = textBoxName.Text.Trim().Length > 0 && textBoxEmail.Text.Trim().Length > 0 && IsActivationCode(m_actcode);
             buttonActivate.Enabled = radioButtonLater.Checked || detailsRight;
@@ -53,10 +53,10 @@ namespace FNEActivationDlg
             return code.Length == FNE_ActivationCodeLength && Regex.IsMatch(code, "^" + mask + "$");
         }
 
-        private static unsafe void SetString(std.ak* str, String text)
+        private static unsafe void SetString(std.NarrowString* str, String text)
         {
             IntPtr chars = Marshal.StringToHGlobalAnsi(text);
-            Module1.bli(str, 0u, Module1.avv(str), (sbyte*)chars, (uint)text.Length);
+            Module1.ReplaceString(str, 0u, Module1.StringSize(str), (sbyte*)chars, (uint)text.Length);
             Marshal.FreeHGlobal(chars);
         }
 
@@ -93,7 +93,7 @@ namespace FNEActivationDlg
             String details = "Activated licenses: " + m_numActivatedLicenses + "\r\nActivated features: " + m_numActivatedFeatures;
             if (m_SKUName != null)
                 details += "\r\nProduct: " + m_SKUName;
-            Module1.bhb(details, "License Details", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+            Module1.ShowTopMostMessageBox(details, "License Details", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
         }
 
         private void buttonLog_Click(object sender, EventArgs e)
