@@ -10,30 +10,30 @@ internal partial class Module1
 {
 	// The C++/CLI start-up state: no DllMain call is in progress; the default domain's per-process
 	// and native start; the count of domains that use the module and its exit flags; the lock of
-	// the exit lists; the process exit list (aig, aik, aih) and the facets to release (ain).
+	// the exit lists; the process exit list (__onexitbegin_m, __onexitend_m, __exit_list_size) and the facets to release (_Fac_head).
 	internal static uint __scrt_native_dllmain_reason = uint.MaxValue;
 	internal static __scrt_native_startup_state __scrt_current_native_startup_state;
-	internal static bool ahs;
-	internal static bool ahu;
-	internal static bool ahy;
-	internal static bool aib;
-	internal static int ahq;
-	internal static int ahv;
-	internal static int ahw;
-	internal static unsafe void* aii;
-	internal static int aij;
-	internal static unsafe void* aig;
-	internal static unsafe void* aik;
-	internal static uint aih;
-	internal static unsafe std._Fac_node* ain;
+	internal static bool moduleInitialized;
+	internal static bool initializedPerProcess;
+	internal static bool nativeExitPending;
+	internal static bool initializedNative;
+	internal static int exitGuard;
+	internal static int domainCount;
+	internal static int exitCallbackEnabled;
+	internal static unsafe void* managedHandle;
+	internal static int initLockCount;
+	internal static unsafe void* __onexitbegin_m;
+	internal static unsafe void* __onexitend_m;
+	internal static uint __exit_list_size;
+	internal static unsafe std._Fac_node* _Fac_head;
 
 	// The writeable registry branch, the legacy (non-FNE) activation flag and the activation cache.
-	internal static int sj;
-	internal static bool ni;
-	internal static bool ye;
-	internal static OfficeVer yb;
-	internal static LevCode yd;
-	internal static ProdCode yf;
+	internal static int writeableBranch;
+	internal static bool useLegacyActivation;
+	internal static bool cacheIsSet;
+	internal static OfficeVer cachedOfficeVer;
+	internal static LevCode cachedLev;
+	internal static ProdCode cachedProd;
 
 	internal static unsafe sbyte* FNE_Feature_co_profe = (sbyte*)Marshal.StringToHGlobalAnsi("co_professional");
 	internal static unsafe sbyte* FNE_Feature_cd_profe = (sbyte*)Marshal.StringToHGlobalAnsi("cd_professional");
@@ -50,17 +50,17 @@ internal partial class Module1
 	}
 
 	// The module has per-process initializers (its process exit list) and native ones (the C runtime's).
-	internal static bool bag()
+	internal static bool HasPerProcess()
 	{
 		return true;
 	}
 
-	internal static bool bah()
+	internal static bool HasNative()
 	{
 		return true;
 	}
 
-	internal static unsafe void bar(b.LanguageSupport* self)
+	internal static unsafe void InitializeCurrentDomain(b.LanguageSupport* self)
 	{
 		_initatexit_app_domain();
 		if (IsNativeInitializationPending())
@@ -68,53 +68,53 @@ internal partial class Module1
 			InitializeDefaultAppDomain(self);
 		}
 		InitializeUninitializer(self);
-		ahw = 1;
-		ahs = true;
+		exitCallbackEnabled = 1;
+		moduleInitialized = true;
 	}
 
 	// The start of the module in the default domain: its process exit list, which releases the facets.
-	internal static void bak()
+	internal static void InitializeDefaultDomain()
 	{
-		if (bag() && !ahu)
+		if (HasPerProcess() && !initializedPerProcess)
 		{
 			_initatexit_m();
 			RegisterAtExit();
-			ahu = true;
+			initializedPerProcess = true;
 		}
-		if (bah() && !aib && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized)
+		if (HasNative() && !initializedNative && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized)
 		{
 			__scrt_current_native_startup_state = __scrt_native_startup_state.initialized;
-			aib = true;
-			ahy = true;
+			initializedNative = true;
+			nativeExitPending = true;
 		}
 	}
 
-	internal static unsafe void bau()
+	internal static unsafe void UninitializeDefaultDomain()
 	{
 		NativeExitCallback(null);
 	}
 
-	internal static unsafe void bbh(object value)
+	internal static unsafe void AllocLockHandle(object value)
 	{
-		aii = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
+		managedHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
 	}
 
-	internal static unsafe object bbi()
+	internal static unsafe object GetLockObject()
 	{
-		return aii == null ? null : GCHandle.FromIntPtr(new IntPtr(aii)).Target;
+		return managedHandle == null ? null : GCHandle.FromIntPtr(new IntPtr(managedHandle)).Target;
 	}
 
-	internal static unsafe void bbj()
+	internal static unsafe void FreeLockHandle()
 	{
-		GCHandle.FromIntPtr(new IntPtr(aii)).Free();
-		aii = null;
+		GCHandle.FromIntPtr(new IntPtr(managedHandle)).Free();
+		managedHandle = null;
 	}
 
 	internal static unsafe int _atexit_m(delegate*<void> func)
 	{
-		fixed (uint* size = &aih)
-		fixed (void** end = &aik)
-		fixed (void** begin = &aig)
+		fixed (uint* size = &__exit_list_size)
+		fixed (void** end = &__onexitend_m)
+		fixed (void** begin = &__onexitbegin_m)
 		{
 			return _atexit_helper((delegate*<void>)EncodePointer(func), size, end, begin);
 		}
@@ -145,9 +145,9 @@ internal partial class Module1
 
 	internal static unsafe void _exit_callback()
 	{
-		fixed (void** begin = &aig)
-		fixed (void** end = &aik)
-		fixed (uint* size = &aih)
+		fixed (void** begin = &__onexitbegin_m)
+		fixed (void** end = &__onexitend_m)
+		fixed (uint* size = &__exit_list_size)
 		{
 			RunExitList(begin, end, size);
 		}
@@ -164,12 +164,12 @@ internal partial class Module1
 	}
 
 	// Releases the registered facets: a facet goes once its reference count drops to zero.
-	internal static unsafe void bbu()
+	internal static unsafe void _Fac_tidy_m()
 	{
-		while (ain != null)
+		while (_Fac_head != null)
 		{
-			std._Fac_node* node = ain;
-			ain = *(std._Fac_node**)node;
+			std._Fac_node* node = _Fac_head;
+			_Fac_head = *(std._Fac_node**)node;
 			uint* refs = (uint*)(*(byte**)((byte*)node + 4) + 4);
 			if (0u < *refs && *refs < uint.MaxValue)
 			{
@@ -184,7 +184,7 @@ internal partial class Module1
 	}
 
 	// std::string (24 bytes: characters or their pointer at 0, size 16, capacity 20) and std::wstring.
-	internal static unsafe void aiv(void* ptr, uint count, uint size)
+	internal static unsafe void DeallocateBytes(void* ptr, uint count, uint size)
 	{
 		if (4096u <= count * size)
 		{
@@ -193,22 +193,22 @@ internal partial class Module1
 		delete(ptr);
 	}
 
-	internal static unsafe uint anc(std.au* self)
+	internal static unsafe uint StringMaxSize(std.NarrowString* self)
 	{
 		return 0x7FFFFFFFu;
 	}
 
-	internal static unsafe uint aog(std.cu* self)
+	internal static unsafe uint WideStringMaxSize(std.WideString* self)
 	{
 		return 0x7FFFFFFEu;
 	}
 
-	internal static void aoh()
+	internal static void ThrowStringTooLong()
 	{
 		throw new InvalidOperationException("string too long");
 	}
 
-	internal static void aoe()
+	internal static void ThrowWideStringTooLong()
 	{
 		throw new InvalidOperationException("string too long");
 	}
@@ -224,17 +224,17 @@ internal partial class Module1
 		return Math.Max(masked, oldCapacity + oldCapacity / 2u);
 	}
 
-	internal static unsafe uint aoi(std.au* self, uint newSize)
+	internal static unsafe uint StringCalculateGrowth(std.NarrowString* self, uint newSize)
 	{
-		return StringGrowth(newSize, *(uint*)((byte*)self + 20), anc(self), 15u);
+		return StringGrowth(newSize, *(uint*)((byte*)self + 20), StringMaxSize(self), 15u);
 	}
 
-	internal static unsafe uint aof(std.cu* self, uint newSize)
+	internal static unsafe uint WideStringCalculateGrowth(std.WideString* self, uint newSize)
 	{
-		return StringGrowth(newSize, *(uint*)((byte*)self + 20), aog(self), 7u);
+		return StringGrowth(newSize, *(uint*)((byte*)self + 20), WideStringMaxSize(self), 7u);
 	}
 
-	internal static unsafe std.au* amb(std.au* self, sbyte* data, uint count)
+	internal static unsafe std.NarrowString* StringAppend(std.NarrowString* self, sbyte* data, uint count)
 	{
 		uint size = *(uint*)((byte*)self + 16);
 		if (count <= *(uint*)((byte*)self + 20) - size)
@@ -245,7 +245,7 @@ internal partial class Module1
 		return StringReallocAppend(self, count, default, data, count);
 	}
 
-	internal static unsafe std.au* ane(std.au* self, sbyte* data, uint count)
+	internal static unsafe std.NarrowString* StringAssign(std.NarrowString* self, sbyte* data, uint count)
 	{
 		if (count <= *(uint*)((byte*)self + 20))
 		{
@@ -255,7 +255,7 @@ internal partial class Module1
 		return StringReallocAssign(self, count, default, data);
 	}
 
-	internal static unsafe std.cu* azh(std.cu* self, char* data, uint count)
+	internal static unsafe std.WideString* WideStringAssign(std.WideString* self, char* data, uint count)
 	{
 		if (count <= *(uint*)((byte*)self + 20))
 		{
@@ -266,9 +266,9 @@ internal partial class Module1
 	}
 
 	// Writes the characters to the stream's buffer; its basic_ios is the virtual base that the vbtable names.
-	internal static unsafe std.dc* aom(std.dc* ostr, sbyte* data, uint size)
+	internal static unsafe std.OStream* OStreamWrite(std.OStream* ostr, sbyte* data, uint size)
 	{
-		std.df* ios = (std.df*)((byte*)ostr + *(int*)(*(byte**)ostr + 4));
+		std.BasicIos* ios = (std.BasicIos*)((byte*)ostr + *(int*)(*(byte**)ostr + 4));
 		if (StreamBufSputn(BasicIosRdbuf(ios), data, size) != size)
 		{
 			BasicIosSetstate(ios, 4, false);
@@ -277,42 +277,42 @@ internal partial class Module1
 	}
 
 	// The destructors of the string and file streams, reached through their virtual base.
-	internal static unsafe void amf(std.ct* self)
+	internal static unsafe void StringStreamDestroy(std.StringStream* self)
 	{
-		IOStreamDestroy((std.dd*)((byte*)self - 80));
+		IOStreamDestroy((std.IOStream*)((byte*)self - 80));
 	}
 
-	internal static unsafe void ash(std.fx* self)
+	internal static unsafe void IStringStreamDestroy(std.IStringStream* self)
 	{
-		IStreamDestroy((std.db*)((byte*)self - 112));
+		IStreamDestroy((std.IStream*)((byte*)self - 112));
 	}
 
-	internal static unsafe void asl(std.fy* self)
+	internal static unsafe void OFStreamDestroy(std.OFStream* self)
 	{
-		OStreamDestroy((std.dc*)((byte*)self - 104));
+		OStreamDestroy((std.OStream*)((byte*)self - 104));
 	}
 
-	internal static unsafe void asf(std.fz* self)
+	internal static unsafe void IFStreamDestroy(std.IFStream* self)
 	{
-		IStreamDestroy((std.db*)((byte*)self - 104));
+		IStreamDestroy((std.IStream*)((byte*)self - 104));
 	}
 
 	// A filebuf: what it wrote is out once its buffer is flushed; its file at 76.
-	internal static unsafe bool asw(std.gb* self)
+	internal static unsafe bool FileBufEndWrite(std.FileBuf* self)
 	{
-		return *(int*)((byte*)self + 76) == 0 || StreamBufPptr((std.de*)self) == StreamBufPbase((std.de*)self);
+		return *(int*)((byte*)self + 76) == 0 || StreamBufPptr((std.StreamBuf*)self) == StreamBufPbase((std.StreamBuf*)self);
 	}
 
-	internal static unsafe void asx(std.gb* self, _iobuf* file, std.gb._Initfl which)
+	internal static unsafe void FileBufInit(std.FileBuf* self, _iobuf* file, std.FileBuf._Initfl which)
 	{
 		*(_iobuf**)((byte*)self + 76) = file;
-		StreamBufSetg((std.de*)self, null, null, null);
-		StreamBufSetp((std.de*)self, null, null);
+		StreamBufSetg((std.StreamBuf*)self, null, null, null);
+		StreamBufSetp((std.StreamBuf*)self, null, null);
 	}
 
 	// Vectors of FNELicense (88 bytes; their blocks from the shared record helpers), SKU_FNELicense
 	// (104) and std::wstring (24).
-	internal static unsafe void amm(std.cv* self)
+	internal static unsafe void TidyLicenseVector(std.LicenseVector* self)
 	{
 		byte** vector = (byte**)self;
 		if (vector[0] != null)
@@ -323,7 +323,7 @@ internal partial class Module1
 		vector[0] = vector[1] = vector[2] = null;
 	}
 
-	internal static unsafe void awt(std.cv* self, FNELicense* first, FNELicense* last, std.forward_iterator_tag category)
+	internal static unsafe void AssignLicenses(std.LicenseVector* self, FNELicense* first, FNELicense* last, std.forward_iterator_tag category)
 	{
 		byte** vector = (byte**)self;
 		NativeRecordsDestroy(vector[0], vector[1], 88, 88, 24);
@@ -340,7 +340,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void LicenseVectorPushBack(std.cv* self, FNELicense* license)
+	internal static unsafe void LicenseVectorPushBack(std.LicenseVector* self, FNELicense* license)
 	{
 		byte** vector = (byte**)self;
 		if (vector[1] == vector[2])
@@ -352,7 +352,7 @@ internal partial class Module1
 		vector[1] += 88;
 	}
 
-	internal static unsafe void* auy(SKU_FNELicense* self, uint flags)
+	internal static unsafe void* DeleteSku(SKU_FNELicense* self, uint flags)
 	{
 		NativeLicenseDestroy((byte*)self + 16, 24);
 		if ((flags & 1u) != 0u)
@@ -362,7 +362,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe void azc(std.ip* self)
+	internal static unsafe void WStringVectorTidy(std.WideStringVector* self)
 	{
 		byte** vector = (byte**)self;
 		if (vector[0] != null)
@@ -371,13 +371,13 @@ internal partial class Module1
 			{
 				NativeStringDestroy(current, 2);
 			}
-			aiv(vector[0], (uint)((vector[2] - vector[0]) / 24), 24u);
+			DeallocateBytes(vector[0], (uint)((vector[2] - vector[0]) / 24), 24u);
 		}
 		vector[0] = vector[1] = vector[2] = null;
 	}
 
 	// A _bstr_t's shared data: the BSTR at 0, its narrow copy at 4, the reference count at 8.
-	internal static unsafe void ayc(_bstr_t.Data_t* self)
+	internal static unsafe void BstrDataRelease(_bstr_t.Data_t* self)
 	{
 		if (Interlocked.Decrement(ref *(int*)((byte*)self + 8)) == 0)
 		{
@@ -387,14 +387,14 @@ internal partial class Module1
 	}
 
 	// The std::deque<unsigned char> of a BitQueue: proxy 0, map 4, map size 8, offset 12, size 16; blocks of 16.
-	internal static unsafe void axp(std.hk* self)
+	internal static unsafe void ThrowDequeTooLong(std.BitDeque* self)
 	{
 		throw new InvalidOperationException("deque<T> too long");
 	}
 
-	internal static unsafe void awy(BitQueue* queue, byte val)
+	internal static unsafe void DequePushBack(BitQueue* queue, byte val)
 	{
-		std.hk* self = (std.hk*)queue;
+		std.BitDeque* self = (std.BitDeque*)queue;
 		uint offset = *(uint*)((byte*)self + 12);
 		uint size = *(uint*)((byte*)self + 16);
 		if ((offset + size) % 16u == 0u && *(uint*)((byte*)self + 8) <= (size + 16u) / 16u)
@@ -411,13 +411,13 @@ internal partial class Module1
 		*(uint*)((byte*)self + 16) = size + 1u;
 	}
 
-	internal static unsafe byte* axe(std.hk* self)
+	internal static unsafe byte* DequeFront(std.BitDeque* self)
 	{
 		uint offset = *(uint*)((byte*)self + 12) & (*(uint*)((byte*)self + 8) * 16u - 1u);
 		return (*(byte***)((byte*)self + 4))[offset / 16u] + offset % 16u;
 	}
 
-	internal static unsafe void axd(std.hk* self)
+	internal static unsafe void DequePopFront(std.BitDeque* self)
 	{
 		uint* offset = (uint*)((byte*)self + 12);
 		uint* size = (uint*)((byte*)self + 16);
@@ -429,7 +429,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void axf(std.hk* self)
+	internal static unsafe void DequeTidy(std.BitDeque* self)
 	{
 		byte** map = *(byte***)((byte*)self + 4);
 		uint mapSize = *(uint*)((byte*)self + 8);
@@ -437,12 +437,12 @@ internal partial class Module1
 		{
 			if (map[block] != null)
 			{
-				aiv(map[block], 16u, 1u);
+				DeallocateBytes(map[block], 16u, 1u);
 			}
 		}
 		if (map != null)
 		{
-			aiv(map, mapSize, 4u);
+			DeallocateBytes(map, mapSize, 4u);
 		}
 		*(int*)((byte*)self + 4) = 0;
 		*(int*)((byte*)self + 8) = 0;
@@ -456,7 +456,7 @@ internal partial class Module1
 		return OpenNagSecurityKey(ver);
 	}
 
-	internal static unsafe long GetTimebombFromActCode(std.au* actcode)
+	internal static unsafe long GetTimebombFromActCode(std.NarrowString* actcode)
 	{
 		return TimebombFromActCode(GetString(actcode));
 	}
@@ -479,19 +479,19 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe void aqs(FNEActivationHelperBase* self)
+	internal static unsafe void DestroyActivationHelper(FNEActivationHelperBase* self)
 	{
-		amm((std.cv*)((byte*)self + 4));
-		amm((std.cv*)((byte*)self + 16));
+		TidyLicenseVector((std.LicenseVector*)((byte*)self + 4));
+		TidyLicenseVector((std.LicenseVector*)((byte*)self + 16));
 		NativeLicenseDestroy((byte*)self + 28, 24);
 	}
 
 	// Loads the licences: the features that the licence service holds (trusted storage and what
 	// was acquired), and those of them that it grants; the last one granted is the current licence.
-	internal static unsafe void ara(FNEActivationHelperBase* self)
+	internal static unsafe void ReloadLicenses(FNEActivationHelperBase* self)
 	{
-		amm((std.cv*)((byte*)self + 4));
-		amm((std.cv*)((byte*)self + 16));
+		TidyLicenseVector((std.LicenseVector*)((byte*)self + 4));
+		TidyLicenseVector((std.LicenseVector*)((byte*)self + 16));
 		flcError* error;
 		flcLicensing* licensing;
 		flcFeatureCollection* features;
@@ -517,11 +517,11 @@ internal partial class Module1
 					NativeStringInit(license + 24, 1);
 					NativeStringAssign(license, name, strlen(name), 1);
 					NativeStringAssign(license + 24, version, strlen(version), 1);
-					LicenseVectorPushBack((std.cv*)((byte*)self + 16), (FNELicense*)license);
+					LicenseVectorPushBack((std.LicenseVector*)((byte*)self + 16), (FNELicense*)license);
 					if (FlcAcquireLicenses(licensing, &acquired, name, version, 1u, error) != 0)
 					{
 						NativeLicenseCopy((byte*)self + 28, license, 24, 88, false);
-						LicenseVectorPushBack((std.cv*)((byte*)self + 4), (FNELicense*)license);
+						LicenseVectorPushBack((std.LicenseVector*)((byte*)self + 4), (FNELicense*)license);
 					}
 					NativeLicenseDestroy(license, 24);
 				}
@@ -532,7 +532,7 @@ internal partial class Module1
 		FlcErrorDelete(&error);
 	}
 
-	internal static unsafe bool ark(std.cv* licenses, FNELicense* feature)
+	internal static unsafe bool ContainsLicense(std.LicenseVector* licenses, FNELicense* feature)
 	{
 		for (FNELicense* current = *(FNELicense**)licenses; current != *(FNELicense**)((byte*)licenses + 4); current = (FNELicense*)((byte*)current + 88))
 		{
@@ -544,11 +544,11 @@ internal partial class Module1
 		return false;
 	}
 
-	internal static unsafe bool arl(std.cv* licenses, std.au* featureName)
+	internal static unsafe bool ContainsFeature(std.LicenseVector* licenses, std.NarrowString* featureName)
 	{
 		for (FNELicense* current = *(FNELicense**)licenses; current != *(FNELicense**)((byte*)licenses + 4); current = (FNELicense*)((byte*)current + 88))
 		{
-			if (StringEquals((std.au*)current, featureName))
+			if (StringEquals((std.NarrowString*)current, featureName))
 			{
 				return true;
 			}
@@ -558,34 +558,34 @@ internal partial class Module1
 
 	// Whether a licence that the licence service grants validates one of the program's products;
 	// the program's product and level become that one. A fast check takes the cache where it holds.
-	internal static unsafe bool akx(ProgInfo* whatToActivate, bool fastFNECheck)
+	internal static unsafe bool IsActivated(ProgInfo* whatToActivate, bool fastFNECheck)
 	{
 		if (fastFNECheck && IsActivationCached(whatToActivate, false))
 		{
 			return true;
 		}
 		FNEActivationHelperWin* helper = FNEActivationHelperWinConstruct((FNEActivationHelperWin*)AllocateNative(116u));
-		ara((FNEActivationHelperBase*)helper);
+		ReloadLicenses((FNEActivationHelperBase*)helper);
 		bool activated = false;
-		std.cv* licenses = (std.cv*)((byte*)helper + 4);
+		std.LicenseVector* licenses = (std.LicenseVector*)((byte*)helper + 4);
 		for (FNELicense* current = *(FNELicense**)licenses; !activated && current != *(FNELicense**)((byte*)licenses + 4); current = (FNELicense*)((byte*)current + 88))
 		{
 			ProdCode prod;
 			LevCode lev;
-			activated = FeatureNameToProductAndLevel((std.au*)current, &prod, &lev) != 0 && IsValidatedBy(whatToActivate, prod, lev);
+			activated = FeatureNameToProductAndLevel((std.NarrowString*)current, &prod, &lev) != 0 && IsValidatedBy(whatToActivate, prod, lev);
 		}
-		aqs((FNEActivationHelperBase*)helper);
+		DestroyActivationHelper((FNEActivationHelperBase*)helper);
 		FreeNative(helper);
 		if (activated)
 		{
-			(ye, yb, yd, yf) = (true, *(OfficeVer*)((byte*)whatToActivate + 20), *(LevCode*)((byte*)whatToActivate + 16), *(ProdCode*)((byte*)whatToActivate + 12));
+			(cacheIsSet, cachedOfficeVer, cachedLev, cachedProd) = (true, *(OfficeVer*)((byte*)whatToActivate + 20), *(LevCode*)((byte*)whatToActivate + 16), *(ProdCode*)((byte*)whatToActivate + 12));
 		}
 		return activated;
 	}
 
-	internal static unsafe SKUActivated aky(ProgInfo* whatToActivate, bool fastFNECheck)
+	internal static unsafe SKUActivated GetActivatedSKU(ProgInfo* whatToActivate, bool fastFNECheck)
 	{
-		if (!akx(whatToActivate, fastFNECheck))
+		if (!IsActivated(whatToActivate, fastFNECheck))
 		{
 			return SKUActivated.SKU_UnknownActivated;
 		}
@@ -593,12 +593,12 @@ internal partial class Module1
 	}
 
 	// -1 where the program needs activation (the user warned if asked), else the activated SKU.
-	internal static unsafe int aks(ActivateCheck* self, bool showWarning)
+	internal static unsafe int CheckActivation(ActivateCheck* self, bool showWarning)
 	{
 		ProgInfo* whatToActivate = (ProgInfo*)((byte*)self + 96);
-		if (akx(whatToActivate, true))
+		if (IsActivated(whatToActivate, true))
 		{
-			return (int)aky(whatToActivate, true);
+			return (int)GetActivatedSKU(whatToActivate, true);
 		}
 		if (showWarning)
 		{
@@ -608,10 +608,10 @@ internal partial class Module1
 	}
 
 	// Tries to activate; whether the program is activated after.
-	internal static unsafe bool akg(ActivateCheck* self)
+	internal static unsafe bool TryToActivate(ActivateCheck* self)
 	{
 		RunActivation(self);
-		return akx((ProgInfo*)((byte*)self + 96), false);
+		return IsActivated((ProgInfo*)((byte*)self + 96), false);
 	}
 
 	// The details stored for the program: under its security key, the user's and the activation code.
@@ -639,7 +639,7 @@ internal partial class Module1
 	}
 
 	// Activates the stored details through the FNE helper and the licence service.
-	internal static unsafe ActivationReturnValue aku(ActivateCheck* self)
+	internal static unsafe ActivationReturnValue RunFNEActivation(ActivateCheck* self)
 	{
 		byte* entry = stackalloc byte[160];
 		LoadActivationRegEntry(self, (ActivationRegEntry*)entry);
@@ -662,7 +662,7 @@ internal partial class Module1
 		if (activated)
 		{
 			activated = FlcCapabilityRequestCreate(licensing, &request, error) != 0
-				&& FlcCapabilityRequestAddRightsId(licensing, request, StringCStr((std.au*)(entry + 24)), 1, error) != 0
+				&& FlcCapabilityRequestAddRightsId(licensing, request, StringCStr((std.NarrowString*)(entry + 24)), 1, error) != 0
 				&& FlcCapabilityRequestGenerate(licensing, request, &requestData, &requestSize, error) != 0
 				&& FlcCommCreate(&comm, error) != 0;
 			if (activated)
@@ -694,14 +694,14 @@ internal partial class Module1
 	}
 
 	// Offers the offline activation pages for the stored details.
-	internal static unsafe ActivationReturnValue akv(ActivateCheck* self)
+	internal static unsafe ActivationReturnValue RunLegacyActivation(ActivateCheck* self)
 	{
 		byte* entry = stackalloc byte[160];
 		LoadActivationRegEntry(self, (ActivationRegEntry*)entry);
 		ActivationReturnValue result = ActivationReturnValue.CANCEL_BUTTON;
 		if (UserInfoHasData((UserInfo*)(entry + 48)))
 		{
-			CreateAndShowActivationHTMLPage("registerproduct.html", GetString((std.au*)(entry + 72)), VersionCodeToVersionDouble(GetVersionCode(self)).ToString("0.0", System.Globalization.CultureInfo.InvariantCulture), GetString((std.au*)(entry + 96)), GetString((std.au*)(entry + 48)), GetString((std.au*)(entry + 120)), GetString((std.au*)(entry + 24)));
+			CreateAndShowActivationHTMLPage("registerproduct.html", GetString((std.NarrowString*)(entry + 72)), VersionCodeToVersionDouble(GetVersionCode(self)).ToString("0.0", System.Globalization.CultureInfo.InvariantCulture), GetString((std.NarrowString*)(entry + 96)), GetString((std.NarrowString*)(entry + 48)), GetString((std.NarrowString*)(entry + 120)), GetString((std.NarrowString*)(entry + 24)));
 			result = ActivationReturnValue.ACTIVATE_EMAIL;
 		}
 		for (int offset = 0; offset < 144; offset += 24)

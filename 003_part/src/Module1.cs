@@ -46,122 +46,122 @@ internal partial class Module1
 	[DllImport("stubs", EntryPoint = "OStreamInsert", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe std.dc* OStreamInsert(std.dc* p0, int p1);
+	internal static extern unsafe std.OStream* OStreamInsert(std.OStream* p0, int p1);
 
 	[DllImport("stubs", EntryPoint = "OStreamDestroy", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void OStreamDestroy(std.dc* p0);
+	internal static extern unsafe void OStreamDestroy(std.OStream* p0);
 
 	[DllImport("stubs", EntryPoint = "StreamBufDestroy", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void StreamBufDestroy(std.de* p0);
+	internal static extern unsafe void StreamBufDestroy(std.StreamBuf* p0);
 
 	[DllImport("stubs", EntryPoint = "BasicIosDestroy", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void BasicIosDestroy(std.df* p0);
+	internal static extern unsafe void BasicIosDestroy(std.BasicIos* p0);
 
 	[DllImport("stubs", EntryPoint = "OStreamConstruct", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe std.dc* OStreamConstruct(std.dc* p0, std.de* p1, [MarshalAs(UnmanagedType.U1)] bool p2, int p3);
+	internal static extern unsafe std.OStream* OStreamConstruct(std.OStream* p0, std.StreamBuf* p1, [MarshalAs(UnmanagedType.U1)] bool p2, int p3);
 
 	[DllImport("stubs", EntryPoint = "StreamBufSetp", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void StreamBufSetp(std.de* p0, sbyte* p1, sbyte* p2, sbyte* p3);
+	internal static extern unsafe void StreamBufSetp(std.StreamBuf* p0, sbyte* p1, sbyte* p2, sbyte* p3);
 
 	[DllImport("stubs", EntryPoint = "StreamBufSetp", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void StreamBufSetp(std.de* p0, sbyte* p1, sbyte* p2);
+	internal static extern unsafe void StreamBufSetp(std.StreamBuf* p0, sbyte* p1, sbyte* p2);
 
 	[DllImport("stubs", EntryPoint = "StreamBufEpptr", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe sbyte* StreamBufEpptr(std.de* p0);
+	internal static extern unsafe sbyte* StreamBufEpptr(std.StreamBuf* p0);
 
 	[DllImport("stubs", EntryPoint = "StreamBufSetg", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void StreamBufSetg(std.de* p0, sbyte* p1, sbyte* p2, sbyte* p3);
+	internal static extern unsafe void StreamBufSetg(std.StreamBuf* p0, sbyte* p1, sbyte* p2, sbyte* p3);
 
 	[DllImport("stubs", EntryPoint = "StreamBufEgptr", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe sbyte* StreamBufEgptr(std.de* p0);
+	internal static extern unsafe sbyte* StreamBufEgptr(std.StreamBuf* p0);
 
 	[DllImport("stubs", EntryPoint = "StreamBufPptr", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe sbyte* StreamBufPptr(std.de* p0);
+	internal static extern unsafe sbyte* StreamBufPptr(std.StreamBuf* p0);
 
 	[DllImport("stubs", EntryPoint = "StreamBufPbase", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe sbyte* StreamBufPbase(std.de* p0);
+	internal static extern unsafe sbyte* StreamBufPbase(std.StreamBuf* p0);
 
 	[DllImport("stubs", EntryPoint = "StreamBufGptr", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe sbyte* StreamBufGptr(std.de* p0);
+	internal static extern unsafe sbyte* StreamBufGptr(std.StreamBuf* p0);
 
 	[DllImport("stubs", EntryPoint = "StreamBufEback", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe sbyte* StreamBufEback(std.de* p0);
+	internal static extern unsafe sbyte* StreamBufEback(std.StreamBuf* p0);
 
 	[DllImport("stubs", EntryPoint = "BasicIosConstruct", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe std.df* BasicIosConstruct(std.df* p0);
+	internal static extern unsafe std.BasicIos* BasicIosConstruct(std.BasicIos* p0);
 
 	[DllImport("stubs", EntryPoint = "BasicIosFill", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe sbyte BasicIosFill(std.df* p0);
+	internal static extern unsafe sbyte BasicIosFill(std.BasicIos* p0);
 
 	[DllImport("stubs", EntryPoint = "BasicIosRdbuf", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe std.de* BasicIosRdbuf(std.df* p0);
+	internal static extern unsafe std.StreamBuf* BasicIosRdbuf(std.BasicIos* p0);
 
 	[DllImport("stubs", EntryPoint = "BasicIosSetstate", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void BasicIosSetstate(std.df* p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2);
+	internal static extern unsafe void BasicIosSetstate(std.BasicIos* p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2);
 
 	[DllImport("stubs", EntryPoint = "OStreamFlush", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe std.dc* OStreamFlush(std.dc* p0);
+	internal static extern unsafe std.OStream* OStreamFlush(std.OStream* p0);
 
 	[DllImport("stubs", EntryPoint = "OStreamOsfx", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void OStreamOsfx(std.dc* p0);
+	internal static extern unsafe void OStreamOsfx(std.OStream* p0);
 
 	[DllImport("stubs", EntryPoint = "StreamBufConstruct", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe std.de* StreamBufConstruct(std.de* p0);
+	internal static extern unsafe std.StreamBuf* StreamBufConstruct(std.StreamBuf* p0);
 
 	[DllImport("stubs", EntryPoint = "BasicIosTie", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe std.dc* BasicIosTie(std.df* p0);
+	internal static extern unsafe std.OStream* BasicIosTie(std.BasicIos* p0);
 
 	[DllImport("stubs", EntryPoint = "StreamBufSputc", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe int StreamBufSputc(std.de* p0, sbyte p1);
+	internal static extern unsafe int StreamBufSputc(std.StreamBuf* p0, sbyte p1);
 
 	[DllImport("stubs", EntryPoint = "StreamBufSputn", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe long StreamBufSputn(std.de* p0, sbyte* p1, long p2);
+	internal static extern unsafe long StreamBufSputn(std.StreamBuf* p0, sbyte* p1, long p2);
 
 	[DllImport("stubs", EntryPoint = "_invalid_parameter_noinfo_noreturn", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -332,7 +332,7 @@ internal partial class Module1
 	[DllImport("stubs", EntryPoint = "OStreamInsert", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe std.dc* OStreamInsert(std.dc* p0, double p1);
+	internal static extern unsafe std.OStream* OStreamInsert(std.OStream* p0, double p1);
 
 	[DllImport("stubs", EntryPoint = "_strtoi64", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -353,42 +353,42 @@ internal partial class Module1
 	[DllImport("stubs", EntryPoint = "IStreamDestroy", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void IStreamDestroy(std.db* p0);
+	internal static extern unsafe void IStreamDestroy(std.IStream* p0);
 
 	[DllImport("stubs", EntryPoint = "IOStreamDestroy", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void IOStreamDestroy(std.dd* p0);
+	internal static extern unsafe void IOStreamDestroy(std.IOStream* p0);
 
 	[DllImport("stubs", EntryPoint = "IStreamConstruct", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe std.db* IStreamConstruct(std.db* p0, std.de* p1, int p2);
+	internal static extern unsafe std.IStream* IStreamConstruct(std.IStream* p0, std.StreamBuf* p1, int p2);
 
 	[DllImport("stubs", EntryPoint = "IOStreamConstruct", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe std.dd* IOStreamConstruct(std.dd* p0, std.de* p1, [MarshalAs(UnmanagedType.U1)] bool p2, int p3);
+	internal static extern unsafe std.IOStream* IOStreamConstruct(std.IOStream* p0, std.StreamBuf* p1, [MarshalAs(UnmanagedType.U1)] bool p2, int p3);
 
 	[DllImport("stubs", EntryPoint = "CodecvtUnshift", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe int CodecvtUnshift(std.cw* p0, _Mbstatet* p1, sbyte* p2, sbyte* p3, sbyte** p4);
+	internal static extern unsafe int CodecvtUnshift(std.Codecvt* p0, _Mbstatet* p1, sbyte* p2, sbyte* p3, sbyte** p4);
 
 	[DllImport("stubs", EntryPoint = "StreamBufInit", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void StreamBufInit(std.de* p0, sbyte** p1, sbyte** p2, int* p3, sbyte** p4, sbyte** p5, int* p6);
+	internal static extern unsafe void StreamBufInit(std.StreamBuf* p0, sbyte** p1, sbyte** p2, int* p3, sbyte** p4, sbyte** p5, int* p6);
 
 	[DllImport("stubs", EntryPoint = "StreamBufInit", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void StreamBufInit(std.de* p0);
+	internal static extern unsafe void StreamBufInit(std.StreamBuf* p0);
 
 	[DllImport("stubs", EntryPoint = "StreamBufGetloc", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe std.locale* StreamBufGetloc(std.de* p0, std.locale* p1);
+	internal static extern unsafe std.locale* StreamBufGetloc(std.StreamBuf* p0, std.locale* p1);
 
 	[DllImport("stubs", EntryPoint = "CodecvtGetcat", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -398,7 +398,7 @@ internal partial class Module1
 	[DllImport("stubs", EntryPoint = "OStreamInsert", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe std.dc* OStreamInsert(std.dc* p0, std.de* p1);
+	internal static extern unsafe std.OStream* OStreamInsert(std.OStream* p0, std.StreamBuf* p1);
 
 	[DllImport("stubs", EntryPoint = "_get_stream_buffer_pointers", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -412,11 +412,11 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe std.au* CreateTempFilename(std.au* p0, sbyte* p1, sbyte* p2, sbyte* p3);
+	internal static extern unsafe std.NarrowString* CreateTempFilename(std.NarrowString* p0, sbyte* p1, sbyte* p2, sbyte* p3);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe int ReplaceString(std.au* p0, std.au* p1, std.au* p2, cs.csMatchCase p3, cs.csWholeWordOnly p4, sbyte* p5, int p6);
+	internal static extern unsafe int ReplaceString(std.NarrowString* p0, std.NarrowString* p1, std.NarrowString* p2, cs.csMatchCase p3, cs.csWholeWordOnly p4, sbyte* p5, int p6);
 
 	[DllImport("libc", EntryPoint = "strchr", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -958,22 +958,22 @@ internal partial class Module1
 	[DllImport("stubs", EntryPoint = "CodecvtOut", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe int CodecvtOut(std.cq* p0, _Mbstatet* p1, char* p2, char* p3, char** p4, sbyte* p5, sbyte* p6, sbyte** p7);
+	internal static extern unsafe int CodecvtOut(std.WideCodecvt* p0, _Mbstatet* p1, char* p2, char* p3, char** p4, sbyte* p5, sbyte* p6, sbyte** p7);
 
 	[DllImport("stubs", EntryPoint = "CodecvtConstruct", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe std.cq* CodecvtConstruct(std.cq* p0, uint p1);
+	internal static extern unsafe std.WideCodecvt* CodecvtConstruct(std.WideCodecvt* p0, uint p1);
 
 	[DllImport("stubs", EntryPoint = "CodecvtDestroy", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void CodecvtDestroy(std.cq* p0);
+	internal static extern unsafe void CodecvtDestroy(std.WideCodecvt* p0);
 
 	[DllImport("stubs", EntryPoint = "RuntimeErrorConstruct", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe std.cx* RuntimeErrorConstruct(std.cx* p0, sbyte* p1);
+	internal static extern unsafe std.runtime_error* RuntimeErrorConstruct(std.runtime_error* p0, sbyte* p1);
 
 	[DllImport("stubs", EntryPoint = "CoInitializeEx", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1128,16 +1128,16 @@ internal partial class Module1
 
 	internal static unsafe UserInfo* UserInfoAssign(UserInfo* self, UserInfo* rhs)
 	{
-		StringAssign((std.au*)self, (std.au*)rhs);
-		StringAssign((std.au*)((nint)self + 24), (std.au*)((nint)rhs + 24));
-		StringAssign((std.au*)((nint)self + 48), (std.au*)((nint)rhs + 48));
-		StringAssign((std.au*)((nint)self + 72), (std.au*)((nint)rhs + 72));
+		StringAssign((std.NarrowString*)self, (std.NarrowString*)rhs);
+		StringAssign((std.NarrowString*)((nint)self + 24), (std.NarrowString*)((nint)rhs + 24));
+		StringAssign((std.NarrowString*)((nint)self + 48), (std.NarrowString*)((nint)rhs + 48));
+		StringAssign((std.NarrowString*)((nint)self + 72), (std.NarrowString*)((nint)rhs + 72));
 		return self;
 	}
 
 	internal static unsafe void FNEActivationHelperWinDestroy(FNEActivationHelperWin* self)
 	{
-		aqs((FNEActivationHelperBase*)self);
+		DestroyActivationHelper((FNEActivationHelperBase*)self);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -1148,19 +1148,19 @@ internal partial class Module1
 
 	internal static unsafe void ProgInfoDestroy(ProgInfo* self)
 	{
-		ProductLevelVectorTidy((std.cr*)self);
+		ProductLevelVectorTidy((std.ProductLevelVector*)self);
 	}
 
-	internal static unsafe void StringStreamVbaseDestroy(std.ct* self)
+	internal static unsafe void StringStreamVbaseDestroy(std.StringStream* self)
 	{
-		amf((std.ct*)((nint)self + 80));
-		BasicIosDestroy((std.df*)((nint)self + 80));
+		StringStreamDestroy((std.StringStream*)((nint)self + 80));
+		BasicIosDestroy((std.BasicIos*)((nint)self + 80));
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IsActivationRequired(ActivateCheck* self, [MarshalAs(UnmanagedType.U1)] bool showWarning, [MarshalAs(UnmanagedType.U1)] bool tryToActivate)
 	{
-		if (aks(self, showWarning) != -1)
+		if (CheckActivation(self, showWarning) != -1)
 		{
 			return false;
 		}
@@ -1168,27 +1168,27 @@ internal partial class Module1
 		{
 			return true;
 		}
-		return !akg(self);
+		return !TryToActivate(self);
 	}
 
 	internal static unsafe ActivationReturnValue RunActivation(ActivateCheck* self)
 	{
-		if (ni)
+		if (useLegacyActivation)
 		{
-			return akv(self);
+			return RunLegacyActivation(self);
 		}
-		return aku(self);
+		return RunFNEActivation(self);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IsActivated(ActivateCheck* self, [MarshalAs(UnmanagedType.U1)] bool fastFNECheck)
 	{
-		return akx((ProgInfo*)((nint)self + 96), fastFNECheck);
+		return IsActivated((ProgInfo*)((nint)self + 96), fastFNECheck);
 	}
 
 	internal static unsafe SKUActivated GetActivatedSKU(ActivateCheck* self, [MarshalAs(UnmanagedType.U1)] bool fastFNECheck)
 	{
-		return aky((ProgInfo*)((nint)self + 96), fastFNECheck);
+		return GetActivatedSKU((ProgInfo*)((nint)self + 96), fastFNECheck);
 	}
 
 	internal static unsafe ProdCode GetProductCode(ActivateCheck* self)
@@ -1209,19 +1209,19 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void LicenseVectorDestroy(std.cv* self)
+	internal static unsafe void LicenseVectorDestroy(std.LicenseVector* self)
 	{
-		amm(self);
+		TidyLicenseVector(self);
 	}
 
-	internal static unsafe void ProductLevelVectorDestroy(std.cr* self)
+	internal static unsafe void ProductLevelVectorDestroy(std.ProductLevelVector* self)
 	{
 		ProductLevelVectorTidy(self);
 	}
 
-	internal static unsafe uint StringFind(std.au* self, sbyte* _Ptr, uint _Off)
+	internal static unsafe uint StringFind(std.NarrowString* self, sbyte* _Ptr, uint _Off)
 	{
-		std.dk* rep = (std.dk*)self;
+		std.NarrowStringVal* rep = (std.NarrowStringVal*)self;
 		uint needleLength = strlen(_Ptr);
 		sbyte* data = (sbyte*)rep;
 		if (16u <= (uint)(*(int*)((nint)rep + 20)))
@@ -1232,7 +1232,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe sbyte* StringCStr(std.au* self)
+	internal static unsafe sbyte* StringCStr(std.NarrowString* self)
 	{
 		sbyte* data = (sbyte*)self;
 		if (16u <= (uint)(*(int*)((nint)self + 20)))
@@ -1242,9 +1242,9 @@ internal partial class Module1
 		return data;
 	}
 
-	internal static unsafe std.cy* StringEnd(std.au* self, std.cy* iterator)
+	internal static unsafe std.cy* StringEnd(std.NarrowString* self, std.cy* iterator)
 	{
-		std.dk* rep = (std.dk*)self;
+		std.NarrowStringVal* rep = (std.NarrowStringVal*)self;
 		sbyte* data = (sbyte*)rep;
 		if (16u <= (uint)(*(int*)((nint)rep + 20)))
 		{
@@ -1254,9 +1254,9 @@ internal partial class Module1
 		return iterator;
 	}
 
-	internal static unsafe std.cz* StringEnd(std.au* self, std.cz* iterator)
+	internal static unsafe std.NarrowStringIterator* StringEnd(std.NarrowString* self, std.NarrowStringIterator* iterator)
 	{
-		std.dk* rep = (std.dk*)self;
+		std.NarrowStringVal* rep = (std.NarrowStringVal*)self;
 		sbyte* data = (sbyte*)rep;
 		if (16u <= (uint)(*(int*)((nint)rep + 20)))
 		{
@@ -1266,143 +1266,143 @@ internal partial class Module1
 		return iterator;
 	}
 
-	internal static unsafe std.au* StringAppend(std.au* self, std.au* _Right)
+	internal static unsafe std.NarrowString* StringAppend(std.NarrowString* self, std.NarrowString* _Right)
 	{
-		std.dk* rep = (std.dk*)_Right;
+		std.NarrowStringVal* rep = (std.NarrowStringVal*)_Right;
 		sbyte* data = (sbyte*)rep;
 		if (16u <= (uint)(*(int*)((nint)rep + 20)))
 		{
 			data = (sbyte*)(*(int*)rep);
 		}
-		std.au* result = amb(self, data, (uint)(*(int*)((nint)rep + 16)));
+		std.NarrowString* result = StringAppend(self, data, (uint)(*(int*)((nint)rep + 16)));
 		return result;
 	}
 
-	internal static unsafe std.au* StringAssign(std.au* self, std.au* _Right)
+	internal static unsafe std.NarrowString* StringAssign(std.NarrowString* self, std.NarrowString* _Right)
 	{
 		if (self != _Right)
 		{
-			std.dk* rep = (std.dk*)_Right;
+			std.NarrowStringVal* rep = (std.NarrowStringVal*)_Right;
 			sbyte* data = (sbyte*)rep;
 			if (16u <= (uint)(*(int*)((nint)rep + 20)))
 			{
 				data = (sbyte*)(*(int*)rep);
 			}
-			ane(self, data, (uint)(*(int*)((nint)rep + 16)));
+			StringAssign(self, data, (uint)(*(int*)((nint)rep + 16)));
 		}
 		return self;
 	}
 
-	internal static unsafe void StringAllocatorDestroy(std.dg* self)
+	internal static unsafe void StringAllocatorDestroy(std.NarrowStringAllocator* self)
 	{
 	}
 
-	internal static unsafe void WStringAllocatorDestroy(std.dh* self)
+	internal static unsafe void WStringAllocatorDestroy(std.WideStringAllocator* self)
 	{
 	}
 
-	internal static unsafe void ProductLevelVectorTidy(std.cr* self)
+	internal static unsafe void ProductLevelVectorTidy(std.ProductLevelVector* self)
 	{
 		if (*(int*)self != 0)
 		{
 			uint capacity = (uint)(*(int*)((nint)self + 8) - *(int*)self >> 3);
 			ProgInfo.ValidProductAndLevel* first = (ProgInfo.ValidProductAndLevel*)(*(int*)self);
-			aiv(first, capacity, 8u);
+			DeallocateBytes(first, capacity, 8u);
 			*(int*)self = 0;
 			*(int*)((nint)self + 4) = 0;
 			*(int*)((nint)self + 8) = 0;
 		}
 	}
 
-	internal static unsafe void ProductLevelDeallocate(std.dl* self, ProgInfo.ValidProductAndLevel* _Ptr, uint _Count)
+	internal static unsafe void ProductLevelDeallocate(std.ProductLevelAllocator* self, ProgInfo.ValidProductAndLevel* _Ptr, uint _Count)
 	{
-		aiv((void*)_Ptr, _Count, 8u);
+		DeallocateBytes((void*)_Ptr, _Count, 8u);
 	}
 
-	internal static unsafe void WStringBxtyDestroy(std.dj._Bxty* self)
-	{
-	}
-
-	internal static unsafe void StringBxtyDestroy(std.dk._Bxty* self)
+	internal static unsafe void WStringBxtyDestroy(std.WideStringVal._Bxty* self)
 	{
 	}
 
-	internal static unsafe void WStringTidy(std.cu* self)
+	internal static unsafe void StringBxtyDestroy(std.NarrowStringVal._Bxty* self)
 	{
-		std.dj* rep = (std.dj*)self;
+	}
+
+	internal static unsafe void WStringTidy(std.WideString* self)
+	{
+		std.WideStringVal* rep = (std.WideStringVal*)self;
 		if (8u <= (uint)(*(int*)((nint)rep + 20)))
 		{
 			char* buffer = (char*)(*(int*)rep);
 			uint size = (uint)(*(int*)((nint)rep + 20) + 1);
-			aiv(buffer, size, 2u);
+			DeallocateBytes(buffer, size, 2u);
 		}
 		*(int*)((nint)rep + 16) = 0;
 		*(int*)((nint)rep + 20) = 7;
 		*(char*)rep = '\0';
 	}
 
-	internal static unsafe void StringTidy(std.au* self)
+	internal static unsafe void StringTidy(std.NarrowString* self)
 	{
-		std.dk* rep = (std.dk*)self;
+		std.NarrowStringVal* rep = (std.NarrowStringVal*)self;
 		if (16u <= (uint)(*(int*)((nint)rep + 20)))
 		{
 			sbyte* buffer = (sbyte*)(*(int*)rep);
 			uint size = (uint)(*(int*)((nint)rep + 20) + 1);
-			aiv(buffer, size, 1u);
+			DeallocateBytes(buffer, size, 1u);
 		}
 		*(int*)((nint)rep + 16) = 0;
 		*(int*)((nint)rep + 20) = 15;
 		*(sbyte*)rep = 0;
 	}
 
-	internal static unsafe void StringTidyInit(std.au* self)
+	internal static unsafe void StringTidyInit(std.NarrowString* self)
 	{
-		std.dk* rep = (std.dk*)self;
+		std.NarrowStringVal* rep = (std.NarrowStringVal*)self;
 		*(int*)((nint)rep + 16) = 0;
 		*(int*)((nint)rep + 20) = 15;
 		*(sbyte*)rep = 0;
 	}
 
-	internal static unsafe void StringBecomeSmall(std.au* self)
+	internal static unsafe void StringBecomeSmall(std.NarrowString* self)
 	{
-		std.dk* rep = (std.dk*)self;
+		std.NarrowStringVal* rep = (std.NarrowStringVal*)self;
 		sbyte* buffer = (sbyte*)(*(int*)rep);
 		uint copyCount = (uint)(*(int*)((nint)rep + 16) + 1);
 		memcpy(rep, buffer, copyCount);
 		uint size = (uint)(*(int*)((nint)rep + 20) + 1);
-		aiv(buffer, size, 1u);
+		DeallocateBytes(buffer, size, 1u);
 		*(int*)((nint)rep + 20) = 15;
 	}
 
-	internal static unsafe void StringBufTidy(std.da* self)
+	internal static unsafe void StringBufTidy(std.StringBuf* self)
 	{
 		if ((*(int*)((nint)self + 60) & 1) != 0)
 		{
 			sbyte* end;
-			if (StreamBufPptr((std.de*)self) != null)
+			if (StreamBufPptr((std.StreamBuf*)self) != null)
 			{
-				end = StreamBufEpptr((std.de*)self);
+				end = StreamBufEpptr((std.StreamBuf*)self);
 			}
 			else
 			{
-				end = StreamBufEgptr((std.de*)self);
+				end = StreamBufEgptr((std.StreamBuf*)self);
 			}
-			sbyte* start = StreamBufEback((std.de*)self);
-			uint count = (uint)(int)((nint)end - (nint)StreamBufEback((std.de*)self));
-			aiv(start, count, 1u);
+			sbyte* start = StreamBufEback((std.StreamBuf*)self);
+			uint count = (uint)(int)((nint)end - (nint)StreamBufEback((std.StreamBuf*)self));
+			DeallocateBytes(start, count, 1u);
 		}
-		StreamBufSetg((std.de*)self, null, null, null);
-		StreamBufSetp((std.de*)self, null, null);
+		StreamBufSetg((std.StreamBuf*)self, null, null, null);
+		StreamBufSetp((std.StreamBuf*)self, null, null);
 		*(int*)((nint)self + 56) = 0;
 		*(int*)((nint)self + 60) = *(int*)((nint)self + 60) & -2;
 	}
 
-	internal static unsafe void LicenseDeallocate(std.dp* self, FNELicense* _Ptr, uint _Count)
+	internal static unsafe void LicenseDeallocate(std.LicenseAllocator* self, FNELicense* _Ptr, uint _Count)
 	{
-		aiv((void*)_Ptr, _Count, 88u);
+		DeallocateBytes((void*)_Ptr, _Count, 88u);
 	}
 
-	internal static unsafe int StringBufGetMode(std.da* self, int _Mode)
+	internal static unsafe int StringBufGetMode(std.StringBuf* self, int _Mode)
 	{
 		int num = 0;
 		if ((_Mode & 1) == 0)
@@ -1424,7 +1424,7 @@ internal partial class Module1
 		return num;
 	}
 
-	internal static unsafe std.dc* WriteString(std.dc* _Ostr, std.au* _Str)
+	internal static unsafe std.OStream* WriteString(std.OStream* _Ostr, std.NarrowString* _Str)
 	{
 		uint size = (uint)(*(int*)((nint)_Str + 16));
 		sbyte* data = (sbyte*)_Str;
@@ -1432,7 +1432,7 @@ internal partial class Module1
 		{
 			data = (sbyte*)(*(int*)_Str);
 		}
-		return aom(_Ostr, data, size);
+		return OStreamWrite(_Ostr, data, size);
 	}
 
 	internal static unsafe ProgInfo.ValidProductAndLevel* ProductLevelAddress(ProgInfo.ValidProductAndLevel* _Ptr)
@@ -1440,7 +1440,7 @@ internal partial class Module1
 		return _Ptr;
 	}
 
-	internal static unsafe void ProductLevelDestroyElement(std.dl* __unnamed000, ProgInfo.ValidProductAndLevel* _Ptr)
+	internal static unsafe void ProductLevelDestroyElement(std.ProductLevelAllocator* __unnamed000, ProgInfo.ValidProductAndLevel* _Ptr)
 	{
 	}
 
@@ -1471,17 +1471,17 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe std.cu* WStringReallocPushBack(std.cu* self, uint _Size_increase, std.q.__l2.cf _Fn, [MarshalAs(UnmanagedType.U2)] char ch)
+	internal static unsafe std.WideString* WStringReallocPushBack(std.WideString* self, uint _Size_increase, std.WideStringPushBackLambda.__l2.cf _Fn, [MarshalAs(UnmanagedType.U2)] char ch)
 	{
-		std.dj* rep = (std.dj*)self;
+		std.WideStringVal* rep = (std.WideStringVal*)self;
 		uint oldSize = (uint)(*(int*)((nint)rep + 16));
-		if (aog(self) - oldSize < _Size_increase)
+		if (WideStringMaxSize(self) - oldSize < _Size_increase)
 		{
-			aoe();
+			ThrowWideStringTooLong();
 		}
 		uint newSize = oldSize + _Size_increase;
 		uint oldCapacity = (uint)(*(int*)((nint)rep + 20));
-		uint newCapacity = aof(self, newSize);
+		uint newCapacity = WideStringCalculateGrowth(self, newSize);
 		char* newBuffer = (char*)AllocateBytes(newCapacity + 1u, 2u, true);
 		*(int*)((nint)rep + 16) = (int)newSize;
 		*(int*)((nint)rep + 20) = (int)newCapacity;
@@ -1491,7 +1491,7 @@ internal partial class Module1
 			memcpy(newBuffer, oldBuffer, oldSize * 2u);
 			*(char*)((nint)newBuffer + (int)(oldSize * 2u)) = ch;
 			*(char*)((nint)newBuffer + (int)((oldSize + 1u) * 2u)) = '\0';
-			aiv(oldBuffer, oldCapacity + 1u, 2u);
+			DeallocateBytes(oldBuffer, oldCapacity + 1u, 2u);
 			*(int*)rep = (int)newBuffer;
 		}
 		else
@@ -1504,15 +1504,15 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe std.cu* WStringReallocAssign(std.cu* self, uint _New_size, std.l.__l2.cg _Fn, char* source)
+	internal static unsafe std.WideString* WStringReallocAssign(std.WideString* self, uint _New_size, std.WideStringAssignLambda.__l2.cg _Fn, char* source)
 	{
-		if (_New_size > aog(self))
+		if (_New_size > WideStringMaxSize(self))
 		{
-			aoe();
+			ThrowWideStringTooLong();
 		}
-		std.dj* rep = (std.dj*)self;
+		std.WideStringVal* rep = (std.WideStringVal*)self;
 		uint oldCapacity = (uint)(*(int*)((nint)rep + 20));
-		uint newCapacity = aof(self, _New_size);
+		uint newCapacity = WideStringCalculateGrowth(self, _New_size);
 		char* newBuffer = (char*)AllocateBytes(newCapacity + 1u, 2u, true);
 		*(int*)((nint)rep + 16) = (int)_New_size;
 		*(int*)((nint)rep + 20) = (int)newCapacity;
@@ -1521,7 +1521,7 @@ internal partial class Module1
 		if (8u <= oldCapacity)
 		{
 			char* oldBuffer = (char*)(*(int*)rep);
-			aiv(oldBuffer, oldCapacity + 1u, 2u);
+			DeallocateBytes(oldBuffer, oldCapacity + 1u, 2u);
 			*(int*)rep = (int)newBuffer;
 		}
 		else
@@ -1531,15 +1531,15 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe std.au* StringReallocAssign(std.au* self, uint _New_size, std.k.__l2.ci _Fn, sbyte* source)
+	internal static unsafe std.NarrowString* StringReallocAssign(std.NarrowString* self, uint _New_size, std.NarrowStringAssignLambda.__l2.ci _Fn, sbyte* source)
 	{
-		if (_New_size > anc(self))
+		if (_New_size > StringMaxSize(self))
 		{
-			aoh();
+			ThrowStringTooLong();
 		}
-		std.dk* rep = (std.dk*)self;
+		std.NarrowStringVal* rep = (std.NarrowStringVal*)self;
 		uint oldCapacity = (uint)(*(int*)((nint)rep + 20));
-		uint newCapacity = aoi(self, _New_size);
+		uint newCapacity = StringCalculateGrowth(self, _New_size);
 		sbyte* newBuffer = (sbyte*)AllocateBytes(newCapacity + 1u, 1u, true);
 		*(int*)((nint)rep + 16) = (int)_New_size;
 		*(int*)((nint)rep + 20) = (int)newCapacity;
@@ -1548,7 +1548,7 @@ internal partial class Module1
 		if (16u <= oldCapacity)
 		{
 			sbyte* oldBuffer = (sbyte*)(*(int*)rep);
-			aiv(oldBuffer, oldCapacity + 1u, 1u);
+			DeallocateBytes(oldBuffer, oldCapacity + 1u, 1u);
 			*(int*)rep = (int)newBuffer;
 		}
 		else
@@ -1558,17 +1558,17 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe std.au* StringReallocAppend(std.au* self, uint _Size_increase, std.h.__l2.ck _Fn, sbyte* source, uint count)
+	internal static unsafe std.NarrowString* StringReallocAppend(std.NarrowString* self, uint _Size_increase, std.NarrowStringAppendLambda.__l2.ck _Fn, sbyte* source, uint count)
 	{
-		std.dk* rep = (std.dk*)self;
+		std.NarrowStringVal* rep = (std.NarrowStringVal*)self;
 		uint oldSize = (uint)(*(int*)((nint)rep + 16));
-		if (anc(self) - oldSize < _Size_increase)
+		if (StringMaxSize(self) - oldSize < _Size_increase)
 		{
-			aoh();
+			ThrowStringTooLong();
 		}
 		uint newSize = oldSize + _Size_increase;
 		uint oldCapacity = (uint)(*(int*)((nint)rep + 20));
-		uint newCapacity = aoi(self, newSize);
+		uint newCapacity = StringCalculateGrowth(self, newSize);
 		sbyte* newBuffer = (sbyte*)AllocateBytes(newCapacity + 1u, 1u, true);
 		*(int*)((nint)rep + 16) = (int)newSize;
 		*(int*)((nint)rep + 20) = (int)newCapacity;
@@ -1578,7 +1578,7 @@ internal partial class Module1
 			memcpy(newBuffer, oldBuffer, oldSize);
 			memcpy((void*)((nint)newBuffer + (int)oldSize), source, count);
 			*(sbyte*)((nint)newBuffer + (int)(oldSize + count)) = 0;
-			aiv(oldBuffer, oldCapacity + 1u, 1u);
+			DeallocateBytes(oldBuffer, oldCapacity + 1u, 1u);
 			*(int*)rep = (int)newBuffer;
 		}
 		else
@@ -1591,14 +1591,14 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe void ProductLevelDestroyRange(ProgInfo.ValidProductAndLevel* _First, ProgInfo.ValidProductAndLevel* _Last, std.dl* _Al)
+	internal static unsafe void ProductLevelDestroyRange(ProgInfo.ValidProductAndLevel* _First, ProgInfo.ValidProductAndLevel* _Last, std.ProductLevelAllocator* _Al)
 	{
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool StringEquals(std.au* self, sbyte* _Ptr)
+	internal static unsafe bool StringEquals(std.NarrowString* self, sbyte* _Ptr)
 	{
-		std.dk* rep = (std.dk*)self;
+		std.NarrowStringVal* rep = (std.NarrowStringVal*)self;
 		uint otherLength = strlen(_Ptr);
 		sbyte* data = (sbyte*)rep;
 		if (16u <= (uint)(*(int*)((nint)rep + 20)))
@@ -1610,10 +1610,10 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool StringEquals(std.au* self, std.au* _Right)
+	internal static unsafe bool StringEquals(std.NarrowString* self, std.NarrowString* _Right)
 	{
-		std.dk* left = (std.dk*)self;
-		std.dk* right = (std.dk*)_Right;
+		std.NarrowStringVal* left = (std.NarrowStringVal*)self;
+		std.NarrowStringVal* right = (std.NarrowStringVal*)_Right;
 		sbyte* rightData = (sbyte*)right;
 		if (16u <= (uint)(*(int*)((nint)right + 20)))
 		{
@@ -1629,17 +1629,17 @@ internal partial class Module1
 		return leftSize == rightSize && memcmp(leftData, rightData, leftSize) == 0;
 	}
 
-	internal static unsafe std.au* StringReallocGrow(std.au* self, uint _Size_increase, std.u.__l11.co _Fn)
+	internal static unsafe std.NarrowString* StringReallocGrow(std.NarrowString* self, uint _Size_increase, std.NarrowStringReallocGrowLambda.__l11.co _Fn)
 	{
-		std.dk* rep = (std.dk*)self;
+		std.NarrowStringVal* rep = (std.NarrowStringVal*)self;
 		uint oldSize = (uint)(*(int*)((nint)rep + 16));
-		if (anc(self) - oldSize < _Size_increase)
+		if (StringMaxSize(self) - oldSize < _Size_increase)
 		{
-			aoh();
+			ThrowStringTooLong();
 		}
 		uint newSize = oldSize + _Size_increase;
 		uint oldCapacity = (uint)(*(int*)((nint)rep + 20));
-		uint newCapacity = aoi(self, newSize);
+		uint newCapacity = StringCalculateGrowth(self, newSize);
 		sbyte* newBuffer = (sbyte*)AllocateBytes(newCapacity + 1u, 1u, true);
 		*(int*)((nint)rep + 16) = (int)newSize;
 		*(int*)((nint)rep + 20) = (int)newCapacity;
@@ -1647,7 +1647,7 @@ internal partial class Module1
 		{
 			sbyte* oldBuffer = (sbyte*)(*(int*)rep);
 			memcpy(newBuffer, oldBuffer, oldSize + 1u);
-			aiv(oldBuffer, oldCapacity + 1u, 1u);
+			DeallocateBytes(oldBuffer, oldCapacity + 1u, 1u);
 			*(int*)rep = (int)newBuffer;
 		}
 		else
@@ -1658,17 +1658,17 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe std.au* StringReallocInsert(std.au* self, uint _Size_increase, std.m.__l2.cp _Fn, uint offset, sbyte* source, uint count)
+	internal static unsafe std.NarrowString* StringReallocInsert(std.NarrowString* self, uint _Size_increase, std.NarrowStringInsertLambda.__l2.cp _Fn, uint offset, sbyte* source, uint count)
 	{
-		std.dk* rep = (std.dk*)self;
+		std.NarrowStringVal* rep = (std.NarrowStringVal*)self;
 		uint oldSize = (uint)(*(int*)((nint)rep + 16));
-		if (anc(self) - oldSize < _Size_increase)
+		if (StringMaxSize(self) - oldSize < _Size_increase)
 		{
-			aoh();
+			ThrowStringTooLong();
 		}
 		uint newSize = oldSize + _Size_increase;
 		uint oldCapacity = (uint)(*(int*)((nint)rep + 20));
-		uint newCapacity = aoi(self, newSize);
+		uint newCapacity = StringCalculateGrowth(self, newSize);
 		sbyte* newBuffer = (sbyte*)AllocateBytes(newCapacity + 1u, 1u, true);
 		*(int*)((nint)rep + 16) = (int)newSize;
 		*(int*)((nint)rep + 20) = (int)newCapacity;
@@ -1678,7 +1678,7 @@ internal partial class Module1
 			memcpy(newBuffer, oldBuffer, offset);
 			memcpy((void*)((nint)newBuffer + (int)offset), source, count);
 			memcpy((void*)((nint)newBuffer + (int)offset + (int)count), (void*)((nint)oldBuffer + (int)offset), oldSize - offset + 1u);
-			aiv(oldBuffer, oldCapacity + 1u, 1u);
+			DeallocateBytes(oldBuffer, oldCapacity + 1u, 1u);
 			*(int*)rep = (int)newBuffer;
 		}
 		else
@@ -1883,7 +1883,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IsValidatedBy(ProgInfo* whatToActivate, ProdCode potentialParentProd, LevCode potentialParentLev)
 	{
-		std.cr* entries = (std.cr*)whatToActivate;
+		std.ProductLevelVector* entries = (std.ProductLevelVector*)whatToActivate;
 		ProgInfo.ValidProductAndLevel* current = (ProgInfo.ValidProductAndLevel*)(*(int*)entries);
 		ProgInfo.ValidProductAndLevel* last = (ProgInfo.ValidProductAndLevel*)(*(int*)((nint)entries + 4));
 		while (current != last)
@@ -1907,17 +1907,17 @@ internal partial class Module1
 		return verToBeChecked - 0.01 <= potentialParentVer;
 	}
 
-	internal static unsafe std.au* StringReallocReplace(std.au* self, uint _Size_increase, std.r.__l2.ex _Fn, uint offset, uint removedCount, sbyte* source, uint count)
+	internal static unsafe std.NarrowString* StringReallocReplace(std.NarrowString* self, uint _Size_increase, std.NarrowStringReplaceLambda.__l2.ex _Fn, uint offset, uint removedCount, sbyte* source, uint count)
 	{
-		std.dk* rep = (std.dk*)self;
+		std.NarrowStringVal* rep = (std.NarrowStringVal*)self;
 		uint oldSize = (uint)(*(int*)((nint)rep + 16));
-		if (anc(self) - oldSize < _Size_increase)
+		if (StringMaxSize(self) - oldSize < _Size_increase)
 		{
-			aoh();
+			ThrowStringTooLong();
 		}
 		uint newSize = oldSize + _Size_increase;
 		uint oldCapacity = (uint)(*(int*)((nint)rep + 20));
-		uint newCapacity = aoi(self, newSize);
+		uint newCapacity = StringCalculateGrowth(self, newSize);
 		sbyte* newBuffer = (sbyte*)AllocateBytes(newCapacity + 1u, 1u, true);
 		*(int*)((nint)rep + 16) = (int)newSize;
 		*(int*)((nint)rep + 20) = (int)newCapacity;
@@ -1927,7 +1927,7 @@ internal partial class Module1
 			memcpy(newBuffer, oldBuffer, offset);
 			memcpy((void*)((nint)newBuffer + (int)offset), source, count);
 			memcpy((void*)((nint)newBuffer + (int)offset + (int)count), (void*)((nint)oldBuffer + (int)offset + (int)removedCount), oldSize - removedCount - offset + 1u);
-			aiv(oldBuffer, oldCapacity + 1u, 1u);
+			DeallocateBytes(oldBuffer, oldCapacity + 1u, 1u);
 			*(int*)rep = (int)newBuffer;
 		}
 		else
@@ -1943,8 +1943,8 @@ internal partial class Module1
 	internal static unsafe void ActivationRegEntryAssign(ActivationRegEntry* self, ActivationRegEntry* rhs)
 	{
 		UserInfoCopy((UserInfo*)((nint)self + 48), (UserInfo*)((nint)rhs + 48));
-		StringAssign((std.au*)((nint)self + 24), (std.au*)((nint)rhs + 24));
-		StringAssign((std.au*)self, (std.au*)rhs);
+		StringAssign((std.NarrowString*)((nint)self + 24), (std.NarrowString*)((nint)rhs + 24));
+		StringAssign((std.NarrowString*)self, (std.NarrowString*)rhs);
 		*(byte*)((nint)self + 144) = *(byte*)((nint)rhs + 144);
 		*(byte*)((nint)self + 145) = *(byte*)((nint)rhs + 145);
 		*(byte*)((nint)self + 146) = *(byte*)((nint)rhs + 146);
@@ -1954,12 +1954,12 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool ActivationRegEntryEquals(ActivationRegEntry* self, ActivationRegEntry* rhs)
 	{
-		return StringEquals((std.au*)((nint)self + 24), (std.au*)((nint)rhs + 24)) && *(byte*)((nint)self + 144) == *(byte*)((nint)rhs + 144) && *(byte*)((nint)self + 146) == *(byte*)((nint)rhs + 146) && *(long*)((nint)self + 152) == *(long*)((nint)rhs + 152);
+		return StringEquals((std.NarrowString*)((nint)self + 24), (std.NarrowString*)((nint)rhs + 24)) && *(byte*)((nint)self + 144) == *(byte*)((nint)rhs + 144) && *(byte*)((nint)self + 146) == *(byte*)((nint)rhs + 146) && *(long*)((nint)self + 152) == *(long*)((nint)rhs + 152);
 	}
 
-	internal static unsafe uint StringFind(std.au* self, sbyte _Ch, uint _Off)
+	internal static unsafe uint StringFind(std.NarrowString* self, sbyte _Ch, uint _Off)
 	{
-		std.dk* rep = (std.dk*)self;
+		std.NarrowStringVal* rep = (std.NarrowStringVal*)self;
 		sbyte* data = (sbyte*)rep;
 		if (16u <= (uint)(*(int*)((nint)rep + 20)))
 		{
@@ -1979,13 +1979,13 @@ internal partial class Module1
 
 	internal static unsafe void UserInfoCopy(UserInfo* self, UserInfo* rhs)
 	{
-		StringAssign((std.au*)((nint)self + 24), (std.au*)((nint)rhs + 24));
-		StringAssign((std.au*)self, (std.au*)rhs);
-		StringAssign((std.au*)((nint)self + 72), (std.au*)((nint)rhs + 72));
-		StringAssign((std.au*)((nint)self + 48), (std.au*)((nint)rhs + 48));
+		StringAssign((std.NarrowString*)((nint)self + 24), (std.NarrowString*)((nint)rhs + 24));
+		StringAssign((std.NarrowString*)self, (std.NarrowString*)rhs);
+		StringAssign((std.NarrowString*)((nint)self + 72), (std.NarrowString*)((nint)rhs + 72));
+		StringAssign((std.NarrowString*)((nint)self + 48), (std.NarrowString*)((nint)rhs + 48));
 	}
 
-	internal static unsafe string GetString(std.au* str)
+	internal static unsafe string GetString(std.NarrowString* str)
 	{
 		sbyte* value = (sbyte*)str;
 		if (16u <= (uint)(*(int*)((nint)str + 20)))
@@ -1995,7 +1995,7 @@ internal partial class Module1
 		return new string(value);
 	}
 
-	internal static unsafe string wGetString(std.cu* str)
+	internal static unsafe string wGetString(std.WideString* str)
 	{
 		char* value = (char*)str;
 		if (8u <= (uint)(*(int*)((nint)str + 20)))
@@ -2055,7 +2055,7 @@ internal partial class Module1
 
 	internal static RegistryKey GetWriteableRegistryBranch()
 	{
-		switch (sj)
+		switch (writeableBranch)
 		{
 		case 1:
 			return Registry.LocalMachine;
@@ -2066,15 +2066,15 @@ internal partial class Module1
 		default:
 			if (CheckForWriteableKey(Registry.LocalMachine))
 			{
-				sj = 1;
+				writeableBranch = 1;
 				return Registry.LocalMachine;
 			}
 			if (CheckForWriteableKey(Registry.CurrentUser))
 			{
-				sj = 2;
+				writeableBranch = 2;
 				return Registry.CurrentUser;
 			}
-			sj = 3;
+			writeableBranch = 3;
 			return null;
 		}
 	}
@@ -2200,42 +2200,42 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool LicenseEquals(FNELicense* self, FNELicense* rhs)
 	{
-		return StringEquals((std.au*)self, (std.au*)rhs) && StringEquals((std.au*)((nint)self + 24), (std.au*)((nint)rhs + 24));
+		return StringEquals((std.NarrowString*)self, (std.NarrowString*)rhs) && StringEquals((std.NarrowString*)((nint)self + 24), (std.NarrowString*)((nint)rhs + 24));
 	}
 
-	internal static unsafe void IStringStreamVbaseDestroy(std.fx* self)
+	internal static unsafe void IStringStreamVbaseDestroy(std.IStringStream* self)
 	{
-		ash((std.fx*)((nint)self + 112));
-		BasicIosDestroy((std.df*)((nint)self + 112));
+		IStringStreamDestroy((std.IStringStream*)((nint)self + 112));
+		BasicIosDestroy((std.BasicIos*)((nint)self + 112));
 	}
 
-	internal static unsafe void OFStreamVbaseDestroy(std.fy* self)
+	internal static unsafe void OFStreamVbaseDestroy(std.OFStream* self)
 	{
-		asl((std.fy*)((nint)self + 104));
-		BasicIosDestroy((std.df*)((nint)self + 104));
+		OFStreamDestroy((std.OFStream*)((nint)self + 104));
+		BasicIosDestroy((std.BasicIos*)((nint)self + 104));
 	}
 
 	internal static unsafe FNELicense* GetCurrentLicense(FNEActivationHelperBase* self)
 	{
-		ara(self);
+		ReloadLicenses(self);
 		return (FNELicense*)((nint)self + 28);
 	}
 
 	internal static unsafe int GetActivatedLicenseCount(FNEActivationHelperBase* self)
 	{
-		ara(self);
-		std.cv* licenses = (std.cv*)((nint)self + 4);
+		ReloadLicenses(self);
+		std.LicenseVector* licenses = (std.LicenseVector*)((nint)self + 4);
 		return (*(int*)((nint)licenses + 4) - *(int*)licenses) / 88;
 	}
 
 	internal static unsafe int GetAvailableLicenseCount(FNEActivationHelperBase* self)
 	{
-		ara(self);
-		std.cv* licenses = (std.cv*)((nint)self + 16);
+		ReloadLicenses(self);
+		std.LicenseVector* licenses = (std.LicenseVector*)((nint)self + 16);
 		return (*(int*)((nint)licenses + 4) - *(int*)licenses) / 88;
 	}
 
-	internal static unsafe int FeatureNameToProductAndLevel(std.au* featureName, ProdCode* prod, LevCode* lev)
+	internal static unsafe int FeatureNameToProductAndLevel(std.NarrowString* featureName, ProdCode* prod, LevCode* lev)
 	{
 		if (StringEquals(featureName, FNE_Feature_co_profe))
 		{
@@ -2258,37 +2258,37 @@ internal partial class Module1
 		return 0;
 	}
 
-	internal static unsafe void SetServerUrl(FNEActivationHelperBase* self, std.au* inURL)
+	internal static unsafe void SetServerUrl(FNEActivationHelperBase* self, std.NarrowString* inURL)
 	{
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IsLicenseActivated(FNEActivationHelperBase* self, FNELicense* feature)
 	{
-		return ark((std.cv*)((nint)self + 4), feature);
+		return ContainsLicense((std.LicenseVector*)((nint)self + 4), feature);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IsFeatureActivated(FNEActivationHelperBase* self, std.cv* activatedLicenses, std.au* featureName)
+	internal static unsafe bool IsFeatureActivated(FNEActivationHelperBase* self, std.LicenseVector* activatedLicenses, std.NarrowString* featureName)
 	{
-		return arl(activatedLicenses, featureName);
+		return ContainsFeature(activatedLicenses, featureName);
 	}
 
-	internal static unsafe void IFStreamVbaseDestroy(std.fz* self)
+	internal static unsafe void IFStreamVbaseDestroy(std.IFStream* self)
 	{
-		asf((std.fz*)((nint)self + 104));
-		BasicIosDestroy((std.df*)((nint)self + 104));
+		IFStreamDestroy((std.IFStream*)((nint)self + 104));
+		BasicIosDestroy((std.BasicIos*)((nint)self + 104));
 	}
 
-	internal static unsafe std.fj* LicenseIteratorConstruct(std.fj* self, FNELicense* _Parg, std._Container_base0* _Pvector)
+	internal static unsafe std.LicenseVectorIterator* LicenseIteratorConstruct(std.LicenseVectorIterator* self, FNELicense* _Parg, std._Container_base0* _Pvector)
 	{
 		*(int*)self = (int)_Parg;
 		return self;
 	}
 
-	internal static unsafe std.cz* StringBegin(std.au* self, std.cz* iterator)
+	internal static unsafe std.NarrowStringIterator* StringBegin(std.NarrowString* self, std.NarrowStringIterator* iterator)
 	{
-		std.dk* rep = (std.dk*)self;
+		std.NarrowStringVal* rep = (std.NarrowStringVal*)self;
 		sbyte* data = (sbyte*)rep;
 		if (16u <= (uint)(*(int*)((nint)rep + 20)))
 		{
@@ -2298,24 +2298,24 @@ internal partial class Module1
 		return iterator;
 	}
 
-	internal static unsafe void FileBufResetBack(std.gb* self)
+	internal static unsafe void FileBufResetBack(std.FileBuf* self)
 	{
-		if ((nint)StreamBufEback((std.de*)self) == (nint)self + 60)
+		if ((nint)StreamBufEback((std.StreamBuf*)self) == (nint)self + 60)
 		{
-			StreamBufSetg((std.de*)self, (sbyte*)(*(int*)((nint)self + 80)), (sbyte*)(*(int*)((nint)self + 80)), (sbyte*)(*(int*)((nint)self + 84)));
+			StreamBufSetg((std.StreamBuf*)self, (sbyte*)(*(int*)((nint)self + 80)), (sbyte*)(*(int*)((nint)self + 80)), (sbyte*)(*(int*)((nint)self + 84)));
 		}
 	}
 
-	internal static unsafe std.gb* FileBufClose(std.gb* self)
+	internal static unsafe std.FileBuf* FileBufClose(std.FileBuf* self)
 	{
-		std.gb* result = self;
+		std.FileBuf* result = self;
 		if (*(int*)((nint)self + 76) == 0)
 		{
 			result = null;
 		}
 		else
 		{
-			if (!asw(self))
+			if (!FileBufEndWrite(self))
 			{
 				result = null;
 			}
@@ -2324,21 +2324,21 @@ internal partial class Module1
 				result = null;
 			}
 		}
-		asx(self, null, std.gb._Initfl._Closefl);
+		FileBufInit(self, null, std.FileBuf._Initfl._Closefl);
 		return result;
 	}
 
-	internal static unsafe std.au* StringReallocPushBack(std.au* self, uint _Size_increase, std.p.__l2.cl _Fn, sbyte ch)
+	internal static unsafe std.NarrowString* StringReallocPushBack(std.NarrowString* self, uint _Size_increase, std.NarrowStringPushBackLambda.__l2.cl _Fn, sbyte ch)
 	{
-		std.dk* rep = (std.dk*)self;
+		std.NarrowStringVal* rep = (std.NarrowStringVal*)self;
 		uint oldSize = (uint)(*(int*)((nint)rep + 16));
-		if (anc(self) - oldSize < _Size_increase)
+		if (StringMaxSize(self) - oldSize < _Size_increase)
 		{
-			aoh();
+			ThrowStringTooLong();
 		}
 		uint newSize = oldSize + _Size_increase;
 		uint oldCapacity = (uint)(*(int*)((nint)rep + 20));
-		uint newCapacity = aoi(self, newSize);
+		uint newCapacity = StringCalculateGrowth(self, newSize);
 		sbyte* newBuffer = (sbyte*)AllocateBytes(newCapacity + 1u, 1u, true);
 		*(int*)((nint)rep + 16) = (int)newSize;
 		*(int*)((nint)rep + 20) = (int)newCapacity;
@@ -2348,7 +2348,7 @@ internal partial class Module1
 			memcpy(newBuffer, oldBuffer, oldSize);
 			*(sbyte*)((nint)newBuffer + (int)oldSize) = ch;
 			*(sbyte*)((nint)newBuffer + (int)(oldSize + 1u)) = 0;
-			aiv(oldBuffer, oldCapacity + 1u, 1u);
+			DeallocateBytes(oldBuffer, oldCapacity + 1u, 1u);
 			*(int*)rep = (int)newBuffer;
 		}
 		else
@@ -2361,15 +2361,15 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe std.au* StringReallocAssignChars(std.au* self, uint _New_size, std.j.__l2.ch _Fn, sbyte ch)
+	internal static unsafe std.NarrowString* StringReallocAssignChars(std.NarrowString* self, uint _New_size, std.NarrowStringAssignCharsLambda.__l2.ch _Fn, sbyte ch)
 	{
-		if (_New_size > anc(self))
+		if (_New_size > StringMaxSize(self))
 		{
-			aoh();
+			ThrowStringTooLong();
 		}
-		std.dk* rep = (std.dk*)self;
+		std.NarrowStringVal* rep = (std.NarrowStringVal*)self;
 		uint oldCapacity = (uint)(*(int*)((nint)rep + 20));
-		uint newCapacity = aoi(self, _New_size);
+		uint newCapacity = StringCalculateGrowth(self, _New_size);
 		sbyte* newBuffer = (sbyte*)AllocateBytes(newCapacity + 1u, 1u, true);
 		*(int*)((nint)rep + 16) = (int)_New_size;
 		*(int*)((nint)rep + 20) = (int)newCapacity;
@@ -2378,7 +2378,7 @@ internal partial class Module1
 		if (16u <= oldCapacity)
 		{
 			sbyte* oldBuffer = (sbyte*)(*(int*)rep);
-			aiv(oldBuffer, oldCapacity + 1u, 1u);
+			DeallocateBytes(oldBuffer, oldCapacity + 1u, 1u);
 			*(int*)rep = (int)newBuffer;
 		}
 		else
@@ -2388,17 +2388,17 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe std.au* StringReallocAppendChars(std.au* self, uint _Size_increase, std.g.__l2.cj _Fn, uint count, sbyte ch)
+	internal static unsafe std.NarrowString* StringReallocAppendChars(std.NarrowString* self, uint _Size_increase, std.NarrowStringAppendCharsLambda.__l2.cj _Fn, uint count, sbyte ch)
 	{
-		std.dk* rep = (std.dk*)self;
+		std.NarrowStringVal* rep = (std.NarrowStringVal*)self;
 		uint oldSize = (uint)(*(int*)((nint)rep + 16));
-		if (anc(self) - oldSize < _Size_increase)
+		if (StringMaxSize(self) - oldSize < _Size_increase)
 		{
-			aoh();
+			ThrowStringTooLong();
 		}
 		uint newSize = oldSize + _Size_increase;
 		uint oldCapacity = (uint)(*(int*)((nint)rep + 20));
-		uint newCapacity = aoi(self, newSize);
+		uint newCapacity = StringCalculateGrowth(self, newSize);
 		sbyte* newBuffer = (sbyte*)AllocateBytes(newCapacity + 1u, 1u, true);
 		*(int*)((nint)rep + 16) = (int)newSize;
 		*(int*)((nint)rep + 20) = (int)newCapacity;
@@ -2408,7 +2408,7 @@ internal partial class Module1
 			memcpy(newBuffer, oldBuffer, oldSize);
 			memset((void*)((nint)newBuffer + (int)oldSize), ch, count);
 			*(sbyte*)((nint)newBuffer + (int)(oldSize + count)) = 0;
-			aiv(oldBuffer, oldCapacity + 1u, 1u);
+			DeallocateBytes(oldBuffer, oldCapacity + 1u, 1u);
 			*(int*)rep = (int)newBuffer;
 		}
 		else
@@ -2421,14 +2421,14 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe void ShowHelpFile(FNEActivationHelperWin* self, std.au* helpFilePath)
+	internal static unsafe void ShowHelpFile(FNEActivationHelperWin* self, std.NarrowString* helpFilePath)
 	{
 		ShowWebPage(GetString(helpFilePath), false);
 	}
 
 	internal static unsafe void ApplyLevelFiveEntry(ProgInfo* self)
 	{
-		std.cr* entries = (std.cr*)self;
+		std.ProductLevelVector* entries = (std.ProductLevelVector*)self;
 		ProgInfo.ValidProductAndLevel* current = (ProgInfo.ValidProductAndLevel*)(*(int*)entries);
 		ProgInfo.ValidProductAndLevel* last = (ProgInfo.ValidProductAndLevel*)(*(int*)((nint)entries + 4));
 		while (current != last)
@@ -2460,7 +2460,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe int GetTimebombStatusFromActCode(std.au* actcode)
+	internal static unsafe int GetTimebombStatusFromActCode(std.NarrowString* actcode)
 	{
 		long timebombFromActCode = GetTimebombFromActCode(actcode);
 		int result = GetTimebombStatus(timebombFromActCode);
@@ -2469,27 +2469,27 @@ internal partial class Module1
 
 	internal static void BAResetCache()
 	{
-		ye = false;
+		cacheIsSet = false;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool BAIsCacheSet()
 	{
-		bool result = ye;
+		bool result = cacheIsSet;
 		return result;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IsActivationCached(ProgInfo* whatToActivate, [MarshalAs(UnmanagedType.U1)] bool overrideToUseLegacy)
 	{
-		if (!ye || (ni && overrideToUseLegacy))
+		if (!cacheIsSet || (useLegacyActivation && overrideToUseLegacy))
 		{
 			return false;
 		}
 		OfficeVer ver = (OfficeVer)(*(int*)((nint)whatToActivate + 20));
 		LevCode lev = (LevCode)(*(int*)((nint)whatToActivate + 16));
 		ProdCode prod = (ProdCode)(*(int*)((nint)whatToActivate + 12));
-		return yb == ver && yd == lev && yf == prod;
+		return cachedOfficeVer == ver && cachedLev == lev && cachedProd == prod;
 	}
 
 	internal static int GetLaunchCountValue(ProdCode prod, LevCode level, OfficeVer ver)
@@ -2529,15 +2529,15 @@ internal partial class Module1
 		return DecryptLaunchCount(num, prod, level, ver);
 	}
 
-	internal static unsafe void SkuLicenseVectorDestroy(std.gm* self)
+	internal static unsafe void SkuLicenseVectorDestroy(std.SkuVector* self)
 	{
 		SkuLicenseVectorTidy(self);
 	}
 
-	internal static unsafe uint StringFind(std.au* self, std.au* _Right, uint _Off)
+	internal static unsafe uint StringFind(std.NarrowString* self, std.NarrowString* _Right, uint _Off)
 	{
-		std.dk* rep = (std.dk*)self;
-		std.dk* needleRep = (std.dk*)_Right;
+		std.NarrowStringVal* rep = (std.NarrowStringVal*)self;
+		std.NarrowStringVal* needleRep = (std.NarrowStringVal*)_Right;
 		sbyte* needle = (sbyte*)needleRep;
 		if (16u <= (uint)(*(int*)((nint)needleRep + 20)))
 		{
@@ -2551,48 +2551,48 @@ internal partial class Module1
 		return TraitsFind(data, (uint)(*(int*)((nint)rep + 16)), _Off, needle, (uint)(*(int*)((nint)needleRep + 16)));
 	}
 
-	internal static unsafe void SkuLicenseVectorTidy(std.gm* self)
+	internal static unsafe void SkuLicenseVectorTidy(std.SkuVector* self)
 	{
 		if (*(int*)self != 0)
 		{
 			SKU_FNELicense* last = (SKU_FNELicense*)(*(int*)((nint)self + 4));
 			for (SKU_FNELicense* current = (SKU_FNELicense*)(*(int*)self); current != last; current = (SKU_FNELicense*)((nint)current + 104))
 			{
-				auy(current, 0u);
+				DeleteSku(current, 0u);
 			}
 			uint capacity = (uint)((*(int*)((nint)self + 8) - *(int*)self) / 104);
 			SKU_FNELicense* first = (SKU_FNELicense*)(*(int*)self);
-			aiv(first, capacity, 104u);
+			DeallocateBytes(first, capacity, 104u);
 			*(int*)self = 0;
 			*(int*)((nint)self + 4) = 0;
 			*(int*)((nint)self + 8) = 0;
 		}
 	}
 
-	internal static unsafe void SkuLicenseVectorChangeArray(std.gm* self, SKU_FNELicense* _Newvec, uint _Newsize, uint _Newcapacity)
+	internal static unsafe void SkuLicenseVectorChangeArray(std.SkuVector* self, SKU_FNELicense* _Newvec, uint _Newsize, uint _Newcapacity)
 	{
 		if (*(int*)self != 0)
 		{
 			SKU_FNELicense* last = (SKU_FNELicense*)(*(int*)((nint)self + 4));
 			for (SKU_FNELicense* current = (SKU_FNELicense*)(*(int*)self); current != last; current = (SKU_FNELicense*)((nint)current + 104))
 			{
-				auy(current, 0u);
+				DeleteSku(current, 0u);
 			}
 			uint capacity = (uint)((*(int*)((nint)self + 8) - *(int*)self) / 104);
 			SKU_FNELicense* first = (SKU_FNELicense*)(*(int*)self);
-			aiv(first, capacity, 104u);
+			DeallocateBytes(first, capacity, 104u);
 		}
 		*(int*)self = (int)_Newvec;
 		*(int*)((nint)self + 4) = (int)((nint)_Newvec + (int)_Newsize * 104);
 		*(int*)((nint)self + 8) = (int)((nint)_Newvec + (int)_Newcapacity * 104);
 	}
 
-	internal static unsafe void SkuLicenseDeallocate(std.go* self, SKU_FNELicense* _Ptr, uint _Count)
+	internal static unsafe void SkuLicenseDeallocate(std.SkuAllocator* self, SKU_FNELicense* _Ptr, uint _Count)
 	{
-		aiv((void*)_Ptr, _Count, 104u);
+		DeallocateBytes((void*)_Ptr, _Count, 104u);
 	}
 
-	internal static unsafe std.gl* SkuLicenseIteratorConstruct(std.gl* self, SKU_FNELicense* _Parg, std._Container_base0* _Pvector)
+	internal static unsafe std.SkuLicenseVectorIterator* SkuLicenseIteratorConstruct(std.SkuLicenseVectorIterator* self, SKU_FNELicense* _Parg, std._Container_base0* _Pvector)
 	{
 		*(int*)self = (int)_Parg;
 		return self;
@@ -2603,17 +2603,17 @@ internal partial class Module1
 		return _Ptr;
 	}
 
-	internal static unsafe void SkuLicenseDestroyElement(std.go* __unnamed000, SKU_FNELicense* _Ptr)
+	internal static unsafe void SkuLicenseDestroyElement(std.SkuAllocator* __unnamed000, SKU_FNELicense* _Ptr)
 	{
-		auy(_Ptr, 0u);
+		DeleteSku(_Ptr, 0u);
 	}
 
-	internal static unsafe void SkuLicenseDestroyRange(SKU_FNELicense* _First, SKU_FNELicense* _Last, std.go* _Al)
+	internal static unsafe void SkuLicenseDestroyRange(SKU_FNELicense* _First, SKU_FNELicense* _Last, std.SkuAllocator* _Al)
 	{
 		SKU_FNELicense* current = _First;
 		while (current != _Last)
 		{
-			auy(current, 0u);
+			DeleteSku(current, 0u);
 			current = (SKU_FNELicense*)((nint)current + 104);
 		}
 	}
@@ -2637,14 +2637,14 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe std.cv* LicenseVectorAssign(std.cv* self, std.cv* _Right)
+	internal static unsafe std.LicenseVector* LicenseVectorAssign(std.LicenseVector* self, std.LicenseVector* _Right)
 	{
 		if (self != _Right)
 		{
 			FNELicense* last = (FNELicense*)(*(int*)((nint)_Right + 4));
 			FNELicense* first = (FNELicense*)(*(int*)_Right);
 			std.forward_iterator_tag category = default(std.forward_iterator_tag);
-			awt(self, first, last, category);
+			AssignLicenses(self, first, last, category);
 		}
 		return self;
 	}
@@ -2659,14 +2659,14 @@ internal partial class Module1
 
 	internal static unsafe void BitQueueDestroy(BitQueue* self)
 	{
-		axf((std.hk*)self);
+		DequeTidy((std.BitDeque*)self);
 	}
 
 	internal static unsafe void BitQueuePushBits(BitQueue* self, byte bits, int n)
 	{
 		for (int i = 0; i < n; i++)
 		{
-			awy(self, (byte)(bits & 1));
+			DequePushBack(self, (byte)(bits & 1));
 			bits = (byte)((uint)bits >> 1);
 		}
 	}
@@ -2677,16 +2677,16 @@ internal partial class Module1
 		{
 			return 0;
 		}
-		byte bit = *axe((std.hk*)self);
-		axd((std.hk*)self);
+		byte bit = *DequeFront((std.BitDeque*)self);
+		DequePopFront((std.BitDeque*)self);
 		return bit;
 	}
 
-	internal static unsafe void DequeAllocatorDestroy(std.hl* self)
+	internal static unsafe void DequeAllocatorDestroy(std.BitDequeAllocator* self)
 	{
 	}
 
-	internal static unsafe void DequeGrowMap(std.hk* self, uint _Count)
+	internal static unsafe void DequeGrowMap(std.BitDeque* self, uint _Count)
 	{
 		uint mapSize = (uint)(*(int*)((nint)self + 8));
 		uint newMapSize = (0u < mapSize) ? mapSize : 1u;
@@ -2694,7 +2694,7 @@ internal partial class Module1
 		{
 			if (uint.MaxValue / 16u - newMapSize < newMapSize)
 			{
-				axp(self);
+				ThrowDequeTooLong(self);
 			}
 			newMapSize *= 2u;
 		}
@@ -2718,20 +2718,20 @@ internal partial class Module1
 		if (*(int*)((nint)self + 4) != 0)
 		{
 			uint oldMapSize = (uint)(*(int*)((nint)self + 8));
-			aiv(oldMap, oldMapSize, 4u);
+			DeallocateBytes(oldMap, oldMapSize, 4u);
 		}
 		*(int*)((nint)self + 4) = (int)newMap;
 		*(int*)((nint)self + 8) = *(int*)((nint)self + 8) + (int)_Count;
 	}
 
-	internal static unsafe void DequeIteratorDestroy(std.ho* self)
+	internal static unsafe void DequeIteratorDestroy(std.BitDequeIterator* self)
 	{
 	}
 
-	internal static unsafe void ContainerProxyDelete(std.hn* self)
+	internal static unsafe void ContainerProxyDelete(std.ContainerProxyOwner* self)
 	{
 		std._Container_proxy* proxy = (std._Container_proxy*)(*(int*)self);
-		aiv(proxy, 1u, 8u);
+		DeallocateBytes(proxy, 1u, 8u);
 		*(int*)self = 0;
 	}
 
@@ -2743,7 +2743,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool MessagePopupOkCancelSuppressable(std.au* message, std.au* title, std.au* guidForSuppression)
+	internal static unsafe bool MessagePopupOkCancelSuppressable(std.NarrowString* message, std.NarrowString* title, std.NarrowString* guidForSuppression)
 	{
 		sbyte* guidText = (sbyte*)guidForSuppression;
 		if (16u <= (uint)(*(int*)((nint)guidForSuppression + 20)))
@@ -2785,9 +2785,9 @@ internal partial class Module1
 		_mbsnbcpy((byte*)result, (byte*)data, size);
 	}
 
-	internal static unsafe void StringSetSize(std.au* self, uint _Newsize)
+	internal static unsafe void StringSetSize(std.NarrowString* self, uint _Newsize)
 	{
-		std.dk* rep = (std.dk*)self;
+		std.NarrowStringVal* rep = (std.NarrowStringVal*)self;
 		*(int*)((nint)rep + 16) = (int)_Newsize;
 		sbyte* data = (sbyte*)rep;
 		if (16u <= (uint)(*(int*)((nint)rep + 20)))
@@ -2840,7 +2840,7 @@ internal partial class Module1
 	{
 		if (*(int*)self != 0)
 		{
-			ayc((_bstr_t.Data_t*)(*(int*)self));
+			BstrDataRelease((_bstr_t.Data_t*)(*(int*)self));
 			*(int*)self = 0;
 		}
 	}
@@ -2859,66 +2859,66 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe int CodecvtDoEncoding(std.io* self)
+	internal static unsafe int CodecvtDoEncoding(std.Utf8Codecvt* self)
 	{
 		return 0;
 	}
 
-	internal static unsafe int CodecvtDoMaxLength(std.io* self)
+	internal static unsafe int CodecvtDoMaxLength(std.Utf8Codecvt* self)
 	{
 		return 6;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool CodecvtDoAlwaysNoconv(std.io* self)
+	internal static unsafe bool CodecvtDoAlwaysNoconv(std.Utf8Codecvt* self)
 	{
 		return false;
 	}
 
-	internal static unsafe int CodecvtDoUnshift(std.io* self, _Mbstatet* __unnamed000, sbyte* _First2, sbyte* __unnamed002, sbyte** _Mid2)
+	internal static unsafe int CodecvtDoUnshift(std.Utf8Codecvt* self, _Mbstatet* __unnamed000, sbyte* _First2, sbyte* __unnamed002, sbyte** _Mid2)
 	{
 		*(int*)_Mid2 = (int)_First2;
 		return 0;
 	}
 
-	internal static unsafe void WStringVectorDestroy(std.ip* self)
+	internal static unsafe void WStringVectorDestroy(std.WideStringVector* self)
 	{
-		azc(self);
+		WStringVectorTidy(self);
 	}
 
-	internal static unsafe void WStringDeallocate(std.iq* self, std.cu* _Ptr, uint _Count)
+	internal static unsafe void WStringDeallocate(std.WideStringVectorAllocator* self, std.WideString* _Ptr, uint _Count)
 	{
-		aiv((void*)_Ptr, _Count, 24u);
+		DeallocateBytes((void*)_Ptr, _Count, 24u);
 	}
 
-	internal static unsafe std.cu* WStringAssign(std.cu* self, std.cu* _Right)
+	internal static unsafe std.WideString* WStringAssign(std.WideString* self, std.WideString* _Right)
 	{
-		std.dj* rep = (std.dj*)_Right;
+		std.WideStringVal* rep = (std.WideStringVal*)_Right;
 		char* data = (char*)rep;
 		if (8u <= (uint)(*(int*)((nint)rep + 20)))
 		{
 			data = (char*)(*(int*)rep);
 		}
-		std.cu* result = azh(self, data, (uint)(*(int*)((nint)rep + 16)));
+		std.WideString* result = WideStringAssign(self, data, (uint)(*(int*)((nint)rep + 16)));
 		return result;
 	}
 
-	internal static unsafe std.cu* WStringAddress(std.cu* _Ptr)
+	internal static unsafe std.WideString* WStringAddress(std.WideString* _Ptr)
 	{
 		return _Ptr;
 	}
 
-	internal static unsafe std.cu* WStringReallocAppend(std.cu* self, uint _Size_increase, std.i.__l2.cm _Fn, char* source, uint count)
+	internal static unsafe std.WideString* WStringReallocAppend(std.WideString* self, uint _Size_increase, std.WideStringAppendLambda.__l2.cm _Fn, char* source, uint count)
 	{
-		std.dj* rep = (std.dj*)self;
+		std.WideStringVal* rep = (std.WideStringVal*)self;
 		uint oldSize = (uint)(*(int*)((nint)rep + 16));
-		if (aog(self) - oldSize < _Size_increase)
+		if (WideStringMaxSize(self) - oldSize < _Size_increase)
 		{
-			aoe();
+			ThrowWideStringTooLong();
 		}
 		uint newSize = oldSize + _Size_increase;
 		uint oldCapacity = (uint)(*(int*)((nint)rep + 20));
-		uint newCapacity = aof(self, newSize);
+		uint newCapacity = WideStringCalculateGrowth(self, newSize);
 		char* newBuffer = (char*)AllocateBytes(newCapacity + 1u, 2u, true);
 		*(int*)((nint)rep + 16) = (int)newSize;
 		*(int*)((nint)rep + 20) = (int)newCapacity;
@@ -2928,7 +2928,7 @@ internal partial class Module1
 			memcpy(newBuffer, oldBuffer, oldSize * 2u);
 			memcpy((void*)((nint)newBuffer + (int)(oldSize * 2u)), source, count * 2u);
 			*(char*)((nint)newBuffer + (int)((oldSize + count) * 2u)) = '\0';
-			aiv(oldBuffer, oldCapacity + 1u, 2u);
+			DeallocateBytes(oldBuffer, oldCapacity + 1u, 2u);
 			*(int*)rep = (int)newBuffer;
 		}
 		else
@@ -2941,14 +2941,14 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe void WStringBecomeSmall(std.cu* self)
+	internal static unsafe void WStringBecomeSmall(std.WideString* self)
 	{
-		std.dj* rep = (std.dj*)self;
+		std.WideStringVal* rep = (std.WideStringVal*)self;
 		char* buffer = (char*)(*(int*)rep);
 		uint copyCount = (uint)(*(int*)((nint)rep + 16) + 1);
 		memcpy(rep, buffer, copyCount * 2u);
 		uint size = (uint)(*(int*)((nint)rep + 20) + 1);
-		aiv(buffer, size, 2u);
+		DeallocateBytes(buffer, size, 2u);
 		*(int*)((nint)rep + 20) = 7;
 	}
 
@@ -2965,17 +2965,17 @@ internal partial class Module1
 		return _RNext;
 	}
 
-	internal static unsafe std.cu* WStringReallocGrow(std.cu* self, uint _Size_increase, std.w.__l11.ik _Fn)
+	internal static unsafe std.WideString* WStringReallocGrow(std.WideString* self, uint _Size_increase, std.WideStringReallocGrowLambda.__l11.ik _Fn)
 	{
-		std.dj* rep = (std.dj*)self;
+		std.WideStringVal* rep = (std.WideStringVal*)self;
 		uint oldSize = (uint)(*(int*)((nint)rep + 16));
-		if (aog(self) - oldSize < _Size_increase)
+		if (WideStringMaxSize(self) - oldSize < _Size_increase)
 		{
-			aoe();
+			ThrowWideStringTooLong();
 		}
 		uint newSize = oldSize + _Size_increase;
 		uint oldCapacity = (uint)(*(int*)((nint)rep + 20));
-		uint newCapacity = aof(self, newSize);
+		uint newCapacity = WideStringCalculateGrowth(self, newSize);
 		char* newBuffer = (char*)AllocateBytes(newCapacity + 1u, 2u, true);
 		*(int*)((nint)rep + 16) = (int)newSize;
 		*(int*)((nint)rep + 20) = (int)newCapacity;
@@ -2983,7 +2983,7 @@ internal partial class Module1
 		{
 			char* oldBuffer = (char*)(*(int*)rep);
 			memcpy(newBuffer, oldBuffer, (oldSize + 1u) * 2u);
-			aiv(oldBuffer, oldCapacity + 1u, 2u);
+			DeallocateBytes(oldBuffer, oldCapacity + 1u, 2u);
 			*(int*)rep = (int)newBuffer;
 		}
 		else
@@ -2994,17 +2994,17 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe std.cu* WStringReallocInsert(std.cu* self, uint _Size_increase, std.o.__l2.il _Fn, uint offset, char* source, uint count)
+	internal static unsafe std.WideString* WStringReallocInsert(std.WideString* self, uint _Size_increase, std.WideStringInsertLambda.__l2.il _Fn, uint offset, char* source, uint count)
 	{
-		std.dj* rep = (std.dj*)self;
+		std.WideStringVal* rep = (std.WideStringVal*)self;
 		uint oldSize = (uint)(*(int*)((nint)rep + 16));
-		if (aog(self) - oldSize < _Size_increase)
+		if (WideStringMaxSize(self) - oldSize < _Size_increase)
 		{
-			aoe();
+			ThrowWideStringTooLong();
 		}
 		uint newSize = oldSize + _Size_increase;
 		uint oldCapacity = (uint)(*(int*)((nint)rep + 20));
-		uint newCapacity = aof(self, newSize);
+		uint newCapacity = WideStringCalculateGrowth(self, newSize);
 		char* newBuffer = (char*)AllocateBytes(newCapacity + 1u, 2u, true);
 		*(int*)((nint)rep + 16) = (int)newSize;
 		*(int*)((nint)rep + 20) = (int)newCapacity;
@@ -3014,7 +3014,7 @@ internal partial class Module1
 			memcpy(newBuffer, oldBuffer, offset * 2u);
 			memcpy((void*)((nint)newBuffer + (int)(offset * 2u)), source, count * 2u);
 			memcpy((void*)((nint)newBuffer + (int)(offset * 2u) + (int)(count * 2u)), (void*)((nint)oldBuffer + (int)(offset * 2u)), (oldSize - offset + 1u) * 2u);
-			aiv(oldBuffer, oldCapacity + 1u, 2u);
+			DeallocateBytes(oldBuffer, oldCapacity + 1u, 2u);
 			*(int*)rep = (int)newBuffer;
 		}
 		else
@@ -3070,20 +3070,20 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsNativeInitializationPending()
 	{
-		return (bag() && !ahu) || (bah() && !aib && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized);
+		return (HasPerProcess() && !initializedPerProcess) || (HasNative() && !initializedNative && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsModuleInitialized()
 	{
-		return ahs;
+		return moduleInitialized;
 	}
 
 	[SecuritySafeCritical]
 	internal static unsafe void InitializeDefaultAppDomain(b.LanguageSupport* self)
 	{
 		GcRootSetString((iw*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-		bak();
+		InitializeDefaultDomain();
 	}
 
 	[DebuggerStepThrough]
@@ -3104,14 +3104,14 @@ internal partial class Module1
 	internal static unsafe int NativeExitCallback(void* cookie)
 	{
 		_exit_callback();
-		ahu = false;
-		if (ahy)
+		initializedPerProcess = false;
+		if (nativeExitPending)
 		{
 			_cexit();
 			__scrt_current_native_startup_state = __scrt_native_startup_state.uninitialized;
-			ahy = false;
+			nativeExitPending = false;
 		}
-		aib = false;
+		initializedNative = false;
 		return 0;
 	}
 
@@ -3120,13 +3120,13 @@ internal partial class Module1
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	internal static void DomainUnload(object sender, EventArgs e)
 	{
-		if (ahw != 0 && Interlocked.Exchange(ref ahq, 1) == 0)
+		if (exitCallbackEnabled != 0 && Interlocked.Exchange(ref exitGuard, 1) == 0)
 		{
-			bool isLastDomain = Interlocked.Decrement(ref ahv) == 0;
+			bool isLastDomain = Interlocked.Decrement(ref domainCount) == 0;
 			RunAppExitCallbacks();
 			if (isLastDomain)
 			{
-				bau();
+				UninitializeDefaultDomain();
 			}
 		}
 	}
@@ -3138,11 +3138,11 @@ internal partial class Module1
 	{
 		try
 		{
-			bool isLastDomain = Interlocked.Decrement(ref ahv) == 0;
+			bool isLastDomain = Interlocked.Decrement(ref domainCount) == 0;
 			RunAppExitCallbacks();
 			if (isLastDomain)
 			{
-				bau();
+				UninitializeDefaultDomain();
 			}
 		}
 		catch (Exception nestedException)
@@ -3184,10 +3184,10 @@ internal partial class Module1
 			}
 			finally
 			{
-				Interlocked.Increment(ref ahv);
+				Interlocked.Increment(ref domainCount);
 				counted = true;
 			}
-			bar(self);
+			InitializeCurrentDomain(self);
 		}
 		catch (Exception ex)
 		{
@@ -3248,9 +3248,9 @@ internal partial class Module1
 	[SecurityCritical]
 	internal static unsafe ValueType GetLockHandle()
 	{
-		if (aii != null)
+		if (managedHandle != null)
 		{
-			nint ptr = new IntPtr(aii);
+			nint ptr = new IntPtr(managedHandle);
 			return GCHandle.FromIntPtr(ptr);
 		}
 		return null;
@@ -3260,8 +3260,8 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static unsafe void SetLockObject(object value)
 	{
-		aii = null;
-		bbh(value);
+		managedHandle = null;
+		AllocLockHandle(value);
 	}
 
 	[DebuggerStepThrough]
@@ -3269,7 +3269,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsLockInitialized()
 	{
-		return bbi() != null;
+		return GetLockObject() != null;
 	}
 
 	[SecurityCritical]
@@ -3280,19 +3280,19 @@ internal partial class Module1
 		{
 			object value = new object();
 			SetLockObject(value);
-			aij = 0;
+			initLockCount = 0;
 		}
-		aij++;
+		initLockCount++;
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
 	internal static void RemoveLockReference()
 	{
-		aij--;
-		if (aij == 0)
+		initLockCount--;
+		if (initLockCount == 0)
 		{
-			bbj();
+			FreeLockHandle();
 		}
 	}
 
@@ -3300,14 +3300,14 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static void EnterLock()
 	{
-		Monitor.Enter(bbi());
+		Monitor.Enter(GetLockObject());
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
 	internal static void ExitLock()
 	{
-		Monitor.Exit(bbi());
+		Monitor.Exit(GetLockObject());
 	}
 
 	[DebuggerStepThrough]
@@ -3422,9 +3422,9 @@ internal partial class Module1
 		if (InitializeLock())
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(128);
-			aig = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
-			aik = aig;
-			aih = 32u;
+			__onexitbegin_m = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
+			__onexitend_m = __onexitbegin_m;
+			__exit_list_size = 32u;
 			result = 1;
 		}
 		return result;
@@ -3446,7 +3446,7 @@ internal partial class Module1
 
 	internal static unsafe void RegisterAtExit()
 	{
-		_atexit_m(&bbu);
+		_atexit_m(&_Fac_tidy_m);
 	}
 
 	internal static unsafe void FacetRegister(std._Facet_base* _This)
@@ -3458,7 +3458,7 @@ internal partial class Module1
 		{
 			if (node != null)
 			{
-				*(int*)node = (int)ain;
+				*(int*)node = (int)_Fac_head;
 				*(int*)((nint)node + 4) = (int)_This;
 				result = node;
 			}
@@ -3475,7 +3475,7 @@ internal partial class Module1
 				delete(node, 8u);
 			}
 		}
-		ain = result;
+		_Fac_head = result;
 	}
 
 	[DebuggerStepThrough]

@@ -14,16 +14,16 @@ internal partial class Module1
     internal static uint __native_dllmain_reason = uint.MaxValue;
     internal static uint __native_vcclrit_reason = uint.MaxValue;
     internal static __enative_startup_state __native_startup_state;
-    internal static bool ht;
-    internal static bool hu;
-    internal static bool hv;
-    internal static bool ig;
-    internal static int hw;
-    internal static uint ik;
-    internal static unsafe void* il;
-    internal static unsafe void* im;
-    internal static unsafe std._Fac_node* kj;
-    internal static int qp;
+    internal static bool initializedPerProcess;
+    internal static bool moduleInitialized;
+    internal static bool initializedNative;
+    internal static bool nativeExitPending;
+    internal static int domainCount;
+    internal static uint __exit_list_size;
+    internal static unsafe void* __onexitbegin_m;
+    internal static unsafe void* __onexitend_m;
+    internal static unsafe std._Fac_node* _Fac_head;
+    internal static int writeableBranch;
 
     // The module's start, as a C++/CLI module initializer runs it when the library loads.
     [ModuleInitializer]
@@ -36,40 +36,40 @@ internal partial class Module1
     }
 
     // The module has per-process initializers (its process exit list) and native ones (the C runtime's).
-    internal static bool wd()
+    internal static bool HasPerProcess()
     {
         return true;
     }
 
-    internal static bool we()
+    internal static bool HasNative()
     {
         return true;
     }
 
     // The start of the module in the default domain.
-    internal static void wh()
+    internal static void InitializeDefaultDomain()
     {
-        if (wd() && !ht)
+        if (HasPerProcess() && !initializedPerProcess)
         {
             _initatexit_m();
-            ht = true;
+            initializedPerProcess = true;
         }
-        if (we() && !hv && __native_startup_state == __enative_startup_state.__uninitialized)
+        if (HasNative() && !initializedNative && __native_startup_state == __enative_startup_state.__uninitialized)
         {
             __native_startup_state = __enative_startup_state.__initialized;
-            hv = true;
-            ig = true;
+            initializedNative = true;
+            nativeExitPending = true;
         }
         nativeLoaded = true;
     }
 
-    internal static unsafe void wv(b.LanguageSupport* d)
+    internal static unsafe void InitializeCurrentDomain(b.LanguageSupport* d)
     {
         initProgress = b.Progress.State.Started;
         _initatexit_app_domain();
         if (ShouldRunStartup())
         {
-            ReportDefaultAppDomainFailure(d);
+            InitializeDefaultAppDomain(d);
         }
         initProgress = b.Progress.State.Succeeded;
         registerProgress = b.Progress.State.Started;
@@ -77,26 +77,26 @@ internal partial class Module1
         b.ModuleUninitializer._ModuleUninitializer.AddHandler(new EventHandler(OnAppDomainUnload));
         registerProgress = b.Progress.State.Succeeded;
         exitCallbackEnabled = 1;
-        hu = true;
+        moduleInitialized = true;
     }
 
     // The end of the module in the default domain, once the last domain that used it unloads.
-    internal static unsafe void wy()
+    internal static unsafe void UninitializeDefaultDomain()
     {
         OnProcessExit(null);
     }
 
-    internal static unsafe void xl(object value)
+    internal static unsafe void AllocLockHandle(object value)
     {
         managedHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
     }
 
-    internal static unsafe object xm()
+    internal static unsafe object GetLockObject()
     {
         return managedHandle == null ? null : GCHandle.FromIntPtr(new IntPtr(managedHandle)).Target;
     }
 
-    internal static unsafe void xn()
+    internal static unsafe void FreeLockHandle()
     {
         GCHandle.FromIntPtr(new IntPtr(managedHandle)).Free();
         managedHandle = null;
@@ -160,10 +160,10 @@ internal partial class Module1
 
     internal static unsafe void _exit_callback()
     {
-        RunExitList(ref il, ref im, ref ik);
+        RunExitList(ref __onexitbegin_m, ref __onexitend_m, ref __exit_list_size);
     }
 
-    internal static unsafe void yp(std._Fac_node* d)
+    internal static unsafe void ReleaseNodeFacet(std._Fac_node* d)
     {
         std.locale.facet* released = FacetDecref(*(std.locale.facet**)((byte*)d + 4));
         if (released != null)
@@ -173,7 +173,7 @@ internal partial class Module1
     }
 
     // The licence check: a product needs activation unless the licence service grants the feature of its product and level, at its version.
-    internal static unsafe bool aae(ActivateCheck* d, LevCode lev, OfficeVer ver, ProdCode prod)
+    internal static unsafe bool NeedsActivation(ActivateCheck* d, LevCode lev, OfficeVer ver, ProdCode prod)
     {
         flcError* error;
         flcLicensing* licensing;
@@ -195,7 +195,7 @@ internal partial class Module1
     }
 
     // -1 where the product needs activation (the user warned if asked), else 0.
-    internal static unsafe int aab(ActivateCheck* d, bool showWarning)
+    internal static unsafe int CheckActivation(ActivateCheck* d, bool showWarning)
     {
         if (!NeedsActivation(d))
         {
@@ -209,14 +209,14 @@ internal partial class Module1
     }
 
     // Tries to activate: the user's details go to the licence server, and the product counts as activated once the service grants it.
-    internal static unsafe bool zp(ActivateCheck* d)
+    internal static unsafe bool TryToActivate(ActivateCheck* d)
     {
         flcError* error;
         flcComm* comm;
         void* response;
         uint responseSize;
         FlcErrorCreate(&error);
-        byte[] request = Encoding.UTF8.GetBytes(GetString((std.ValueLifetimeOps*)((byte*)d + 28)) + "\n" + GetString((std.ValueLifetimeOps*)((byte*)d + 84)));
+        byte[] request = Encoding.UTF8.GetBytes(GetString((std.NarrowString*)((byte*)d + 28)) + "\n" + GetString((std.NarrowString*)((byte*)d + 84)));
         bool sent = false;
         if (FlcCommCreate(&comm, error) != 0)
         {
@@ -248,9 +248,9 @@ internal partial class Module1
 
     // The deque<unsigned char> of a BitQueue: its auxiliary object 0, allocators 4, 8, 12, map 16,
     // map size 20, offset 24, size 28; blocks of 16.
-    internal static unsafe void abx(std.fs* d)
+    internal static unsafe void DequeConstruct(std.BitDeque* d)
     {
-        std._Aux_cont* aux = AllocateGbAux((std.gb*)((byte*)d + 4), 1u);
+        std._Aux_cont* aux = AllocateGbAux((std.AuxAllocator*)((byte*)d + 4), 1u);
         InitAuxContainer(aux, (std._Container_base_aux*)d);
         *(std._Aux_cont**)d = aux;
         *(int*)((byte*)d + 16) = 0;
@@ -259,7 +259,7 @@ internal partial class Module1
         *(int*)((byte*)d + 28) = 0;
     }
 
-    internal static unsafe void aby(std.fs* d)
+    internal static unsafe void DequeDestroy(std.BitDeque* d)
     {
         byte** map = *(byte***)((byte*)d + 16);
         uint mapSize = *(uint*)((byte*)d + 20);
@@ -267,27 +267,27 @@ internal partial class Module1
         {
             if (map[block] != null)
             {
-                FreeFtBytes((std.ForwardOps*)((byte*)d + 12), map[block], 16u);
+                FreeFtBytes((std.ByteAllocator*)((byte*)d + 12), map[block], 16u);
             }
         }
         if (map != null)
         {
-            FreeGcBytePtrs((std.gc*)((byte*)d + 8), map, mapSize);
+            FreeGcBytePtrs((std.DequeMapAllocator*)((byte*)d + 8), map, mapSize);
         }
         ReleaseFxBase((std.fx*)d);
     }
 
-    internal static unsafe void acj(std.ga* d)
+    internal static unsafe void FreeAuxObject(std.ga* d)
     {
-        FreeGbAuxBlock((std.gb*)((byte*)d + 4), *(std._Aux_cont**)d, 1u);
+        FreeGbAuxBlock((std.AuxAllocator*)((byte*)d + 4), *(std._Aux_cont**)d, 1u);
         *(std._Aux_cont**)d = null;
     }
 
-    internal static unsafe void GrowBitQueueMap(std.fs* d, uint count)
+    internal static unsafe void GrowBitQueueMap(std.BitDeque* d, uint count)
     {
         byte*** map = (byte***)((byte*)d + 16);
         uint* mapSize = (uint*)((byte*)d + 20);
-        std.gc* mapAllocator = (std.gc*)((byte*)d + 8);
+        std.DequeMapAllocator* mapAllocator = (std.DequeMapAllocator*)((byte*)d + 8);
         byte* none = null;
         uint increment = Math.Max(*mapSize / 2u, 8u);
         if (count < increment)
@@ -317,9 +317,9 @@ internal partial class Module1
         *mapSize += count;
     }
 
-    internal static unsafe void abt(BitQueue* queue, byte val)
+    internal static unsafe void DequePushBack(BitQueue* queue, byte val)
     {
-        std.fs* d = (std.fs*)queue;
+        std.BitDeque* d = (std.BitDeque*)queue;
         uint offset = *(uint*)((byte*)d + 24);
         uint size = *(uint*)((byte*)d + 28);
         if ((offset + size) % 16u == 0u && *(uint*)((byte*)d + 20) <= (size + 16u) / 16u)
@@ -336,20 +336,20 @@ internal partial class Module1
         byte** map = *(byte***)((byte*)d + 16);
         if (map[block] == null)
         {
-            map[block] = AllocateFtBytes((std.ForwardOps*)((byte*)d + 12), 16u);
+            map[block] = AllocateFtBytes((std.ByteAllocator*)((byte*)d + 12), 16u);
         }
-        ConstructByte((std.ForwardOps*)((byte*)d + 12), map[block] + newOffset % 16u, &val);
+        ConstructByte((std.ByteAllocator*)((byte*)d + 12), map[block] + newOffset % 16u, &val);
         *(uint*)((byte*)d + 28) = size + 1u;
     }
 
-    internal static unsafe byte* aca(std.fs* d)
+    internal static unsafe byte* DequeFront(std.BitDeque* d)
     {
         int* front = stackalloc int[2];
-        CreateFzFromFs(d, (std.fz*)front);
-        return GetFzBytePointer((std.fz*)front);
+        CreateFzFromFs(d, (std.BitDequeIterator*)front);
+        return GetFzBytePointer((std.BitDequeIterator*)front);
     }
 
-    internal static unsafe void acb(std.fs* d)
+    internal static unsafe void DequePopFront(std.BitDeque* d)
     {
         uint* offset = (uint*)((byte*)d + 24);
         uint* size = (uint*)((byte*)d + 28);
@@ -362,9 +362,9 @@ internal partial class Module1
     }
 
     // A deque iterator: the deque's auxiliary object at 0, the offset at 4.
-    internal static unsafe byte* acz(std.gd* d)
+    internal static unsafe byte* DequeIteratorDereference(std.BitDequeConstIterator* d)
     {
-        std.fs* deque = (std.fs*)GetAuxContainer(*(std._Aux_cont**)d);
+        std.BitDeque* deque = (std.BitDeque*)GetAuxContainer(*(std._Aux_cont**)d);
         uint offset = *(uint*)((byte*)d + 4);
         uint block = offset / 16u;
         uint mapSize = *(uint*)((byte*)deque + 20);
@@ -375,22 +375,22 @@ internal partial class Module1
         return (*(byte***)((byte*)deque + 16))[block] + offset % 16u;
     }
 
-    internal static unsafe byte* adk(uint count, byte* hint)
+    internal static unsafe byte* AllocateBytes(uint count, byte* hint)
     {
         return (byte*)@new(count);
     }
 
-    internal static unsafe byte** ado(uint count, byte** hint)
+    internal static unsafe byte** AllocateBytePointers(uint count, byte** hint)
     {
         return (byte**)@new(count * 4u);
     }
 
-    internal static unsafe std._Aux_cont* adr(uint count, std._Aux_cont* hint)
+    internal static unsafe std._Aux_cont* AllocateAuxObjects(uint count, std._Aux_cont* hint)
     {
         return (std._Aux_cont*)@new(count * 4u);
     }
 
-    internal static unsafe void adw(byte** first, uint count, byte** val)
+    internal static unsafe void FillPointers(byte** first, uint count, byte** val)
     {
         FillPointerValues(first, count, val, default(std._Range_checked_iterator_tag));
     }

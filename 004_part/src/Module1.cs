@@ -99,15 +99,15 @@ internal partial class Module1
 
     [DllImport("stubs", EntryPoint = "ConstructString", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.ValueLifetimeOps* ConstructString(std.ValueLifetimeOps* p0, std.ValueLifetimeOps* p1);
+    public static extern unsafe std.NarrowString* ConstructString(std.NarrowString* p0, std.NarrowString* p1);
 
     [DllImport("stubs", EntryPoint = "DestroyString", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void DestroyString(std.ValueLifetimeOps* p0);
+    public static extern unsafe void DestroyString(std.NarrowString* p0);
 
     [DllImport("stubs", EntryPoint = "StringCStr", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe sbyte* StringCStr(std.ValueLifetimeOps* p0);
+    public static extern unsafe sbyte* StringCStr(std.NarrowString* p0);
 
     [DllImport("stubs", EntryPoint = "new", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
@@ -177,84 +177,84 @@ internal partial class Module1
 
     [DllImport("stubs", EntryPoint = "DestroyStringStream", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void DestroyStringStream(std.dt* p0);
+    public static extern unsafe void DestroyStringStream(std.StringStream* p0);
 
     [DllImport("stubs", EntryPoint = "ConstructString", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.ValueLifetimeOps* ConstructString(std.ValueLifetimeOps* p0);
+    public static extern unsafe std.NarrowString* ConstructString(std.NarrowString* p0);
 
     [DllImport("stubs", EntryPoint = "ConstructString", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.ValueLifetimeOps* ConstructString(std.ValueLifetimeOps* p0, sbyte* p1);
+    public static extern unsafe std.NarrowString* ConstructString(std.NarrowString* p0, sbyte* p1);
 
     [DllImport("stubs", EntryPoint = "AssignString", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.ValueLifetimeOps* AssignString(std.ValueLifetimeOps* p0, std.ValueLifetimeOps* p1);
+    public static extern unsafe std.NarrowString* AssignString(std.NarrowString* p0, std.NarrowString* p1);
 
     [DllImport("stubs", EntryPoint = "AppendString", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.ValueLifetimeOps* AppendString(std.ValueLifetimeOps* p0, std.ValueLifetimeOps* p1);
+    public static extern unsafe std.NarrowString* AppendString(std.NarrowString* p0, std.NarrowString* p1);
 
     [DllImport("stubs", EntryPoint = "AppendString", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.ValueLifetimeOps* AppendString(std.ValueLifetimeOps* p0, sbyte* p1);
+    public static extern unsafe std.NarrowString* AppendString(std.NarrowString* p0, sbyte* p1);
 
     [DllImport("stubs", EntryPoint = "StringAt", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe sbyte* StringAt(std.ValueLifetimeOps* p0, uint p1);
+    public static extern unsafe sbyte* StringAt(std.NarrowString* p0, uint p1);
 
     [DllImport("stubs", EntryPoint = "StringSize", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe uint StringSize(std.ValueLifetimeOps* p0);
+    public static extern unsafe uint StringSize(std.NarrowString* p0);
 
     [DllImport("stubs", EntryPoint = "StringIsEmpty", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    public static extern unsafe bool StringIsEmpty(std.ValueLifetimeOps* p0);
+    public static extern unsafe bool StringIsEmpty(std.NarrowString* p0);
 
     [DllImport("stubs", EntryPoint = "StringSubstr", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.ValueLifetimeOps* StringSubstr(std.ValueLifetimeOps* p0, std.ValueLifetimeOps* p1, uint p2, uint p3);
+    public static extern unsafe std.NarrowString* StringSubstr(std.NarrowString* p0, std.NarrowString* p1, uint p2, uint p3);
 
     [DllImport("stubs", EntryPoint = "ConstructWString", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.du* ConstructWString(std.du* p0, char* p1);
+    public static extern unsafe std.WideString* ConstructWString(std.WideString* p0, char* p1);
 
     [DllImport("stubs", EntryPoint = "ConstructWString", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.du* ConstructWString(std.du* p0, std.du* p1);
+    public static extern unsafe std.WideString* ConstructWString(std.WideString* p0, std.WideString* p1);
 
     [DllImport("stubs", EntryPoint = "DestroyWString", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void DestroyWString(std.du* p0);
+    public static extern unsafe void DestroyWString(std.WideString* p0);
 
     [DllImport("stubs", EntryPoint = "AppendWChar", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.du* AppendWChar(std.du* p0, [MarshalAs(UnmanagedType.U2)] char p1);
+    public static extern unsafe std.WideString* AppendWChar(std.WideString* p0, [MarshalAs(UnmanagedType.U2)] char p1);
 
     [DllImport("stubs", EntryPoint = "SetStreamState", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void SetStreamState(std.au* p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2);
+    public static extern unsafe void SetStreamState(std.BasicIos* p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2);
 
     [DllImport("stubs", EntryPoint = "StreamBuffer", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.av* StreamBuffer(std.au* p0);
+    public static extern unsafe std.StreamBuf* StreamBuffer(std.BasicIos* p0);
 
     [DllImport("stubs", EntryPoint = "WriteInt", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.at* WriteInt(std.at* p0, int p1);
+    public static extern unsafe std.OStream* WriteInt(std.OStream* p0, int p1);
 
     [DllImport("stubs", EntryPoint = "FlushStream", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.at* FlushStream(std.at* p0);
+    public static extern unsafe std.OStream* FlushStream(std.OStream* p0);
 
     [DllImport("stubs", EntryPoint = "ConstructStringStream", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.dt* ConstructStringStream(std.dt* p0, int p1, int p2);
+    public static extern unsafe std.StringStream* ConstructStringStream(std.StringStream* p0, int p1, int p2);
 
     [DllImport("stubs", EntryPoint = "StringStreamStr", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.ValueLifetimeOps* StringStreamStr(std.dt* p0, std.ValueLifetimeOps* p1);
+    public static extern unsafe std.NarrowString* StringStreamStr(std.StringStream* p0, std.NarrowString* p1);
 
     [DllImport("stubs", EntryPoint = "AssignStorage", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
@@ -262,31 +262,31 @@ internal partial class Module1
 
     [DllImport("stubs", EntryPoint = "BufferPutChar", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int BufferPutChar(std.av* p0, sbyte p1);
+    public static extern unsafe int BufferPutChar(std.StreamBuf* p0, sbyte p1);
 
     [DllImport("stubs", EntryPoint = "LockBuffer", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void LockBuffer(std.av* p0);
+    public static extern unsafe void LockBuffer(std.StreamBuf* p0);
 
     [DllImport("stubs", EntryPoint = "StreamFill", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe sbyte StreamFill(std.au* p0);
+    public static extern unsafe sbyte StreamFill(std.BasicIos* p0);
 
     [DllImport("stubs", EntryPoint = "UnlockBuffer", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void UnlockBuffer(std.av* p0);
+    public static extern unsafe void UnlockBuffer(std.StreamBuf* p0);
 
     [DllImport("stubs", EntryPoint = "StreamTie", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.at* StreamTie(std.au* p0);
+    public static extern unsafe std.OStream* StreamTie(std.BasicIos* p0);
 
     [DllImport("stubs", EntryPoint = "StreamSuffix", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void StreamSuffix(std.at* p0);
+    public static extern unsafe void StreamSuffix(std.OStream* p0);
 
     [DllImport("stubs", EntryPoint = "BufferPutChars", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int BufferPutChars(std.av* p0, sbyte* p1, int p2);
+    public static extern unsafe int BufferPutChars(std.StreamBuf* p0, sbyte* p1, int p2);
 
     [DllImport("stubs", EntryPoint = "__CxxQueryExceptionSize", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
@@ -315,15 +315,15 @@ internal partial class Module1
 
     [DllImport("stubs", EntryPoint = "ConcatStrings", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.ValueLifetimeOps* ConcatStrings(std.ValueLifetimeOps* __valarg, std.ValueLifetimeOps* __lhsarg, sbyte* __rhsarg);
+    public static extern unsafe std.NarrowString* ConcatStrings(std.NarrowString* __valarg, std.NarrowString* __lhsarg, sbyte* __rhsarg);
 
     [DllImport("stubs", EntryPoint = "ConcatStrings", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.ValueLifetimeOps* ConcatStrings(std.ValueLifetimeOps* __valarg, sbyte* __lhsarg, std.ValueLifetimeOps* __rhsarg);
+    public static extern unsafe std.NarrowString* ConcatStrings(std.NarrowString* __valarg, sbyte* __lhsarg, std.NarrowString* __rhsarg);
 
     [DllImport("stubs", EntryPoint = "ConcatStrings", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.ValueLifetimeOps* ConcatStrings(std.ValueLifetimeOps* __valarg, std.ValueLifetimeOps* __lhsarg, std.ValueLifetimeOps* __rhsarg);
+    public static extern unsafe std.NarrowString* ConcatStrings(std.NarrowString* __valarg, std.NarrowString* __lhsarg, std.NarrowString* __rhsarg);
 
     [DllImport("stubs", EntryPoint = "ExceptionWhat", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
@@ -331,33 +331,33 @@ internal partial class Module1
 
     [DllImport("stubs", EntryPoint = "WriteString", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.at* WriteString(std.at* p0, std.ValueLifetimeOps* p1);
+    public static extern unsafe std.OStream* WriteString(std.OStream* p0, std.NarrowString* p1);
 
     [DllImport("stubs", EntryPoint = "StringEquals", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    public static extern unsafe bool StringEquals(std.ValueLifetimeOps* p0, std.ValueLifetimeOps* p1);
+    public static extern unsafe bool StringEquals(std.NarrowString* p0, std.NarrowString* p1);
 
     [DllImport("stubs", EntryPoint = "StringNotEquals", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    public static extern unsafe bool StringNotEquals(std.ValueLifetimeOps* p0, sbyte* p1);
+    public static extern unsafe bool StringNotEquals(std.NarrowString* p0, sbyte* p1);
 
     [DllImport("stubs", EntryPoint = "AssignString", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.ValueLifetimeOps* AssignString(std.ValueLifetimeOps* p0, sbyte* p1);
+    public static extern unsafe std.NarrowString* AssignString(std.NarrowString* p0, sbyte* p1);
 
     [DllImport("stubs", EntryPoint = "AppendString", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.ValueLifetimeOps* AppendString(std.ValueLifetimeOps* p0, sbyte p1);
+    public static extern unsafe std.NarrowString* AppendString(std.NarrowString* p0, sbyte p1);
 
     [DllImport("stubs", EntryPoint = "AssignChars", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.ValueLifetimeOps* AssignChars(std.ValueLifetimeOps* p0, uint p1, sbyte p2);
+    public static extern unsafe std.NarrowString* AssignChars(std.NarrowString* p0, uint p1, sbyte p2);
 
     [DllImport("stubs", EntryPoint = "StringElementAt", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe sbyte* StringElementAt(std.ValueLifetimeOps* p0, uint p1);
+    public static extern unsafe sbyte* StringElementAt(std.NarrowString* p0, uint p1);
 
     [DllImport("libc", EntryPoint = "strtoul", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
@@ -445,23 +445,23 @@ internal partial class Module1
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.ValueLifetimeOps* VersionCodeToVersionString(std.ValueLifetimeOps* p0, OfficeVer p1);
+    public static extern unsafe std.NarrowString* VersionCodeToVersionString(std.NarrowString* p0, OfficeVer p1);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.ValueLifetimeOps* LevCodeToLevelString(std.ValueLifetimeOps* p0, LevCode p1);
+    public static extern unsafe std.NarrowString* LevCodeToLevelString(std.NarrowString* p0, LevCode p1);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe LevCode LevelStringToLevelCode(std.ValueLifetimeOps* p0);
+    public static extern unsafe LevCode LevelStringToLevelCode(std.NarrowString* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe ProdCode ProductStringToProductCode(std.ValueLifetimeOps* p0);
+    public static extern unsafe ProdCode ProductStringToProductCode(std.NarrowString* p0);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.ValueLifetimeOps* ProductCodeToProductString(std.ValueLifetimeOps* p0, ProdCode p1);
+    public static extern unsafe std.NarrowString* ProductCodeToProductString(std.NarrowString* p0, ProdCode p1);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
@@ -470,7 +470,7 @@ internal partial class Module1
     [DllImport("stubs", EntryPoint = "StringNotEquals", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    public static extern unsafe bool StringNotEquals(std.ValueLifetimeOps* p0, std.ValueLifetimeOps* p1);
+    public static extern unsafe bool StringNotEquals(std.NarrowString* p0, std.NarrowString* p1);
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsDllMainReasonSet()
@@ -519,13 +519,13 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool ShouldRunStartup()
     {
-        return wd() && !ht || we() && !hv && __native_startup_state == __enative_startup_state.__uninitialized;
+        return HasPerProcess() && !initializedPerProcess || HasNative() && !initializedNative && __native_startup_state == __enative_startup_state.__uninitialized;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsStartupDone()
     {
-        return hu;
+        return moduleInitialized;
     }
 
     internal static void ResetExitCallbackFlag()
@@ -563,14 +563,14 @@ internal partial class Module1
         startupProgress = b.Progress.State.Uninitialized;
     }
 
-    internal static unsafe void ReportDefaultAppDomainFailure(b.LanguageSupport* d)
+    internal static unsafe void InitializeDefaultAppDomain(b.LanguageSupport* d)
     {
         SetHandleMessage((HandleSlot*)d, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-        wh();
+        InitializeDefaultDomain();
     }
 
     [DebuggerStepThrough]
-    internal static unsafe void ReportUnloadRegistrationFailure(b.LanguageSupport* d)
+    internal static unsafe void InitializeUninitializer(b.LanguageSupport* d)
     {
         SetHandleMessage((HandleSlot*)d, "The C++ module failed to load during registration for the unload events.\n");
         RegisterModuleUninitializer(new EventHandler(OnAppDomainUnload));
@@ -584,14 +584,14 @@ internal partial class Module1
     internal static unsafe int OnProcessExit(void* cookie)
     {
         _exit_callback();
-        ht = false;
-        if (ig)
+        initializedPerProcess = false;
+        if (nativeExitPending)
         {
             _cexit();
             __native_startup_state = __enative_startup_state.__uninitialized;
-            ig = false;
+            nativeExitPending = false;
         }
-        hv = false;
+        initializedNative = false;
         return 0;
     }
 
@@ -601,11 +601,11 @@ internal partial class Module1
     {
         if (exitCallbackEnabled != 0 && Interlocked.Exchange(ref exitGuard, 1) == 0)
         {
-            bool lastUser = Interlocked.Decrement(ref hw) == 0;
+            bool lastUser = Interlocked.Decrement(ref domainCount) == 0;
             _app_exit_callback();
             if (lastUser)
             {
-                wy();
+                UninitializeDefaultDomain();
             }
         }
     }
@@ -616,11 +616,11 @@ internal partial class Module1
     {
         try
         {
-            bool lastUser = Interlocked.Decrement(ref hw) == 0;
+            bool lastUser = Interlocked.Decrement(ref domainCount) == 0;
             RunAppExitCallback();
             if (lastUser)
             {
-                wy();
+                UninitializeDefaultDomain();
             }
         }
         catch (Exception e)
@@ -644,10 +644,10 @@ internal partial class Module1
             }
             finally
             {
-                Interlocked.Increment(ref hw);
+                Interlocked.Increment(ref domainCount);
                 incremented = true;
             }
-            wv(d);
+            InitializeCurrentDomain(d);
         }
         catch (Exception e)
         {
@@ -714,14 +714,14 @@ internal partial class Module1
     internal static unsafe void SetManagedHandleTarget(object value)
     {
         managedHandle = null;
-        xl(value);
+        AllocLockHandle(value);
     }
 
     [DebuggerStepThrough]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool HasManagedLock()
     {
-        return xm() != null;
+        return GetLockObject() != null;
     }
 
     [DebuggerStepThrough]
@@ -731,7 +731,7 @@ internal partial class Module1
         {
             object lockObject = new object();
             managedHandle = null;
-            xl(lockObject);
+            AllocLockHandle(lockObject);
             initLockCount = 0;
         }
         initLockCount = initLockCount + 1;
@@ -743,20 +743,20 @@ internal partial class Module1
         initLockCount = initLockCount - 1;
         if (initLockCount == 0)
         {
-            xn();
+            FreeLockHandle();
         }
     }
 
     [DebuggerStepThrough]
     internal static void EnterManagedMonitor()
     {
-        Monitor.Enter(xm());
+        Monitor.Enter(GetLockObject());
     }
 
     [DebuggerStepThrough]
     internal static void ExitManagedMonitor()
     {
-        Monitor.Exit(xm());
+        Monitor.Exit(GetLockObject());
     }
 
     [DebuggerStepThrough]
@@ -766,7 +766,7 @@ internal partial class Module1
         bool entered = false;
         if (HasManagedLock())
         {
-            Monitor.Enter(xm());
+            Monitor.Enter(GetLockObject());
             entered = true;
         }
         return entered;
@@ -779,7 +779,7 @@ internal partial class Module1
         bool exited = false;
         if (HasManagedLock())
         {
-            Monitor.Exit(xm());
+            Monitor.Exit(GetLockObject());
             exited = true;
         }
         return exited;
@@ -799,7 +799,7 @@ internal partial class Module1
         initLockCount = initLockCount - 1;
         if (initLockCount == 0)
         {
-            xn();
+            FreeLockHandle();
         }
     }
 
@@ -810,9 +810,9 @@ internal partial class Module1
         if (EnsureInitLock())
         {
             IntPtr block = Marshal.AllocHGlobal(128);
-            il = (delegate*<void>*)_encode_pointer(block.ToPointer());
-            im = il;
-            ik = 32u;
+            __onexitbegin_m = (delegate*<void>*)_encode_pointer(block.ToPointer());
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size = 32u;
             result = 1;
         }
         return result;
@@ -838,12 +838,12 @@ internal partial class Module1
 
     internal static unsafe sbyte* LogicErrorMessage(std.logic_error* d)
     {
-        return StringCStr((std.ValueLifetimeOps*)((nint)d + 12));
+        return StringCStr((std.NarrowString*)((nint)d + 12));
     }
 
     internal static unsafe sbyte* RuntimeErrorMessage(std.runtime_error* d)
     {
-        return StringCStr((std.ValueLifetimeOps*)((nint)d + 12));
+        return StringCStr((std.NarrowString*)((nint)d + 12));
     }
 
     internal static unsafe void _AtModuleExit_m(delegate*<void> pf)
@@ -877,10 +877,10 @@ internal partial class Module1
                 LockitEnter(lockKind);
                 locked = true;
             }
-            while (kj != null)
+            while (_Fac_head != null)
             {
-                std._Fac_node* node = kj;
-                kj = *(std._Fac_node**)kj;
+                std._Fac_node* node = _Fac_head;
+                _Fac_head = *(std._Fac_node**)_Fac_head;
                 DestroyFacNode(node, 1u);
             }
         }
@@ -895,7 +895,7 @@ internal partial class Module1
 
     internal static unsafe void* DestroyFacNode(std._Fac_node* d, uint e)
     {
-        yp(d);
+        ReleaseNodeFacet(d);
         if ((e & 1u) != 0u)
         {
             delete((void*)d);
@@ -905,16 +905,16 @@ internal partial class Module1
 
     internal static unsafe void RegisterFacet(std.locale.facet* d)
     {
-        if (kj == null)
+        if (_Fac_head == null)
         {
             _AtModuleExit_m(&_Fac_tidy_m);
         }
         std._Fac_node* node = (std._Fac_node*)@new(8u);
         if (node != null)
         {
-            InitFacNode(node, kj, d);
+            InitFacNode(node, _Fac_head, d);
         }
-        kj = node;
+        _Fac_head = node;
     }
 
     internal static unsafe std.CopyOps* AssignBd(std.CopyOps* d, std.CopyOps* e)
@@ -996,7 +996,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsActivationEntryEmpty(ActivationRegEntry* d)
     {
-        return StringIsEmpty((std.ValueLifetimeOps*)((nint)d + 28));
+        return StringIsEmpty((std.NarrowString*)((nint)d + 28));
     }
 
     internal static unsafe long GetActivationNagTime(ActivationRegEntry* d)
@@ -1006,10 +1006,10 @@ internal partial class Module1
 
     internal static unsafe UserInfo* CopyUserInfo(UserInfo* d, UserInfo* e)
     {
-        AssignString((std.ValueLifetimeOps*)d, (std.ValueLifetimeOps*)e);
-        AssignString((std.ValueLifetimeOps*)((nint)d + 28), (std.ValueLifetimeOps*)((nint)e + 28));
-        AssignString((std.ValueLifetimeOps*)((nint)d + 56), (std.ValueLifetimeOps*)((nint)e + 56));
-        AssignString((std.ValueLifetimeOps*)((nint)d + 84), (std.ValueLifetimeOps*)((nint)e + 84));
+        AssignString((std.NarrowString*)d, (std.NarrowString*)e);
+        AssignString((std.NarrowString*)((nint)d + 28), (std.NarrowString*)((nint)e + 28));
+        AssignString((std.NarrowString*)((nint)d + 56), (std.NarrowString*)((nint)e + 56));
+        AssignString((std.NarrowString*)((nint)d + 84), (std.NarrowString*)((nint)e + 84));
         return d;
     }
 
@@ -1017,7 +1017,7 @@ internal partial class Module1
     internal static unsafe bool ShouldActivate(ActivateCheck* d, [MarshalAs(UnmanagedType.U1)] bool showWarning, [MarshalAs(UnmanagedType.U1)] bool tryToActivate)
     {
         bool result;
-        if (aab(d, showWarning) != -1)
+        if (CheckActivation(d, showWarning) != -1)
         {
             result = false;
         }
@@ -1027,7 +1027,7 @@ internal partial class Module1
         }
         else
         {
-            result = !zp(d);
+            result = !TryToActivate(d);
         }
         return result;
     }
@@ -1036,7 +1036,7 @@ internal partial class Module1
     internal static unsafe bool NeedsActivation(ActivateCheck* d)
     {
         ProgInfo* info = (ProgInfo*)((nint)d + 112);
-        return aae(d, GetProgramInfoLevel(info), GetProgramInfoVersion(info), GetProgramInfoProduct(info));
+        return NeedsActivation(d, GetProgramInfoLevel(info), GetProgramInfoVersion(info), GetProgramInfoProduct(info));
     }
 
     internal static unsafe ProdCode GetActivationProduct(ActivateCheck* d)
@@ -1050,20 +1050,20 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsSentryActive(std.at.sentry* d)
+    internal static unsafe bool IsSentryActive(std.OStream.sentry* d)
     {
         return *(byte*)((nint)d + 4) != 0;
     }
 
     internal static unsafe void AssignUserInfo(UserInfo* d, UserInfo* rhs)
     {
-        AssignString((std.ValueLifetimeOps*)d, (std.ValueLifetimeOps*)rhs);
-        AssignString((std.ValueLifetimeOps*)((nint)d + 28), (std.ValueLifetimeOps*)((nint)rhs + 28));
-        AssignString((std.ValueLifetimeOps*)((nint)d + 56), (std.ValueLifetimeOps*)((nint)rhs + 56));
-        AssignString((std.ValueLifetimeOps*)((nint)d + 84), (std.ValueLifetimeOps*)((nint)rhs + 84));
+        AssignString((std.NarrowString*)d, (std.NarrowString*)rhs);
+        AssignString((std.NarrowString*)((nint)d + 28), (std.NarrowString*)((nint)rhs + 28));
+        AssignString((std.NarrowString*)((nint)d + 56), (std.NarrowString*)((nint)rhs + 56));
+        AssignString((std.NarrowString*)((nint)d + 84), (std.NarrowString*)((nint)rhs + 84));
     }
 
-    internal static unsafe string GetString(std.ValueLifetimeOps* str)
+    internal static unsafe string GetString(std.NarrowString* str)
     {
         return new string(StringCStr(str));
     }
@@ -1124,7 +1124,7 @@ internal partial class Module1
     internal static RegistryKey GetWriteableRegistryBranch()
     {
         RegistryKey branch;
-        switch (qp)
+        switch (writeableBranch)
         {
             case 1:
                 branch = Registry.LocalMachine;
@@ -1138,17 +1138,17 @@ internal partial class Module1
             default:
                 if (CheckForWriteableKey(Registry.LocalMachine))
                 {
-                    qp = 1;
+                    writeableBranch = 1;
                     branch = Registry.LocalMachine;
                 }
                 else if (CheckForWriteableKey(Registry.CurrentUser))
                 {
-                    qp = 2;
+                    writeableBranch = 2;
                     branch = Registry.CurrentUser;
                 }
                 else
                 {
-                    qp = 3;
+                    writeableBranch = 3;
                     branch = null;
                 }
                 break;
@@ -1207,10 +1207,10 @@ internal partial class Module1
         {
             return false;
         }
-        key.SetValue("User Name", GetString((std.ValueLifetimeOps*)((nint)userinfo + 28)));
-        key.SetValue("Organization", GetString((std.ValueLifetimeOps*)userinfo));
-        key.SetValue("Serial Number", GetString((std.ValueLifetimeOps*)((nint)userinfo + 56)));
-        key.SetValue("Email", GetString((std.ValueLifetimeOps*)((nint)userinfo + 84)));
+        key.SetValue("User Name", GetString((std.NarrowString*)((nint)userinfo + 28)));
+        key.SetValue("Organization", GetString((std.NarrowString*)userinfo));
+        key.SetValue("Serial Number", GetString((std.NarrowString*)((nint)userinfo + 56)));
+        key.SetValue("Email", GetString((std.NarrowString*)((nint)userinfo + 84)));
         key.SetValue("Activation Code", activationCode);
         key.SetValue("Success", true);
         ValueType nagTime = default(DateTime);
@@ -1300,37 +1300,37 @@ internal partial class Module1
 
     internal static unsafe BitQueue* InitBitQueue(BitQueue* d)
     {
-        abx((std.fs*)d);
+        DequeConstruct((std.BitDeque*)d);
         return d;
     }
 
     internal static unsafe void DestroyBitQueue(BitQueue* d)
     {
-        aby((std.fs*)d);
+        DequeDestroy((std.BitDeque*)d);
     }
 
     internal static unsafe void PushBits(BitQueue* d, byte bits, int n)
     {
         for (int i = 0; i < n; i++)
         {
-            abt(d, (byte)(bits & 1));
+            DequePushBack(d, (byte)(bits & 1));
             bits = (byte)(bits >> 1);
         }
     }
 
     internal static unsafe byte PopBit(BitQueue* d)
     {
-        if (IsBitQueueEmpty((std.fs*)d))
+        if (IsBitQueueEmpty((std.BitDeque*)d))
         {
             return 0;
         }
-        byte bit = *aca((std.fs*)d);
-        acb((std.fs*)d);
+        byte bit = *DequeFront((std.BitDeque*)d);
+        DequePopFront((std.BitDeque*)d);
         return bit;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsBitQueueEmpty(std.fs* d)
+    internal static unsafe bool IsBitQueueEmpty(std.BitDeque* d)
     {
         return *(int*)((nint)d + 28) == 0;
     }
@@ -1342,88 +1342,88 @@ internal partial class Module1
 
     internal static unsafe void ReleaseFyBase(std.fy* d)
     {
-        acj((std.ga*)d);
+        FreeAuxObject((std.ga*)d);
     }
 
-    internal static unsafe std.fz* CreateFzFromFs(std.fs* d, std.fz* e)
+    internal static unsafe std.BitDequeIterator* CreateFzFromFs(std.BitDeque* d, std.BitDequeIterator* e)
     {
         InitFzRange(e, (uint)(*(int*)((nint)d + 24)), (std._Container_base_aux*)d);
         return e;
     }
 
-    internal static unsafe std.ForwardOps* InitFtBase(std.ForwardOps* d)
+    internal static unsafe std.ByteAllocator* InitFtBase(std.ByteAllocator* d)
     {
         return d;
     }
 
-    internal static unsafe std.ForwardOps* AssignFtBase(std.ForwardOps* d, std.ForwardOps* e)
+    internal static unsafe std.ByteAllocator* AssignFtBase(std.ByteAllocator* d, std.ByteAllocator* e)
     {
         return d;
     }
 
-    internal static unsafe byte* AllocateFtBytes(std.ForwardOps* d, uint _Count)
+    internal static unsafe byte* AllocateFtBytes(std.ByteAllocator* d, uint _Count)
     {
-        return adk(_Count, (byte*)null);
+        return AllocateBytes(_Count, (byte*)null);
     }
 
-    internal static unsafe void ConstructByte(std.ForwardOps* d, byte* _Ptr, byte* _Val)
+    internal static unsafe void ConstructByte(std.ByteAllocator* d, byte* _Ptr, byte* _Val)
     {
         ConstructByteAt(_Ptr, _Val);
     }
 
-    internal static unsafe void DestroyByte(std.ForwardOps* d, byte* _Ptr)
+    internal static unsafe void DestroyByte(std.ByteAllocator* d, byte* _Ptr)
     {
         DestroyByteAt(_Ptr);
     }
 
-    internal static unsafe byte* GetFzBytePointer(std.fz* d)
+    internal static unsafe byte* GetFzBytePointer(std.BitDequeIterator* d)
     {
-        return acz((std.gd*)d);
+        return DequeIteratorDereference((std.BitDequeConstIterator*)d);
     }
 
-    internal static unsafe uint GetFsFtMax(std.fs* d)
+    internal static unsafe uint GetFsFtMax(std.BitDeque* d)
     {
-        return GetMaxSize((std.ForwardOps*)((nint)d + 12));
+        return GetMaxSize((std.ByteAllocator*)((nint)d + 12));
     }
 
-    internal static unsafe void FreeFtBytes(std.ForwardOps* d, byte* _Ptr, uint __unnamed001)
-    {
-        delete((void*)_Ptr);
-    }
-
-    internal static unsafe void FreeGbAuxBlock(std.gb* d, std._Aux_cont* _Ptr, uint __unnamed001)
+    internal static unsafe void FreeFtBytes(std.ByteAllocator* d, byte* _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe void FreeGcBytePtrs(std.gc* d, byte** _Ptr, uint __unnamed001)
+    internal static unsafe void FreeGbAuxBlock(std.AuxAllocator* d, std._Aux_cont* _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe byte** AllocateGcPtrs(std.gc* d, uint _Count)
+    internal static unsafe void FreeGcBytePtrs(std.DequeMapAllocator* d, byte** _Ptr, uint __unnamed001)
     {
-        return ado(_Count, (byte**)null);
+        delete((void*)_Ptr);
     }
 
-    internal static unsafe void DestroyGcPtrs(std.gc* d, byte** _Ptr)
+    internal static unsafe byte** AllocateGcPtrs(std.DequeMapAllocator* d, uint _Count)
+    {
+        return AllocateBytePointers(_Count, (byte**)null);
+    }
+
+    internal static unsafe void DestroyGcPtrs(std.DequeMapAllocator* d, byte** _Ptr)
     {
         DestroyBytePtr(_Ptr);
     }
 
-    internal static unsafe std.fz* InitFzRange(std.fz* d, uint _Off, std._Container_base_aux* _Pdeque)
+    internal static unsafe std.BitDequeIterator* InitFzRange(std.BitDequeIterator* d, uint _Off, std._Container_base_aux* _Pdeque)
     {
-        InitGdRange((std.gd*)d, _Off, _Pdeque);
+        InitGdRange((std.BitDequeConstIterator*)d, _Off, _Pdeque);
         return d;
     }
 
-    internal static unsafe uint GetMaxSize(std.ForwardOps* d)
+    internal static unsafe uint GetMaxSize(std.ByteAllocator* d)
     {
         uint count = uint.MaxValue;
         return 0u < count ? count : 1u;
     }
 
-    internal static unsafe std.gd* InitGdRange(std.gd* d, uint _Off, std._Container_base_aux* _Pdeque)
+    internal static unsafe std.BitDequeConstIterator* InitGdRange(std.BitDequeConstIterator* d, uint _Off, std._Container_base_aux* _Pdeque)
     {
         InitGeBase((std.ge*)d);
         if (_Pdeque == null || (uint)(*(int*)((nint)_Pdeque + 24)) > _Off || _Off > (uint)(*(int*)((nint)_Pdeque + 24) + *(int*)((nint)_Pdeque + 28)))
@@ -1447,9 +1447,9 @@ internal partial class Module1
         return d;
     }
 
-    internal static unsafe std._Aux_cont* AllocateGbAux(std.gb* d, uint _Count)
+    internal static unsafe std._Aux_cont* AllocateGbAux(std.AuxAllocator* d, uint _Count)
     {
-        return adr(_Count, (std._Aux_cont*)null);
+        return AllocateAuxObjects(_Count, (std._Aux_cont*)null);
     }
 
     internal static unsafe void ConstructByteAt(byte* _Ptr, byte* _Val)
@@ -1465,7 +1465,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe std.gc* AssignGc(std.gc* d, std.ForwardOps* e)
+    internal static unsafe std.DequeMapAllocator* AssignGc(std.DequeMapAllocator* d, std.ByteAllocator* e)
     {
         return d;
     }
@@ -1474,7 +1474,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe std.gb* AssignGb(std.gb* d, std.ForwardOps* e)
+    internal static unsafe std.AuxAllocator* AssignGb(std.AuxAllocator* d, std.ByteAllocator* e)
     {
         return d;
     }
@@ -1489,7 +1489,7 @@ internal partial class Module1
         return default(std._Scalar_ptr_iterator_tag);
     }
 
-    internal static unsafe byte** CopyPointerRange(byte** _First, byte** _Last, byte** _Dest, std.gc* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+    internal static unsafe byte** CopyPointerRange(byte** _First, byte** _Last, byte** _Dest, std.DequeMapAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
     {
         uint count = (uint)(_Last - _First);
         byte** result = _Dest + count;
@@ -1500,12 +1500,12 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void FillPointerRange(byte** _First, uint _Count, byte** _Val, std.gc* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+    internal static unsafe void FillPointerRange(byte** _First, uint _Count, byte** _Val, std.DequeMapAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
     {
-        adw(_First, _Count, _Val);
+        FillPointers(_First, _Count, _Val);
     }
 
-    internal static unsafe void DestroyPointerRange(byte** _First, byte** _Last, std.gc* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+    internal static unsafe void DestroyPointerRange(byte** _First, byte** _Last, std.DequeMapAllocator* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
     {
     }
 
@@ -1527,9 +1527,9 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void SetActivationName(ActivationRegEntry* d, std.ValueLifetimeOps* ac)
+    internal static unsafe void SetActivationCode(ActivationRegEntry* d, std.NarrowString* ac)
     {
-        AssignString((std.ValueLifetimeOps*)((nint)d + 28), ac);
+        AssignString((std.NarrowString*)((nint)d + 28), ac);
     }
 
     internal static unsafe void SetActivationNagTime(ActivationRegEntry* d, long nt)
@@ -1537,9 +1537,9 @@ internal partial class Module1
         *(long*)((nint)d + 168) = nt;
     }
 
-    internal static unsafe void SetActivationKey(ActivationRegEntry* d, std.ValueLifetimeOps* s)
+    internal static unsafe void SetActivationName(ActivationRegEntry* d, std.NarrowString* s)
     {
-        AssignString((std.ValueLifetimeOps*)d, s);
+        AssignString((std.NarrowString*)d, s);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -1611,8 +1611,8 @@ internal partial class Module1
     internal static unsafe void AssignActivationRegEntry(ActivationRegEntry* d, ActivationRegEntry* rhs)
     {
         AssignUserInfo((UserInfo*)((nint)d + 56), (UserInfo*)((nint)rhs + 56));
-        AssignString((std.ValueLifetimeOps*)((nint)d + 28), (std.ValueLifetimeOps*)((nint)rhs + 28));
-        AssignString((std.ValueLifetimeOps*)d, (std.ValueLifetimeOps*)rhs);
+        AssignString((std.NarrowString*)((nint)d + 28), (std.NarrowString*)((nint)rhs + 28));
+        AssignString((std.NarrowString*)d, (std.NarrowString*)rhs);
         *(long*)((nint)d + 168) = *(long*)((nint)rhs + 168);
     }
 }

@@ -92,13 +92,13 @@ namespace std
 	public struct NarrowString { }
 	public struct NarrowStringConstIterator { }
 	public struct NarrowStringIterator { }
-	public struct NarrowStringVal { }
+	public struct NarrowStringVal { public struct _Bxty { } }
 	public struct TrueTag { }
 	public struct WideString { }
 	public struct WideStringAllocator { }
 	public struct WideStringGrowByLambda { }
 	public struct WideStringReallocateForLambda { }
-	public struct WideStringVal { }
+	public struct WideStringVal { public struct _Bxty { } }
 	public struct _General_ptr_iterator_tag { }
 	public struct _One_then_variadic_args_t { }
 	public struct _Zero_then_variadic_args_t { }

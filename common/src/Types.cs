@@ -351,9 +351,7 @@ namespace std
 	public struct am { }
 	public struct AssignOps { }
 	public struct at { public struct sentry { } public struct __l2 { public struct cnb { } } }
-	public struct au { }
 	public struct _Aux_cont { }
-	public struct av { }
 	public struct az { public struct __l2 { public struct oi { } } }
 	public struct StreamBuf { }
 	public struct codecvt_base { }
@@ -362,74 +360,62 @@ namespace std
 	public struct _Container_base_aux { }
 	public struct _Container_proxy { }
 	public struct CopyOps { }
-	public struct cq { }
-	public struct cr { }
-	public struct ct { }
-	public struct cu { }
-	public struct cv { }
+	public struct WideCodecvt { }
+	public struct ProductLevelVector { }
+	public struct StringStream { }
 	public struct StreamPos { }
 	public struct cw { }
-	public struct cx { }
+	public struct Codecvt { }
 	public struct cy { }
-	public struct cz { }
 	public struct CharAllocator { }
-	public struct da { }
-	public struct db { }
-	public struct dc { }
-	public struct dd { }
-	public struct de { }
-	public struct df { }
-	public struct dg { }
-	public struct dh { }
-	public struct dj { public struct _Bxty { } }
-	public struct dk { public struct _Bxty { } }
-	public struct dl { }
-	public struct dp { }
-	public struct dt { }
-	public struct du { }
+	public struct IStream { }
+	public struct OStream { public struct sentry { } }
+	public struct IOStream { }
+	public struct BasicIos { }
+	public struct NarrowStringAllocator { }
+	public struct ProductLevelAllocator { }
 	public struct ei { }
 	public struct ej { }
 	public struct exception { }
 	public struct _Fac_node { }
 	public struct _Facet_base { }
-	public struct fj { }
+	public struct LicenseVectorIterator { }
 	public struct forward_iterator_tag { }
-	public struct ForwardOps { }
-	public struct fs { }
 	public struct fx { }
+	public struct IStringStream { }
 	public struct fy { }
-	public struct fz { }
-	public struct g { public struct __l2 { public struct cj { } } }
+	public struct OFStream { }
+	public struct IFStream { }
+	public struct NarrowStringAppendCharsLambda { public struct __l2 { public struct cj { } } }
 	public struct ga { }
 	public struct gb { public enum _Initfl { _Newfl, _Openfl, _Closefl } }
+	public struct AuxAllocator { public enum _Initfl { _Newfl, _Openfl, _Closefl } }
+	public struct FileBuf { public enum _Initfl { _Newfl, _Openfl, _Closefl } }
 	public struct gc { }
-	public struct gd { }
 	public struct ge { }
 	public struct gf { }
 	public struct gj { }
-	public struct gl { }
+	public struct SkuLicenseVectorIterator { }
 	public struct gm { }
 	public struct go { }
-	public struct h { public struct __l2 { public struct ck { } } }
-	public struct hk { }
-	public struct hl { }
-	public struct hn { }
-	public struct ho { }
+	public struct NarrowStringAppendLambda { public struct __l2 { public struct ck { } } }
+	public struct BitDequeAllocator { }
+	public struct ContainerProxyOwner { }
 	public struct LicenseConstIterator { }
 	public struct StringBuf { }
 	public struct hx { }
 	public struct LicenseIterator { }
-	public struct i { public struct __l2 { public struct cm { } } }
+	public struct WideStringAppendLambda { public struct __l2 { public struct cm { } } }
 	public struct ie { }
-	public struct io { }
+	public struct Utf8Codecvt { }
 	public struct ios_base { }
-	public struct ip { }
-	public struct iq { }
+	public struct WideStringVector { }
+	public struct WideStringVectorAllocator { }
 	public struct _Iterator_base0 { }
 	public struct _Iterator_base12 { }
 	public struct _Iterator_base_aux { }
-	public struct j { public struct __l2 { public struct ch { } } }
-	public struct k { public struct __l2 { public struct ci { } } }
+	public struct NarrowStringAssignCharsLambda { public struct __l2 { public struct ch { } } }
+	public struct NarrowStringAssignLambda { public struct __l2 { public struct ci { } } }
 	public struct SkuVector { }
 	public struct SkuIterator { }
 	public struct SkuConstIterator { }
@@ -441,29 +427,28 @@ namespace std
 	public struct BitDequeIterator { }
 	public struct BitDequeConstIterator { }
 	public struct DequeMapAllocator { }
-	public struct l { public struct __l2 { public struct cg { } } }
+	public struct WideStringAssignLambda { public struct __l2 { public struct cg { } } }
 	public struct ProxyAllocator { }
 	public struct locale { public struct facet { } public struct id { } public struct _Locimp { } }
 	public struct logic_error { }
-	public struct m { public struct __l2 { public struct cp { } } }
+	public struct NarrowStringInsertLambda { public struct __l2 { public struct cp { } } }
 	public struct _Nonscalar_ptr_iterator_tag { }
 	public struct nr { }
-	public struct o { public struct __l2 { public struct il { } } }
-	public struct p { public struct __l2 { public struct cl { } } }
+	public struct WideStringInsertLambda { public struct __l2 { public struct il { } } }
+	public struct NarrowStringPushBackLambda { public struct __l2 { public struct cl { } } }
 	public struct pk { }
 	public struct pl { }
 	public struct pm { }
 	public struct pn { }
-	public struct q { public struct __l2 { public struct cf { } } }
-	public struct r { public struct __l2 { public struct ex { } } }
+	public struct WideStringPushBackLambda { public struct __l2 { public struct cf { } } }
+	public struct NarrowStringReplaceLambda { public struct __l2 { public struct ex { } } }
 	public struct random_access_iterator_tag { }
 	public struct _Range_checked_iterator_tag { }
 	public struct runtime_error { }
 	public struct _Scalar_ptr_iterator_tag { }
-	public struct u { public struct __l11 { public struct co { } } }
+	public struct NarrowStringReallocGrowLambda { public struct __l11 { public struct co { } } }
 	public struct _Unchanged_checked_iterator_base_type_tag { }
-	public struct ValueLifetimeOps { }
-	public struct w { public struct __l11 { public struct ik { } } }
+	public struct WideStringReallocGrowLambda { public struct __l11 { public struct ik { } } }
 }
 
 namespace System.Runtime.CompilerServices

@@ -55,7 +55,7 @@ unsafe class Program
 		LevCode lev = (LevCode)Enum.Parse(typeof(LevCode), args[1]);
 		OfficeVer ver = (OfficeVer)Enum.Parse(typeof(OfficeVer), args[2]);
 		Environment.SetEnvironmentVariable("ACTIVATION_BROWSER", Environment.GetEnvironmentVariable("ACTIVATION_BROWSER") ?? "echo");
-		Console.WriteLine($"Module initialized: {Module1.IsModuleInitialized()}, native state {Module1.__scrt_current_native_startup_state}, domains {Module1.ahv}");
+		Console.WriteLine($"Module initialized: {Module1.IsModuleInitialized()}, native state {Module1.__scrt_current_native_startup_state}, domains {Module1.domainCount}");
 
 		// The ActivateCheck: the user's details (4 strings of 24 bytes), then the ProgInfo at 96:
 		// its valid product/level list, product 12, level 16, version 20.
@@ -82,12 +82,12 @@ unsafe class Program
 		Console.WriteLine("FNE activation of the stored details:");
 		AnswerMessageBox();
 		Console.WriteLine($"   returned {Module1.RunActivation(activateCheck)}");
-		Module1.ni = true;
+		Module1.useLegacyActivation = true;
 		Console.Write("Legacy activation: the offline page ");
 		ActivationReturnValue legacy = Module1.RunActivation(activateCheck);
 		System.Threading.Thread.Sleep(300);
 		Console.WriteLine($"   returned {legacy}");
-		Module1.ni = false;
+		Module1.useLegacyActivation = false;
 
 		double version = Module1.VersionCodeToVersionDouble(ver);
 		ProdCode skuProd;
@@ -99,14 +99,14 @@ unsafe class Program
 		byte[] code = Encoding.ASCII.GetBytes(args[7]), encrypted = new byte[code.Length];
 		fixed (byte* input = code, output = encrypted)
 			Module1.ActCodeEncrypt(input, output, code.Length);
-		Console.WriteLine($"Registry branch {Module1.GetWriteableRegistryBranch().Name}, call-home time {Module1.GetFNECallHomeTime(ver)}, launch count {Module1.GetLaunchCountValue(prod, lev, ver)}, cache set {Module1.BAIsCacheSet()}, timebomb status {Module1.GetTimebombStatusFromActCode((std.au*)NewString(args[7]))}, code encrypted {BitConverter.ToString(encrypted)}");
+		Console.WriteLine($"Registry branch {Module1.GetWriteableRegistryBranch().Name}, call-home time {Module1.GetFNECallHomeTime(ver)}, launch count {Module1.GetLaunchCountValue(prod, lev, ver)}, cache set {Module1.BAIsCacheSet()}, timebomb status {Module1.GetTimebombStatusFromActCode((std.NarrowString*)NewString(args[7]))}, code encrypted {BitConverter.ToString(encrypted)}");
 
 		FNEActivationHelperWin* helper = Module1.FNEActivationHelperWinConstruct((FNEActivationHelperWin*)Marshal.AllocHGlobal(116));
 		FNEActivationHelperBase* helperBase = (FNEActivationHelperBase*)helper;
-		int rv = Module1.FeatureNameToProductAndLevel((std.au*)NewString(args[8]), &skuProd, &skuLev);
-		Console.WriteLine($"Licences activated {Module1.GetActivatedLicenseCount(helperBase)}, available {Module1.GetAvailableLicenseCount(helperBase)}; feature {args[8]} -> {skuProd}/{skuLev} ({rv}); feature activated: {Module1.IsFeatureActivated(helperBase, (std.cv*)((byte*)helper + 4), (std.au*)NewString(args[8]))}");
+		int rv = Module1.FeatureNameToProductAndLevel((std.NarrowString*)NewString(args[8]), &skuProd, &skuLev);
+		Console.WriteLine($"Licences activated {Module1.GetActivatedLicenseCount(helperBase)}, available {Module1.GetAvailableLicenseCount(helperBase)}; feature {args[8]} -> {skuProd}/{skuLev} ({rv}); feature activated: {Module1.IsFeatureActivated(helperBase, (std.LicenseVector*)((byte*)helper + 4), (std.NarrowString*)NewString(args[8]))}");
 		Console.Write("Help file: ");
-		Module1.ShowHelpFile(helper, (std.au*)NewString(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "activationhelp.html")));
+		Module1.ShowHelpFile(helper, (std.NarrowString*)NewString(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "activationhelp.html")));
 		System.Threading.Thread.Sleep(300);
 		Module1.FNEActivationHelperWinDestroy(helper);
 
@@ -114,7 +114,7 @@ unsafe class Program
 		Module1.ExtractTagValue(response, "Status", "<Status> refused </Status>");
 		string first = null, last = null;
 		Module1.NameSplit(args[3], ref first, ref last);
-		Console.WriteLine($"Tag Status: {response["Status"]}; name split \"{first}\" \"{last}\"; \"{args[5]}\" has '@' at {Module1.StringFind((std.au*)NewString(args[5]), (sbyte)'@', 0)}");
+		Console.WriteLine($"Tag Status: {response["Status"]}; name split \"{first}\" \"{last}\"; \"{args[5]}\" has '@' at {Module1.StringFind((std.NarrowString*)NewString(args[5]), (sbyte)'@', 0)}");
 		return 0;
 	}
 }

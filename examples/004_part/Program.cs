@@ -39,7 +39,7 @@ unsafe class Program
 		facet[0] = 0;
 		facet[1] = 1;
 		Module1.RegisterFacet((std.locale.facet*)facet);
-		Console.WriteLine($"Started: {Module1.IsStartupDone()}, native state {Module1.__native_startup_state}, domains {Module1.hw}, app-domain exit list room {Module1.__exit_list_size_app_domain}, facet registered: {Module1.kj != null} (released when the domain unloads)");
+		Console.WriteLine($"Started: {Module1.IsStartupDone()}, native state {Module1.__native_startup_state}, domains {Module1.domainCount}, app-domain exit list room {Module1.__exit_list_size_app_domain}, facet registered: {Module1._Fac_head != null} (released when the domain unloads)");
 
 		// The records
 		byte* check = (byte*)Marshal.AllocHGlobal(136);
@@ -52,7 +52,7 @@ unsafe class Program
 		for (int offset = 0; offset < 112; offset += 28)
 			SetString(copy + offset, "");
 		Module1.CopyUserInfo((UserInfo*)copy, (UserInfo*)check);
-		Console.WriteLine($"ProgInfo {Module1.GetProgramInfoProduct((ProgInfo*)(check + 112))}/{Module1.GetProgramInfoLevel((ProgInfo*)(check + 112))}/{Module1.GetProgramInfoVersion((ProgInfo*)(check + 112))}, UserInfo copied: {Module1.GetString((std.ValueLifetimeOps*)(copy + 28))} <{Module1.GetString((std.ValueLifetimeOps*)(copy + 84))}>");
+		Console.WriteLine($"ProgInfo {Module1.GetProgramInfoProduct((ProgInfo*)(check + 112))}/{Module1.GetProgramInfoLevel((ProgInfo*)(check + 112))}/{Module1.GetProgramInfoVersion((ProgInfo*)(check + 112))}, UserInfo copied: {Module1.GetString((std.NarrowString*)(copy + 28))} <{Module1.GetString((std.NarrowString*)(copy + 84))}>");
 
 		// The activation check
 		Console.WriteLine($"Needs activation: {Module1.NeedsActivation((ActivateCheck*)check)}, should activate: {Module1.ShouldActivate((ActivateCheck*)check, false, false)}, after trying to activate: {Module1.ShouldActivate((ActivateCheck*)check, false, true)}, product {Module1.GetActivationProduct((ActivateCheck*)check)}, level {Module1.GetActivationLevel((ActivateCheck*)check)}");

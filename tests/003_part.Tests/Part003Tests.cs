@@ -11,14 +11,14 @@ using Xunit;
 
 public unsafe class Part003Tests
 {
-	static std.au* NewString(string text)
+	static std.NarrowString* NewString(string text)
 	{
 		byte* s = (byte*)Marshal.AllocHGlobal(24);
 		Module1.NativeStringInit(s, 1);
 		byte[] chars = Encoding.ASCII.GetBytes(text);
 		fixed (byte* p = chars)
 			Module1.NativeStringAssign(s, p, (uint)chars.Length, 1);
-		return (std.au*)s;
+		return (std.NarrowString*)s;
 	}
 
 	// An ActivateCheck: the user's details, then the ProgInfo at 96 with one valid product and level.
@@ -54,7 +54,7 @@ public unsafe class Part003Tests
 
 		Module1.DomainUnload(null, EventArgs.Empty);
 		Assert.Equal(40, exitCalls);
-		Assert.True(Module1.ain == null);
+		Assert.True(Module1._Fac_head == null);
 		Assert.Equal(__scrt_native_startup_state.uninitialized, Module1.__scrt_current_native_startup_state);
 		Module1.DomainUnload(null, EventArgs.Empty);
 		Assert.Equal(40, exitCalls);
@@ -90,14 +90,14 @@ public unsafe class Part003Tests
 		Assert.True(Module1.IsActivationRequired(check, false, false));
 
 		string record = Desktop.RecordPages();
-		Module1.ni = true;
+		Module1.useLegacyActivation = true;
 		try
 		{
 			Assert.Equal(ActivationReturnValue.ACTIVATE_EMAIL, Module1.RunActivation(check));
 		}
 		finally
 		{
-			Module1.ni = false;
+			Module1.useLegacyActivation = false;
 		}
 		string page = File.ReadAllText(new Uri(Desktop.Recorded(record).Trim()).LocalPath);
 		Assert.Contains("Ada Lovelace", page);
@@ -108,14 +108,14 @@ public unsafe class Part003Tests
 		key.SetValue("User Name", "Grace Hopper");
 		key.Close();
 		record = Desktop.RecordPages();
-		(Module1.ni, Module1.sj) = (true, 2);
+		(Module1.useLegacyActivation, Module1.writeableBranch) = (true, 2);
 		try
 		{
 			Assert.Equal(ActivationReturnValue.ACTIVATE_EMAIL, Module1.RunActivation(check));
 		}
 		finally
 		{
-			(Module1.ni, Module1.sj) = (false, 0);
+			(Module1.useLegacyActivation, Module1.writeableBranch) = (false, 0);
 		}
 		Assert.Contains("Grace Hopper", File.ReadAllText(new Uri(Desktop.Recorded(record).Trim()).LocalPath));
 	}
@@ -185,21 +185,21 @@ public unsafe class Part003Tests
 		FNEActivationHelperBase* helperBase = (FNEActivationHelperBase*)helper;
 		Assert.Equal(0, Module1.GetActivatedLicenseCount(helperBase));
 		Assert.Equal(0, Module1.GetAvailableLicenseCount(helperBase));
-		Assert.Equal("", Module1.GetString((std.au*)Module1.GetCurrentLicense(helperBase)));
+		Assert.Equal("", Module1.GetString((std.NarrowString*)Module1.GetCurrentLicense(helperBase)));
 		ProdCode prod;
 		LevCode lev;
 		Assert.Equal(4, Module1.FeatureNameToProductAndLevel(NewString("cd_prime"), &prod, &lev));
 		Assert.Equal((ProdCode.PROD_CHEMDRAW, LevCode.LEV_FOCUSEDACT), (prod, lev));
 		Assert.Equal(0, Module1.FeatureNameToProductAndLevel(NewString("cd_primer"), &prod, &lev));
-		Assert.False(Module1.IsFeatureActivated(helperBase, (std.cv*)((byte*)helper + 4), NewString("cd_prime")));
+		Assert.False(Module1.IsFeatureActivated(helperBase, (std.LicenseVector*)((byte*)helper + 4), NewString("cd_prime")));
 
 		byte* licenses = (byte*)helper + 4;
 		byte* license = (byte*)Marshal.AllocHGlobal(88);
 		Buffer.MemoryCopy(NewString("co_professional"), license, 24, 24);
 		Buffer.MemoryCopy(NewString("GalleVan"), license + 24, 24, 24);
-		Module1.LicenseVectorPushBack((std.cv*)licenses, (FNELicense*)license);
+		Module1.LicenseVectorPushBack((std.LicenseVector*)licenses, (FNELicense*)license);
 		Assert.True(Module1.IsLicenseActivated(helperBase, (FNELicense*)license));
-		Assert.True(Module1.IsFeatureActivated(helperBase, (std.cv*)licenses, NewString("co_professional")));
+		Assert.True(Module1.IsFeatureActivated(helperBase, (std.LicenseVector*)licenses, NewString("co_professional")));
 		Module1.FNEActivationHelperWinDestroy(helper);
 
 		string record = Desktop.RecordPages();
@@ -227,7 +227,7 @@ public unsafe class Part003Tests
 		Module1.NameSplit("Augusta Ada King", ref first, ref last);
 		Assert.Equal(("Augusta Ada", "King"), (first, last));
 
-		std.au* text = NewString("GalleVan");
+		std.NarrowString* text = NewString("GalleVan");
 		Module1.StringAppend(text, NewString(" Software Activation"));
 		Assert.Equal("GalleVan Software Activation", Module1.GetString(text));
 		Assert.True(16u <= *(uint*)((byte*)text + 20));

@@ -27,7 +27,7 @@ public unsafe class Part004Tests
 		return s;
 	}
 
-	static string Text(byte* s) => Module1.GetString((std.ValueLifetimeOps*)s);
+	static string Text(byte* s) => Module1.GetString((std.NarrowString*)s);
 
 	static ActivateCheck* NewCheck(ProdCode prod, LevCode lev, OfficeVer ver, params string[] user)
 	{
@@ -51,14 +51,14 @@ public unsafe class Part004Tests
 		facet[0] = 0;
 		facet[1] = 1;
 		Module1.RegisterFacet((std.locale.facet*)facet);
-		Assert.True(Module1.kj != null);
+		Assert.True(Module1._Fac_head != null);
 		for (int n = 0; n < 40; n++)
 			Module1._AtModuleExit_m(&CountExit);
 
 		Module1.OnAppDomainUnload(null, EventArgs.Empty);
 		Assert.Equal(40, exitCalls);
-		Assert.True(Module1.kj == null);
-		Assert.False(Module1.hv);
+		Assert.True(Module1._Fac_head == null);
+		Assert.False(Module1.initializedNative);
 		Assert.Equal(__enative_startup_state.__uninitialized, Module1.__native_startup_state);
 		Module1.OnAppDomainUnload(null, EventArgs.Empty);
 		Assert.Equal(40, exitCalls);
@@ -74,7 +74,7 @@ public unsafe class Part004Tests
 		Assert.Equal(ProdCode.ChemDraw, Module1.GetActivationProduct(check));
 		Assert.Equal(LevCode.Prof, Module1.GetActivationLevel(check));
 		Desktop.AnswerMessageBox();
-		Assert.Equal(-1, Module1.aab(check, true));
+		Assert.Equal(-1, Module1.CheckActivation(check, true));
 	}
 
 	[Fact]
@@ -123,7 +123,7 @@ public unsafe class Part004Tests
 			SetString(copy + offset, "");
 		}
 		Assert.True(Module1.IsActivationEntryEmpty((ActivationRegEntry*)entry));
-		Module1.SetActivationName((ActivationRegEntry*)entry, (std.ValueLifetimeOps*)SetString((byte*)Marshal.AllocHGlobal(28), "ChemDraw Professional 16"));
+		Module1.SetActivationCode((ActivationRegEntry*)entry, (std.NarrowString*)SetString((byte*)Marshal.AllocHGlobal(28), "ChemDraw Professional 16"));
 		Module1.SetActivationNagTime((ActivationRegEntry*)entry, 42L);
 		Module1.AssignUserInfo(Module1.GetActivationUserInfo((ActivationRegEntry*)entry), (UserInfo*)NewCheck(ProdCode.ChemDraw, LevCode.Prof, OfficeVer.Office2016, "Engines", "Ada Lovelace"));
 		Assert.False(Module1.IsActivationEntryEmpty((ActivationRegEntry*)entry));
