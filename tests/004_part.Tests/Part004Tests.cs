@@ -123,12 +123,12 @@ public unsafe class Part004Tests
 			SetString(copy + offset, "");
 		}
 		Assert.True(Module1.IsActivationEntryEmpty((ActivationRegEntry*)entry));
-		Module1.SetActivationCode((ActivationRegEntry*)entry, (std.NarrowString*)SetString((byte*)Marshal.AllocHGlobal(28), "ChemDraw Professional 16"));
+		Module1.SetActivationCode((ActivationRegEntry*)entry, (std.NarrowString*)SetString((byte*)Marshal.AllocHGlobal(28), "Q7RT-88KD-M2ZX-0100"));
 		Module1.SetActivationNagTime((ActivationRegEntry*)entry, 42L);
 		Module1.AssignUserInfo(Module1.GetActivationUserInfo((ActivationRegEntry*)entry), (UserInfo*)NewCheck(ProdCode.ChemDraw, LevCode.Prof, OfficeVer.Office2016, "Engines", "Ada Lovelace"));
 		Assert.False(Module1.IsActivationEntryEmpty((ActivationRegEntry*)entry));
 		Module1.AssignActivationRegEntry((ActivationRegEntry*)copy, (ActivationRegEntry*)entry);
-		Assert.Equal("ChemDraw Professional 16", Text(copy + 28));
+		Assert.Equal("Q7RT-88KD-M2ZX-0100", Text(copy + 28));
 		Assert.Equal("Ada Lovelace", Text((byte*)Module1.GetActivationUserInfo((ActivationRegEntry*)copy) + 28));
 		Assert.Equal(42L, Module1.GetActivationNagTime((ActivationRegEntry*)copy));
 	}
