@@ -88,7 +88,7 @@ internal partial class Module1 {
 		return potentialParentVer<VersionCodeToVersionDouble(OfficeVer.Office97)-0.01;
 	}
 
-	internal unsafe static long GetTimebombFromActCode(std.cw* actcode) {
+	internal unsafe static long GetTimebombFromActCode(std.NarrowString* actcode) {
 		return TimebombFromActCode(NativeStringText(actcode, 1));
 	}
 
@@ -104,26 +104,26 @@ internal partial class Module1 {
 		FreeNative(ptr);
 	}
 
-	internal unsafe static std.cw* StringInit(std.cw* this_) {
+	internal unsafe static std.NarrowString* StringInit(std.NarrowString* this_) {
 		NativeStringInit(this_, 1);
 		return this_;
 	}
 
-	internal unsafe static std.cw* StringAssign(std.cw* this_, sbyte* _Ptr, uint _Count) {
+	internal unsafe static std.NarrowString* StringAssign(std.NarrowString* this_, sbyte* _Ptr, uint _Count) {
 		NativeStringAssign(this_, _Ptr, _Count, 1);
 		return this_;
 	}
 
-	internal unsafe static void StringPushBack(std.cw* this_, sbyte _Ch) {
+	internal unsafe static void StringPushBack(std.NarrowString* this_, sbyte _Ch) {
 		NativeStringReplace(this_, *(uint*)((byte*)this_+16), 0u, &_Ch, 1u, 1);
 	}
 
-	internal unsafe static std.cw* StringReplace(std.cw* str, uint _Off, uint _N0, sbyte* _Ptr, uint _Count) {
+	internal unsafe static std.NarrowString* StringReplace(std.NarrowString* str, uint _Off, uint _N0, sbyte* _Ptr, uint _Count) {
 		NativeStringReplace(str, _Off, _N0, _Ptr, _Count, 1);
 		return str;
 	}
 
-	internal unsafe static bool StringGreaterThanChars(std.cw* _Left, sbyte* _Right) {
+	internal unsafe static bool StringGreaterThanChars(std.NarrowString* _Left, sbyte* _Right) {
 		return NativeCompare((byte*)StringData(_Left), *(uint*)((byte*)_Left+16), (byte*)_Right, strlen(_Right))>0;
 	}
 
@@ -148,13 +148,13 @@ internal partial class Module1 {
 		return NativeStringsEqual(_Left, _Right) && NativeStringsEqual((byte*)_Left+24, (byte*)_Right+24);
 	}
 
-	internal unsafe static void DestroyLicenses(FNELicense* _First, FNELicense* _Last, std.ie* allocator) {
+	internal unsafe static void DestroyLicenses(FNELicense* _First, FNELicense* _Last, std.LicenseAllocator* allocator) {
 		for (;_First!=_Last;_First=(FNELicense*)((byte*)_First+88)) {
 			NativeLicenseDestroy((byte*)_First, 24);
 		}
 	}
 
-	internal unsafe static FNELicense* CopyConstructLicenses(FNELicense* _First, FNELicense* _Last, FNELicense* _Dest, std.ie* allocator) {
+	internal unsafe static FNELicense* CopyConstructLicenses(FNELicense* _First, FNELicense* _Last, FNELicense* _Dest, std.LicenseAllocator* allocator) {
 		for (;_First!=_Last;_First=(FNELicense*)((byte*)_First+88)) {
 			ConstructLicenseCopy(_Dest, _First);
 			_Dest=(FNELicense*)((byte*)_Dest+88);
@@ -162,11 +162,11 @@ internal partial class Module1 {
 		return _Dest;
 	}
 
-	internal unsafe static FNELicense* CopyConstructLicenseRange(FNELicense* _First, FNELicense* _Last, FNELicense* _Dest, std.ie* allocator) {
+	internal unsafe static FNELicense* CopyConstructLicenseRange(FNELicense* _First, FNELicense* _Last, FNELicense* _Dest, std.LicenseAllocator* allocator) {
 		return CopyConstructLicenses(_First, _Last, _Dest, allocator);
 	}
 
-	internal unsafe static void ClearAndReserveLicenses(std.gj* dis, uint _Newsize) {
+	internal unsafe static void ClearAndReserveLicenses(std.LicenseVector* dis, uint _Newsize) {
 		uint capacity=LicenseCapacity(dis);
 		uint newCapacity=Math.Max(_Newsize, capacity+capacity/2);
 		ChangeLicenseArray(dis, (FNELicense*)AllocateRecords(newCapacity, 88u), 0u, newCapacity);
@@ -197,21 +197,21 @@ internal partial class Module1 {
 		vec[2]=newVec+newCapacity*recordSize;
 	}
 
-	internal unsafe static void EmplaceLicenseReallocate(std.gj* dis, FNELicense* _Whereptr, FNELicense* _Val) {
+	internal unsafe static void EmplaceLicenseReallocate(std.LicenseVector* dis, FNELicense* _Whereptr, FNELicense* _Val) {
 		EmplaceRecordReallocate((byte**)dis, (byte*)_Whereptr, (byte*)_Val, 88);
 	}
 
-	internal unsafe static void EmplaceSkuReallocate(std.pl* this_, SKU_FNELicense* _Whereptr, SKU_FNELicense* _Val) {
+	internal unsafe static void EmplaceSkuReallocate(std.SkuList* this_, SKU_FNELicense* _Whereptr, SKU_FNELicense* _Val) {
 		EmplaceRecordReallocate((byte**)this_, (byte*)_Whereptr, (byte*)_Val, 104);
 	}
 
-	internal unsafe static void EmplaceBackSkuUnchecked(std.pl* this_, SKU_FNELicense* _Val) {
+	internal unsafe static void EmplaceBackSkuUnchecked(std.SkuList* this_, SKU_FNELicense* _Val) {
 		byte** lastSlot=(byte**)((byte*)this_+4);
 		NativeRecordCopy(*lastSlot, (byte*)_Val, 104, 88, 24);
 		*lastSlot+=104;
 	}
 
-	internal unsafe static void TidySkus(std.pl* this_) {
+	internal unsafe static void TidySkus(std.SkuList* this_) {
 		byte** vec=(byte**)this_;
 		if (vec[0]!=null) {
 			NativeRecordsDestroy(vec[0], vec[1], 104, 88, 24);

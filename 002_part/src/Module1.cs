@@ -216,15 +216,15 @@ internal partial class Module1 {
 		return ( (verToBeChecked-0.01<=potentialParentVer) && !IsExcludedParentVersion(potentialParentVer) );
 	}
 
-	internal unsafe static ProgInfo.ValidProductAndLevel* GetValidProductsEnd(std.ga* V) {
+	internal unsafe static ProgInfo.ValidProductAndLevel* GetValidProductsEnd(std.ProductLevelVector* V) {
 		return *(ProgInfo.ValidProductAndLevel**)((byte*)V+4);
 	}
 
-	internal unsafe static ProgInfo.ValidProductAndLevel* GetValidProductsBegin(std.ga* V) {
+	internal unsafe static ProgInfo.ValidProductAndLevel* GetValidProductsBegin(std.ProductLevelVector* V) {
 		return *(ProgInfo.ValidProductAndLevel**)V;
 	}
 
-	internal unsafe static std.cw* StringReplace(std.cw* str,uint _Off,uint _N0,sbyte* _Ptr) {
+	internal unsafe static std.NarrowString* StringReplace(std.NarrowString* str,uint _Off,uint _N0,sbyte* _Ptr) {
 		return StringReplace(str,_Off,_N0,_Ptr,strlen(_Ptr));
 	}
 
@@ -288,11 +288,11 @@ internal partial class Module1 {
 		}
 	}
 
-	internal unsafe static void PushBackLicense(std.gj* dis,FNELicense* _Val) {
+	internal unsafe static void PushBackLicense(std.LicenseVector* dis,FNELicense* _Val) {
 		EmplaceBackLicense(dis,_Val);
 	}
 
-	internal unsafe static void EmplaceBackLicense(std.gj* dis,FNELicense* V) {
+	internal unsafe static void EmplaceBackLicense(std.LicenseVector* dis,FNELicense* V) {
 		FNELicense** lastSlot=(FNELicense**)((byte*)dis+4);
 		if (*lastSlot!=*(FNELicense**)((byte*)dis+8)) {
 			ConstructLicenseCopy(*lastSlot,V);
@@ -302,13 +302,13 @@ internal partial class Module1 {
 		}
 	}
 
-	internal unsafe static void EmplaceBackLicenseUnchecked(std.gj* dis,FNELicense* V) {
+	internal unsafe static void EmplaceBackLicenseUnchecked(std.LicenseVector* dis,FNELicense* V) {
 		FNELicense** lastSlot=(FNELicense**)((byte*)dis+4);
 		ConstructLicenseCopy(*lastSlot,V);
 		*lastSlot=(FNELicense*)((byte*)*lastSlot+88);
 	}
 
-	internal unsafe static sbyte* StringEnd(std.cw* this_) {
+	internal unsafe static sbyte* StringEnd(std.NarrowString* this_) {
 		sbyte* adr=(sbyte*)this_;
 		if (16u<=*(uint*)((byte*)this_+20)) {
 			adr=*(sbyte**)this_;
@@ -316,7 +316,7 @@ internal partial class Module1 {
 		return adr+*(int*)((byte*)this_+16);
 	}
 
-	internal unsafe static sbyte* StringData(std.cw* this_) {
+	internal unsafe static sbyte* StringData(std.NarrowString* this_) {
 		sbyte* adr=(sbyte*)this_;
 		if (16u<=*(uint*)((byte*)this_+20)) {
 			adr=*(sbyte**)this_;
@@ -324,23 +324,23 @@ internal partial class Module1 {
 		return adr;
 	}
 
-	internal unsafe static std.cw* StringAppendChar(std.cw* this_,sbyte _Ch) {
+	internal unsafe static std.NarrowString* StringAppendChar(std.NarrowString* this_,sbyte _Ch) {
 		StringPushBack(this_,_Ch);
 		return this_;
 	}
 
-	internal unsafe static void DestroyLicenseRange(std.gj* this_,FNELicense* _First,FNELicense* _Last) {
+	internal unsafe static void DestroyLicenseRange(std.LicenseVector* this_,FNELicense* _First,FNELicense* _Last) {
 	}
 
-	internal unsafe static void CopyConstructLicenseVector(std.gj* this_,std.gj* _Right,std.ej tag) {
-		CopyAllocator((std.ie*)this_,(std.ie*)_Right);
-		InitSkuList((std.pl*)this_);
+	internal unsafe static void CopyConstructLicenseVector(std.LicenseVector* this_,std.LicenseVector* _Right,std.ej tag) {
+		CopyAllocator((std.LicenseAllocator*)this_,(std.LicenseAllocator*)_Right);
+		InitSkuList((std.SkuList*)this_);
 		FNELicense* last=*(FNELicense**)((byte*)_Right+4);
 		FNELicense* first=*(FNELicense**)_Right;
 		AssignLicenses(this_,first,last,default(std.forward_iterator_tag));
 	}
 
-	internal unsafe static void MoveConstructLicenseVector(std.gj* this_,std.gj* _Right,std.ei tag) {
+	internal unsafe static void MoveConstructLicenseVector(std.LicenseVector* this_,std.LicenseVector* _Right,std.ei tag) {
 		*(int*)this_=*(int*)_Right;
 		*(int*)((byte*)this_+4)=*(int*)((byte*)_Right+4);
 		*(int*)((byte*)this_+8)=*(int*)((byte*)_Right+8);
@@ -349,11 +349,11 @@ internal partial class Module1 {
 		*(int*)((byte*)_Right+8)=0;
 	}
 
-	internal unsafe static bool StringLessThanWithUChar(sbyte* _Left,std.cw* _Right) {
+	internal unsafe static bool StringLessThanWithUChar(sbyte* _Left,std.NarrowString* _Right) {
 		return StringGreaterThanChars(_Right,_Left);
 	}
 
-	internal unsafe static std.gj* AsLicenseVector(std.gj* _Val) {
+	internal unsafe static std.LicenseVector* AsLicenseVector(std.LicenseVector* _Val) {
 		return _Val;
 	}
 
@@ -361,17 +361,17 @@ internal partial class Module1 {
 		return _Arg;
 	}
 
-	internal unsafe static void ConstructLicenseAt(std.ie* allocator,FNELicense* _Ptr,FNELicense* _Val) {
+	internal unsafe static void ConstructLicenseAt(std.LicenseAllocator* allocator,FNELicense* _Ptr,FNELicense* _Val) {
 		ConstructLicenseCopy(_Ptr,_Val);
 	}
 
 	internal unsafe static void CopyAllocatorState(std.hx* _Left,std.hx* _Right) {
 	}
 
-	internal unsafe static void CopyAllocator(std.ie* _Left,std.ie* _Right) {
+	internal unsafe static void CopyAllocator(std.LicenseAllocator* _Left,std.LicenseAllocator* _Right) {
 	}
 
-	internal unsafe static void AssignLicenseRange(std.gj* dis,FNELicense* _First,FNELicense* _Last) {
+	internal unsafe static void AssignLicenseRange(std.LicenseVector* dis,FNELicense* _First,FNELicense* _Last) {
 		AssignLicenses(dis,_First,_Last,default(std.forward_iterator_tag));
 	}
 
@@ -379,12 +379,12 @@ internal partial class Module1 {
 		return *_It;
 	}
 
-	internal unsafe static void ChangeLicenseArray(std.gj* dis,FNELicense* _Newvec,uint _Newsize,uint _Newcapacity) {
+	internal unsafe static void ChangeLicenseArray(std.LicenseVector* dis,FNELicense* _Newvec,uint _Newsize,uint _Newcapacity) {
 		FNELicense** firstSlot=(FNELicense**)dis;
 		FNELicense** lastSlot=(FNELicense**)((byte*)dis+4);
 		FNELicense** endSlot=(FNELicense**)((byte*)dis+8);
 		if (*firstSlot!=null) {
-			DestroyLicenses(*firstSlot,*lastSlot,(std.ie*)dis);
+			DestroyLicenses(*firstSlot,*lastSlot,(std.LicenseAllocator*)dis);
 			uint num=(uint)(((byte*)*endSlot-(byte*)*firstSlot)/88);
 			DeallocateLicenses((void*)*firstSlot,num*88u);
 		}
@@ -393,19 +393,19 @@ internal partial class Module1 {
 		*endSlot=(FNELicense*)((byte*)_Newvec+(int)_Newcapacity*88);
 	}
 
-	internal unsafe static FNELicense* UninitializedCopyLicenses(std.gj* dis,FNELicense* _First,FNELicense* _Last,FNELicense* _Dest) {
-		return CopyConstructLicenses(_First,_Last,_Dest,(std.ie*)dis);
+	internal unsafe static FNELicense* UninitializedCopyLicenses(std.LicenseVector* dis,FNELicense* _First,FNELicense* _Last,FNELicense* _Dest) {
+		return CopyConstructLicenses(_First,_Last,_Dest,(std.LicenseAllocator*)dis);
 	}
 
-	internal unsafe static void UninitializedCopyLicensesNoResult(std.gj* dis,FNELicense* _First,FNELicense* _Last,FNELicense* _Dest,std.ei tag) {
-		CopyConstructLicenses(_First,_Last,_Dest,(std.ie*)dis);
+	internal unsafe static void UninitializedCopyLicensesNoResult(std.LicenseVector* dis,FNELicense* _First,FNELicense* _Last,FNELicense* _Dest,std.ei tag) {
+		CopyConstructLicenses(_First,_Last,_Dest,(std.LicenseAllocator*)dis);
 	}
 
-	internal unsafe static uint LicenseCapacity(std.gj* dis) {
+	internal unsafe static uint LicenseCapacity(std.LicenseVector* dis) {
 		return (uint)((*(int*)((byte*)dis+8)-*(int*)dis)/88);
 	}
 
-	internal unsafe static uint MaxLicenseCount(std.ie* allocator) {
+	internal unsafe static uint MaxLicenseCount(std.LicenseAllocator* allocator) {
 		uint result=48806446u;
 		return result;
 	}
@@ -413,7 +413,7 @@ internal partial class Module1 {
 	internal unsafe static void DestroyLicensePointerRange(FNELicense** _First,FNELicense** _Last) {
 	}
 
-	internal unsafe static void AssignLicenses(std.gj* dis,FNELicense* _First,FNELicense* _Last,std.forward_iterator_tag tag) {
+	internal unsafe static void AssignLicenses(std.LicenseVector* dis,FNELicense* _First,FNELicense* _Last,std.forward_iterator_tag tag) {
 		uint num=(uint)(int)(((byte*)_Last-(byte*)_First)/88);
 		FNELicense** firstSlot=(FNELicense**)dis;
 		FNELicense** lastSlot=(FNELicense**)((byte*)dis+4);
@@ -433,7 +433,7 @@ internal partial class Module1 {
 				dest=(FNELicense*)((byte*)dest+88);
 				src=(FNELicense*)((byte*)src+88);
 			}
-			*lastSlot=CopyConstructLicenseRange(mid,_Last,*lastSlot,(std.ie*)dis);
+			*lastSlot=CopyConstructLicenseRange(mid,_Last,*lastSlot,(std.LicenseAllocator*)dis);
 		} else {
 			FNELicense* newLast=(FNELicense*)((byte*)*firstSlot+(int)(num*88u));
 			FNELicense* dest=*firstSlot;
@@ -443,7 +443,7 @@ internal partial class Module1 {
 				dest=(FNELicense*)((byte*)dest+88);
 				src=(FNELicense*)((byte*)src+88);
 			}
-			DestroyLicenses(newLast,*lastSlot,(std.ie*)dis);
+			DestroyLicenses(newLast,*lastSlot,(std.LicenseAllocator*)dis);
 			*lastSlot=newLast;
 		}
 	}
@@ -465,7 +465,7 @@ internal partial class Module1 {
 		return _Dest;
 	}
 
-	internal unsafe static void BackoutEmplaceLicense(std.nr* this_,FNELicense* _Val) {
+	internal unsafe static void BackoutEmplaceLicense(std.UninitializedLicenseBackout* this_,FNELicense* _Val) {
 		FNELicense* last=*(FNELicense**)((byte*)this_+4);
 		ConstructLicenseValue(last,_Val);
 		*(int*)((byte*)this_+4)=*(int*)((byte*)this_+4)+88;
@@ -479,7 +479,7 @@ internal partial class Module1 {
 		return _Arg;
 	}
 
-	internal unsafe static void ConstructLicenseValueAt(std.ie* allocator,FNELicense* _Ptr,FNELicense* _Val) {
+	internal unsafe static void ConstructLicenseValueAt(std.LicenseAllocator* allocator,FNELicense* _Ptr,FNELicense* _Val) {
 		ConstructLicenseValue(_Ptr,_Val);
 	}
 
@@ -526,7 +526,7 @@ internal partial class Module1 {
 		}
 	}
 
-	internal unsafe static int GetTimebombStatusFromActCode(std.cw* actcode) {
+	internal unsafe static int GetTimebombStatusFromActCode(std.NarrowString* actcode) {
 		int result;
 		long timebombFromActCode=GetTimebombFromActCode(actcode);
 		result=GetTimebombStatus(timebombFromActCode);
@@ -597,25 +597,25 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal unsafe static bool operator_not_equal_to(std.pk* this_,std.pk* _Right) {
+	internal unsafe static bool operator_not_equal_to(std.SkuListConstIterator* this_,std.SkuListConstIterator* _Right) {
 		return !(*(int*)this_==*(int*)_Right);
 	}
 
-	internal unsafe static SKU_FNELicense* SkuIteratorValue(std.pk* this_) {
+	internal unsafe static SKU_FNELicense* SkuIteratorValue(std.SkuListConstIterator* this_) {
 		return *(SKU_FNELicense**)this_;
 	}
 
-	internal unsafe static std.pm* GetSkuListEnd(std.pl* this_,std.pm* _Tmp) {
+	internal unsafe static std.SkuListIterator* GetSkuListEnd(std.SkuList* this_,std.SkuListIterator* _Tmp) {
 		*(SKU_FNELicense**)_Tmp=*(SKU_FNELicense**)((byte*)this_+4);
 		return _Tmp;
 	}
 
-	internal unsafe static std.pm* GetSkuListBegin(std.pl* this_,std.pm* _Tmp) {
+	internal unsafe static std.SkuListIterator* GetSkuListBegin(std.SkuList* this_,std.SkuListIterator* _Tmp) {
 		*(SKU_FNELicense**)_Tmp=*(SKU_FNELicense**)this_;
 		return _Tmp;
 	}
 
-	internal unsafe static void PushBackSku(std.pl* this_,SKU_FNELicense* _Val) {
+	internal unsafe static void PushBackSku(std.SkuList* this_,SKU_FNELicense* _Val) {
 		SKU_FNELicense** lastSlot=(SKU_FNELicense**)((byte*)this_+4);
 		if (*lastSlot!=*(SKU_FNELicense**)((byte*)this_+8)) {
 			EmplaceBackSkuUnchecked(this_,_Val);
@@ -624,7 +624,7 @@ internal partial class Module1 {
 		}
 	}
 
-	internal unsafe static void EmplaceBackSku(std.pl* this_,SKU_FNELicense* _Val) {
+	internal unsafe static void EmplaceBackSku(std.SkuList* this_,SKU_FNELicense* _Val) {
 		SKU_FNELicense** lastSlot=(SKU_FNELicense**)((byte*)this_+4);
 		if (*lastSlot!=*(SKU_FNELicense**)((byte*)this_+8)) {
 			EmplaceBackSkuUnchecked(this_,_Val);
@@ -633,18 +633,18 @@ internal partial class Module1 {
 		}
 	}
 
-	internal unsafe static void TidySkuList(std.pl* this_) {
+	internal unsafe static void TidySkuList(std.SkuList* this_) {
 		TidySkus(this_);
 	}
 
-	internal unsafe static std.pl* InitSkuList(std.pl* this_) {
+	internal unsafe static std.SkuList* InitSkuList(std.SkuList* this_) {
 		*(int*)this_=0;
 		*(int*)((byte*)this_+4)=0;
 		*(int*)((byte*)this_+8)=0;
 		return this_;
 	}
 
-	internal unsafe static uint StringFind(std.cw* this_,std.cw* _Right,uint _Off) {
+	internal unsafe static uint StringFind(std.NarrowString* this_,std.NarrowString* _Right,uint _Off) {
 		sbyte* rightData=(sbyte*)_Right;
 		if (16u<=*(uint*)((byte*)_Right+20)) {
 			rightData=*(sbyte**)_Right;
@@ -656,18 +656,18 @@ internal partial class Module1 {
 		return FindInString(thisData,*(uint*)((byte*)this_+16),_Off,rightData,*(uint*)((byte*)_Right+16));
 	}
 
-	internal unsafe static std.pm* InitSkuIterator(std.pm* this_,SKU_FNELicense* _Left,std._Container_base0* container) {
+	internal unsafe static std.SkuListIterator* InitSkuIterator(std.SkuListIterator* this_,SKU_FNELicense* _Left,std._Container_base0* container) {
 		*(SKU_FNELicense**)this_=_Left;
 		return this_;
 	}
 
-	internal unsafe static void DeleteSkuHolder(std.pn* dis) {
+	internal unsafe static void DeleteSkuHolder(std.SkuHolder* dis) {
 		if (*(void**)dis!=null) {
 			DeletePointer(*(void**)dis);
 		}
 	}
 
-	internal unsafe static bool isEqual_SKU(std.pk* a,std.pk* b) {
+	internal unsafe static bool isEqual_SKU(std.SkuListConstIterator* a,std.SkuListConstIterator* b) {
 		return *(int*)a==*(int*)b;
 	}
 }

@@ -364,7 +364,6 @@ namespace std
 	public struct ProductLevelVector { }
 	public struct StringStream { }
 	public struct StreamPos { }
-	public struct cw { }
 	public struct Codecvt { }
 	public struct cy { }
 	public struct CharAllocator { }
@@ -394,7 +393,6 @@ namespace std
 	public struct gc { }
 	public struct ge { }
 	public struct gf { }
-	public struct gj { }
 	public struct SkuLicenseVectorIterator { }
 	public struct gm { }
 	public struct go { }
@@ -406,7 +404,6 @@ namespace std
 	public struct hx { }
 	public struct LicenseIterator { }
 	public struct WideStringAppendLambda { public struct __l2 { public struct cm { } } }
-	public struct ie { }
 	public struct Utf8Codecvt { }
 	public struct ios_base { }
 	public struct WideStringVector { }
@@ -433,13 +430,13 @@ namespace std
 	public struct logic_error { }
 	public struct NarrowStringInsertLambda { public struct __l2 { public struct cp { } } }
 	public struct _Nonscalar_ptr_iterator_tag { }
-	public struct nr { }
+	public struct UninitializedLicenseBackout { }
 	public struct WideStringInsertLambda { public struct __l2 { public struct il { } } }
 	public struct NarrowStringPushBackLambda { public struct __l2 { public struct cl { } } }
-	public struct pk { }
-	public struct pl { }
-	public struct pm { }
-	public struct pn { }
+	public struct SkuListConstIterator { }
+	public struct SkuList { }
+	public struct SkuListIterator { }
+	public struct SkuHolder { }
 	public struct WideStringPushBackLambda { public struct __l2 { public struct cf { } } }
 	public struct NarrowStringReplaceLambda { public struct __l2 { public struct ex { } } }
 	public struct random_access_iterator_tag { }

@@ -13,13 +13,13 @@ unsafe class Program
 		return ((ProdCode)Enum.Parse(typeof(ProdCode), parts[0]), (LevCode)Enum.Parse(typeof(LevCode), parts[1]));
 	}
 
-	static std.cw* NewString(string text)
+	static std.NarrowString* NewString(string text)
 	{
-		std.cw* s = Module1.StringInit((std.cw*)Marshal.AllocHGlobal(24));
+		std.NarrowString* s = Module1.StringInit((std.NarrowString*)Marshal.AllocHGlobal(24));
 		return Module1.StringAssign(s, (sbyte*)Marshal.StringToHGlobalAnsi(text), (uint)text.Length);
 	}
 
-	static string Text(std.cw* s) => new string(Module1.StringData(s), 0, *(int*)((byte*)s + 16));
+	static string Text(std.NarrowString* s) => new string(Module1.StringData(s), 0, *(int*)((byte*)s + 16));
 
 	static int Main(string[] args)
 	{
@@ -60,32 +60,32 @@ unsafe class Program
 
 		// Licence and SKU vectors filled, copied and counted
 		int* licences = (int*)Marshal.AllocHGlobal(12);
-		int* skus = (int*)Module1.InitSkuList((std.pl*)Marshal.AllocHGlobal(12));
+		int* skus = (int*)Module1.InitSkuList((std.SkuList*)Marshal.AllocHGlobal(12));
 		licences[0] = licences[1] = licences[2] = 0;
 		byte* record = (byte*)Marshal.AllocHGlobal(104);
-		Module1.StringInit((std.cw*)(record + 16));
-		Module1.StringInit((std.cw*)(record + 40));
+		Module1.StringInit((std.NarrowString*)(record + 16));
+		Module1.StringInit((std.NarrowString*)(record + 40));
 		for (int n = 4; n < args.Length; n++)
 		{
 			IntPtr name = Marshal.StringToHGlobalAnsi(args[n]);
-			Module1.StringAssign((std.cw*)(record + 16), (sbyte*)name, (uint)args[n].Length);
+			Module1.StringAssign((std.NarrowString*)(record + 16), (sbyte*)name, (uint)args[n].Length);
 			Marshal.FreeHGlobal(name);
 			*(int*)record = (int)sku;
-			Module1.PushBackLicense((std.gj*)licences, (FNELicense*)(record + 16));
-			Module1.PushBackSku((std.pl*)skus, (SKU_FNELicense*)record);
+			Module1.PushBackLicense((std.LicenseVector*)licences, (FNELicense*)(record + 16));
+			Module1.PushBackSku((std.SkuList*)skus, (SKU_FNELicense*)record);
 		}
 		int* copy = (int*)Marshal.AllocHGlobal(12);
-		Module1.CopyConstructLicenseVector((std.gj*)copy, (std.gj*)licences, default(std.ej));
+		Module1.CopyConstructLicenseVector((std.LicenseVector*)copy, (std.LicenseVector*)licences, default(std.ej));
 		int count = Module1.LicenseDistance((FNELicense*)copy[0], (FNELicense*)copy[1]);
-		Console.Write($"Licences {Module1.LicenseDistance((FNELicense*)licences[0], (FNELicense*)licences[1])} (capacity {Module1.LicenseCapacity((std.gj*)licences)}), copy {count}:");
+		Console.Write($"Licences {Module1.LicenseDistance((FNELicense*)licences[0], (FNELicense*)licences[1])} (capacity {Module1.LicenseCapacity((std.LicenseVector*)licences)}), copy {count}:");
 		for (int n = 0; n < count; n++)
 		{
-			Console.Write(" " + Text((std.cw*)Module1.AdvanceLicense((FNELicense*)copy[0], n)));
+			Console.Write(" " + Text((std.NarrowString*)Module1.AdvanceLicense((FNELicense*)copy[0], n)));
 		}
 		Console.WriteLine($"; SKU records {(skus[1] - skus[0]) / 104}");
-		Module1.TidySkuList((std.pl*)skus);
-		std.cw* text = NewString(string.Join(" ", args, 4, args.Length - 4));
-		std.cw* needle = args.Length > 4 ? NewString(args[args.Length - 1]) : NewString("");
+		Module1.TidySkuList((std.SkuList*)skus);
+		std.NarrowString* text = NewString(string.Join(" ", args, 4, args.Length - 4));
+		std.NarrowString* needle = args.Length > 4 ? NewString(args[args.Length - 1]) : NewString("");
 		Console.WriteLine($"\"{Text(needle)}\" found at {Module1.StringFind(text, needle, 0)} in \"{Text(text)}\"");
 
 		// A critical section entered and left by two threads

@@ -36,9 +36,9 @@ public unsafe class Part002Tests
 		return p;
 	}
 
-	static std.cw* NewString(string text)
+	static std.NarrowString* NewString(string text)
 	{
-		std.cw* s = Module1.StringInit((std.cw*)Marshal.AllocHGlobal(24));
+		std.NarrowString* s = Module1.StringInit((std.NarrowString*)Marshal.AllocHGlobal(24));
 		foreach (char c in text)
 		{
 			Module1.StringAppendChar(s, (sbyte)c);
@@ -46,13 +46,13 @@ public unsafe class Part002Tests
 		return s;
 	}
 
-	static string Text(std.cw* s) => new string(Module1.StringData(s), 0, *(int*)((byte*)s + 16));
+	static string Text(std.NarrowString* s) => new string(Module1.StringData(s), 0, *(int*)((byte*)s + 16));
 
 	static FNELicense* NewLicense(string name, string version)
 	{
 		byte* lic = Zeroed(88);
-		Module1.StringAssign(Module1.StringInit((std.cw*)lic), (sbyte*)Marshal.StringToHGlobalAnsi(name), (uint)name.Length);
-		Module1.StringAssign(Module1.StringInit((std.cw*)(lic + 24)), (sbyte*)Marshal.StringToHGlobalAnsi(version), (uint)version.Length);
+		Module1.StringAssign(Module1.StringInit((std.NarrowString*)lic), (sbyte*)Marshal.StringToHGlobalAnsi(name), (uint)name.Length);
+		Module1.StringAssign(Module1.StringInit((std.NarrowString*)(lic + 24)), (sbyte*)Marshal.StringToHGlobalAnsi(version), (uint)version.Length);
 		return (FNELicense*)lic;
 	}
 
@@ -106,7 +106,7 @@ public unsafe class Part002Tests
 	[Fact]
 	public void LicenceAndSkuVectors()
 	{
-		std.gj* licences = (std.gj*)Zeroed(12);
+		std.LicenseVector* licences = (std.LicenseVector*)Zeroed(12);
 		for (int n = 0; n < 5; n++)
 		{
 			Module1.PushBackLicense(licences, NewLicense("ChemDraw feature number " + n, "16.0"));
@@ -114,9 +114,9 @@ public unsafe class Part002Tests
 		FNELicense* first = *(FNELicense**)licences;
 		Assert.Equal(5, Module1.LicenseDistance(first, *(FNELicense**)((byte*)licences + 4)));
 		Assert.True(Module1.LicenseCapacity(licences) >= 5);
-		Assert.Equal("ChemDraw feature number 3", Text((std.cw*)Module1.AdvanceLicense(first, 3)));
+		Assert.Equal("ChemDraw feature number 3", Text((std.NarrowString*)Module1.AdvanceLicense(first, 3)));
 
-		std.gj* copy = (std.gj*)Marshal.AllocHGlobal(12);
+		std.LicenseVector* copy = (std.LicenseVector*)Marshal.AllocHGlobal(12);
 		Module1.CopyConstructLicenseVector(copy, licences, default(std.ej));
 		FNELicense* copied = *(FNELicense**)copy;
 		Assert.NotEqual((IntPtr)first, (IntPtr)copied);
@@ -126,7 +126,7 @@ public unsafe class Part002Tests
 		Module1.AssignLicenseRange(copy, first, Module1.AdvanceLicense(first, 2));
 		Assert.Equal(2, Module1.LicenseDistance(*(FNELicense**)copy, *(FNELicense**)((byte*)copy + 4)));
 
-		std.pl* skus = Module1.InitSkuList((std.pl*)Marshal.AllocHGlobal(12));
+		std.SkuList* skus = Module1.InitSkuList((std.SkuList*)Marshal.AllocHGlobal(12));
 		byte* sku = (byte*)Marshal.AllocHGlobal(104);
 		Module1.ConstructLicenseCopy((FNELicense*)(sku + 16), first);
 		for (int n = 0; n < 3; n++)
@@ -137,11 +137,11 @@ public unsafe class Part002Tests
 		}
 		int begin, end;
 		int count = 0;
-		for (std.pk* it = (std.pk*)Module1.GetSkuListBegin(skus, (std.pm*)&begin); Module1.operator_not_equal_to(it, (std.pk*)Module1.GetSkuListEnd(skus, (std.pm*)&end)); *(byte**)it += 104)
+		for (std.SkuListConstIterator* it = (std.SkuListConstIterator*)Module1.GetSkuListBegin(skus, (std.SkuListIterator*)&begin); Module1.operator_not_equal_to(it, (std.SkuListConstIterator*)Module1.GetSkuListEnd(skus, (std.SkuListIterator*)&end)); *(byte**)it += 104)
 		{
 			SKU_FNELicense* value = Module1.SkuIteratorValue(it);
 			Assert.Equal(count, *(int*)value);
-			Assert.Equal("ChemDraw feature number " + count, Text((std.cw*)((byte*)value + 16)));
+			Assert.Equal("ChemDraw feature number " + count, Text((std.NarrowString*)((byte*)value + 16)));
 			count++;
 		}
 		Assert.Equal(3, count);
@@ -152,7 +152,7 @@ public unsafe class Part002Tests
 	[Fact]
 	public void LicenceVectorReallocatesPastItsCapacityKeepingItsRecords()
 	{
-		std.gj* licences = (std.gj*)Zeroed(12);
+		std.LicenseVector* licences = (std.LicenseVector*)Zeroed(12);
 		Module1.PushBackLicense(licences, NewLicense("first", "1"));
 		Module1.PushBackLicense(licences, NewLicense("second", "2"));
 		uint capacity = Module1.LicenseCapacity(licences);
@@ -165,15 +165,15 @@ public unsafe class Part002Tests
 		FNELicense* after = *(FNELicense**)licences;
 		Assert.NotEqual((IntPtr)before, (IntPtr)after);
 		Assert.True(Module1.LicenseCapacity(licences) > capacity);
-		Assert.Equal("second", Text((std.cw*)Module1.AdvanceLicense(after, 1)));
-		Assert.Equal("first", Text((std.cw*)Module1.AdvanceLicense(after, (int)capacity)));
+		Assert.Equal("second", Text((std.NarrowString*)Module1.AdvanceLicense(after, 1)));
+		Assert.Equal("first", Text((std.NarrowString*)Module1.AdvanceLicense(after, (int)capacity)));
 	}
 
 	[Fact]
 	public void StringFindAppendAndReplace()
 	{
-		std.cw* text = NewString("ChemDraw Professional");
-		std.cw* needle = NewString("Pro");
+		std.NarrowString* text = NewString("ChemDraw Professional");
+		std.NarrowString* needle = NewString("Pro");
 		Assert.Equal(9u, Module1.StringFind(text, needle, 0));
 		Assert.Equal(uint.MaxValue, Module1.StringFind(text, needle, 10));
 		Module1.StringAppendChar(text, (sbyte)'!');
