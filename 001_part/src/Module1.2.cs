@@ -2,37 +2,37 @@
 
 internal unsafe partial class Module1
 {
-    internal static std.aqs* gxw(std.aqs* a) {
-        hvb((std.bao*)a);
+    internal static std.aqs* InitTreeIterator(std.aqs* a) {
+        InitTreeIterator((std.bao*)a);
         return a;
     }
 
-    internal static std.aqt* gxx(std.aqs* a) {
+    internal static std.aqt* TreeIteratorDereference(std.aqs* a) {
         var t_0 = (*(byte**)a);
         var t_1 = (t_0 + 16);
         var t_2 = (std.aqt*)(t_1);
         return t_2;
     }
 
-    internal static std.aqs* gxz(apr* a, std.aqs* b) {
+    internal static std.aqs* GetTreeEnd(apr* a, std.aqs* b) {
         (*(std.aqw**)b) = (*(std.aqw**)a);
         return b;
     }
 
-    internal static void gyb(apr* a) {
-        hjr((std.aqu*)a);
+    internal static void DestroyTree(apr* a) {
+        DestroyTree((std.aqu*)a);
     }
 
-    internal static apr* gyd(apr* a) {
+    internal static apr* ConstructTree(apr* a) {
         (*(uint*)a) = 0;
         var t_0 = ((byte*)a + 4);
         (*(uint*)t_0) = 0;
-        var t_1 = ikv((std.axm*)a);
+        var t_1 = TreeBuyHeadNode((std.axm*)a);
         (*(std.aqw**)a) = t_1;
         return a;
     }
 
-    internal static bool gyg(std.gm* a, std.gm* _Right) {
+    internal static bool TreeIteratorEqual(std.gm* a, std.gm* _Right) {
         var t_0 = a;
         var t_1 = (*(uint*)t_0);
         var t_2 = _Right;
@@ -42,37 +42,37 @@ internal unsafe partial class Module1
         return t_5;
     }
 
-    internal static std.aqv* gyh(std.aqv* a) {
-        hvv((std.bar*)a);
+    internal static std.aqv* InitTreeIterator(std.aqv* a) {
+        InitTreeIterator((std.bar*)a);
         return a;
     }
 
-    internal static std.aqw* gyi(std.aqv* a) {
+    internal static std.aqw* TreeIteratorDereference(std.aqv* a) {
         var t_0 = (*(byte**)a);
         var t_1 = (t_0 + 16);
         var t_2 = (std.aqw*)(t_1);
         return t_2;
     }
 
-    internal static std.aqv* gyk(aps* a, std.aqv* b) {
+    internal static std.aqv* GetTreeEnd(aps* a, std.aqv* b) {
         (*(std.aqx**)b) = (*(std.aqx**)a);
         return b;
     }
 
-    internal static void gym(aps* a) {
-        hke((std.aqx*)a);
+    internal static void DestroyTree(aps* a) {
+        DestroyTree((std.aqx*)a);
     }
 
-    internal static aps* gyo(aps* a) {
+    internal static aps* ConstructTree(aps* a) {
         (*(uint*)a) = 0;
         var t_0 = ((byte*)a + 4);
         (*(uint*)t_0) = 0;
-        var t_1 = ikx((std.axn*)a);
+        var t_1 = TreeBuyHeadNode((std.axn*)a);
         (*(std.aqx**)a) = t_1;
         return a;
     }
 
-    internal static bool gyr(std.gn* a, std.gn* _Right) {
+    internal static bool TreeIteratorEqual(std.gn* a, std.gn* _Right) {
         var t_0 = a;
         var t_1 = (*(uint*)t_0);
         var t_2 = _Right;
@@ -82,37 +82,37 @@ internal unsafe partial class Module1
         return t_5;
     }
 
-    internal static std.aqy* gys(std.aqy* a) {
-        hwp((std.bau*)a);
+    internal static std.aqy* InitTreeIterator(std.aqy* a) {
+        InitTreeIterator((std.bau*)a);
         return a;
     }
 
-    internal static std.aqz* gyt(std.aqy* a) {
+    internal static std.aqz* TreeIteratorDereference(std.aqy* a) {
         var t_0 = (*(byte**)a);
         var t_1 = (t_0 + 16);
         var t_2 = (std.aqz*)(t_1);
         return t_2;
     }
 
-    internal static std.aqy* gyv(apt* a, std.aqy* b) {
+    internal static std.aqy* GetTreeEnd(apt* a, std.aqy* b) {
         (*(std.ara**)b) = (*(std.ara**)a);
         return b;
     }
 
-    internal static void gyx(apt* a) {
-        hkr((std.ara*)a);
+    internal static void DestroyTree(apt* a) {
+        DestroyTree((std.ara*)a);
     }
 
-    internal static apt* gyz(apt* a) {
+    internal static apt* ConstructTree(apt* a) {
         (*(uint*)a) = 0;
         var t_0 = ((byte*)a + 4);
         (*(uint*)t_0) = 0;
-        var t_1 = ikz((std.axo*)a);
+        var t_1 = TreeBuyHeadNode((std.axo*)a);
         (*(std.ara**)a) = t_1;
         return a;
     }
 
-    internal static bool gzc(std.go* a, std.go* _Right) {
+    internal static bool TreeIteratorEqual(std.go* a, std.go* _Right) {
         var t_0 = a;
         var t_1 = (*(uint*)t_0);
         var t_2 = _Right;
@@ -122,37 +122,37 @@ internal unsafe partial class Module1
         return t_5;
     }
 
-    internal static std.arb* gzd(std.arb* a) {
-        hxj((std.bax*)a);
+    internal static std.arb* InitTreeIterator(std.arb* a) {
+        InitTreeIterator((std.bax*)a);
         return a;
     }
 
-    internal static std.arc* gze(std.arb* a) {
+    internal static std.arc* TreeIteratorDereference(std.arb* a) {
         var t_0 = (*(byte**)a);
         var t_1 = (t_0 + 16);
         var t_2 = (std.arc*)(t_1);
         return t_2;
     }
 
-    internal static std.arb* gzg(apu* a, std.arb* b) {
+    internal static std.arb* GetTreeEnd(apu* a, std.arb* b) {
         (*(std.ard**)b) = (*(std.ard**)a);
         return b;
     }
 
-    internal static void gzi(apu* a) {
-        hle((std.ard*)a);
+    internal static void DestroyTree(apu* a) {
+        DestroyTree((std.ard*)a);
     }
 
-    internal static apu* gzk(apu* a) {
+    internal static apu* ConstructTree(apu* a) {
         (*(uint*)a) = 0;
         var t_0 = ((byte*)a + 4);
         (*(uint*)t_0) = 0;
-        var t_1 = ilb((std.axp*)a);
+        var t_1 = TreeBuyHeadNode((std.axp*)a);
         (*(std.ard**)a) = t_1;
         return a;
     }
 
-    internal static bool gzn(std.gp* a, std.gp* _Right) {
+    internal static bool TreeIteratorEqual(std.gp* a, std.gp* _Right) {
         var t_0 = a;
         var t_1 = (*(uint*)t_0);
         var t_2 = _Right;
@@ -162,37 +162,37 @@ internal unsafe partial class Module1
         return t_5;
     }
 
-    internal static std.arf* gzo(std.arf* a) {
-        hyd((std.bba*)a);
+    internal static std.arf* InitTreeIterator(std.arf* a) {
+        InitTreeIterator((std.bba*)a);
         return a;
     }
 
-    internal static std.arg* gzp(std.arf* a) {
+    internal static std.arg* TreeIteratorDereference(std.arf* a) {
         var t_0 = (*(byte**)a);
         var t_1 = (t_0 + 16);
         var t_2 = (std.arg*)(t_1);
         return t_2;
     }
 
-    internal static std.arf* gzr(apv* a, std.arf* b) {
+    internal static std.arf* GetTreeEnd(apv* a, std.arf* b) {
         (*(std.ah**)b) = (*(std.ah**)a);
         return b;
     }
 
-    internal static void gzt(apv* a) {
-        hlr((std.arh*)a);
+    internal static void DestroyTree(apv* a) {
+        DestroyTree((std.arh*)a);
     }
 
-    internal static apv* gzv(apv* a) {
+    internal static apv* ConstructTree(apv* a) {
         (*(uint*)a) = 0;
         var t_0 = ((byte*)a + 4);
         (*(uint*)t_0) = 0;
-        var t_1 = ild((std.axq*)a);
+        var t_1 = TreeBuyHeadNode((std.axq*)a);
         (*(std.ah**)a) = t_1;
         return a;
     }
 
-    internal static bool gzy(std.gq* a, std.gq* _Right) {
+    internal static bool TreeIteratorEqual(std.gq* a, std.gq* _Right) {
         var t_0 = a;
         var t_1 = (*(uint*)t_0);
         var t_2 = _Right;
@@ -202,37 +202,37 @@ internal unsafe partial class Module1
         return t_5;
     }
 
-    internal static std.ari* gzz(std.ari* a) {
-        hyx((std.bbd*)a);
+    internal static std.ari* InitTreeIterator(std.ari* a) {
+        InitTreeIterator((std.bbd*)a);
         return a;
     }
 
-    internal static std.arj* haa(std.ari* a) {
+    internal static std.arj* TreeIteratorDereference(std.ari* a) {
         var t_0 = (*(byte**)a);
         var t_1 = (t_0 + 16);
         var t_2 = (std.arj*)(t_1);
         return t_2;
     }
 
-    internal static std.ari* hac(apw* a, std.ari* b) {
+    internal static std.ari* GetTreeEnd(apw* a, std.ari* b) {
         (*(std.ai**)b) = (*(std.ai**)a);
         return b;
     }
 
-    internal static void hae(apw* a) {
-        hme((std.ark*)a);
+    internal static void DestroyTree(apw* a) {
+        DestroyTree((std.ark*)a);
     }
 
-    internal static apw* hag(apw* a) {
+    internal static apw* ConstructTree(apw* a) {
         (*(uint*)a) = 0;
         var t_0 = ((byte*)a + 4);
         (*(uint*)t_0) = 0;
-        var t_1 = ilf((std.axr*)a);
+        var t_1 = TreeBuyHeadNode((std.axr*)a);
         (*(std.ai**)a) = t_1;
         return a;
     }
 
-    internal static bool haj(std.gr* a, std.gr* _Right) {
+    internal static bool TreeIteratorEqual(std.gr* a, std.gr* _Right) {
         var t_0 = a;
         var t_1 = (*(uint*)t_0);
         var t_2 = _Right;
@@ -242,37 +242,37 @@ internal unsafe partial class Module1
         return t_5;
     }
 
-    internal static std.arl* hak(std.arl* a) {
-        hzr((std.bbg*)a);
+    internal static std.arl* InitTreeIterator(std.arl* a) {
+        InitTreeIterator((std.bbg*)a);
         return a;
     }
 
-    internal static std.arm* hal(std.arl* a) {
+    internal static std.arm* TreeIteratorDereference(std.arl* a) {
         var t_0 = (*(byte**)a);
         var t_1 = (t_0 + 16);
         var t_2 = (std.arm*)(t_1);
         return t_2;
     }
 
-    internal static std.arl* han(apx* a, std.arl* b) {
+    internal static std.arl* GetTreeEnd(apx* a, std.arl* b) {
         (*(std.al**)b) = (*(std.al**)a);
         return b;
     }
 
-    internal static void hap(apx* a) {
-        hmr((std.arn*)a);
+    internal static void DestroyTree(apx* a) {
+        DestroyTree((std.arn*)a);
     }
 
-    internal static apx* har(apx* a) {
+    internal static apx* ConstructTree(apx* a) {
         (*(uint*)a) = 0;
         var t_0 = ((byte*)a + 4);
         (*(uint*)t_0) = 0;
-        var t_1 = ilh((std.axs*)a);
+        var t_1 = TreeBuyHeadNode((std.axs*)a);
         (*(std.al**)a) = t_1;
         return a;
     }
 
-    internal static bool hau(std.gs* a, std.gs* _Right) {
+    internal static bool TreeIteratorEqual(std.gs* a, std.gs* _Right) {
         var t_0 = a;
         var t_1 = (*(uint*)t_0);
         var t_2 = _Right;
@@ -282,37 +282,37 @@ internal unsafe partial class Module1
         return t_5;
     }
 
-    internal static std.aro* hav(std.aro* a) {
-        ial((std.bbj*)a);
+    internal static std.aro* InitTreeIterator(std.aro* a) {
+        InitTreeIterator((std.bbj*)a);
         return a;
     }
 
-    internal static std.arp* haw(std.aro* a) {
+    internal static std.arp* TreeIteratorDereference(std.aro* a) {
         var t_0 = (*(byte**)a);
         var t_1 = (t_0 + 16);
         var t_2 = (std.arp*)(t_1);
         return t_2;
     }
 
-    internal static std.aro* hay(apy* a, std.aro* b) {
+    internal static std.aro* GetTreeEnd(apy* a, std.aro* b) {
         (*(std.am**)b) = (*(std.am**)a);
         return b;
     }
 
-    internal static void hba(apy* a) {
-        hne((std.arq*)a);
+    internal static void DestroyTree(apy* a) {
+        DestroyTree((std.arq*)a);
     }
 
-    internal static apy* hbc(apy* a) {
+    internal static apy* ConstructTree(apy* a) {
         (*(uint*)a) = 0;
         var t_0 = ((byte*)a + 4);
         (*(uint*)t_0) = 0;
-        var t_1 = ilj((std.axt*)a);
+        var t_1 = TreeBuyHeadNode((std.axt*)a);
         (*(std.am**)a) = t_1;
         return a;
     }
 
-    internal static bool hbf(std.gt* a, std.gt* _Right) {
+    internal static bool TreeIteratorEqual(std.gt* a, std.gt* _Right) {
         var t_0 = a;
         var t_1 = (*(uint*)t_0);
         var t_2 = _Right;
@@ -322,55 +322,55 @@ internal unsafe partial class Module1
         return t_5;
     }
 
-    internal static std.arr* hbg(std.arr* a) {
-        ibf((std.bbm*)a);
+    internal static std.arr* InitTreeIterator(std.arr* a) {
+        InitTreeIterator((std.bbm*)a);
         return a;
     }
 
-    internal static std.ars* hbh(std.arr* a) {
+    internal static std.ars* TreeIteratorDereference(std.arr* a) {
         var t_0 = (*(byte**)a);
         var t_1 = (t_0 + 16);
         var t_2 = (std.ars*)(t_1);
         return t_2;
     }
 
-    internal static std.arr* hbj(apz* a, std.arr* b) {
+    internal static std.arr* GetTreeEnd(apz* a, std.arr* b) {
         (*(std.an**)b) = (*(std.an**)a);
         return b;
     }
 
-    internal static void hbl(apz* a) {
-        hnr((std.art*)a);
+    internal static void DestroyTree(apz* a) {
+        DestroyTree((std.art*)a);
     }
 
-    internal static apz* hbn(apz* a) {
+    internal static apz* ConstructTree(apz* a) {
         (*(uint*)a) = 0;
         var t_0 = ((byte*)a + 4);
         (*(uint*)t_0) = 0;
-        var t_1 = ill((std.axu*)a);
+        var t_1 = TreeBuyHeadNode((std.axu*)a);
         (*(std.an**)a) = t_1;
         return a;
     }
 
-    internal static std.ahe* hbq(std.aru* a) {
+    internal static std.ahe* GetPairVal(std.aru* a) {
         return (std.ahe*)(a);
     }
 
-    internal static std.ahe* mfu(std.aru* a) {
+    internal static std.ahe* GetPairValConst(std.aru* a) {
         return (std.ahe*)(a);
     }
 
-    internal static std.ahf* hbr(std.aru* a) {
+    internal static std.ahf* GetPairAllocator(std.aru* a) {
         return (std.ahf*)(a);
     }
 
-    internal static ModelFragment*** mcq(std.zs* a) {
+    internal static ModelFragment*** ModelFragmentVectorEnd(std.ModelFragmentVectorAlloc* a) {
         var t_0 = ((byte*)a + 8);
         var t_1 = (ModelFragment***)(t_0);
         return t_1;
     }
 
-    internal static bool hbs(std.et* a, std.et* _Right) {
+    internal static bool TreeIteratorEqual(std.et* a, std.et* _Right) {
         var t_0 = a;
         var t_1 = (*(uint*)t_0);
         var t_2 = _Right;
@@ -380,7 +380,7 @@ internal unsafe partial class Module1
         return t_5;
     }
 
-    internal static bool hbt(std.et* a, std.et* _Right) {
+    internal static bool TreeIteratorNotEqual(std.et* a, std.et* _Right) {
         var t_0 = a;
         var t_1 = (*(uint*)t_0);
         var t_2 = _Right;
@@ -390,28 +390,28 @@ internal unsafe partial class Module1
         return t_5;
     }
 
-    internal static std.ahh* hbv(std.ahh* a, std.ahg* _Pnode, std.arw* _Plist) {
+    internal static std.ahh* InitTreeIterator(std.ahh* a, std.ahg* _Pnode, std.arw* _Plist) {
         (*(uint*)a) = (uint)(_Pnode);
         return a;
     }
 
-    internal static void hbw(std.arx* a, std.ahg* _Ptr, uint _Count) {
-        erq(_Ptr, _Count, 32);
+    internal static void DeallocateTreeNodes(std.arx* a, std.ahg* _Ptr, uint _Count) {
+        DeallocateElements(_Ptr, _Count, 32);
     }
 
-    internal static std.arw* hbx(std.zt* a) {
+    internal static std.arw* GetTreeVal(std.zt* a) {
         return (std.arw*)(a);
     }
 
-    internal static std.arx* hby(std.zt* a) {
+    internal static std.arx* GetTreeNodeAllocator(std.zt* a) {
         return (std.arx*)(a);
     }
 
-    internal static std.ahg** hbz(std.oq* a) {
+    internal static std.ahg** TreeLeftmost(std.oq* a) {
         return (*(std.ahg***)a);
     }
 
-    internal static bool hcb(std.eu* a, std.eu* _Right) {
+    internal static bool TreeIteratorEqual(std.eu* a, std.eu* _Right) {
         var t_0 = a;
         var t_1 = (*(uint*)t_0);
         var t_2 = _Right;
@@ -421,7 +421,7 @@ internal unsafe partial class Module1
         return t_5;
     }
 
-    internal static bool hcc(std.eu* a, std.eu* _Right) {
+    internal static bool TreeIteratorNotEqual(std.eu* a, std.eu* _Right) {
         var t_0 = a;
         var t_1 = (*(uint*)t_0);
         var t_2 = _Right;
@@ -431,28 +431,28 @@ internal unsafe partial class Module1
         return t_5;
     }
 
-    internal static std.eu* hce(std.eu* a, std.ahi* _Pnode, std.ary* _Plist) {
+    internal static std.eu* InitTreeIterator(std.eu* a, std.ahi* _Pnode, std.ary* _Plist) {
         (*(uint*)a) = (uint)(_Pnode);
         return a;
     }
 
-    internal static void hcf(std.arz* a, std.ahi* _Ptr, uint _Count) {
-        erq(_Ptr, _Count, 20);
+    internal static void DeallocateTreeNodes(std.arz* a, std.ahi* _Ptr, uint _Count) {
+        DeallocateElements(_Ptr, _Count, 20);
     }
 
-    internal static std.ary* hcg(std.zu* a) {
+    internal static std.ary* GetTreeVal(std.zu* a) {
         return (std.ary*)(a);
     }
 
-    internal static std.arz* hch(std.zu* a) {
+    internal static std.arz* GetTreeNodeAllocator(std.zu* a) {
         return (std.arz*)(a);
     }
 
-    internal static std.ahi** hci(std.os* a) {
+    internal static std.ahi** TreeLeftmost(std.os* a) {
         return (*(std.ahi***)a);
     }
 
-    internal static bool hck(std.ev* a, std.ev* _Right) {
+    internal static bool TreeIteratorEqual(std.ev* a, std.ev* _Right) {
         var t_0 = a;
         var t_1 = (*(uint*)t_0);
         var t_2 = _Right;
@@ -462,7 +462,7 @@ internal unsafe partial class Module1
         return t_5;
     }
 
-    internal static bool hcl(std.ev* a, std.ev* _Right) {
+    internal static bool TreeIteratorNotEqual(std.ev* a, std.ev* _Right) {
         var t_0 = a;
         var t_1 = (*(uint*)t_0);
         var t_2 = _Right;
@@ -472,24 +472,24 @@ internal unsafe partial class Module1
         return t_5;
     }
 
-    internal static std.ahk* hcn(std.ahk* a, std.ahj* _Pnode, std.asa* _Plist) {
+    internal static std.ahk* InitTreeIterator(std.ahk* a, std.ahj* _Pnode, std.asa* _Plist) {
         (*(uint*)a) = (uint)(_Pnode);
         return a;
     }
 
-    internal static void hco(std.asb* a, std.ahj* _Ptr, uint _Count) {
-        erq(_Ptr, _Count, 28);
+    internal static void DeallocateTreeNodes(std.asb* a, std.ahj* _Ptr, uint _Count) {
+        DeallocateElements(_Ptr, _Count, 28);
     }
 
-    internal static std.asa* hcp(std.zv* a) {
+    internal static std.asa* GetTreeVal(std.zv* a) {
         return (std.asa*)(a);
     }
 
-    internal static std.asb* hcq(std.zv* a) {
+    internal static std.asb* GetTreeNodeAllocator(std.zv* a) {
         return (std.asb*)(a);
     }
 
-    internal static std.ahj** hcr(std.ot* a) {
+    internal static std.ahj** TreeLeftmost(std.ot* a) {
         return (*(std.ahj***)a);
     }
 
@@ -497,66 +497,66 @@ internal unsafe partial class Module1
         return (std.ahm*)(a);
     }
 
-    internal static ExMacroMol*** mcv(std.ahl* a) {
+    internal static ExMacroMol*** ExMacroMolVectorEnd(std.ExMacroMolVectorAlloc* a) {
         var t_0 = ((byte*)a + 8);
         var t_1 = (ExMacroMol***)(t_0);
         return t_1;
     }
 
-    internal static ExMacroMol*** mcw(std.ahl* a) {
+    internal static ExMacroMol*** ExMacroMolVectorFirst(std.ExMacroMolVectorAlloc* a) {
         return (ExMacroMol***)(a);
     }
 
-    internal static std.asd* hcu(std.ahl* a) {
+    internal static std.asd* GetExMacroMolVectorVal(std.ExMacroMolVectorAlloc* a) {
         return (std.asd*)(a);
     }
 
-    internal static std.ahr* hcv(std.ash* a) {
+    internal static std.ahr* GetPairVal(std.ash* a) {
         return (std.ahr*)(a);
     }
 
-    internal static std.ahs* hcw(std.ash* a) {
+    internal static std.ahs* GetPairAllocator(std.ash* a) {
         return (std.ahs*)(a);
     }
 
-    internal static std.eg* hcx(std.eg* a, int _Off) {
+    internal static std.eg* PointerIteratorAdd(std.eg* a, int _Off) {
         var t_0 = (*(pe***)a);
         var t_7 = (t_0 + _Off);
         (*(pe***)a) = t_7;
         return a;
     }
 
-    internal static std.eg* hcy(std.eg* a, pe** _Parg, std._Container_base0* _Pvector) {
+    internal static std.eg* InitPointerIterator(std.eg* a, pe** _Parg, std._Container_base0* _Pvector) {
         (*(pe***)a) = _Parg;
         return a;
     }
 
-    internal static pe*** hcz(std.ahq* a) {
+    internal static pe*** PointerVectorEnd(std.ahq* a) {
         var t_0 = ((byte*)a + 8);
         var t_1 = (pe***)(t_0);
         return t_1;
     }
 
-    internal static pe*** mcx(std.ahq* a) {
+    internal static pe*** PointerVectorLast(std.ahq* a) {
         var t_0 = ((byte*)a + 4);
         var t_1 = (pe***)(t_0);
         return t_1;
     }
 
-    internal static std.ahr* mcz(std.ahq* a) {
+    internal static std.ahr* GetPointerVectorVal(std.ahq* a) {
         return (std.ahr*)(a);
     }
 
     internal static void hda(std.ahq* a) {
     }
 
-    internal static void hdc(std.zz* a, pe** _Newvec, uint _Newsize, uint _Newcapacity) {
+    internal static void ChangePointerArray(std.zz* a, pe** _Newvec, uint _Newsize, uint _Newcapacity) {
         var t_0 = (*(pe***)a);
         if (t_0 != null) {
             var t_5 = ((byte*)a + 8);
             var t_6 = (*(pe***)t_5);
             var t_11 = (uint)(t_6 - t_0);
-            erq(t_0, t_11, 4);
+            DeallocateElements(t_0, t_11, 4);
         }
         (*(pe***)a) = _Newvec;
         var t_12 = ((byte*)a + 4);
@@ -567,7 +567,7 @@ internal unsafe partial class Module1
         (*(pe***)t_19) = t_25;
     }
 
-    internal static uint hdd(std.zz* a, uint _Newsize) {
+    internal static uint PointerVectorCalculateGrowth(std.zz* a, uint _Newsize) {
         var t_0 = (*(pe***)a);
         var t_1 = ((byte*)a + 8);
         var t_2 = (*(pe***)t_1);
@@ -595,7 +595,7 @@ internal unsafe partial class Module1
     internal static void hde(std.zz* a, pe** _First, pe** _Last) {
     }
 
-    internal static void hdf(std.zz* a, pe** _First, pe** _Last, pe** _Dest) {
+    internal static void MovePointerRange(std.zz* a, pe** _First, pe** _Last, pe** _Dest) {
         var t_0 = (long)_Last;
         var t_1 = (long)_First;
         var t_2 = (t_0 - t_1);
@@ -603,7 +603,7 @@ internal unsafe partial class Module1
         memmove(_Dest, _First, t_3);
     }
 
-    internal static bool hdg(std.zz* a) {
+    internal static bool PointerVectorHasUnusedCapacity(std.zz* a) {
         var t_0 = ((byte*)a + 8);
         var t_1 = (*(pe***)t_0);
         var t_2 = (*(pe***)((byte*)a + 4));
@@ -614,7 +614,7 @@ internal unsafe partial class Module1
         return true;
     }
 
-    internal static uint hdh(std.zz* a) {
+    internal static uint PointerVectorCapacity(std.zz* a) {
         var t_0 = ((byte*)a + 8);
         var t_1 = (*(pe***)t_0);
         var t_2 = (*(pe***)a);
@@ -623,71 +623,71 @@ internal unsafe partial class Module1
         return t_6;
     }
 
-    internal static uint hdi(std.zz* a) {
+    internal static uint PointerVectorMaxSize(std.zz* a) {
         var t_0 = (uint)1073741823;
         return t_0;
     }
 
-    internal static pe** hdj(std.ahs* a, uint _Count) {
+    internal static pe** AllocatePointers(std.ahs* a, uint _Count) {
         var t_0 = (uint)4;
-        var t_1 = erp(_Count, t_0, true);
+        var t_1 = AllocateElements(_Count, t_0, true);
         var t_2 = (pe**)(t_1);
         return t_2;
     }
 
-    internal static void hdk(std.ahs* a, pe** _Ptr, uint _Count) {
+    internal static void DeallocatePointers(std.ahs* a, pe** _Ptr, uint _Count) {
         var t_0 = (uint)4;
-        erq(_Ptr, _Count, t_0);
+        DeallocateElements(_Ptr, _Count, t_0);
     }
 
-    internal static std.ahu* hdl(std.aht* a) {
+    internal static std.ahu* GetPairVal(std.aht* a) {
         return (std.ahu*)(a);
     }
 
-    internal static std.ahu* mgc(std.aht* a) {
+    internal static std.ahu* GetPairValConst(std.aht* a) {
         return (std.ahu*)(a);
     }
 
-    internal static std.aab* mdb(std.aht* a) {
+    internal static std.aab* GetPairAllocator(std.aht* a) {
         return (std.aab*)(a);
     }
 
-    internal static Atom*** mdc(std.aaa* a) {
+    internal static Atom*** AtomVectorEnd(std.AtomVectorAlloc* a) {
         var t_0 = ((byte*)a + 8);
         var t_1 = (Atom***)(t_0);
         return t_1;
     }
 
-    internal static std.ahx* hdm(std.asi* a) {
+    internal static std.ahx* GetTreeComparator(std.asi* a) {
         return (std.ahx*)(a);
     }
 
-    internal static std.ew* hdo(std.ew* a, std.ahw* _Pnode, std.asj* _Plist) {
+    internal static std.ew* InitTreeIterator(std.ew* a, std.ahw* _Pnode, std.asj* _Plist) {
         (*(uint*)a) = (uint)(_Pnode);
         return a;
     }
 
-    internal static void hdp(std.ask* a, std.ahw* _Ptr, uint _Count) {
-        erq(_Ptr, _Count, 20);
+    internal static void DeallocateTreeNodes(std.ask* a, std.ahw* _Ptr, uint _Count) {
+        DeallocateElements(_Ptr, _Count, 20);
     }
 
-    internal static std.ahw** mdf(std.aac* a) {
+    internal static std.ahw** TreeHead(std.aac* a) {
         return (std.ahw**)(a);
     }
 
-    internal static std.asj* hdq(std.aac* a) {
+    internal static std.asj* GetTreeVal(std.aac* a) {
         return (std.asj*)(a);
     }
 
-    internal static std.asj* mge(std.aac* a) {
+    internal static std.asj* GetTreeValConst(std.aac* a) {
         return (std.asj*)(a);
     }
 
-    internal static std.ask* hdr(std.aac* a) {
+    internal static std.ask* GetTreeNodeAllocator(std.aac* a) {
         return (std.ask*)(a);
     }
 
-    internal static std.aac* hds(std.aac* a, std.ahx* _Parg) {
+    internal static std.aac* ConstructTree(std.aac* a, std.ahx* _Parg) {
         (*(uint*)a) = 0;
         var t_0 = ((byte*)a + 4);
         (*(uint*)t_0) = 0;
@@ -696,7 +696,7 @@ internal unsafe partial class Module1
         return a;
     }
 
-    internal static std.ahw** hdt(std.gw* a) {
+    internal static std.ahw** TreeLeftmost(std.gw* a) {
         return (*(std.ahw***)a);
     }
 
@@ -704,97 +704,97 @@ internal unsafe partial class Module1
         return (std.ata*)(a);
     }
 
-    internal static std.aiw* hdw(std.ata* a) {
+    internal static std.aiw* GetPairVal(std.ata* a) {
         return (std.aiw*)(a);
     }
 
-    internal static std.aiu* hdx(std.aiu* a, std.aiv* _Pnode, std.aiw* _Plist) {
+    internal static std.aiu* InitTreeIterator(std.aiu* a, std.aiv* _Pnode, std.aiw* _Plist) {
         (*(uint*)a) = (uint)(_Pnode);
         return a;
     }
 
-    internal static std.ako* hdz(std.akn* a) {
+    internal static std.ako* GetPairVal(std.akn* a) {
         return (std.ako*)(a);
     }
 
-    internal static std.ako* mgg(std.akn* a) {
+    internal static std.ako* GetPairValConst(std.akn* a) {
         return (std.ako*)(a);
     }
 
-    internal static std.rc* mdh(std.akn* a) {
+    internal static std.rc* GetPairAllocator(std.akn* a) {
         return (std.rc*)(a);
     }
 
-    internal static uint hea(std.rc* A_0) {
+    internal static uint FourByteAllocatorMaxSize(std.rc* A_0) {
         var t_0 = (uint)1073741823;
         return t_0;
     }
 
-    internal static ModelObject*** mdi(std.abx* a) {
+    internal static ModelObject*** ModelObjectVectorEnd(std.ModelObjectVectorAlloc* a) {
         var t_0 = ((byte*)a + 8);
         var t_1 = (ModelObject***)(t_0);
         return t_1;
     }
 
-    internal static std.aub* heb(std.aua* a) {
-        return (*(std.aub**)a);
+    internal static std.AtomTreeNode* AtomMapIteratorNode(std.AtomTreeIteratorBase* a) {
+        return (*(std.AtomTreeNode**)a);
     }
 
-    internal static std.aby* hed(std.gc* a) {
+    internal static std.AtomMapValue* AtomMapIteratorDereference(std.gc* a) {
         var t_0 = (*(byte**)a);
         var t_1 = (t_0 + 16);
-        var t_2 = (std.aby*)(t_1);
+        var t_2 = (std.AtomMapValue*)(t_1);
         return t_2;
     }
 
-    internal static std.aby* hee(std.gc* a) {
+    internal static std.AtomMapValue* AtomMapIteratorArrow(std.gc* a) {
         var t_0 = (*(byte**)a);
         var t_1 = (t_0 + 16);
-        var t_2 = (std.aby*)(t_1);
+        var t_2 = (std.AtomMapValue*)(t_1);
         return t_2;
     }
 
-    internal static std.gc* hef(std.gc* a, std.aub* _Pnode, std.auc* _Plist) {
-        (*(std.aub**)a) = _Pnode;
+    internal static std.gc* InitAtomMapIterator(std.gc* a, std.AtomTreeNode* _Pnode, std.AtomTreeVal* _Plist) {
+        (*(std.AtomTreeNode**)a) = _Pnode;
         return a;
     }
 
-    internal static std.gb* heg(std.gb* a, std.aub* _Pnode, std.auc* _Plist) {
-        (*(std.aub**)a) = _Pnode;
+    internal static std.gb* InitAtomMapIterator(std.gb* a, std.AtomTreeNode* _Pnode, std.AtomTreeVal* _Plist) {
+        (*(std.AtomTreeNode**)a) = _Pnode;
         return a;
     }
 
-    internal static uint* heh(std.aud* a) {
+    internal static uint* AtomMapSizeRef(std.AtomTreeAlloc* a) {
         var t_0 = ((byte*)a + 4);
         var t_1 = (uint*)(t_0);
         return t_1;
     }
 
-    internal static std.aub** hei(std.aud* a) {
-        return (std.aub**)(a);
+    internal static std.AtomTreeNode** AtomMapHead(std.AtomTreeAlloc* a) {
+        return (std.AtomTreeNode**)(a);
     }
 
-    internal static std.aub** mgi(std.aud* a) {
-        return (std.aub**)(a);
+    internal static std.AtomTreeNode** AtomMapHeadConst(std.AtomTreeAlloc* a) {
+        return (std.AtomTreeNode**)(a);
     }
 
-    internal static std.auc* hej(std.aud* a) {
-        return (std.auc*)(a);
+    internal static std.AtomTreeVal* GetAtomMapVal(std.AtomTreeAlloc* a) {
+        return (std.AtomTreeVal*)(a);
     }
 
-    internal static std.auc* mgj(std.aud* a) {
-        return (std.auc*)(a);
+    internal static std.AtomTreeVal* GetAtomMapValConst(std.AtomTreeAlloc* a) {
+        return (std.AtomTreeVal*)(a);
     }
 
-    internal static std.aid* hek(std.aud* a) {
-        return (std.aid*)(a);
+    internal static std.AtomLess* GetAtomMapComparator(std.AtomTreeAlloc* a) {
+        return (std.AtomLess*)(a);
     }
 
-    internal static std.aid* mgk(std.aud* a) {
-        return (std.aid*)(a);
+    internal static std.AtomLess* GetAtomMapComparatorConst(std.AtomTreeAlloc* a) {
+        return (std.AtomLess*)(a);
     }
 
-    internal static Atom** hel(std.akp* a, std.aub* _Pnode) {
+    internal static Atom** AtomMapNodeKey(std.AtomTree* a, std.AtomTreeNode* _Pnode) {
         var t_0 = (long)_Pnode;
         var t_1 = (long)16;
         var t_2 = (t_0 + t_1);
@@ -802,90 +802,90 @@ internal unsafe partial class Module1
         return t_3;
     }
 
-    internal static std.aub** hem(std.akp* a) {
+    internal static std.AtomTreeNode** AtomMapRoot(std.AtomTree* a) {
         var t_0 = (*(byte**)a);
         var t_5 = (t_0 + 4);
-        var t_6 = (std.aub**)t_5;
+        var t_6 = (std.AtomTreeNode**)t_5;
         return t_6;
     }
 
-    internal static std.aub** hen(std.akp* a) {
+    internal static std.AtomTreeNode** AtomMapRightmost(std.AtomTree* a) {
         var t_0 = (*(byte**)a);
         var t_5 = (t_0 + 8);
-        var t_6 = (std.aub**)t_5;
+        var t_6 = (std.AtomTreeNode**)t_5;
         return t_6;
     }
 
-    internal static std.aub** heo(std.akp* a) {
-        var t_0 = (*(std.aub**)a);
-        var t_4 = (std.aub**)t_0;
+    internal static std.AtomTreeNode** AtomMapLeftmost(std.AtomTree* a) {
+        var t_0 = (*(std.AtomTreeNode**)a);
+        var t_4 = (std.AtomTreeNode**)t_0;
         return t_4;
     }
 
-    internal static void hep(std.akp* a, std.aub* _Rootnode) {
-        var t_0 = (std.aub*)(_Rootnode);
+    internal static void AtomMapEraseSubtree(std.AtomTree* a, std.AtomTreeNode* _Rootnode) {
+        var t_0 = (std.AtomTreeNode*)(_Rootnode);
         while (*((sbyte*)_Rootnode + 13) == 0) {
-            var t_12 = (*(std.aub**)((byte*)t_0 + 8));
-            hep(a, t_12);
-            var t_15 = (*(std.aub**)t_0);
+            var t_12 = (*(std.AtomTreeNode**)((byte*)t_0 + 8));
+            AtomMapEraseSubtree(a, t_12);
+            var t_15 = (*(std.AtomTreeNode**)t_0);
             var t_16 = (uint)24;
-            erq(_Rootnode, 1, t_16);
+            DeallocateElements(_Rootnode, 1, t_16);
             t_0 = t_15;
             _Rootnode = t_15;
         }
     }
 
-    internal static std.aue* heq(std.akp* a, std.aue* b, Atom** _Keyval) {
-        ixt(a, b, _Keyval);
+    internal static std.AtomMapIteratorPair* AtomMapEqualRange(std.AtomTree* a, std.AtomMapIteratorPair* b, Atom** _Keyval) {
+        AtomTreeEqualRangeNodes(a, b, _Keyval);
         return b;
     }
 
-    internal static std.gc* her(std.akp* a, std.gc* b, Atom** _Keyval) {
-        var t_0 = (std.aub*)(ixu(a, _Keyval));
-        (*(std.aub**)b) = t_0;
+    internal static std.gc* AtomMapLowerBound(std.AtomTree* a, std.gc* b, Atom** _Keyval) {
+        var t_0 = (std.AtomTreeNode*)(AtomTreeLowerBoundNode(a, _Keyval));
+        (*(std.AtomTreeNode**)b) = t_0;
         return b;
     }
 
-    internal static std.gb* her(std.akp* a, std.gb* b, Atom** _Keyval) {
-        var t_0 = (std.aub*)(ixu(a, _Keyval));
-        (*(std.aub**)b) = t_0;
+    internal static std.gb* AtomMapLowerBound(std.AtomTree* a, std.gb* b, Atom** _Keyval) {
+        var t_0 = (std.AtomTreeNode*)(AtomTreeLowerBoundNode(a, _Keyval));
+        (*(std.AtomTreeNode**)b) = t_0;
         return b;
     }
 
-    internal static uint hes(std.akp* a) {
+    internal static uint AtomMapSize(std.AtomTree* a) {
         var t_0 = ((byte*)a + 4);
         var t_1 = (*(uint*)t_0);
         return t_1;
     }
 
-    internal static abz* heu(abz* a) {
+    internal static AtomMap* ConstructAtomMap(AtomMap* a) {
         (*(uint*)a) = 0;
         var t_0 = ((byte*)a + 4);
         (*(uint*)t_0) = 0;
-        var t_1 = ilm((std.aud*)a);
-        (*(std.aud**)a) = t_1;
+        var t_1 = TreeBuyHeadNode((std.AtomTreeAlloc*)a);
+        (*(std.AtomTreeAlloc**)a) = t_1;
         return a;
     }
 
-    internal static std.akr* hev(std.aug* a) {
+    internal static std.akr* GetPairVal(std.aug* a) {
         return (std.akr*)(a);
     }
 
-    internal static std.akr* mgl(std.aug* a) {
+    internal static std.akr* GetPairValConst(std.aug* a) {
         return (std.akr*)(a);
     }
 
-    internal static std.aks* hew(std.aug* a) {
+    internal static std.aks* GetPairAllocator(std.aug* a) {
         return (std.aks*)(a);
     }
 
-    internal static MODensityCube** mdk(std.acb* a) {
+    internal static MODensityCube** MODensityCubeVectorEnd(std.MODensityCubeVectorAlloc* a) {
         var t_0 = ((byte*)a + 8);
         var t_1 = (MODensityCube**)(t_0);
         return t_1;
     }
 
-    internal static bool hex(std.fg* a, std.fg* _Right) {
+    internal static bool TreeIteratorEqual(std.fg* a, std.fg* _Right) {
         var t_0 = a;
         var t_1 = (*(uint*)t_0);
         var t_2 = _Right;
@@ -895,7 +895,7 @@ internal unsafe partial class Module1
         return t_5;
     }
 
-    internal static bool hey(std.fg* a, std.fg* _Right) {
+    internal static bool TreeIteratorNotEqual(std.fg* a, std.fg* _Right) {
         var t_0 = a;
         var t_1 = (*(uint*)t_0);
         var t_2 = _Right;
@@ -905,28 +905,28 @@ internal unsafe partial class Module1
         return t_5;
     }
 
-    internal static std.fg* hfa(std.fg* a, std.akt* _Pnode, std.auh* _Plist) {
+    internal static std.fg* InitTreeIterator(std.fg* a, std.akt* _Pnode, std.auh* _Plist) {
         (*(uint*)a) = (uint)(_Pnode);
         return a;
     }
 
-    internal static void hfb(std.aui* a, std.akt* _Ptr, uint _Count) {
-        erq(_Ptr, _Count, 20);
+    internal static void DeallocateTreeNodes(std.aui* a, std.akt* _Ptr, uint _Count) {
+        DeallocateElements(_Ptr, _Count, 20);
     }
 
-    internal static std.auh* hfc(std.acc* a) {
+    internal static std.auh* GetTreeVal(std.acc* a) {
         return (std.auh*)(a);
     }
 
-    internal static std.aui* hfd(std.acc* a) {
+    internal static std.aui* GetTreeNodeAllocator(std.acc* a) {
         return (std.aui*)(a);
     }
 
-    internal static std.akt** hfe(std.ri* a) {
+    internal static std.akt** TreeLeftmost(std.ri* a) {
         return (*(std.akt***)a);
     }
 
-    internal static bool hfg(std.aid* a, Atom** _Left, Atom** _Right) {
+    internal static bool AtomPointerLess(std.AtomLess* a, Atom** _Left, Atom** _Right) {
         var t_0 = (uint)(*(uint*)_Right);
         var t_1 = ((*(uint*)_Left) < t_0);
         return t_1;
@@ -940,12 +940,12 @@ internal unsafe partial class Module1
         return (std.adb*)(a);
     }
 
-    internal static uint hfi(std.ss* A_0) {
+    internal static uint EightByteAllocatorMaxSize(std.ss* A_0) {
         var t_0 = (uint)536870911;
         return t_0;
     }
 
-    internal static bool hfj(std.fi* a, std.fi* _Right) {
+    internal static bool TreeIteratorEqual(std.fi* a, std.fi* _Right) {
         var t_0 = a;
         var t_1 = (*(uint*)t_0);
         var t_2 = _Right;
@@ -955,7 +955,7 @@ internal unsafe partial class Module1
         return t_5;
     }
 
-    internal static bool hfk(std.fi* a, std.fi* _Right) {
+    internal static bool TreeIteratorNotEqual(std.fi* a, std.fi* _Right) {
         var t_0 = a;
         var t_1 = (*(uint*)t_0);
         var t_2 = _Right;
@@ -965,45 +965,45 @@ internal unsafe partial class Module1
         return t_5;
     }
 
-    internal static std.aml* hfm(std.aml* a, std.amk* _Pnode, std.avk* _Plist) {
+    internal static std.aml* InitTreeIterator(std.aml* a, std.amk* _Pnode, std.avk* _Plist) {
         (*(uint*)a) = (uint)(_Pnode);
         return a;
     }
 
-    internal static void hfn(std.avl* a, std.amk* _Ptr, uint _Count) {
-        erq(_Ptr, _Count, 44);
+    internal static void DeallocateTreeNodes(std.avl* a, std.amk* _Ptr, uint _Count) {
+        DeallocateElements(_Ptr, _Count, 44);
     }
 
-    internal static std.avk* hfo(std.adc* a) {
+    internal static std.avk* GetTreeVal(std.adc* a) {
         return (std.avk*)(a);
     }
 
-    internal static std.avl* hfp(std.adc* a) {
+    internal static std.avl* GetTreeNodeAllocator(std.adc* a) {
         return (std.avl*)(a);
     }
 
-    internal static void hfq(std.adc* a) {
+    internal static void ConstructTreeHead(std.adc* a) {
         var t_0 = hre(a);
         (*(uint*)a) = (uint)(t_0);
     }
 
-    internal static std.amk** hfr(std.st* a) {
+    internal static std.amk** TreeLeftmost(std.st* a) {
         return (*(std.amk***)a);
     }
 
-    internal static std.amm* hft(std.avm* a) {
+    internal static std.amm* GetPairVal(std.avm* a) {
         return (std.amm*)(a);
     }
 
-    internal static std.amm* mgo(std.avm* a) {
+    internal static std.amm* GetPairValConst(std.avm* a) {
         return (std.amm*)(a);
     }
 
-    internal static std.amn* hfu(std.avm* a) {
+    internal static std.amn* GetPairAllocator(std.avm* a) {
         return (std.amn*)(a);
     }
 
-    internal static cs.csElement** mdt(std.adf* a) {
+    internal static cs.csElement** ElementVectorEnd(std.ElementVectorAlloc* a) {
         var t_0 = ((byte*)a + 8);
         var t_1 = (cs.csElement**)(t_0);
         return t_1;
@@ -1021,51 +1021,51 @@ internal unsafe partial class Module1
         return (std.anb*)(a);
     }
 
-    internal static std.adq* mdy(std.anb* a) {
+    internal static std.adq* GetPairVal(std.anb* a) {
         return (std.adq*)(a);
     }
 
-    internal static std.adn* hfw(std.adn* a, std.ado* _Pnode, std.adq* _Plist) {
+    internal static std.adn* InitTreeIterator(std.adn* a, std.ado* _Pnode, std.adq* _Plist) {
         (*(uint*)a) = (uint)(_Pnode);
         return a;
     }
 
-    internal static void hfy(std.avs* a, std.ado* _Ptr, uint _Count) {
-        erq(_Ptr, _Count, 64);
+    internal static void DeallocateTreeNodes(std.avs* a, std.ado* _Ptr, uint _Count) {
+        DeallocateElements(_Ptr, _Count, 64);
     }
 
-    internal static std.avs* hfz(std.adr* a) {
+    internal static std.avs* GetTreeNodeAllocator(std.adr* a) {
         return (std.avs*)(a);
     }
 
-    internal static void hga(std.adr* a) {
+    internal static void ConstructTreeHead(std.adr* a) {
         var t_0 = hro(a);
         (*(uint*)a) = (uint)(t_0);
     }
 
-    internal static std.ado** hgb(std.th* a) {
+    internal static std.ado** TreeLeftmost(std.th* a) {
         return (*(std.ado***)a);
     }
 
-    internal static std.anc* hgd(std.avt* a) {
+    internal static std.anc* GetPairVal(std.avt* a) {
         return (std.anc*)(a);
     }
 
-    internal static std.anc* mgr(std.avt* a) {
+    internal static std.anc* GetPairValConst(std.avt* a) {
         return (std.anc*)(a);
     }
 
-    internal static std.ane* hge(std.avt* a) {
+    internal static std.ane* GetPairAllocator(std.avt* a) {
         return (std.ane*)(a);
     }
 
-    internal static CXmlNode*** mdz(std.ads* a) {
+    internal static CXmlNode*** CXmlNodeVectorEnd(std.CXmlNodeVectorAlloc* a) {
         var t_0 = ((byte*)a + 8);
         var t_1 = (CXmlNode***)(t_0);
         return t_1;
     }
 
-    internal static bool hgf(std.fl* a, std.fl* _Right) {
+    internal static bool TreeIteratorEqual(std.fl* a, std.fl* _Right) {
         var t_0 = a;
         var t_1 = (*(uint*)t_0);
         var t_2 = _Right;
@@ -1075,7 +1075,7 @@ internal unsafe partial class Module1
         return t_5;
     }
 
-    internal static bool hgg(std.fl* a, std.fl* _Right) {
+    internal static bool TreeIteratorNotEqual(std.fl* a, std.fl* _Right) {
         var t_0 = a;
         var t_1 = (*(uint*)t_0);
         var t_2 = _Right;
@@ -1085,29 +1085,29 @@ internal unsafe partial class Module1
         return t_5;
     }
 
-    internal static std.ang* hgi(std.ang* a, std.anf* _Pnode, std.avu* _Plist) {
+    internal static std.ang* InitTreeIterator(std.ang* a, std.anf* _Pnode, std.avu* _Plist) {
         (*(uint*)a) = (uint)(_Pnode);
         return a;
     }
 
-    internal static void hgj(std.avv* a, std.anf* _Ptr, uint _Count) {
-        erq(_Ptr, _Count, 24);
+    internal static void DeallocateTreeNodes(std.avv* a, std.anf* _Ptr, uint _Count) {
+        DeallocateElements(_Ptr, _Count, 24);
     }
 
-    internal static std.avu* hgk(std.adt* a) {
+    internal static std.avu* GetTreeVal(std.adt* a) {
         return (std.avu*)(a);
     }
 
-    internal static std.avv* hgl(std.adt* a) {
+    internal static std.avv* GetTreeNodeAllocator(std.adt* a) {
         return (std.avv*)(a);
     }
 
-    internal static void hgm(std.adt* a) {
+    internal static void ConstructTreeHead(std.adt* a) {
         var t_0 = hsc(a);
         (*(uint*)a) = (uint)(t_0);
     }
 
-    internal static std.anf** hgn(std.tn* a) {
+    internal static std.anf** TreeLeftmost(std.tn* a) {
         return (*(std.anf***)a);
     }
 
@@ -1115,17 +1115,17 @@ internal unsafe partial class Module1
         return (std.agl*)(a);
     }
 
-    internal static sbyte** mec(std.adv* a) {
+    internal static sbyte** CharVectorEnd(std.CharVectorAlloc* a) {
         var t_0 = ((byte*)a + 8);
         var t_1 = (sbyte**)(t_0);
         return t_1;
     }
 
-    internal static sbyte** med(std.adv* a) {
+    internal static sbyte** CharVectorFirst(std.CharVectorAlloc* a) {
         return (sbyte**)(a);
     }
 
-    internal static std.avx* hgq(std.adv* a) {
+    internal static std.avx* GetCharVectorVal(std.CharVectorAlloc* a) {
         return (std.avx*)(a);
     }
 
@@ -1133,17 +1133,17 @@ internal unsafe partial class Module1
         return (std.anh*)(a);
     }
 
-    internal static FileCord** mee(std.adw* a) {
+    internal static FileCord** FileCordVectorEnd(std.FileCordVectorAlloc* a) {
         var t_0 = ((byte*)a + 8);
         var t_1 = (FileCord**)(t_0);
         return t_1;
     }
 
-    internal static FileCord** mef(std.adw* a) {
+    internal static FileCord** FileCordVectorFirst(std.FileCordVectorAlloc* a) {
         return (FileCord**)(a);
     }
 
-    internal static std.avz* hgs(std.adw* a) {
+    internal static std.avz* GetFileCordVectorVal(std.FileCordVectorAlloc* a) {
         return (std.avz*)(a);
     }
 
@@ -1151,55 +1151,55 @@ internal unsafe partial class Module1
         return (std.ani*)(a);
     }
 
-    internal static cs.kr** meg(std.adx* a) {
+    internal static cs.kr** VectorEnd(std.adx* a) {
         var t_0 = ((byte*)a + 8);
         var t_1 = (cs.kr**)(t_0);
         return t_1;
     }
 
-    internal static cs.kr** meh(std.adx* a) {
+    internal static cs.kr** VectorFirst(std.adx* a) {
         return (cs.kr**)(a);
     }
 
-    internal static std.awb* hgu(std.adx* a) {
+    internal static std.awb* GetVectorVal(std.adx* a) {
         return (std.awb*)(a);
     }
 
-    internal static std.anj* hgv(std.awc* a) {
+    internal static std.anj* GetPairVal(std.awc* a) {
         return (std.anj*)(a);
     }
 
-    internal static std.ank* hgw(std.awc* a) {
+    internal static std.ank* GetPairAllocator(std.awc* a) {
         return (std.ank*)(a);
     }
 
-    internal static cs.me** mei(std.ady* a) {
+    internal static cs.me** VectorEnd(std.ady* a) {
         var t_0 = ((byte*)a + 8);
         var t_1 = (cs.me**)(t_0);
         return t_1;
     }
 
-    internal static std.anj* mej(std.ady* a) {
+    internal static std.anj* GetVectorVal(std.ady* a) {
         return (std.anj*)(a);
     }
 
-    internal static uint** hgx(std.awd* a) {
+    internal static uint** UIntVectorLast(std.UIntVectorAlloc* a) {
         var t_0 = ((byte*)a + 4);
         var t_1 = (uint**)(t_0);
         return t_1;
     }
 
-    internal static uint** hgy(std.awd* a) {
+    internal static uint** UIntVectorFirst(std.UIntVectorAlloc* a) {
         return (uint**)(a);
     }
 
-    internal static void hgz(std.anl* a) {
+    internal static void TidyUIntVector(std.UIntVector* a) {
         var t_0 = (*(uint**)a);
         if (t_0 != null) {
             var t_5 = ((byte*)a + 8);
             var t_6 = (*(uint**)t_5);
             var t_11 = (uint)(t_6 - t_0);
-            erq(t_0, t_11, 4);
+            DeallocateElements(t_0, t_11, 4);
             var t_12 = (uint)0;
             (*(uint*)a) = t_12;
             var t_13 = ((byte*)a + 4);
@@ -1211,7 +1211,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static bool hha(std.anl* a, uint _Newcapacity) {
+    internal static bool UIntVectorBuy(std.UIntVector* a, uint _Newcapacity) {
         var t_0 = (uint)0;
         (*(uint*)a) = t_0;
         var t_1 = ((byte*)a + 4);
@@ -1229,10 +1229,10 @@ internal unsafe partial class Module1
         var t_11 = (uint)1073741823;
         var t_12 = (t_11 < _Newcapacity);
         if (t_12) {
-            hsr();
+            ThrowVectorTooLong();
         }
         var t_13 = (uint)4;
-        var t_14 = (uint*)erp(_Newcapacity, t_13, true);
+        var t_14 = (uint*)AllocateElements(_Newcapacity, t_13, true);
         (*(uint**)a) = t_14;
         var t_15 = ((byte*)a + 4);
         (*(uint**)t_15) = t_14;
@@ -1242,26 +1242,26 @@ internal unsafe partial class Module1
         return true;
     }
 
-    internal static uint* hhb(std.anl* a, uint* _Dest, uint _Count, uint* _Val) {
+    internal static uint* UIntVectorFill(std.UIntVector* a, uint* _Dest, uint _Count, uint* _Val) {
         std.ey t_0 = new std.ey();
-        return jmi(_Dest, _Count, _Val, (std.anm*)a, t_0);
+        return UninitializedFillUInts(_Dest, _Count, _Val, (std.UIntAllocator*)a, t_0);
     }
 
     internal static std.ann* hhc(std.awe* a) {
         return (std.ann*)(a);
     }
 
-    internal static ModelGroupRecord*** mek(std.aea* a) {
+    internal static ModelGroupRecord*** ModelGroupRecordVectorEnd(std.ModelGroupRecordVectorAlloc* a) {
         var t_0 = ((byte*)a + 8);
         var t_1 = (ModelGroupRecord***)(t_0);
         return t_1;
     }
 
-    internal static ModelGroupRecord*** mel(std.aea* a) {
+    internal static ModelGroupRecord*** ModelGroupRecordVectorFirst(std.ModelGroupRecordVectorAlloc* a) {
         return (ModelGroupRecord***)(a);
     }
 
-    internal static std.awf* hhd(std.aea* a) {
+    internal static std.awf* GetModelGroupRecordVectorVal(std.ModelGroupRecordVectorAlloc* a) {
         return (std.awf*)(a);
     }
 

@@ -27,125 +27,125 @@ internal partial class Module1
     {
         int num = 1;
         *(sbyte*)path = (sbyte)num;
-        lat(path);
+        ClearDosPath(path);
     }
 
     internal static unsafe void ClearFilename(Filename* filename)
     {
-        lat((DosPath*)((nint)filename + 4 /*offset to DosPath within Filename*/));
+        ClearDosPath((DosPath*)((nint)filename + 4 /*offset to DosPath within Filename*/));
     }
 
     internal static unsafe FNELicense* GetCurrentLicense(FNEActivationHelperBase* helper)
     {
-        lbq(helper);
+        ReloadLicenses(helper);
         return (FNELicense*)((nint)helper + 28);
     }
 
     internal static unsafe int GetActivatedLicenseCount(FNEActivationHelperBase* helper)
     {
-        lbq(helper);
-        std.clg* licenses = (std.clg*)((nint)helper + 4);
+        ReloadLicenses(helper);
+        std.LicenseVector* licenses = (std.LicenseVector*)((nint)helper + 4);
         return (*(int*)((nint)licenses + 4) - *(int*)licenses) / 88;
     }
 
     internal static unsafe int GetAppliedLicenseCount(FNEActivationHelperBase* helper)
     {
-        lbq(helper);
-        std.clg* licenses = (std.clg*)((nint)helper + 16);
+        ReloadLicenses(helper);
+        std.LicenseVector* licenses = (std.LicenseVector*)((nint)helper + 16);
         return (*(int*)((nint)licenses + 4) - *(int*)licenses) / 88;
     }
 
-    internal static unsafe int GetProductAndLevelFromFeature(std.ds* featureName, ProdCode* prod, LevCode* lev)
+    internal static unsafe int GetProductAndLevelFromFeature(std.StdString* featureName, ProdCode* prod, LevCode* lev)
     {
         sbyte* coProfe = FNE_Feature_co_profe;
-        if (jhg(featureName, coProfe)) { *prod = ProdCode.prodProfessional; *lev = LevCode.prodFull; return 1; }
+        if (NarrowStringEquals(featureName, coProfe)) { *prod = ProdCode.prodProfessional; *lev = LevCode.prodFull; return 1; }
         sbyte* cdProfe = FNE_Feature_cd_profe;
-        if (jhg(featureName, cdProfe)) { *prod = ProdCode.prodWindowsMedia; *lev = LevCode.prodFull; return 2; }
+        if (NarrowStringEquals(featureName, cdProfe)) { *prod = ProdCode.prodWindowsMedia; *lev = LevCode.prodFull; return 2; }
         sbyte* cdPrime = FNE_Feature_cd_prime;
-        if (jhg(featureName, cdPrime)) { *prod = ProdCode.prodOpenBabel; *lev = LevCode.prodPerp; return 4; }
+        if (NarrowStringEquals(featureName, cdPrime)) { *prod = ProdCode.prodOpenBabel; *lev = LevCode.prodPerp; return 4; }
         return 0;
     }
 
-    internal static unsafe void SetActivationUrl(FNEActivationHelperBase* helper, std.ds* inURL)
+    internal static unsafe void SetActivationUrl(FNEActivationHelperBase* helper, std.StdString* inURL)
     {
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsLicenseActivated(FNEActivationHelperBase* helper, FNELicense* feature)
     {
-        return lca((std.clg*)((nint)helper + 4), feature);
+        return LicenseVectorContains((std.LicenseVector*)((nint)helper + 4), feature);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsFeatureActivated(FNEActivationHelperBase* helper, std.clg* activatedLicenses, std.ds* featureName)
+    internal static unsafe bool IsFeatureActivated(FNEActivationHelperBase* helper, std.LicenseVector* activatedLicenses, std.StdString* featureName)
     {
-        return lcb(activatedLicenses, featureName);
+        return LicenseVectorHasFeature(activatedLicenses, featureName);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool LicenseIteratorNotEqual(std.cmc* iterator, std.cmc* _Right)
+    internal static unsafe bool LicenseIteratorNotEqual(std.LicenseConstIterator* iterator, std.LicenseConstIterator* _Right)
     {
         return *(int*)iterator != *(int*)_Right ? true : false;
     }
 
-    internal static unsafe std.cmc* LicenseIteratorIncrement(std.cmc* iterator)
+    internal static unsafe std.LicenseConstIterator* LicenseIteratorIncrement(std.LicenseConstIterator* iterator)
     {
         *(int*)iterator += 88; // increment by sizeof(FNELicense)
         return iterator;
     }
 
-    internal static unsafe FNELicense* LicenseIteratorDereference(std.cmc* iterator)
+    internal static unsafe FNELicense* LicenseIteratorDereference(std.LicenseConstIterator* iterator)
     {
         return (FNELicense*)*(int*)iterator;
     }
 
-    internal static unsafe std.cmc* InitLicenseIterator(std.cmc* iterator)
+    internal static unsafe std.LicenseConstIterator* InitLicenseIterator(std.LicenseConstIterator* iterator)
     {
         *(int*)iterator = 0;
         return iterator;
     }
 
-    internal static unsafe std.cmp* MutableLicenseIteratorIncrement(std.cmp* iterator)
+    internal static unsafe std.LicenseIterator* MutableLicenseIteratorIncrement(std.LicenseIterator* iterator)
     {
         *(int*)iterator += 88;
         return iterator;
     }
 
-    internal static unsafe FNELicense* MutableLicenseIteratorDereference(std.cmp* iterator)
+    internal static unsafe FNELicense* MutableLicenseIteratorDereference(std.LicenseIterator* iterator)
     {
         return (FNELicense*)*(int*)iterator;
     }
 
-    internal static unsafe FNELicense* GetLicenseAt(std.clg* licenses, uint _Pos)
+    internal static unsafe FNELicense* GetLicenseAt(std.LicenseVector* licenses, uint _Pos)
     {
         return (FNELicense*)((nint)(*(void**)licenses) + (int)_Pos * 88);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsLicenseVectorEmpty(std.clg* licenses)
+    internal static unsafe bool IsLicenseVectorEmpty(std.LicenseVector* licenses)
     {
         return *(int*)licenses == *(int*)((nint)licenses + 4) ? true : false;
     }
 
-    internal static unsafe std.cmc* GetLicenseVectorEnd(std.clg* licenses, std.cmc* result)
+    internal static unsafe std.LicenseConstIterator* GetLicenseVectorEnd(std.LicenseVector* licenses, std.LicenseConstIterator* result)
     {
         *(int*)result = *(int*)((nint)licenses + 4);
         return result;
     }
 
-    internal static unsafe std.cmp* GetLicenseVectorEnd(std.clg* licenses, std.cmp* result)
+    internal static unsafe std.LicenseIterator* GetLicenseVectorEnd(std.LicenseVector* licenses, std.LicenseIterator* result)
     {
         *(int*)result = *(int*)((nint)licenses + 4);
         return result;
     }
 
-    internal static unsafe std.cmc* GetLicenseVectorBegin(std.clg* licenses, std.cmc* result)
+    internal static unsafe std.LicenseConstIterator* GetLicenseVectorBegin(std.LicenseVector* licenses, std.LicenseConstIterator* result)
     {
         *(int*)result = *(int*)licenses;
         return result;
     }
 
-    internal static unsafe std.cmp* GetLicenseVectorBegin(std.clg* licenses, std.cmp* result)
+    internal static unsafe std.LicenseIterator* GetLicenseVectorBegin(std.LicenseVector* licenses, std.LicenseIterator* result)
     {
         *(int*)result = *(int*)licenses;
         return result;
@@ -163,49 +163,49 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool LicenseIteratorEqual(std.cmc* iterator, std.cmc* _Right)
+    internal static unsafe bool LicenseIteratorEqual(std.LicenseConstIterator* iterator, std.LicenseConstIterator* _Right)
     {
         if (*(int*)iterator == *(int*)_Right)
             return true;
         return false;
     }
 
-    internal static unsafe std.cmc* InitLicenseIterator(std.cmc* iterator, FNELicense* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.LicenseConstIterator* InitLicenseIterator(std.LicenseConstIterator* iterator, FNELicense* _Parg, std._Container_base0* _Pvector)
     {
         *(FNELicense**)iterator = _Parg;
         return iterator;
     }
 
-    internal static unsafe std.cmp* InitMutableLicenseIterator(std.cmp* iterator, FNELicense* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.LicenseIterator* InitMutableLicenseIterator(std.LicenseIterator* iterator, FNELicense* _Parg, std._Container_base0* _Pvector)
     {
         *(FNELicense**)iterator = _Parg;
         return iterator;
     }
 
-    internal static unsafe std.clj* CopyLicenseAllocator(std.clj* allocator, std.clj* _Al)
+    internal static unsafe std.LicenseAllocator* CopyLicenseAllocator(std.LicenseAllocator* allocator, std.LicenseAllocator* _Al)
     {
         return allocator;
     }
 
-    internal static unsafe std.clj* GetLicenseAllocator(std.clh* data)
+    internal static unsafe std.LicenseAllocator* GetLicenseAllocator(std.LicenseVectorData* data)
     {
-        return (std.clj*)data;
+        return (std.LicenseAllocator*)data;
     }
 
-    internal static unsafe void InitLicenseVectorData(std.clh* data, std.clj* _Al)
-    {
-    }
-
-    internal static unsafe std.clj* GetPairAllocator(std.clk* pair)
-    {
-        return (std.clj*)pair;
-    }
-
-    internal static unsafe void CopyLicenseIterator(std.cmc* iterator, std.cmc* source)
+    internal static unsafe void InitLicenseVectorData(std.LicenseVectorData* data, std.LicenseAllocator* _Al)
     {
     }
 
-    internal static unsafe void MoveLicenseVector(std.clg* licenses, std.clg* _Right, std.ej tag)
+    internal static unsafe std.LicenseAllocator* GetPairAllocator(std.LicenseVectorDataPair* pair)
+    {
+        return (std.LicenseAllocator*)pair;
+    }
+
+    internal static unsafe void CopyLicenseIterator(std.LicenseConstIterator* iterator, std.LicenseConstIterator* source)
+    {
+    }
+
+    internal static unsafe void MoveLicenseVector(std.LicenseVector* licenses, std.LicenseVector* _Right, std.ej tag)
     {
         *(int*)licenses = *(int*)_Right;
         *(int*)((nint)licenses + 4) = *(int*)((nint)_Right + 4);
@@ -215,29 +215,29 @@ internal partial class Module1
         *(int*)((nint)_Right + 8) = 0;
     }
 
-    internal static unsafe FNELicense* AllocateLicenses(std.clj* allocator, uint _Count)
+    internal static unsafe FNELicense* AllocateLicenses(std.LicenseAllocator* allocator, uint _Count)
     {
-        return (FNELicense*)erp(_Count, 88u, true);
+        return (FNELicense*)AllocateElements(_Count, 88u, true);
     }
 
-    internal static unsafe uint GetMaxLicenseCount(std.clj* allocator)
+    internal static unsafe uint GetMaxLicenseCount(std.LicenseAllocator* allocator)
     {
         return 48806446u;
     }
 
-    internal static unsafe void SwapLicenseVectorData(std.clh* data, std.clh* _Right)
+    internal static unsafe void SwapLicenseVectorData(std.LicenseVectorData* data, std.LicenseVectorData* _Right)
     {
     }
 
-    internal static unsafe std.ku* FlushStream(std.ku* _Ostr)
+    internal static unsafe std.OStream* FlushStream(std.OStream* _Ostr)
     {
-        lso(_Ostr);
+        OStreamFlush(_Ostr);
         return _Ostr;
     }
 
-    internal static unsafe std.ku* WriteComponentData(std.ku* _Ostr, std.yv** _Val)
+    internal static unsafe std.OStream* WriteComponentData(std.OStream* _Ostr, std.yv** _Val)
     {
-        std.ku* stream = lrn(_Ostr, *_Val);
+        std.OStream* stream = OStreamInsert(_Ostr, *_Val);
         return stream;
     }
 
@@ -251,18 +251,18 @@ internal partial class Module1
         return _Val;
     }
 
-    internal static unsafe std.clg* MoveLicenseVectorRef(std.clg* _Val)
+    internal static unsafe std.LicenseVector* MoveLicenseVectorRef(std.LicenseVector* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe std.clg* ForwardLicenseVector(std.clg* _Arg)
+    internal static unsafe std.LicenseVector* ForwardLicenseVector(std.LicenseVector* _Arg)
     {
-        std.clg* arg = _Arg;
+        std.LicenseVector* arg = _Arg;
         return arg;
     }
 
-    internal static unsafe std.clh* ConstructLicenseVectorData(std.clh* data, std.clj* _Al)
+    internal static unsafe std.LicenseVectorData* ConstructLicenseVectorData(std.LicenseVectorData* data, std.LicenseAllocator* _Al)
     {
         *(int*)data = 0;
         *(int*)((nint)data + 4) = 0;
@@ -270,12 +270,12 @@ internal partial class Module1
         return data;
     }
 
-    internal static unsafe FNELicense* MoveLicenseRange(std.clg* licenses, FNELicense* _First, FNELicense* _Last, FNELicense* _Dest)
+    internal static unsafe FNELicense* MoveLicenseRange(std.LicenseVector* licenses, FNELicense* _First, FNELicense* _Last, FNELicense* _Dest)
     {
-        return lej(_First, _Last, _Dest, (std.clj*)licenses);
+        return UninitializedMoveLicenses(_First, _Last, _Dest, (std.LicenseAllocator*)licenses);
     }
 
-    internal static unsafe void SwapLicenseAllocators(std.clj* _Left, std.clj* _Right)
+    internal static unsafe void SwapLicenseAllocators(std.LicenseAllocator* _Left, std.LicenseAllocator* _Right)
     {
     }
 
@@ -283,19 +283,19 @@ internal partial class Module1
     {
         while (_First != _Last)
         {
-            mnq(_Dest, _First);
+            AssignLicense(_Dest, _First);
             _Dest = (FNELicense*)((nint)_Dest + 88);
             _First = (FNELicense*)((nint)_First + 88);
         }
         return _Dest;
     }
 
-    internal static unsafe std.clj* PassLicenseAllocator(std.clj* _Arg)
+    internal static unsafe std.LicenseAllocator* PassLicenseAllocator(std.LicenseAllocator* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.clk* ConstructLicenseVectorPair(std.clk* pair, std._One_then_variadic_args_t tag, std.clj* _Val1)
+    internal static unsafe std.LicenseVectorDataPair* ConstructLicenseVectorPair(std.LicenseVectorDataPair* pair, std._One_then_variadic_args_t tag, std.LicenseAllocator* _Val1)
     {
         *(int*)pair = 0;
         *(int*)((nint)pair + 4) = 0;
@@ -303,7 +303,7 @@ internal partial class Module1
         return pair;
     }
 
-    internal static unsafe void SwapLicenseAllocators(std.clj* _Left, std.clj* _Right, std.ej tag)
+    internal static unsafe void SwapLicenseAllocators(std.LicenseAllocator* _Left, std.LicenseAllocator* _Right, std.ej tag)
     {
     }
 
@@ -325,17 +325,17 @@ internal partial class Module1
         return _Dest;
     }
 
-    internal static unsafe std.clj* ForwardLicenseAllocator(std.clj* _Arg)
+    internal static unsafe std.LicenseAllocator* ForwardLicenseAllocator(std.LicenseAllocator* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void ConstructLicense(std.clj* allocator, FNELicense* _Ptr, FNELicense* _Data)
+    internal static unsafe void ConstructLicense(std.LicenseAllocator* allocator, FNELicense* _Ptr, FNELicense* _Data)
     {
         FNELicense* ptr = _Ptr;
         try
         {
-            kzz(ptr, _Data);
+            ConstructLicenseCopy(ptr, _Data);
         }
         catch
         {
@@ -349,14 +349,14 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void ShowHelpContents(FNEActivationHelperWin* helper, std.ds* helpFilePath)
+    internal static unsafe void ShowHelpContents(FNEActivationHelperWin* helper, std.StdString* helpFilePath)
     {
         ShowWebPage(GetString(helpFilePath), false);
     }
 
     internal static unsafe std.ios_base* SetFixedNotation(std.ios_base* _Iosbase)
     {
-        lye(_Iosbase, 8192, 12288);
+        IosBaseSetf(_Iosbase, 8192, 12288);
         return _Iosbase;
     }
 
@@ -512,32 +512,32 @@ internal partial class Module1
         return verToBeChecked - 0.01 <= potentialParentVer;
     }
 
-    internal static unsafe std.ds* ReplaceString(std.ds* str, uint _Off, uint _N0, sbyte* _Ptr)
+    internal static unsafe std.StdString* ReplaceString(std.StdString* str, uint _Off, uint _N0, sbyte* _Ptr)
     {
         uint num = (uint)strlen(_Ptr);
-        std.ds* result = lfi(str, _Off, _N0, _Ptr, num);
+        std.StdString* result = NarrowStringReplace(str, _Off, _N0, _Ptr, num);
         return result;
     }
 
-    internal static unsafe void CopyReplacedString(std.at.__l2.cnb* copier, sbyte* _New_ptr, sbyte* _Old_ptr, uint _Old_size, uint _Off, uint _N0, sbyte* _Ptr, uint _Count)
+    internal static unsafe void CopyReplacedString(std.NarrowStringReplaceLambda.__l2.cnb* copier, sbyte* _New_ptr, sbyte* _Old_ptr, uint _Old_size, uint _Off, uint _N0, sbyte* _Ptr, uint _Count)
     {
         memcpy(_New_ptr, _Old_ptr, _Off);
         memcpy((void*)((nint)_New_ptr + (int)_Off), _Ptr, _Count);
         memcpy((void*)((nint)_New_ptr + (int)_Off + (int)_Count), (void*)((nint)_Old_ptr + (int)_Off + (int)_N0), _Old_size - _N0 - _Off + 1u);
     }
 
-    internal static unsafe std.ds* ReallocateAndReplace(std.ds* str, uint _Size_increase, std.at.__l2.cnb _Fn, uint _Off, uint _N0, sbyte* _Ptr, uint _Count)
+    internal static unsafe std.StdString* ReallocateAndReplace(std.StdString* str, uint _Size_increase, std.NarrowStringReplaceLambda.__l2.cnb _Fn, uint _Off, uint _N0, sbyte* _Ptr, uint _Count)
     {
-        std.zl* self = (std.zl*)str;
+        std.NarrowStringVal* self = (std.NarrowStringVal*)str;
         uint oldSize = (uint)(*(int*)((nint)self + 16));
-        if (ggo(str) - oldSize < _Size_increase)
+        if (NarrowStringMaxSize(str) - oldSize < _Size_increase)
         {
-            jhe();
+            ThrowStringTooLong();
         }
         uint newSize = oldSize + _Size_increase;
         uint oldCapacity = (uint)(*(int*)((nint)self + 20));
-        uint newCapacity = jhf(str, newSize);
-        sbyte* newPtr = (sbyte*)erp(newCapacity + 1u, 1u, true);
+        uint newCapacity = NarrowStringCalculateGrowth(str, newSize);
+        sbyte* newPtr = (sbyte*)AllocateElements(newCapacity + 1u, 1u, true);
         *(int*)((nint)self + 16) = (int)newSize;
         *(int*)((nint)self + 20) = (int)newCapacity;
         if (16u <= oldCapacity)
@@ -546,7 +546,7 @@ internal partial class Module1
             memcpy(newPtr, oldPtr, _Off);
             memcpy((void*)((nint)newPtr + (int)_Off), _Ptr, _Count);
             memcpy((void*)((nint)newPtr + (int)_Off + (int)_Count), (void*)((nint)oldPtr + (int)_Off + (int)_N0), oldSize - _N0 - _Off + 1u);
-            erq(oldPtr, oldCapacity + 1u, 1u);
+            DeallocateElements(oldPtr, oldCapacity + 1u, 1u);
             *(int*)self = (int)newPtr;
         }
         else
@@ -560,9 +560,9 @@ internal partial class Module1
         return str;
     }
 
-    internal static unsafe void SetActivationCode(ActivationRegEntry* entry, std.ds* ac)
+    internal static unsafe void SetActivationCode(ActivationRegEntry* entry, std.StdString* ac)
     {
-        ful((std.ds*)((nint)entry + 24), ac);
+        NarrowStringAssign((std.StdString*)((nint)entry + 24), ac);
     }
 
     internal static unsafe void SetNagState(ActivationRegEntry* entry, [MarshalAs(UnmanagedType.U1)] bool hadExpiredLicense, [MarshalAs(UnmanagedType.U1)] bool isTrial, long tb)
@@ -578,9 +578,9 @@ internal partial class Module1
         *(long*)((nint)entry + 144) = nt;
     }
 
-    internal static unsafe void SetEntryName(ActivationRegEntry* entry, std.ds* s)
+    internal static unsafe void SetEntryName(ActivationRegEntry* entry, std.StdString* s)
     {
-        ful((std.ds*)entry, s);
+        NarrowStringAssign((std.StdString*)entry, s);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -610,7 +610,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int GetTimebombStatusFromActCode(std.ds* actcode)
+    internal static unsafe int GetTimebombStatusFromActCode(std.StdString* actcode)
     {
         int result;
         result = GetTimebombStatus(GetTimebombFromActCode(actcode));
@@ -619,25 +619,25 @@ internal partial class Module1
 
     internal static void BAResetCache()
     {
-        eig = false;
+        cacheIsSet = false;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool BAIsCacheSet()
     {
-        return eig;
+        return cacheIsSet;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsActivationCached(ProgInfo* whatToActivate, [MarshalAs(UnmanagedType.U1)] bool overrideToUseLegacy)
     {
-        if (!eig || ebd && overrideToUseLegacy)
+        if (!cacheIsSet || mBrowserSignOn && overrideToUseLegacy)
             return false;
 
         OfficeVer o = (OfficeVer)(*(int*)((nint)whatToActivate + 8));
         LevCode l = (LevCode)(*(int*)((nint)whatToActivate + 4));
         ProdCode p = (ProdCode)(*(int*)((nint)whatToActivate + 0));
-        if (eid == o && eif == l && eih == p)
+        if (cachedOfficeVer == o && cachedLev == l && cachedProd == p)
             return true;
         return false;
     }
@@ -681,39 +681,39 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool SkuIteratorNotEqual(std.cnd* iterator, std.cnd* _Right)
+    internal static unsafe bool SkuIteratorNotEqual(std.SkuConstIterator* iterator, std.SkuConstIterator* _Right)
     {
         return *(int*)iterator != *(int*)_Right ? true : false;
     }
 
-    internal static unsafe SKU_FNELicense* SkuIteratorDereference(std.cnd* iterator)
+    internal static unsafe SKU_FNELicense* SkuIteratorDereference(std.SkuConstIterator* iterator)
     {
         return (SKU_FNELicense*)*(int*)iterator;
     }
 
-    internal static unsafe std.cnf* GetSkuVectorEnd(std.cne* skus, std.cnf* result)
+    internal static unsafe std.SkuIterator* GetSkuVectorEnd(std.SkuVector* skus, std.SkuIterator* result)
     {
         *(int*)result = *(int*)((nint)skus + 4);
         return result;
     }
 
-    internal static unsafe std.cnf* GetSkuVectorBegin(std.cne* skus, std.cnf* result)
+    internal static unsafe std.SkuIterator* GetSkuVectorBegin(std.SkuVector* skus, std.SkuIterator* result)
     {
         *(int*)result = *(int*)skus;
         return result;
     }
 
-    internal static unsafe void AddSkuLicense(std.cne* skus, SKU_FNELicense* _Val)
+    internal static unsafe void AddSkuLicense(std.SkuVector* skus, SKU_FNELicense* _Val)
     {
-        lgd(skus, _Val);
+        SkuVectorPushBack(skus, _Val);
     }
 
-    internal static unsafe void ClearSkuLicenses(std.cne* skus)
+    internal static unsafe void ClearSkuLicenses(std.SkuVector* skus)
     {
-        lgq(skus);
+        SkuVectorClear(skus);
     }
 
-    internal static unsafe std.cne* InitSkuVector(std.cne* skus)
+    internal static unsafe std.SkuVector* InitSkuVector(std.SkuVector* skus)
     {
         *(int*)skus = 0;
         *(int*)((nint)skus + 4) = 0;
@@ -721,15 +721,15 @@ internal partial class Module1
         return skus;
     }
 
-    internal static unsafe void AddLicense(std.clg* licenses, FNELicense* _Val)
+    internal static unsafe void AddLicense(std.LicenseVector* licenses, FNELicense* _Val)
     {
-        lgh(licenses, _Val);
+        LicenseVectorPushBack(licenses, _Val);
     }
 
-    internal static unsafe uint FindString(std.ds* str, std.ds* _Right, uint _Off)
+    internal static unsafe uint FindString(std.StdString* str, std.StdString* _Right, uint _Off)
     {
-        std.zl* right = (std.zl*)_Right;
-        std.zl* self = (std.zl*)str;
+        std.NarrowStringVal* right = (std.NarrowStringVal*)_Right;
+        std.NarrowStringVal* self = (std.NarrowStringVal*)str;
         sbyte* rPtr = (sbyte*)right;
         if (16u <= (uint)(*(int*)((nint)right + 20)))
         {
@@ -740,49 +740,49 @@ internal partial class Module1
         {
             aPtr = (sbyte*)*(int*)self;
         }
-        uint position = isl(aPtr, (uint)(*(int*)((nint)self + 16)), _Off, rPtr, (uint)(*(int*)((nint)right + 16)));
+        uint position = TraitsFind(aPtr, (uint)(*(int*)((nint)self + 16)), _Off, rPtr, (uint)(*(int*)((nint)right + 16)));
         return position;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool SkuIteratorEqual(std.cnd* iterator, std.cnd* _Right)
+    internal static unsafe bool SkuIteratorEqual(std.SkuConstIterator* iterator, std.SkuConstIterator* _Right)
     {
         return *(int*)iterator == *(int*)_Right ? true : false;
     }
 
-    internal static unsafe std.cnd* SkuIteratorIncrement(std.cnd* iterator)
+    internal static unsafe std.SkuConstIterator* SkuIteratorIncrement(std.SkuConstIterator* iterator)
     {
         *(int*)iterator += 104;
         return iterator;
     }
 
-    internal static unsafe std.cnf* InitSkuIterator(std.cnf* iterator, SKU_FNELicense* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.SkuIterator* InitSkuIterator(std.SkuIterator* iterator, SKU_FNELicense* _Parg, std._Container_base0* _Pvector)
     {
         *(SKU_FNELicense**)iterator = _Parg;
         return iterator;
     }
 
-    internal static unsafe SKU_FNELicense** GetSkuVectorLast(std.cng* data)
+    internal static unsafe SKU_FNELicense** GetSkuVectorLast(std.SkuVectorAlloc* data)
     {
         return (SKU_FNELicense**)((nint)data + 4);
     }
 
-    internal static unsafe SKU_FNELicense** GetSkuVectorFirst(std.cng* data)
+    internal static unsafe SKU_FNELicense** GetSkuVectorFirst(std.SkuVectorAlloc* data)
     {
         return (SKU_FNELicense**)data;
     }
 
-    internal static unsafe std.cnh* GetSkuVectorData(std.cng* data)
+    internal static unsafe std.cnh* GetSkuVectorData(std.SkuVectorAlloc* data)
     {
         return (std.cnh*)data;
     }
 
-    internal static unsafe std.cni* GetSkuVectorValue(std.cng* data)
+    internal static unsafe std.cni* GetSkuVectorValue(std.SkuVectorAlloc* data)
     {
         return (std.cni*)data;
     }
 
-    internal static unsafe std.cng* InitSkuVectorData(std.cng* data)
+    internal static unsafe std.SkuVectorAlloc* InitSkuVectorData(std.SkuVectorAlloc* data)
     {
         *(int*)data = 0;
         *(int*)((nint)data + 4) = 0;

@@ -11,11 +11,11 @@ internal partial class Module1
 	internal static int g_Access;
 
 	// The activation cache (set, version, level, product) and the legacy-activation override.
-	internal static bool eig;
-	internal static OfficeVer eid;
-	internal static LevCode eif;
-	internal static ProdCode eih;
-	internal static bool ebd;
+	internal static bool cacheIsSet;
+	internal static OfficeVer cachedOfficeVer;
+	internal static LevCode cachedLev;
+	internal static ProdCode cachedProd;
+	internal static bool mBrowserSignOn;
 
 	internal static unsafe sbyte* FNE_Feature_co_profe = (sbyte*)Marshal.StringToHGlobalAnsi("co_professional");
 	internal static unsafe sbyte* FNE_Feature_cd_profe = (sbyte*)Marshal.StringToHGlobalAnsi("cd_professional");
@@ -59,13 +59,13 @@ internal partial class Module1
 	internal static extern unsafe void delete(void* p0, uint p1);
 
 	// std::basic_ostream<char>::flush and operator<< of a component's data, imported from the C++ runtime.
-	[DllImport("stubs", EntryPoint = "lso", CallingConvention = CallingConvention.ThisCall)]
+	[DllImport("stubs", EntryPoint = "OStreamFlush", CallingConvention = CallingConvention.ThisCall)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe std.ku* lso(std.ku* p0);
+	internal static extern unsafe std.OStream* OStreamFlush(std.OStream* p0);
 
-	[DllImport("stubs", EntryPoint = "lrn", CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("stubs", EntryPoint = "OStreamInsert", CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe std.ku* lrn(std.ku* p0, std.yv* p1);
+	internal static extern unsafe std.OStream* OStreamInsert(std.OStream* p0, std.yv* p1);
 
 	// Placement delete: the object's storage belongs to its caller.
 	internal static unsafe void delete(FNELicense* p0, FNELicense* p1)
@@ -73,7 +73,7 @@ internal partial class Module1
 	}
 
 	// std::_Allocate and std::_Deallocate: count elements of size bytes.
-	internal static unsafe void* erp(uint count, uint size, [MarshalAs(UnmanagedType.U1)] bool tryHarder)
+	internal static unsafe void* AllocateElements(uint count, uint size, [MarshalAs(UnmanagedType.U1)] bool tryHarder)
 	{
 		if (count != 0u && uint.MaxValue / size < count)
 		{
@@ -82,46 +82,46 @@ internal partial class Module1
 		return count == 0u ? null : AllocateNative(count * size);
 	}
 
-	internal static unsafe void erq(void* ptr, uint count, uint size)
+	internal static unsafe void DeallocateElements(void* ptr, uint count, uint size)
 	{
 		FreeNative(ptr);
 	}
 
 	internal static unsafe void* AllocateBytes(uint count, uint size, [MarshalAs(UnmanagedType.U1)] bool tryHarder)
 	{
-		return erp(count, size, tryHarder);
+		return AllocateElements(count, size, tryHarder);
 	}
 
 	internal static unsafe void DeallocateBytes(void* ptr, uint count, uint size)
 	{
-		erq(ptr, count, size);
+		DeallocateElements(ptr, count, size);
 	}
 
-	internal static void jhe()
+	internal static void ThrowStringTooLong()
 	{
 		throw new InvalidOperationException("string too long");
 	}
 
 	internal static void ThrowLengthError()
 	{
-		jhe();
+		ThrowStringTooLong();
 	}
 
-	internal static void hsr()
+	internal static void ThrowVectorTooLong()
 	{
 		throw new InvalidOperationException("vector<T> too long");
 	}
 
 	// std::string (24 bytes: characters or their pointer at 0, size 16, capacity 20).
-	internal static unsafe uint ggo(std.ds* str)
+	internal static unsafe uint NarrowStringMaxSize(std.StdString* str)
 	{
 		return 2147483647u;
 	}
 
 	// The capacity for newSize characters: rounded up to the allocation granule, and half as much again as before at least.
-	internal static unsafe uint jhf(std.ds* str, uint newSize)
+	internal static unsafe uint NarrowStringCalculateGrowth(std.StdString* str, uint newSize)
 	{
-		return StringGrowth(newSize | 15u, *(uint*)((byte*)str + 20), ggo(str));
+		return StringGrowth(newSize | 15u, *(uint*)((byte*)str + 20), NarrowStringMaxSize(str));
 	}
 
 	internal static uint StringGrowth(uint masked, uint old, uint max)
@@ -133,7 +133,7 @@ internal partial class Module1
 		return Math.Max(masked, old + old / 2u);
 	}
 
-	internal static unsafe std.ds* ful(std.ds* self, std.ds* right)
+	internal static unsafe std.StdString* NarrowStringAssign(std.StdString* self, std.StdString* right)
 	{
 		if (self != right)
 		{
@@ -144,7 +144,7 @@ internal partial class Module1
 
 	internal static unsafe std.NarrowString* NarrowStringAssign(std.NarrowString* self, std.NarrowString* right)
 	{
-		ful((std.ds*)self, (std.ds*)right);
+		NarrowStringAssign((std.StdString*)self, (std.StdString*)right);
 		return self;
 	}
 
@@ -156,29 +156,29 @@ internal partial class Module1
 
 	internal static unsafe std.NarrowString* NarrowStringInsert(std.NarrowString* self, uint _Off, sbyte* _Ptr, uint _Count)
 	{
-		lfi((std.ds*)self, _Off, 0u, _Ptr, _Count);
+		NarrowStringReplace((std.StdString*)self, _Off, 0u, _Ptr, _Count);
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool jhg(std.ds* left, sbyte* right)
+	internal static unsafe bool NarrowStringEquals(std.StdString* left, sbyte* right)
 	{
 		return NativeCompare(NativeStringData(left, 1), *(uint*)((byte*)left + 16), (byte*)right, strlen(right)) == 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool jhg(int left, std.ds* right)
+	internal static unsafe bool NarrowStringEquals(int left, std.StdString* right)
 	{
 		return NativeStringsEqual((void*)left, right);
 	}
 
-	internal static unsafe string GetString(std.ds* str)
+	internal static unsafe string GetString(std.StdString* str)
 	{
 		return GetString((std.NarrowString*)str);
 	}
 
 	// replace(_Off, _N0, _Ptr, _Count): in place while the capacity holds, else into a grown copy.
-	internal static unsafe std.ds* lfi(std.ds* str, uint _Off, uint _N0, sbyte* _Ptr, uint _Count)
+	internal static unsafe std.StdString* NarrowStringReplace(std.StdString* str, uint _Off, uint _N0, sbyte* _Ptr, uint _Count)
 	{
 		uint size = *(uint*)((byte*)str + 16);
 		if (size < _Off)
@@ -188,7 +188,7 @@ internal partial class Module1
 		_N0 = Math.Min(_N0, size - _Off);
 		if (_N0 < _Count && *(uint*)((byte*)str + 20) - size < _Count - _N0)
 		{
-			return ReallocateAndReplace(str, _Count - _N0, default(std.at.__l2.cnb), _Off, _N0, _Ptr, _Count);
+			return ReallocateAndReplace(str, _Count - _N0, default(std.NarrowStringReplaceLambda.__l2.cnb), _Off, _N0, _Ptr, _Count);
 		}
 		byte* inserted = stackalloc byte[(int)_Count + 1];
 		memcpy(inserted, _Ptr, _Count);
@@ -199,7 +199,7 @@ internal partial class Module1
 		return str;
 	}
 
-	internal static unsafe uint isl(sbyte* _Haystack, uint _Hay_size, uint _Start_at, sbyte* _Needle, uint _Needle_size)
+	internal static unsafe uint TraitsFind(sbyte* _Haystack, uint _Hay_size, uint _Start_at, sbyte* _Needle, uint _Needle_size)
 	{
 		return NativeFind((byte*)_Haystack, _Hay_size, _Start_at, (byte*)_Needle, _Needle_size);
 	}
@@ -249,7 +249,7 @@ internal partial class Module1
 		if (vector[0] != null)
 		{
 			NativeRecordsDestroy(vector[0], vector[1], 88, 88, 24);
-			erq(vector[0], (uint)((vector[2] - vector[0]) / 88), 88u);
+			DeallocateElements(vector[0], (uint)((vector[2] - vector[0]) / 88), 88u);
 		}
 		vector[0] = null;
 		vector[1] = null;
@@ -267,24 +267,24 @@ internal partial class Module1
 	}
 
 	// FNELicense's copy constructor and assignment.
-	internal static unsafe FNELicense* kzz(FNELicense* self, FNELicense* source)
+	internal static unsafe FNELicense* ConstructLicenseCopy(FNELicense* self, FNELicense* source)
 	{
 		NativeLicenseCopy((byte*)self, (byte*)source, 24, 88, true);
 		return self;
 	}
 
-	internal static unsafe FNELicense* mnq(FNELicense* self, FNELicense* source)
+	internal static unsafe FNELicense* AssignLicense(FNELicense* self, FNELicense* source)
 	{
 		NativeLicenseCopy((byte*)self, (byte*)source, 24, 88, false);
 		return self;
 	}
 
 	// Moves [_First, _Last) into the raw storage at _Dest; the end of what was built.
-	internal static unsafe FNELicense* lej(FNELicense* _First, FNELicense* _Last, FNELicense* _Dest, std.clj* _Al)
+	internal static unsafe FNELicense* UninitializedMoveLicenses(FNELicense* _First, FNELicense* _Last, FNELicense* _Dest, std.LicenseAllocator* _Al)
 	{
 		for (; _First != _Last; _First = (FNELicense*)((byte*)_First + 88))
 		{
-			kzz(_Dest, _First);
+			ConstructLicenseCopy(_Dest, _First);
 			_Dest = (FNELicense*)((byte*)_Dest + 88);
 		}
 		return _Dest;
@@ -301,7 +301,7 @@ internal partial class Module1
 			uint max = (uint)(int.MaxValue / recordSize);
 			if (size == max)
 			{
-				hsr();
+				ThrowVectorTooLong();
 			}
 			uint grown = max - capacity / 2u < capacity ? max : Math.Max(capacity + capacity / 2u, size + 1u);
 			NativeRecordsReallocate(vector, grown, recordSize, 88, 24);
@@ -314,17 +314,17 @@ internal partial class Module1
 		vector[1] += recordSize;
 	}
 
-	internal static unsafe void lgh(std.clg* licenses, FNELicense* _Val)
+	internal static unsafe void LicenseVectorPushBack(std.LicenseVector* licenses, FNELicense* _Val)
 	{
 		PushBackLicenseRecord((byte**)licenses, (byte*)_Val, 88);
 	}
 
-	internal static unsafe void lgd(std.cne* skus, SKU_FNELicense* _Val)
+	internal static unsafe void SkuVectorPushBack(std.SkuVector* skus, SKU_FNELicense* _Val)
 	{
 		PushBackLicenseRecord((byte**)skus, (byte*)_Val, 104);
 	}
 
-	internal static unsafe void lgq(std.cne* skus)
+	internal static unsafe void SkuVectorClear(std.SkuVector* skus)
 	{
 		byte** vector = (byte**)skus;
 		NativeRecordsDestroy(vector[0], vector[1], 104, 88, 24);
@@ -332,7 +332,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool lca(std.clg* licenses, FNELicense* feature)
+	internal static unsafe bool LicenseVectorContains(std.LicenseVector* licenses, FNELicense* feature)
 	{
 		for (byte* license = *(byte**)licenses; license != *(byte**)((byte*)licenses + 4); license += 88)
 		{
@@ -345,7 +345,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool lcb(std.clg* licenses, std.ds* featureName)
+	internal static unsafe bool LicenseVectorHasFeature(std.LicenseVector* licenses, std.StdString* featureName)
 	{
 		for (byte* license = *(byte**)licenses; license != *(byte**)((byte*)licenses + 4); license += 88)
 		{
@@ -375,7 +375,7 @@ internal partial class Module1
 
 	// Reloads the helper's licences from the licence service's trusted storage: each of the
 	// product features that the service grants becomes an activated licence and the current one.
-	internal static unsafe void lbq(FNEActivationHelperBase* helper)
+	internal static unsafe void ReloadLicenses(FNEActivationHelperBase* helper)
 	{
 		TidyLicenseVector((std.LicenseVector*)((byte*)helper + 4));
 		TidyLicenseVector((std.LicenseVector*)((byte*)helper + 16));
@@ -398,7 +398,7 @@ internal partial class Module1
 						NativeStringAssign(current + 24, version, strlen(version), 1);
 						current[48] = 1;
 						current[49] = 0;
-						lgh((std.clg*)((byte*)helper + 4), (FNELicense*)current);
+						LicenseVectorPushBack((std.LicenseVector*)((byte*)helper + 4), (FNELicense*)current);
 					}
 				}
 				Marshal.FreeHGlobal((IntPtr)version);
@@ -415,19 +415,19 @@ internal partial class Module1
 		SKUActivated sku = SKUActivated.SKU_UnknownActivated;
 		FNEActivationHelperBase* helper = (FNEActivationHelperBase*)AllocateNative(116u);
 		ConstructActivationHelper(helper);
-		lbq(helper);
-		std.clg* licenses = (std.clg*)((byte*)helper + 4);
+		ReloadLicenses(helper);
+		std.LicenseVector* licenses = (std.LicenseVector*)((byte*)helper + 4);
 		for (uint i = 0u; i < LicenseVectorSize((std.LicenseVector*)licenses); i++)
 		{
 			ProdCode licensedProd;
 			LevCode licensedLev;
-			if (GetProductAndLevelFromFeature((std.ds*)GetLicenseAt(licenses, i), &licensedProd, &licensedLev) != 0 && IsValidatedBy(prod, lev, licensedProd, licensedLev))
+			if (GetProductAndLevelFromFeature((std.StdString*)GetLicenseAt(licenses, i), &licensedProd, &licensedLev) != 0 && IsValidatedBy(prod, lev, licensedProd, licensedLev))
 			{
 				sku = ProductAndLevelToSKU(licensedProd, licensedLev);
-				eig = true;
-				eih = prod;
-				eif = lev;
-				eid = ver;
+				cacheIsSet = true;
+				cachedProd = prod;
+				cachedLev = lev;
+				cachedOfficeVer = ver;
 				break;
 			}
 		}
@@ -436,13 +436,13 @@ internal partial class Module1
 		return sku;
 	}
 
-	internal static unsafe long GetTimebombFromActCode(std.ds* actcode)
+	internal static unsafe long GetTimebombFromActCode(std.StdString* actcode)
 	{
 		return TimebombFromActCode(NativeStringText(actcode, 1));
 	}
 
 	// ios_base::setf(flags, mask): the format flags (at 16) within mask become those of flags; the old flags.
-	internal static unsafe int lye(std.ios_base* self, int flags, int mask)
+	internal static unsafe int IosBaseSetf(std.ios_base* self, int flags, int mask)
 	{
 		int old = *(int*)((byte*)self + 16);
 		*(int*)((byte*)self + 16) = (old & ~mask) | (flags & mask);
@@ -450,7 +450,7 @@ internal partial class Module1
 	}
 
 	// DosPath: default flag 0, full path 1 (260), drive 261 (3), folder 264, base 520, extension 776 (256 each).
-	internal static unsafe void lat(DosPath* path)
+	internal static unsafe void ClearDosPath(DosPath* path)
 	{
 		reset(path);
 	}
@@ -547,7 +547,7 @@ internal partial class Module1
 	// a node holds left 0, parent 4, right 8, color 12, isnil 13, its value from 16.
 	internal static unsafe byte* TreeBuyHeadNode(uint nodeSize)
 	{
-		byte* head = (byte*)erp(1u, nodeSize, true);
+		byte* head = (byte*)AllocateElements(1u, nodeSize, true);
 		*(byte**)head = head;
 		*(byte**)(head + 4) = head;
 		*(byte**)(head + 8) = head;
@@ -563,92 +563,92 @@ internal partial class Module1
 		{
 			return;
 		}
-		hep(null, *(std.aub**)(head + 4));
-		erq(head, 1u, 24u);
+		AtomMapEraseSubtree(null, *(std.AtomTreeNode**)(head + 4));
+		DeallocateElements(head, 1u, 24u);
 		*(byte**)tree = null;
 		*(uint*)((byte*)tree + 4) = 0u;
 	}
 
-	internal static unsafe void hvb(std.bao* it) { *(byte**)it = null; }
-	internal static unsafe void hvv(std.bar* it) { *(byte**)it = null; }
-	internal static unsafe void hwp(std.bau* it) { *(byte**)it = null; }
-	internal static unsafe void hxj(std.bax* it) { *(byte**)it = null; }
-	internal static unsafe void hyd(std.bba* it) { *(byte**)it = null; }
-	internal static unsafe void hyx(std.bbd* it) { *(byte**)it = null; }
-	internal static unsafe void hzr(std.bbg* it) { *(byte**)it = null; }
-	internal static unsafe void ial(std.bbj* it) { *(byte**)it = null; }
-	internal static unsafe void ibf(std.bbm* it) { *(byte**)it = null; }
+	internal static unsafe void InitTreeIterator(std.bao* it) { *(byte**)it = null; }
+	internal static unsafe void InitTreeIterator(std.bar* it) { *(byte**)it = null; }
+	internal static unsafe void InitTreeIterator(std.bau* it) { *(byte**)it = null; }
+	internal static unsafe void InitTreeIterator(std.bax* it) { *(byte**)it = null; }
+	internal static unsafe void InitTreeIterator(std.bba* it) { *(byte**)it = null; }
+	internal static unsafe void InitTreeIterator(std.bbd* it) { *(byte**)it = null; }
+	internal static unsafe void InitTreeIterator(std.bbg* it) { *(byte**)it = null; }
+	internal static unsafe void InitTreeIterator(std.bbj* it) { *(byte**)it = null; }
+	internal static unsafe void InitTreeIterator(std.bbm* it) { *(byte**)it = null; }
 
-	internal static unsafe void hjr(std.aqu* tree) { TreeTidy(tree); }
-	internal static unsafe void hke(std.aqx* tree) { TreeTidy(tree); }
-	internal static unsafe void hkr(std.ara* tree) { TreeTidy(tree); }
-	internal static unsafe void hle(std.ard* tree) { TreeTidy(tree); }
-	internal static unsafe void hlr(std.arh* tree) { TreeTidy(tree); }
-	internal static unsafe void hme(std.ark* tree) { TreeTidy(tree); }
-	internal static unsafe void hmr(std.arn* tree) { TreeTidy(tree); }
-	internal static unsafe void hne(std.arq* tree) { TreeTidy(tree); }
-	internal static unsafe void hnr(std.art* tree) { TreeTidy(tree); }
+	internal static unsafe void DestroyTree(std.aqu* tree) { TreeTidy(tree); }
+	internal static unsafe void DestroyTree(std.aqx* tree) { TreeTidy(tree); }
+	internal static unsafe void DestroyTree(std.ara* tree) { TreeTidy(tree); }
+	internal static unsafe void DestroyTree(std.ard* tree) { TreeTidy(tree); }
+	internal static unsafe void DestroyTree(std.arh* tree) { TreeTidy(tree); }
+	internal static unsafe void DestroyTree(std.ark* tree) { TreeTidy(tree); }
+	internal static unsafe void DestroyTree(std.arn* tree) { TreeTidy(tree); }
+	internal static unsafe void DestroyTree(std.arq* tree) { TreeTidy(tree); }
+	internal static unsafe void DestroyTree(std.art* tree) { TreeTidy(tree); }
 
-	internal static unsafe std.aqw* ikv(std.axm* tree) { return (std.aqw*)TreeBuyHeadNode(24u); }
-	internal static unsafe std.aqx* ikx(std.axn* tree) { return (std.aqx*)TreeBuyHeadNode(24u); }
-	internal static unsafe std.ara* ikz(std.axo* tree) { return (std.ara*)TreeBuyHeadNode(24u); }
-	internal static unsafe std.ard* ilb(std.axp* tree) { return (std.ard*)TreeBuyHeadNode(24u); }
-	internal static unsafe std.ah* ild(std.axq* tree) { return (std.ah*)TreeBuyHeadNode(24u); }
-	internal static unsafe std.ai* ilf(std.axr* tree) { return (std.ai*)TreeBuyHeadNode(24u); }
-	internal static unsafe std.al* ilh(std.axs* tree) { return (std.al*)TreeBuyHeadNode(24u); }
-	internal static unsafe std.am* ilj(std.axt* tree) { return (std.am*)TreeBuyHeadNode(24u); }
-	internal static unsafe std.an* ill(std.axu* tree) { return (std.an*)TreeBuyHeadNode(24u); }
+	internal static unsafe std.aqw* TreeBuyHeadNode(std.axm* tree) { return (std.aqw*)TreeBuyHeadNode(24u); }
+	internal static unsafe std.aqx* TreeBuyHeadNode(std.axn* tree) { return (std.aqx*)TreeBuyHeadNode(24u); }
+	internal static unsafe std.ara* TreeBuyHeadNode(std.axo* tree) { return (std.ara*)TreeBuyHeadNode(24u); }
+	internal static unsafe std.ard* TreeBuyHeadNode(std.axp* tree) { return (std.ard*)TreeBuyHeadNode(24u); }
+	internal static unsafe std.ah* TreeBuyHeadNode(std.axq* tree) { return (std.ah*)TreeBuyHeadNode(24u); }
+	internal static unsafe std.ai* TreeBuyHeadNode(std.axr* tree) { return (std.ai*)TreeBuyHeadNode(24u); }
+	internal static unsafe std.al* TreeBuyHeadNode(std.axs* tree) { return (std.al*)TreeBuyHeadNode(24u); }
+	internal static unsafe std.am* TreeBuyHeadNode(std.axt* tree) { return (std.am*)TreeBuyHeadNode(24u); }
+	internal static unsafe std.an* TreeBuyHeadNode(std.axu* tree) { return (std.an*)TreeBuyHeadNode(24u); }
 
 	// The map keyed by Atom* (nodes of 24 bytes).
-	internal static unsafe std.aud* ilm(std.aud* tree) { return (std.aud*)TreeBuyHeadNode(24u); }
+	internal static unsafe std.AtomTreeAlloc* TreeBuyHeadNode(std.AtomTreeAlloc* tree) { return (std.AtomTreeAlloc*)TreeBuyHeadNode(24u); }
 
 	// _Lbound: the first node whose key is not less than the key, else the head.
-	internal static unsafe std.aub* ixu(std.akp* tree, Atom** _Keyval)
+	internal static unsafe std.AtomTreeNode* AtomTreeLowerBoundNode(std.AtomTree* tree, Atom** _Keyval)
 	{
-		std.aub* head = *(std.aub**)tree;
-		std.aub* result = head;
-		std.aub* node = *(std.aub**)((byte*)head + 4);
+		std.AtomTreeNode* head = *(std.AtomTreeNode**)tree;
+		std.AtomTreeNode* result = head;
+		std.AtomTreeNode* node = *(std.AtomTreeNode**)((byte*)head + 4);
 		while (*((byte*)node + 13) == 0)
 		{
-			if (hfg(null, hel(tree, node), _Keyval))
+			if (AtomPointerLess(null, AtomMapNodeKey(tree, node), _Keyval))
 			{
-				node = *(std.aub**)((byte*)node + 8);
+				node = *(std.AtomTreeNode**)((byte*)node + 8);
 			}
 			else
 			{
 				result = node;
-				node = *(std.aub**)node;
+				node = *(std.AtomTreeNode**)node;
 			}
 		}
 		return result;
 	}
 
 	// _Eqrange: the lower and the upper bound of the key.
-	internal static unsafe void ixt(std.akp* tree, std.aue* result, Atom** _Keyval)
+	internal static unsafe void AtomTreeEqualRangeNodes(std.AtomTree* tree, std.AtomMapIteratorPair* result, Atom** _Keyval)
 	{
-		std.aub* head = *(std.aub**)tree;
-		std.aub* upper = head;
-		std.aub* node = *(std.aub**)((byte*)head + 4);
+		std.AtomTreeNode* head = *(std.AtomTreeNode**)tree;
+		std.AtomTreeNode* upper = head;
+		std.AtomTreeNode* node = *(std.AtomTreeNode**)((byte*)head + 4);
 		while (*((byte*)node + 13) == 0)
 		{
-			if (hfg(null, _Keyval, hel(tree, node)))
+			if (AtomPointerLess(null, _Keyval, AtomMapNodeKey(tree, node)))
 			{
 				upper = node;
-				node = *(std.aub**)node;
+				node = *(std.AtomTreeNode**)node;
 			}
 			else
 			{
-				node = *(std.aub**)((byte*)node + 8);
+				node = *(std.AtomTreeNode**)((byte*)node + 8);
 			}
 		}
-		*(std.aub**)result = ixu(tree, _Keyval);
-		*(std.aub**)((byte*)result + 4) = upper;
+		*(std.AtomTreeNode**)result = AtomTreeLowerBoundNode(tree, _Keyval);
+		*(std.AtomTreeNode**)((byte*)result + 4) = upper;
 	}
 
 	// MSVC list internals: the list holds its head node at 0 and its size at 4; a node holds next 0, prev 4, its value from 8.
 	internal static unsafe byte* ListBuyHeadNode(uint nodeSize)
 	{
-		byte* head = (byte*)erp(1u, nodeSize, true);
+		byte* head = (byte*)AllocateElements(1u, nodeSize, true);
 		*(byte**)head = head;
 		*(byte**)(head + 4) = head;
 		return head;
@@ -665,10 +665,10 @@ internal partial class Module1
 		while (node != head)
 		{
 			byte* next = *(byte**)node;
-			erq(node, 1u, nodeSize);
+			DeallocateElements(node, 1u, nodeSize);
 			node = next;
 		}
-		erq(head, 1u, nodeSize);
+		DeallocateElements(head, 1u, nodeSize);
 		*(byte**)list = null;
 		*(uint*)((byte*)list + 4) = 0u;
 	}
@@ -688,21 +688,21 @@ internal partial class Module1
 		byte** slots = (byte**)vector;
 		if (slots[0] != null)
 		{
-			erq(slots[0], (uint)(slots[2] - slots[0]), 1u);
+			DeallocateElements(slots[0], (uint)(slots[2] - slots[0]), 1u);
 		}
 		slots[0] = null;
 		slots[1] = null;
 		slots[2] = null;
 	}
 
-	internal static unsafe void gcq(std.lo* vector) { VectorTidy(vector); }
-	internal static unsafe void gcd(std.ps* vector) { VectorTidy(vector); }
-	internal static unsafe void foq(std.rz* vector) { VectorTidy(vector); }
-	internal static unsafe void frz(std.ug* vector) { VectorTidy(vector); }
-	internal static unsafe void gcx(std.ua* vector) { VectorTidy(vector); }
+	internal static unsafe void DestroyVector(std.ValenceVector* vector) { VectorTidy(vector); }
+	internal static unsafe void DestroyVector(std.GridDataVector* vector) { VectorTidy(vector); }
+	internal static unsafe void DestroyVector(std.rz* vector) { VectorTidy(vector); }
+	internal static unsafe void DestroyVector(std.ug* vector) { VectorTidy(vector); }
+	internal static unsafe void DestroyVector(std.CDXColorVector* vector) { VectorTidy(vector); }
 
 	// _Uninitialized_fill_n over unsigned ints.
-	internal static unsafe uint* jmi(uint* _First, uint _Count, uint* _Val, std.anm* _Al, std.ey tag)
+	internal static unsafe uint* UninitializedFillUInts(uint* _First, uint _Count, uint* _Val, std.UIntAllocator* _Al, std.ey tag)
 	{
 		for (; _Count != 0u; _Count--)
 		{
@@ -712,7 +712,7 @@ internal partial class Module1
 	}
 
 	// The colors of a CDXColorTable: a vector of 6-byte CDXColors (red, green, blue, 16 bits each).
-	internal static unsafe void frr(std.ua* colors, CDXColor* color)
+	internal static unsafe void ColorVectorPushBack(std.CDXColorVector* colors, CDXColor* color)
 	{
 		byte** slots = (byte**)colors;
 		ushort* value = stackalloc ushort[3];
@@ -722,7 +722,7 @@ internal partial class Module1
 			uint size = (uint)((slots[1] - slots[0]) / 6);
 			uint capacity = (uint)((slots[2] - slots[0]) / 6);
 			uint grown = Math.Max(capacity + capacity / 2u, size + 1u);
-			byte* first = (byte*)erp(grown, 6u, true);
+			byte* first = (byte*)AllocateElements(grown, 6u, true);
 			memcpy(first, slots[0], size * 6u);
 			VectorTidy(colors);
 			slots[0] = first;
@@ -733,7 +733,7 @@ internal partial class Module1
 		slots[1] += 6;
 	}
 
-	internal static unsafe std.ua* frp(std.ua* self, std.ua* source)
+	internal static unsafe std.CDXColorVector* AssignColorVector(std.CDXColorVector* self, std.CDXColorVector* source)
 	{
 		if (self == source)
 		{
@@ -745,7 +745,7 @@ internal partial class Module1
 		if ((uint)(slots[2] - slots[0]) < bytes)
 		{
 			VectorTidy(self);
-			slots[0] = (byte*)erp(bytes / 6u, 6u, true);
+			slots[0] = (byte*)AllocateElements(bytes / 6u, 6u, true);
 			slots[2] = slots[0] + bytes;
 		}
 		memmove(slots[0], from[0], bytes);
@@ -755,14 +755,14 @@ internal partial class Module1
 
 	// The index of a color in the table, or -1: the same color, else with getNearestMatch the
 	// nearest; with skipFirstTwo the table's first two (black and white) are not looked at.
-	internal static unsafe int ltx(CDXColorTable* self, CDXColor* color, [MarshalAs(UnmanagedType.U1)] bool getNearestMatch, [MarshalAs(UnmanagedType.U1)] bool skipFirstTwo)
+	internal static unsafe int ColorTableFindColor(CDXColorTable* self, CDXColor* color, [MarshalAs(UnmanagedType.U1)] bool getNearestMatch, [MarshalAs(UnmanagedType.U1)] bool skipFirstTwo)
 	{
 		ushort* wanted = (ushort*)color;
 		int nearest = -1;
 		long nearestDistance = long.MaxValue;
-		for (int i = skipFirstTwo ? 2 : 0; i < fba(self); i++)
+		for (int i = skipFirstTwo ? 2 : 0; i < ColorTableNumColors(self); i++)
 		{
-			ushort* entry = (ushort*)fbd(self, i);
+			ushort* entry = (ushort*)ColorTableGetColor(self, i);
 			long distance = 0;
 			for (int c = 0; c < 3; c++)
 			{
@@ -783,13 +783,13 @@ internal partial class Module1
 	}
 
 	// A CDXObject's attributes: a map of CDXTag (16 bits, at 16 in a node) to its attribute.
-	internal static unsafe ushort fal(CDXObject* self, CDXDatumID id)
+	internal static unsafe ushort DatumIdToTag(CDXObject* self, CDXDatumID id)
 	{
 		return (ushort)id;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool luq(int attributes, ushort tag)
+	internal static unsafe bool AttributesContainTag(int attributes, ushort tag)
 	{
 		byte* head = *(byte**)attributes;
 		byte* node = *(byte**)(head + 4);
@@ -806,20 +806,20 @@ internal partial class Module1
 	}
 
 	// The display properties changed: their changed flag (at 40) is set for the model to redraw.
-	internal static unsafe void ltz(ModelDisplayProperties* self)
+	internal static unsafe void SetDisplayPropertiesChanged(ModelDisplayProperties* self)
 	{
 		*(byte*)((int)self + 40) = 1;
 	}
 
 	// ccObject's destructor: its vtable at 0, its reference at 4 released.
-	internal static unsafe void lsw(ccObject* self)
+	internal static unsafe void DestroyCcObject(ccObject* self)
 	{
 		*(int*)((int)self + 4) = 0;
 	}
 
 	// csPeriodicTable: vtable 0, its csElements (448 bytes each, element 0 unused) 4, modified 36, read-only 37.
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool lte(cs.csPeriodicTable* self, cs.csPeriodicTable* other)
+	internal static unsafe bool PeriodicTableEquals(cs.csPeriodicTable* self, cs.csPeriodicTable* other)
 	{
 		byte** mine = (byte**)((int)self + 4);
 		byte** theirs = (byte**)((int)other + 4);
@@ -838,30 +838,30 @@ internal partial class Module1
 		return true;
 	}
 
-	internal static unsafe void fdb(cs.csPeriodicTable* self)
+	internal static unsafe void DestroyPeriodicTable(cs.csPeriodicTable* self)
 	{
 		VectorTidy((void*)((int)self + 4));
 	}
 
 	// AutoString: a pointer to a heap std::string at 0, or null for no text. length -1: up to the terminator.
-	internal static unsafe void ffn(AutoString* self, sbyte* text, int length)
+	internal static unsafe void SetAutoStringText(AutoString* self, sbyte* text, int length)
 	{
-		std.ds* str = *(std.ds**)self;
+		std.StdString* str = *(std.StdString**)self;
 		if (text == null)
 		{
 			if (str != null)
 			{
 				NativeStringDestroy(str, 1);
 				FreeNative(str);
-				*(std.ds**)self = null;
+				*(std.StdString**)self = null;
 			}
 			return;
 		}
 		if (str == null)
 		{
-			str = (std.ds*)AllocateNative(24u);
+			str = (std.StdString*)AllocateNative(24u);
 			NativeStringInit(str, 1);
-			*(std.ds**)self = str;
+			*(std.StdString**)self = str;
 		}
 		NativeStringAssign(str, text, length < 0 ? strlen(text) : (uint)length, 1);
 	}

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 internal partial class Module1
 {
 	[SpecialName]
-	internal static unsafe CDXFloat64Point3D* ezy(CDXFloat64Point3D* self, CDXFloat64Point3D* src)
+	internal static unsafe CDXFloat64Point3D* AssignFloat64Point3D(CDXFloat64Point3D* self, CDXFloat64Point3D* src)
 	{
 		*(double*)self = *(double*)src;
 		*(double*)((int)self + 8) = *(double*)((int)src + 8);
@@ -13,7 +13,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal static unsafe CDXFloat64Matrix3D* ezz(CDXFloat64Matrix3D* self, CDXFloat64Matrix3D* src)
+	internal static unsafe CDXFloat64Matrix3D* AssignFloat64Matrix3D(CDXFloat64Matrix3D* self, CDXFloat64Matrix3D* src)
 	{
 		double* target = (double*)((int)self + 8);
 		double* source = (double*)((int)src + 24);
@@ -33,13 +33,13 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe XMLDataSink* faa(XMLDataSink* self, std.ku* s)
+	internal static unsafe XMLDataSink* InitXMLDataSink(XMLDataSink* self, std.OStream* s)
 	{
 		*(int*)self = (int)s;
 		return self;
 	}
 
-	internal static unsafe CDXObjectsRange* fab(CDXObjectsRange* self)
+	internal static unsafe CDXObjectsRange* InitCDXObjectsRange(CDXObjectsRange* self)
 	{
 		*(int*)self = 0;
 		*(int*)((int)self + 4) = 0;
@@ -47,7 +47,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool fae(CDXObjectsRange* self)
+	internal static unsafe bool IsCDXObjectsRangeEmpty(CDXObjectsRange* self)
 	{
 		return *(int*)self == *(int*)((int)self + 4);
 	}
@@ -62,42 +62,42 @@ internal partial class Module1
 		return true;
 	}
 
-	internal static unsafe int fai(CDXObject* self)
+	internal static unsafe int GetCDXObjectId(CDXObject* self)
 	{
 		return *(int*)((int)self + 4);
 	}
 
-	internal static unsafe CDXObject* faj(CDXObject* self)
+	internal static unsafe CDXObject* GetCDXObjectParent(CDXObject* self)
 	{
 		return (CDXObject*)*(int*)((int)self + 20);
 	}
 
-	internal static unsafe CDXObject* lzq(CDXObject* self)
+	internal static unsafe CDXObject* GetCDXObjectParentConst(CDXObject* self)
 	{
 		return (CDXObject*)*(int*)((int)self + 20);
 	}
 
-	internal static unsafe CDXAttributes* fak(CDXObject* self)
+	internal static unsafe CDXAttributes* GetCDXObjectAttributes(CDXObject* self)
 	{
 		return (CDXAttributes*)*(int*)((int)self + 16);
 	}
 
-	internal static unsafe void fam(CDXObject* self, int id)
+	internal static unsafe void SetCDXObjectId(CDXObject* self, int id)
 	{
 		*(int*)((int)self + 4) = id;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool fan(CDXObject* self, CDXDatumID id)
+	internal static unsafe bool HasCDXObjectAttribute(CDXObject* self, CDXDatumID id)
 	{
 		if (*(int*)((int)self + 16) == 0)
 		{
 			return false;
 		}
-		return luq(*(int*)((int)self + 16), fal(self, id));
+		return AttributesContainTag(*(int*)((int)self + 16), DatumIdToTag(self, id));
 	}
 
-	internal static unsafe CDXObjectsByTag* fao(CDXObject* self)
+	internal static unsafe CDXObjectsByTag* GetCDXObjectChildren(CDXObject* self)
 	{
 		return (CDXObjectsByTag*)*(int*)((int)self + 8);
 	}
@@ -114,58 +114,58 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe void fay(std.ky* self)
+	internal static unsafe void DestroyVector(std.ky* self)
 	{
-		frz((std.ug*)self);
+		DestroyVector((std.ug*)self);
 	}
 
-	internal static unsafe void faz(CDXColorTable* self)
+	internal static unsafe void DestroyColorTable(CDXColorTable* self)
 	{
-		gcx((std.ua*)self);
+		DestroyVector((std.CDXColorVector*)self);
 	}
 
-	internal static unsafe int fba(CDXColorTable* self)
+	internal static unsafe int ColorTableNumColors(CDXColorTable* self)
 	{
 		return (*(int*)((int)self + 4) - *(int*)self) / 6;
 	}
 
-	internal static unsafe int fbb(CDXColorTable* self, CDXColor* color)
+	internal static unsafe int ColorTableAddColor(CDXColorTable* self, CDXColor* color)
 	{
-		frr((std.ua*)self, color);
+		ColorVectorPushBack((std.CDXColorVector*)self, color);
 		return (*(int*)((int)self + 4) - *(int*)self) / 6 - 1;
 	}
 
-	internal static unsafe int fbc(CDXColorTable* self, CDXColor* color)
+	internal static unsafe int ColorTableFindOrAdd(CDXColorTable* self, CDXColor* color)
 	{
-		int existingIndex = ltx(self, color, false, false);
+		int existingIndex = ColorTableFindColor(self, color, false, false);
 		if (existingIndex >= 0)
 		{
 			return existingIndex;
 		}
-		frr((std.ua*)self, color);
+		ColorVectorPushBack((std.CDXColorVector*)self, color);
 		return (*(int*)((int)self + 4) - *(int*)self) / 6 - 1;
 	}
 
-	internal static unsafe CDXColor* fbd(CDXColorTable* self, int index)
+	internal static unsafe CDXColor* ColorTableGetColor(CDXColorTable* self, int index)
 	{
 		return (CDXColor*)(index * 6 + *(int*)self);
 	}
 
-	internal static unsafe CDXColorTable* fbe(CDXColorTable* self, CDXColorTable* source)
+	internal static unsafe CDXColorTable* AssignColorTable(CDXColorTable* self, CDXColorTable* source)
 	{
-		frp((std.ua*)self, (std.ua*)source);
+		AssignColorVector((std.CDXColorVector*)self, (std.CDXColorVector*)source);
 		return self;
 	}
 
 	[SpecialName]
-	internal static unsafe cs.csRange* fbi(cs.csRange* self, cs.csRange* op2)
+	internal static unsafe cs.csRange* AssignCsRange(cs.csRange* self, cs.csRange* op2)
 	{
 		*(int*)self = *(int*)op2;
 		*(int*)((int)self + 4) = *(int*)((int)op2 + 4);
 		return self;
 	}
 
-	internal static unsafe cs.csRange* fbj(cs.csRange* self, cs.csRange* op2)
+	internal static unsafe cs.csRange* CopyCsRange(cs.csRange* self, cs.csRange* op2)
 	{
 		*(int*)self = *(int*)op2;
 		*(int*)((int)self + 4) = *(int*)((int)op2 + 4);
@@ -173,21 +173,21 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal static unsafe cs.csRange_double* fbk(cs.csRange_double* self, cs.csRange_double* op2)
+	internal static unsafe cs.csRange_double* AssignCsRangeDouble(cs.csRange_double* self, cs.csRange_double* op2)
 	{
 		*(double*)self = *(double*)op2;
 		*(double*)((int)self + 8) = *(double*)((int)op2 + 8);
 		return self;
 	}
 
-	internal static unsafe cs.csRange_double* fbl(cs.csRange_double* self, cs.csRange_double* op2)
+	internal static unsafe cs.csRange_double* CopyCsRangeDouble(cs.csRange_double* self, cs.csRange_double* op2)
 	{
 		*(double*)self = *(double*)op2;
 		*(double*)((int)self + 8) = *(double*)((int)op2 + 8);
 		return self;
 	}
 
-	internal static unsafe CSWColor* fbm(CSWColor* self)
+	internal static unsafe CSWColor* InitCSWColor(CSWColor* self)
 	{
 		*(sbyte*)self = 0;
 		*(sbyte*)((int)self + 1) = 0;
@@ -195,7 +195,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe CSWColor* fbn(CSWColor* self, CSWColor* rhs)
+	internal static unsafe CSWColor* AssignCSWColor(CSWColor* self, CSWColor* rhs)
 	{
 		*(byte*)self = *(byte*)rhs;
 		*(byte*)((int)self + 1) = *(byte*)((int)rhs + 1);
@@ -203,7 +203,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe CSWFloatColor* fbo(CSWFloatColor* self, double ir, double ig, double ib, double ia)
+	internal static unsafe CSWFloatColor* InitCSWFloatColor(CSWFloatColor* self, double ir, double ig, double ib, double ia)
 	{
 		*(float*)self = (float)ir;
 		*(float*)((int)self + 4) = (float)ig;
@@ -217,16 +217,16 @@ internal partial class Module1
 		fqg((std.tn*)self);
 	}
 
-	internal static unsafe void fbt(ModelDisplayProperties* self, ModelDisplayOption value)
+	internal static unsafe void SetModelDisplayOption(ModelDisplayProperties* self, ModelDisplayOption value)
 	{
 		*(sbyte*)((int)self + 42) = (sbyte)(int)value;
-		ltz(self);
+		SetDisplayPropertiesChanged(self);
 	}
 
-	internal static unsafe void fbu(ModelDisplayProperties* self, ModelDisplayMode value)
+	internal static unsafe void SetModelDisplayMode(ModelDisplayProperties* self, ModelDisplayMode value)
 	{
 		*(sbyte*)((int)self + 41) = (sbyte)(int)value;
-		ltz(self);
+		SetDisplayPropertiesChanged(self);
 	}
 
 	internal static unsafe void fby(std.lg* self)
@@ -234,20 +234,20 @@ internal partial class Module1
 		fqa((std.th*)self);
 	}
 
-	internal static unsafe ccObjectType fch(ccObject* self)
+	internal static unsafe ccObjectType GetCcObjectType(ccObject* self)
 	{
 		return default(ccObjectType);
 	}
 
-	internal static unsafe ccObject* fcj(ccObject* self, ccObject* source)
+	internal static unsafe ccObject* AssignCcObject(ccObject* self, ccObject* source)
 	{
 		*(int*)((int)self + 4) = *(int*)((int)source + 4);
 		return self;
 	}
 
-	internal static unsafe void* fck(ccObject* self, uint flags)
+	internal static unsafe void* DeleteCcObject(ccObject* self, uint flags)
 	{
-		lsw(self);
+		DestroyCcObject(self);
 		if ((flags & 1u) != 0u)
 		{
 			delete((void*)self, 8u);
@@ -255,7 +255,7 @@ internal partial class Module1
 		return (void*)self;
 	}
 
-	internal static unsafe double fco(csRealNum* self)
+	internal static unsafe double GetRealNumValue(csRealNum* self)
 	{
 		return *(double*)((int)self + 8);
 	}
@@ -271,12 +271,12 @@ internal partial class Module1
 		return (csRealNum*)((int)self + 8);
 	}
 
-	internal static unsafe csRealNum* fcw(cs.csElement* self)
+	internal static unsafe csRealNum* GetMeltingPoint(cs.csElement* self)
 	{
 		return (csRealNum*)((int)self + 192);
 	}
 
-	internal static unsafe csRealNum* fcx(cs.csElement* self)
+	internal static unsafe csRealNum* GetBoilingPoint(cs.csElement* self)
 	{
 		return (csRealNum*)((int)self + 240);
 	}
@@ -286,7 +286,7 @@ internal partial class Module1
 		return *(int*)((int)self + 384);
 	}
 
-	internal static unsafe cs.cs_ElementState fcz(cs.csElement* self, float degreesCelsius)
+	internal static unsafe cs.cs_ElementState GetElementState(cs.csElement* self, float degreesCelsius)
 	{
 		if (degreesCelsius > *(double*)((int)self + 248))
 		{
@@ -299,30 +299,30 @@ internal partial class Module1
 		return cs.cs_ElementState.Solid;
 	}
 
-	internal static unsafe void fda(cs.csValenceList* self)
+	internal static unsafe void DestroyValenceList(cs.csValenceList* self)
 	{
-		gcq((std.lo*)self);
+		DestroyVector((std.ValenceVector*)self);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool fdd(cs.csPeriodicTable* self, cs.csPeriodicTable* B_ptab)
+	internal static unsafe bool PeriodicTableNotEqual(cs.csPeriodicTable* self, cs.csPeriodicTable* B_ptab)
 	{
-		return !lte(self, B_ptab);
+		return !PeriodicTableEquals(self, B_ptab);
 	}
 
-	internal static unsafe int fdf(cs.csPeriodicTable* self)
+	internal static unsafe int GetElementCount(cs.csPeriodicTable* self)
 	{
 		return (*(int*)((int)self + 4 + 4) - *(int*)((int)self + 4)) / 448 - 1;
 	}
 
-	internal static unsafe cs.csElement* fdg(cs.csPeriodicTable* self, int elmNo)
+	internal static unsafe cs.csElement* GetElement(cs.csPeriodicTable* self, int elmNo)
 	{
 		bool isValid = elmNo > 0 && elmNo <= (*(int*)((int)self + 4 + 4) - *(int*)((int)self + 4)) / 448 - 1;
 		int address = isValid ? elmNo * 448 + *(int*)((int)self + 4) : 0;
 		return (cs.csElement*)address;
 	}
 
-	internal static unsafe cs.csElement* lzr(cs.csPeriodicTable* self, int elmNo)
+	internal static unsafe cs.csElement* GetElementConst(cs.csPeriodicTable* self, int elmNo)
 	{
 		bool isValid = elmNo > 0 && elmNo <= (*(int*)((int)self + 4 + 4) - *(int*)((int)self + 4)) / 448 - 1;
 		int address = isValid ? elmNo * 448 + *(int*)((int)self + 4) : 0;
@@ -330,7 +330,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool fdk(int element)
+	internal static bool IsMetal(int element)
 	{
 		if (element < 11)
 		{
@@ -344,7 +344,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool fdl(int element)
+	internal static bool IsTransitionMetal(int element)
 	{
 		return (uint)(element - 21) <= 9u
 			|| (uint)(element - 39) <= 9u
@@ -353,7 +353,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool fdm(int element)
+	internal static bool IsSBlockOrTransitionMetal(int element)
 	{
 		switch (element)
 		{
@@ -371,25 +371,25 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool fdn(int element)
+	internal static bool IsMainGroupElement(int element)
 	{
-		return (uint)(element - 1) <= 102u && !fdl(element);
+		return (uint)(element - 1) <= 102u && !IsTransitionMetal(element);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool fdo(int element)
+	internal static bool IsLanthanide(int element)
 	{
 		return (uint)(element - 57) <= 14u;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool fdp(int element)
+	internal static bool IsActinide(int element)
 	{
 		return (uint)(element - 89) <= 14u;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool fdq(int element)
+	internal static bool IsAlkaliMetal(int element)
 	{
 		switch (element)
 		{
@@ -406,7 +406,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool fdr(int element)
+	internal static bool IsAlkalineEarthMetal(int element)
 	{
 		switch (element)
 		{
@@ -423,7 +423,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool fds(int element)
+	internal static bool IsBoronGroup(int element)
 	{
 		switch (element)
 		{
@@ -439,7 +439,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool fdt(int element)
+	internal static bool IsGroup13(int element)
 	{
 		switch (element)
 		{
@@ -455,7 +455,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool fdu(int element)
+	internal static bool IsCarbonGroup(int element)
 	{
 		switch (element)
 		{
@@ -471,7 +471,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool fdv(int element)
+	internal static bool IsGroup14(int element)
 	{
 		switch (element)
 		{
@@ -487,7 +487,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool fdw(int element)
+	internal static bool IsNitrogenGroup(int element)
 	{
 		switch (element)
 		{
@@ -503,7 +503,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool fdx(int element)
+	internal static bool IsGroup15(int element)
 	{
 		switch (element)
 		{
@@ -519,7 +519,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool fdy(int element)
+	internal static bool IsPnictogen(int element)
 	{
 		switch (element)
 		{
@@ -535,7 +535,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool fdz(int element)
+	internal static bool IsChalcogen(int element)
 	{
 		switch (element)
 		{
@@ -551,7 +551,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool fea(int element)
+	internal static bool IsGroup16(int element)
 	{
 		switch (element)
 		{
@@ -567,7 +567,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool feb(int element)
+	internal static bool IsHeavierChalcogen(int element)
 	{
 		switch (element)
 		{
@@ -582,7 +582,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool fec(int element)
+	internal static bool IsHalogen(int element)
 	{
 		if ((element & 1) == 0)
 		{
@@ -602,7 +602,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool fed(int element)
+	internal static bool IsNobleGas(int element)
 	{
 		if ((element & 1) != 0)
 		{
@@ -622,7 +622,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static int fee(int element)
+	internal static int GetPeriodIndex(int element)
 	{
 		if (element <= 2)
 		{
@@ -652,7 +652,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool fef(int element)
+	internal static bool IsOrganicElement(int element)
 	{
 		return element == 1
 			|| (uint)(element - 6) <= 3u
@@ -660,32 +660,32 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool feg(cs.csPeriodicTable* self)
+	internal static unsafe bool IsPeriodicTableReadOnly(cs.csPeriodicTable* self)
 	{
 		return *(byte*)((int)self + 37) != 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool feh(cs.csPeriodicTable* self)
+	internal static unsafe bool IsPeriodicTableEditable(cs.csPeriodicTable* self)
 	{
 		return *(byte*)((int)self + 37) == 0 && *(int*)((int)self + 4) != *(int*)((int)self + 4 + 4);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool fei(cs.csPeriodicTable* self)
+	internal static unsafe bool IsPeriodicTableModified(cs.csPeriodicTable* self)
 	{
 		return *(byte*)((int)self + 36) != 0;
 	}
 
-	internal static unsafe void fej(cs.csPeriodicTable* self, [MarshalAs(UnmanagedType.U1)] bool mod)
+	internal static unsafe void SetPeriodicTableModified(cs.csPeriodicTable* self, [MarshalAs(UnmanagedType.U1)] bool mod)
 	{
 		*(bool*)((int)self + 36) = mod;
 	}
 
-	internal static unsafe cs.cs_ElementState fek(cs.csPeriodicTable* self, int e, float degreesCelsius)
+	internal static unsafe cs.cs_ElementState GetElementState(cs.csPeriodicTable* self, int e, float degreesCelsius)
 	{
 		cs.cs_ElementState state;
-		cs.csElement* element = lzr(self, e);
+		cs.csElement* element = GetElementConst(self, e);
 		if (degreesCelsius > *(double*)((int)element + 248))
 		{
 			state = cs.cs_ElementState.Gas;
@@ -702,14 +702,14 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool fel(cs.csPeriodicTable* self, int elmNo)
+	internal static unsafe bool IsValidElement(cs.csPeriodicTable* self, int elmNo)
 	{
 		return elmNo > 0 && elmNo <= (*(int*)((int)self + 4 + 4) - *(int*)((int)self + 4)) / 448 - 1;
 	}
 
-	internal static unsafe void* fem(cs.csPeriodicTable* self, uint flags)
+	internal static unsafe void* DeletePeriodicTable(cs.csPeriodicTable* self, uint flags)
 	{
-		fdb(self);
+		DestroyPeriodicTable(self);
 		if ((flags & 1u) != 0u)
 		{
 			delete((void*)self, 40u);
@@ -726,68 +726,68 @@ internal partial class Module1
 	{
 	}
 
-	internal static ValType.Type fer([MarshalAs(UnmanagedType.U1)] bool value)
+	internal static ValType.Type GetValType([MarshalAs(UnmanagedType.U1)] bool value)
 	{
 		return ValType.Type.Bool;
 	}
 
-	internal static ValType.Type fer(sbyte value)
+	internal static ValType.Type GetValType(sbyte value)
 	{
 		return ValType.Type.Char;
 	}
 
-	internal static ValType.Type fer(short value)
+	internal static ValType.Type GetValType(short value)
 	{
 		return ValType.Type.Short;
 	}
 
-	internal static ValType.Type fer(int value)
+	internal static ValType.Type GetValType(int value)
 	{
 		return ValType.Type.Int;
 	}
 
-	internal static ValType.Type fer(long value)
+	internal static ValType.Type GetValType(long value)
 	{
 		return ValType.Type.Long;
 	}
 
-	internal static ValType.Type fer(byte value)
+	internal static ValType.Type GetValType(byte value)
 	{
 		return ValType.Type.UChar;
 	}
 
-	internal static ValType.Type fer(ushort value)
+	internal static ValType.Type GetValType(ushort value)
 	{
 		return ValType.Type.UShort;
 	}
 
-	internal static ValType.Type fer(uint value)
+	internal static ValType.Type GetValType(uint value)
 	{
 		return ValType.Type.UInt;
 	}
 
-	internal static ValType.Type fer(ulong value)
+	internal static ValType.Type GetValType(ulong value)
 	{
 		return ValType.Type.ULong;
 	}
 
-	internal static ValType.Type fer(float value)
+	internal static ValType.Type GetValType(float value)
 	{
 		return ValType.Type.Float;
 	}
 
-	internal static ValType.Type fer(double value)
+	internal static ValType.Type GetValType(double value)
 	{
 		return ValType.Type.Double;
 	}
 
-	internal static unsafe ValType.Type fer(std.ds* value)
+	internal static unsafe ValType.Type GetValType(std.StdString* value)
 	{
 		return ValType.Type.String;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool fes(ValType.Type type)
+	internal static bool IsNumericValType(ValType.Type type)
 	{
 		switch (type)
 		{
@@ -805,14 +805,14 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe int few(NameValueCollection* self, std.ds* name)
+	internal static unsafe int NameValueCollectionIndexOf(NameValueCollection* self, std.StdString* name)
 	{
-		std.so* entries = (std.so*)((int)self + 4);
+		std.NameValueEntryVector* entries = (std.NameValueEntryVector*)((int)self + 4);
 		int index = 0;
 		int offset = 0;
 		while ((uint)index < (uint)((*(int*)((int)entries + 4) - *(int*)entries) / 28))
 		{
-			if (jhg(offset + *(int*)entries, name))
+			if (NarrowStringEquals(offset + *(int*)entries, name))
 			{
 				return index;
 			}
@@ -822,17 +822,17 @@ internal partial class Module1
 		return -1;
 	}
 
-	internal static unsafe ColorByAtomProp* ffh(ColorByAtomProp* self, ColorByAtomProp* source)
+	internal static unsafe ColorByAtomProp* AssignColorByAtomProp(ColorByAtomProp* self, ColorByAtomProp* source)
 	{
-		ful((std.ds*)self, (std.ds*)source);
-		ful((std.ds*)((int)self + 24), (std.ds*)((int)source + 24));
+		NarrowStringAssign((std.StdString*)self, (std.StdString*)source);
+		NarrowStringAssign((std.StdString*)((int)self + 24), (std.StdString*)((int)source + 24));
 		*(int*)((int)self + 48) = *(int*)((int)source + 48);
 		*(double*)((int)self + 48 + 8) = *(double*)((int)source + 48 + 8);
 		*(double*)((int)self + 48 + 8 + 8) = *(double*)((int)source + 48 + 8 + 8);
 		return self;
 	}
 
-	internal static unsafe ColorSpectra* ffi(ColorSpectra* self, ColorSpectra* source)
+	internal static unsafe ColorSpectra* AssignColorSpectra(ColorSpectra* self, ColorSpectra* source)
 	{
 		*(int*)self = *(int*)source;
 		*(double*)((int)self + 8) = *(double*)((int)source + 8);
@@ -840,19 +840,19 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe AutoString* ffk(AutoString* self, AutoString* src)
+	internal static unsafe AutoString* AssignAutoString(AutoString* self, AutoString* src)
 	{
-		ffn(self, ffm(src), -1);
+		SetAutoStringText(self, GetAutoStringText(src), -1);
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool ffl(AutoString* self)
+	internal static unsafe bool IsAutoStringNull(AutoString* self)
 	{
 		return *(int*)self == 0;
 	}
 
-	internal static unsafe sbyte* ffm(AutoString* self)
+	internal static unsafe sbyte* GetAutoStringText(AutoString* self)
 	{
 		int text = *(int*)self;
 		sbyte* result;
@@ -862,7 +862,7 @@ internal partial class Module1
 		}
 		else
 		{
-			std.ds* str = (std.ds*)text;
+			std.StdString* str = (std.StdString*)text;
 			sbyte* chars = (sbyte*)str;
 			if (16u <= (uint)(*(int*)((int)str + 20)))
 			{
@@ -875,23 +875,23 @@ internal partial class Module1
 
 	internal static unsafe void ffo(lt* self)
 	{
-		foq((std.rz*)self);
+		DestroyVector((std.rz*)self);
 	}
 
-	internal static unsafe void ffp(DensityCube* self)
+	internal static unsafe void DestroyDensityCube(DensityCube* self)
 	{
 		Grid3D* grid = (Grid3D*)((int)self + 8);
-		gcd((std.ps*)((int)grid + 12));
+		DestroyVector((std.GridDataVector*)((int)grid + 12));
 	}
 
-	internal static unsafe void ffq(Grid3D* self)
+	internal static unsafe void DestroyGrid3D(Grid3D* self)
 	{
-		gcd((std.ps*)((int)self + 12));
+		DestroyVector((std.GridDataVector*)((int)self + 12));
 	}
 
 	internal static unsafe void ffr(mf* self)
 	{
-		gcd((std.ps*)((int)self + 12));
+		DestroyVector((std.GridDataVector*)((int)self + 12));
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -927,10 +927,10 @@ internal partial class Module1
 		return true;
 	}
 
-	internal static unsafe void fga(SurfaceDensityCube* self)
+	internal static unsafe void DestroySurfaceDensityCube(SurfaceDensityCube* self)
 	{
 		Grid3D* grid = (Grid3D*)((int)self + 8);
-		gcd((std.ps*)((int)grid + 12));
+		DestroyVector((std.GridDataVector*)((int)grid + 12));
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -939,16 +939,16 @@ internal partial class Module1
 		return *(int*)((int)self + 232) != 0 && *(int*)((int)self + 236) != 0;
 	}
 
-	internal static unsafe int fgd(OrbitalSurface* self)
+	internal static unsafe int GetOrbitalDensityCubeCount(OrbitalSurface* self)
 	{
 		return (*(int*)((int)self + 248 + 4) - *(int*)((int)self + 248)) / 216;
 	}
 
-	internal static unsafe MODensityCube* fge(OrbitalSurface* self, int i)
+	internal static unsafe MODensityCube* GetOrbitalDensityCube(OrbitalSurface* self, int i)
 	{
 		if (i >= 0)
 		{
-			std.rg* cubes = (std.rg*)((int)self + 248);
+			std.MODensityCubeVector* cubes = (std.MODensityCubeVector*)((int)self + 248);
 			if (i < (*(int*)((int)cubes + 4) - *(int*)cubes) / 216)
 			{
 				return (MODensityCube*)(i * 216 + *(int*)cubes);

@@ -228,7 +228,7 @@ internal partial class Module1 {
 		return StringReplace(str,_Off,_N0,_Ptr,strlen(_Ptr));
 	}
 
-	internal unsafe static void ReplaceCopyBlocks(std.az.__l2.oi* _This,sbyte* _New_ptr,sbyte* _Old_ptr,uint _Old_size,uint _Off,uint _N0,sbyte* _Ptr,uint _Count) {
+	internal unsafe static void ReplaceCopyBlocks(std.NarrowStringReplaceLambda.__l2.oi* _This,sbyte* _New_ptr,sbyte* _Old_ptr,uint _Old_size,uint _Off,uint _N0,sbyte* _Ptr,uint _Count) {
 		memcpy((void*)_New_ptr,(void*)_Old_ptr,_Off);
 		memcpy((void*)(_New_ptr+_Off),(void*)_Ptr,_Count);
 		memcpy((void*)(_New_ptr+_Off+_Count),(void*)(_Old_ptr+_Off+_N0),_Old_size-_N0-_Off+1u);

@@ -38,7 +38,7 @@ public struct OrbitalSurface { }
 public struct Surface { }
 public struct SurfaceDensityCube { }
 public struct XMLDataSink { }
-public struct abz { }
+public struct AtomMap { }
 public struct apr { }
 public struct aps { }
 public struct apt { }
@@ -102,28 +102,28 @@ namespace std
 	public struct _General_ptr_iterator_tag { }
 	public struct _One_then_variadic_args_t { }
 	public struct _Zero_then_variadic_args_t { }
-	public struct aaa { }
+	public struct AtomVectorAlloc { }
 	public struct aab { }
 	public struct aac { }
-	public struct abx { }
-	public struct aby { }
-	public struct acb { }
+	public struct ModelObjectVectorAlloc { }
+	public struct AtomMapValue { }
+	public struct MODensityCubeVectorAlloc { }
 	public struct acc { }
 	public struct acx { }
 	public struct adb { }
 	public struct adc { }
-	public struct adf { }
+	public struct ElementVectorAlloc { }
 	public struct adn { }
 	public struct ado { }
 	public struct adq { }
 	public struct adr { }
-	public struct ads { }
+	public struct CXmlNodeVectorAlloc { }
 	public struct adt { }
-	public struct adv { }
-	public struct adw { }
+	public struct CharVectorAlloc { }
+	public struct FileCordVectorAlloc { }
 	public struct adx { }
 	public struct ady { }
-	public struct aea { }
+	public struct ModelGroupRecordVectorAlloc { }
 	public struct agl { }
 	public struct ah { }
 	public struct ahe { }
@@ -133,7 +133,7 @@ namespace std
 	public struct ahi { }
 	public struct ahj { }
 	public struct ahk { }
-	public struct ahl { }
+	public struct ExMacroMolVectorAlloc { }
 	public struct ahm { }
 	public struct ahq { }
 	public struct ahr { }
@@ -143,13 +143,13 @@ namespace std
 	public struct ahw { }
 	public struct ahx { }
 	public struct ai { }
-	public struct aid { }
+	public struct AtomLess { }
 	public struct aiu { }
 	public struct aiv { }
 	public struct aiw { }
 	public struct akn { }
 	public struct ako { }
-	public struct akp { }
+	public struct AtomTree { }
 	public struct akr { }
 	public struct aks { }
 	public struct akt { }
@@ -173,8 +173,8 @@ namespace std
 	public struct ani { }
 	public struct anj { }
 	public struct ank { }
-	public struct anl { }
-	public struct anm { }
+	public struct UIntVector { }
+	public struct UIntAllocator { }
 	public struct ann { }
 	public struct ano { }
 	public struct anq { }
@@ -220,11 +220,11 @@ namespace std
 	public struct ask { }
 	public struct asz { }
 	public struct ata { }
-	public struct aua { }
-	public struct aub { }
-	public struct auc { }
-	public struct aud { }
-	public struct aue { }
+	public struct AtomTreeIteratorBase { }
+	public struct AtomTreeNode { }
+	public struct AtomTreeVal { }
+	public struct AtomTreeAlloc { }
+	public struct AtomMapIteratorPair { }
 	public struct aug { }
 	public struct auh { }
 	public struct aui { }
@@ -242,7 +242,7 @@ namespace std
 	public struct awa { }
 	public struct awb { }
 	public struct awc { }
-	public struct awd { }
+	public struct UIntVectorAlloc { }
 	public struct awe { }
 	public struct awf { }
 	public struct axm { }
@@ -263,20 +263,13 @@ namespace std
 	public struct bbg { }
 	public struct bbj { }
 	public struct bbm { }
-	public struct clg { }
-	public struct clh { }
+	public struct LicenseVectorData { }
 	public struct cli { }
-	public struct clj { }
-	public struct clk { }
-	public struct cmc { }
-	public struct cmp { }
-	public struct cnd { }
-	public struct cne { }
-	public struct cnf { }
-	public struct cng { }
+	public struct LicenseVectorDataPair { }
+	public struct SkuVectorAlloc { }
 	public struct cnh { }
 	public struct cni { }
-	public struct ds { }
+	public struct StdString { }
 	public struct eg { }
 	public struct et { }
 	public struct eu { }
@@ -293,30 +286,28 @@ namespace std
 	public struct gs { }
 	public struct gt { }
 	public struct gw { }
-	public struct ku { }
 	public struct ky { }
 	public struct lf { }
 	public struct lg { }
-	public struct lo { }
+	public struct ValenceVector { }
 	public struct lq { }
 	public struct oq { }
 	public struct os { }
 	public struct ot { }
-	public struct ps { }
+	public struct GridDataVector { }
 	public struct rc { }
-	public struct rg { }
+	public struct MODensityCubeVector { }
 	public struct ri { }
 	public struct rz { }
-	public struct so { }
+	public struct NameValueEntryVector { }
 	public struct ss { }
 	public struct st { }
 	public struct th { }
 	public struct tn { }
-	public struct ua { }
+	public struct CDXColorVector { }
 	public struct ug { }
 	public struct yv { }
-	public struct zl { }
-	public struct zs { }
+	public struct ModelFragmentVectorAlloc { }
 	public struct zt { }
 	public struct zu { }
 	public struct zv { }

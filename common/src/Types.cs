@@ -350,9 +350,7 @@ namespace std
 {
 	public struct am { }
 	public struct AssignOps { }
-	public struct at { public struct sentry { } public struct __l2 { public struct cnb { } } }
 	public struct _Aux_cont { }
-	public struct az { public struct __l2 { public struct oi { } } }
 	public struct StreamBuf { }
 	public struct codecvt_base { }
 	public struct _Container_base0 { }
@@ -438,7 +436,7 @@ namespace std
 	public struct SkuListIterator { }
 	public struct SkuHolder { }
 	public struct WideStringPushBackLambda { public struct __l2 { public struct cf { } } }
-	public struct NarrowStringReplaceLambda { public struct __l2 { public struct ex { } } }
+	public struct NarrowStringReplaceLambda { public struct __l2 { public struct cnb { } public struct ex { } public struct oi { } } }
 	public struct random_access_iterator_tag { }
 	public struct _Range_checked_iterator_tag { }
 	public struct runtime_error { }

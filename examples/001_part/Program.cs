@@ -100,35 +100,35 @@ unsafe class Program
 		byte* licenses = Alloc(12);
 		Module1.ConstructLicenseVector((std.LicenseVector*)licenses);
 		byte* skus = Alloc(12);
-		Module1.InitSkuVector((std.cne*)skus);
+		Module1.InitSkuVector((std.SkuVector*)skus);
 		byte* sku = Alloc(104);
 		Str(sku + 16, "");
 		Str(sku + 40, "");
 		foreach (string feature in args[9].Split(','))
 		{
 			FNELicense* license = License(feature, "1.0");
-			Module1.AddLicense((std.clg*)licenses, license);
+			Module1.AddLicense((std.LicenseVector*)licenses, license);
 			Module1.NativeLicenseCopy(sku + 16, (byte*)license, 24, 88, false);
-			Module1.AddSkuLicense((std.cne*)skus, (SKU_FNELicense*)sku);
+			Module1.AddSkuLicense((std.SkuVector*)skus, (SKU_FNELicense*)sku);
 			ProdCode p;
 			LevCode l;
-			int family = Module1.GetProductAndLevelFromFeature((std.ds*)license, &p, &l);
-			Console.WriteLine($"Feature {feature}: {(family != 0 ? p + "/" + l : "no product")}, in the list: {Module1.IsFeatureActivated((FNEActivationHelperBase*)helper, (std.clg*)licenses, (std.ds*)license)}, activated by the licence service: {Module1.IsLicenseActivated((FNEActivationHelperBase*)helper, license)}");
+			int family = Module1.GetProductAndLevelFromFeature((std.StdString*)license, &p, &l);
+			Console.WriteLine($"Feature {feature}: {(family != 0 ? p + "/" + l : "no product")}, in the list: {Module1.IsFeatureActivated((FNEActivationHelperBase*)helper, (std.LicenseVector*)licenses, (std.StdString*)license)}, activated by the licence service: {Module1.IsLicenseActivated((FNEActivationHelperBase*)helper, license)}");
 		}
 		var names = new List<string>();
-		std.cmc* it = (std.cmc*)Alloc(4), end = (std.cmc*)Alloc(4);
-		Module1.GetLicenseVectorBegin((std.clg*)licenses, it);
-		Module1.GetLicenseVectorEnd((std.clg*)licenses, end);
+		std.LicenseConstIterator* it = (std.LicenseConstIterator*)Alloc(4), end = (std.LicenseConstIterator*)Alloc(4);
+		Module1.GetLicenseVectorBegin((std.LicenseVector*)licenses, it);
+		Module1.GetLicenseVectorEnd((std.LicenseVector*)licenses, end);
 		for (; Module1.LicenseIteratorNotEqual(it, end); Module1.LicenseIteratorIncrement(it))
 			names.Add(Module1.GetString(Module1.GetLicenseName(Module1.LicenseIteratorDereference(it))));
 		int skuCount = 0;
-		std.cnf* first = (std.cnf*)Alloc(4), last = (std.cnf*)Alloc(4);
-		Module1.GetSkuVectorBegin((std.cne*)skus, first);
-		Module1.GetSkuVectorEnd((std.cne*)skus, last);
-		for (; Module1.SkuIteratorNotEqual((std.cnd*)first, (std.cnd*)last); Module1.SkuIteratorIncrement((std.cnd*)first))
+		std.SkuIterator* first = (std.SkuIterator*)Alloc(4), last = (std.SkuIterator*)Alloc(4);
+		Module1.GetSkuVectorBegin((std.SkuVector*)skus, first);
+		Module1.GetSkuVectorEnd((std.SkuVector*)skus, last);
+		for (; Module1.SkuIteratorNotEqual((std.SkuConstIterator*)first, (std.SkuConstIterator*)last); Module1.SkuIteratorIncrement((std.SkuConstIterator*)first))
 			skuCount++;
 		Console.WriteLine($"Licence vector: {Module1.LicenseVectorSize((std.LicenseVector*)licenses)} of capacity {Module1.LicenseVectorCapacity((std.LicenseVector*)licenses)}: {string.Join(", ", names)}; SKU licences {skuCount}");
-		Module1.ClearSkuLicenses((std.cne*)skus);
+		Module1.ClearSkuLicenses((std.SkuVector*)skus);
 		Console.WriteLine($"The FNE helper: {Module1.GetActivatedLicenseCount((FNEActivationHelperBase*)helper)} activated, {Module1.GetAppliedLicenseCount((FNEActivationHelperBase*)helper)} applied, current licence \"{Module1.GetString(Module1.GetLicenseName(Module1.GetCurrentLicense((FNEActivationHelperBase*)helper)))}\"");
 		byte* entry = Alloc(168), other = Alloc(168);
 		for (int offset = 0; offset < 144; offset += 24)
@@ -138,7 +138,7 @@ unsafe class Program
 		}
 		Str(entry + 48, args[3]);
 		Str(entry + 120, args[4]);
-		Module1.SetActivationCode((ActivationRegEntry*)entry, (std.ds*)Str(Alloc(24), args[5]));
+		Module1.SetActivationCode((ActivationRegEntry*)entry, (std.StdString*)Str(Alloc(24), args[5]));
 		Module1.SetNagTime((ActivationRegEntry*)entry, DateTime.Now.Ticks);
 		Module1.ActivationRegEntryAssign((ActivationRegEntry*)other, (ActivationRegEntry*)entry);
 		bool equal = Module1.ActivationRegEntryEquals((ActivationRegEntry*)other, (ActivationRegEntry*)entry);
@@ -153,9 +153,9 @@ unsafe class Program
 		foreach (char c in " (user)")
 			Module1.WideStringAppend((std.WideString*)wide, c);
 		byte* narrow = Str(Alloc(24), args[3]);
-		Module1.ReplaceString((std.ds*)narrow, 0, (uint)args[3].IndexOf(' ') + 1, CStr("Name: "));
-		Module1.ReplaceString((std.ds*)narrow, 0, 0, CStr("The user's full name as registered: "));
-		Console.WriteLine($"Strings: \"{Module1.wGetString((std.WideString*)wide)}\" ({*(int*)(wide + 16)} characters), \"{Module1.GetString((std.ds*)narrow)}\"");
+		Module1.ReplaceString((std.StdString*)narrow, 0, (uint)args[3].IndexOf(' ') + 1, CStr("Name: "));
+		Module1.ReplaceString((std.StdString*)narrow, 0, 0, CStr("The user's full name as registered: "));
+		Console.WriteLine($"Strings: \"{Module1.wGetString((std.WideString*)wide)}\" ({*(int*)(wide + 16)} characters), \"{Module1.GetString((std.StdString*)narrow)}\"");
 
 		// Stored state
 		RegistryKey branch = Module1.GetWriteableRegistryBranch();
@@ -178,7 +178,7 @@ unsafe class Program
 		fixed (byte* output = encrypted)
 			Module1.ActCodeEncrypt(input, output, code.Length);
 		long timebomb = Module1.TimebombFromActCode(args[5]);
-		Console.WriteLine($"{args[5]} encrypted {BitConverter.ToString(encrypted)}; timebomb {(timebomb == 0 ? "none" : DateTimeOffset.FromUnixTimeSeconds(timebomb).ToString("yyyy-MM-dd"))}, status {Module1.GetTimebombStatusFromActCode((std.ds*)Str(Alloc(24), args[5]))}");
+		Console.WriteLine($"{args[5]} encrypted {BitConverter.ToString(encrypted)}; timebomb {(timebomb == 0 ? "none" : DateTimeOffset.FromUnixTimeSeconds(timebomb).ToString("yyyy-MM-dd"))}, status {Module1.GetTimebombStatusFromActCode((std.StdString*)Str(Alloc(24), args[5]))}");
 
 		// Offline pages, tags, the message box and the name (the desktop's page opener prints the page)
 		Environment.SetEnvironmentVariable("ACTIVATION_BROWSER", Environment.GetEnvironmentVariable("ACTIVATION_BROWSER") ?? "echo");
@@ -240,19 +240,19 @@ unsafe class Program
 		{
 			int z = int.Parse(e.Split(':')[0]);
 			var kinds = new List<string>();
-			if (Module1.fdk(z)) kinds.Add("metal");
-			if (Module1.fdl(z)) kinds.Add("transition");
-			if (Module1.fdo(z)) kinds.Add("lanthanide");
-			if (Module1.fdp(z)) kinds.Add("actinide");
-			if (Module1.fdq(z)) kinds.Add("alkali");
-			if (Module1.fdr(z)) kinds.Add("alkaline earth");
-			if (Module1.fdn(z)) kinds.Add("main group");
-			if (Module1.fec(z)) kinds.Add("halogen");
-			if (Module1.fed(z)) kinds.Add("noble gas");
-			if (Module1.fef(z)) kinds.Add("organic");
-			Console.WriteLine($"Element {z}: {string.Join(", ", kinds)}; period index {Module1.fee(z)}; at {temperature} C {Module1.fek(ptab, z, temperature)}");
+			if (Module1.IsMetal(z)) kinds.Add("metal");
+			if (Module1.IsTransitionMetal(z)) kinds.Add("transition");
+			if (Module1.IsLanthanide(z)) kinds.Add("lanthanide");
+			if (Module1.IsActinide(z)) kinds.Add("actinide");
+			if (Module1.IsAlkaliMetal(z)) kinds.Add("alkali");
+			if (Module1.IsAlkalineEarthMetal(z)) kinds.Add("alkaline earth");
+			if (Module1.IsMainGroupElement(z)) kinds.Add("main group");
+			if (Module1.IsHalogen(z)) kinds.Add("halogen");
+			if (Module1.IsNobleGas(z)) kinds.Add("noble gas");
+			if (Module1.IsOrganicElement(z)) kinds.Add("organic");
+			Console.WriteLine($"Element {z}: {string.Join(", ", kinds)}; period index {Module1.GetPeriodIndex(z)}; at {temperature} C {Module1.GetElementState(ptab, z, temperature)}");
 		}
-		Console.WriteLine($"Periodic table of {Module1.fdf(ptab)} elements, element {top + 1} valid: {Module1.fel(ptab, top + 1)}, equal to itself: {!Module1.fdd(ptab, ptab)}");
+		Console.WriteLine($"Periodic table of {Module1.GetElementCount(ptab)} elements, element {top + 1} valid: {Module1.IsValidElement(ptab, top + 1)}, equal to itself: {!Module1.PeriodicTableNotEqual(ptab, ptab)}");
 
 		// A CDX object with its attributes and a child
 		byte* cdx = Alloc(24), child = Alloc(24), attributes = Alloc(8);
@@ -265,9 +265,9 @@ unsafe class Program
 		}
 		*(byte**)(cdx + 16) = attributes;
 		*(byte**)(child + 20) = cdx;
-		Module1.fam((CDXObject*)cdx, 1001);
-		Module1.fam((CDXObject*)child, 1002);
-		Console.WriteLine($"CDX object {Module1.fai((CDXObject*)cdx)}: attribute 0x0100 {Module1.fan((CDXObject*)cdx, (CDXDatumID)0x0100)}, 0x0400 {Module1.fan((CDXObject*)cdx, (CDXDatumID)0x0400)}; child {Module1.fai((CDXObject*)child)} of {Module1.fai(Module1.faj((CDXObject*)child))}, child without attributes has 0x0100: {Module1.fan((CDXObject*)child, (CDXDatumID)0x0100)}");
+		Module1.SetCDXObjectId((CDXObject*)cdx, 1001);
+		Module1.SetCDXObjectId((CDXObject*)child, 1002);
+		Console.WriteLine($"CDX object {Module1.GetCDXObjectId((CDXObject*)cdx)}: attribute 0x0100 {Module1.HasCDXObjectAttribute((CDXObject*)cdx, (CDXDatumID)0x0100)}, 0x0400 {Module1.HasCDXObjectAttribute((CDXObject*)cdx, (CDXDatumID)0x0400)}; child {Module1.GetCDXObjectId((CDXObject*)child)} of {Module1.GetCDXObjectId(Module1.GetCDXObjectParent((CDXObject*)child))}, child without attributes has 0x0100: {Module1.HasCDXObjectAttribute((CDXObject*)child, (CDXDatumID)0x0100)}");
 
 		// A color table
 		byte* colors = Alloc(12);
@@ -276,19 +276,19 @@ unsafe class Program
 		foreach (ushort[] rgb in new[] { new ushort[] { 0, 0, 0 }, new ushort[] { 65535, 65535, 65535 }, new ushort[] { 65535, 0, 0 }, new ushort[] { 0, 0, 0 }, new ushort[] { 0, 0, 65535 }, new ushort[] { 65535, 0, 0 } })
 		{
 			color[0] = rgb[0]; color[1] = rgb[1]; color[2] = rgb[2];
-			indices.Add(Module1.fbc((CDXColorTable*)colors, (CDXColor*)color));
+			indices.Add(Module1.ColorTableFindOrAdd((CDXColorTable*)colors, (CDXColor*)color));
 		}
 		color[0] = 60000; color[1] = 1000; color[2] = 2000;
 		byte* copy = Alloc(12);
-		Module1.fbe((CDXColorTable*)copy, (CDXColorTable*)colors);
-		Console.WriteLine($"Color table: find-or-add gave {string.Join(" ", indices)}, {Module1.fba((CDXColorTable*)colors)} colors, nearest to dark red {Module1.ltx((CDXColorTable*)colors, (CDXColor*)color, true, false)}, exact {Module1.ltx((CDXColorTable*)colors, (CDXColor*)color, false, false)}, copy holds {Module1.fba((CDXColorTable*)copy)}, appended at {Module1.fbb((CDXColorTable*)copy, (CDXColor*)color)}");
-		Module1.faz((CDXColorTable*)colors);
-		Module1.faz((CDXColorTable*)copy);
+		Module1.AssignColorTable((CDXColorTable*)copy, (CDXColorTable*)colors);
+		Console.WriteLine($"Color table: find-or-add gave {string.Join(" ", indices)}, {Module1.ColorTableNumColors((CDXColorTable*)colors)} colors, nearest to dark red {Module1.ColorTableFindColor((CDXColorTable*)colors, (CDXColor*)color, true, false)}, exact {Module1.ColorTableFindColor((CDXColorTable*)colors, (CDXColor*)color, false, false)}, copy holds {Module1.ColorTableNumColors((CDXColorTable*)copy)}, appended at {Module1.ColorTableAddColor((CDXColorTable*)copy, (CDXColor*)color)}");
+		Module1.DestroyColorTable((CDXColorTable*)colors);
+		Module1.DestroyColorTable((CDXColorTable*)copy);
 
 		// Display properties
 		byte* display = Alloc(48);
-		Module1.fbu((ModelDisplayProperties*)display, (ModelDisplayMode)3);
-		Module1.fbt((ModelDisplayProperties*)display, (ModelDisplayOption)2);
+		Module1.SetModelDisplayMode((ModelDisplayProperties*)display, (ModelDisplayMode)3);
+		Module1.SetModelDisplayOption((ModelDisplayProperties*)display, (ModelDisplayOption)2);
 		Console.WriteLine($"Display properties: mode {display[41]}, option {display[42]}, changed {display[40] != 0}");
 
 		// An orbital surface with a density cube per orbital
@@ -302,12 +302,12 @@ unsafe class Program
 		for (int i = 0; i < cubeCount; i++)
 		{
 			byte** grid = (byte**)(cubes + i * 216 + 20);
-			grid[0] = (byte*)Module1.erp(64u, 4u, true);
+			grid[0] = (byte*)Module1.AllocateElements(64u, 4u, true);
 			grid[1] = grid[2] = grid[0] + 256;
 		}
-		Console.WriteLine($"Orbital surface: ready {Module1.fgc((OrbitalSurface*)orbital)}, {Module1.fgd((OrbitalSurface*)orbital)} density cubes, cube {cubeCount - 1} found {Module1.fge((OrbitalSurface*)orbital, cubeCount - 1) != null}, cube {cubeCount} found {Module1.fge((OrbitalSurface*)orbital, cubeCount) != null}; isovalue {Module1.ffu((IChem3DSurface*)orbital)}, resolution {Module1.ffv((IChem3DSurface*)orbital)}");
+		Console.WriteLine($"Orbital surface: ready {Module1.fgc((OrbitalSurface*)orbital)}, {Module1.GetOrbitalDensityCubeCount((OrbitalSurface*)orbital)} density cubes, cube {cubeCount - 1} found {Module1.GetOrbitalDensityCube((OrbitalSurface*)orbital, cubeCount - 1) != null}, cube {cubeCount} found {Module1.GetOrbitalDensityCube((OrbitalSurface*)orbital, cubeCount) != null}; isovalue {Module1.ffu((IChem3DSurface*)orbital)}, resolution {Module1.ffv((IChem3DSurface*)orbital)}");
 		for (int i = 0; i < cubeCount; i++)
-			Module1.fga((SurfaceDensityCube*)Module1.fge((OrbitalSurface*)orbital, i));
+			Module1.DestroySurfaceDensityCube((SurfaceDensityCube*)Module1.GetOrbitalDensityCube((OrbitalSurface*)orbital, i));
 		Console.WriteLine($"Density cubes emptied: {*(int*)(cubes + 20) == 0}");
 
 		// A NameValueCollection of the licence names, looked up by name, and ValType
@@ -318,28 +318,28 @@ unsafe class Program
 		*(byte**)(collection + 8) = *(byte**)(collection + 12) = entries + features.Length * 28;
 		for (int i = 0; i < features.Length; i++)
 			Str(entries + i * 28, features[i]);
-		Console.WriteLine($"NameValueCollection: {features[features.Length - 1]} at {Module1.few((NameValueCollection*)collection, (std.ds*)Str(Alloc(24), features[features.Length - 1]))}, missing at {Module1.few((NameValueCollection*)collection, (std.ds*)Str(Alloc(24), "missing"))}; ValType of 1.5 {Module1.fer(1.5)} (numeric {Module1.fes(Module1.fer(1.5))}), of true {Module1.fer(true)} (numeric {Module1.fes(Module1.fer(true))})");
+		Console.WriteLine($"NameValueCollection: {features[features.Length - 1]} at {Module1.NameValueCollectionIndexOf((NameValueCollection*)collection, (std.StdString*)Str(Alloc(24), features[features.Length - 1]))}, missing at {Module1.NameValueCollectionIndexOf((NameValueCollection*)collection, (std.StdString*)Str(Alloc(24), "missing"))}; ValType of 1.5 {Module1.GetValType(1.5)} (numeric {Module1.IsNumericValType(Module1.GetValType(1.5))}), of true {Module1.GetValType(true)} (numeric {Module1.IsNumericValType(Module1.GetValType(true))})");
 
 		// Model-object containers: a vector grown, a map keyed by Atom* and a list
 		byte* vector = Alloc(12);
 		for (int i = 0; i < elements.Length; i++)
 		{
 			uint size = (uint)((*(byte**)(vector + 4) - *(byte**)vector) / 4);
-			if (!Module1.hdg((std.zz*)vector))
+			if (!Module1.PointerVectorHasUnusedCapacity((std.zz*)vector))
 			{
-				uint capacity = Module1.hdd((std.zz*)vector, size + 1);
-				pe** grown = Module1.hdj(null, capacity);
-				Module1.hdf((std.zz*)vector, *(pe***)vector, *(pe***)(vector + 4), grown);
-				Module1.hdc((std.zz*)vector, grown, size, capacity);
+				uint capacity = Module1.PointerVectorCalculateGrowth((std.zz*)vector, size + 1);
+				pe** grown = Module1.AllocatePointers(null, capacity);
+				Module1.MovePointerRange((std.zz*)vector, *(pe***)vector, *(pe***)(vector + 4), grown);
+				Module1.ChangePointerArray((std.zz*)vector, grown, size, capacity);
 			}
 			*(*(pe***)(vector + 4)) = (pe*)(cells + int.Parse(elements[i].Split(':')[0]) * 448);
 			*(pe***)(vector + 4) += 1;
 		}
-		Console.WriteLine($"Vector of model objects: {(*(byte**)(vector + 4) - *(byte**)vector) / 4} held, capacity {Module1.hdh((std.zz*)vector)}");
-		Module1.hdc((std.zz*)vector, null, 0, 0);
+		Console.WriteLine($"Vector of model objects: {(*(byte**)(vector + 4) - *(byte**)vector) / 4} held, capacity {Module1.PointerVectorCapacity((std.zz*)vector)}");
+		Module1.ChangePointerArray((std.zz*)vector, null, 0, 0);
 
 		byte* map = Alloc(8);
-		Module1.heu((abz*)map);
+		Module1.ConstructAtomMap((AtomMap*)map);
 		byte** atoms = (byte**)Alloc(elements.Length * 4);
 		for (int i = 0; i < elements.Length; i++)
 		{
@@ -350,17 +350,17 @@ unsafe class Program
 			TreeInsert(map, node, (a, b) => *(uint*)((byte*)a + 16) < *(uint*)((byte*)b + 16));
 		}
 		std.gc* found = (std.gc*)Alloc(4);
-		Module1.her((std.akp*)map, found, (Atom**)&atoms[elements.Length - 1]);
+		Module1.AtomMapLowerBound((std.AtomTree*)map, found, (Atom**)&atoms[elements.Length - 1]);
 		byte* range = stackalloc byte[8];
-		Module1.heq((std.akp*)map, (std.aue*)range, (Atom**)&atoms[0]);
-		Console.WriteLine($"Map of atoms: {Module1.hes((std.akp*)map)} held, atom {elements.Length - 1} -> element {*(int*)(*(byte**)found + 20)}, equal range of atom 0 holds {(*(byte**)range != *(byte**)(range + 4) ? 1 : 0)}");
-		Module1.hep((std.akp*)map, *Module1.hem((std.akp*)map));
+		Module1.AtomMapEqualRange((std.AtomTree*)map, (std.AtomMapIteratorPair*)range, (Atom**)&atoms[0]);
+		Console.WriteLine($"Map of atoms: {Module1.AtomMapSize((std.AtomTree*)map)} held, atom {elements.Length - 1} -> element {*(int*)(*(byte**)found + 20)}, equal range of atom 0 holds {(*(byte**)range != *(byte**)(range + 4) ? 1 : 0)}");
+		Module1.AtomMapEraseSubtree((std.AtomTree*)map, *Module1.AtomMapRoot((std.AtomTree*)map));
 		*(byte**)(*(byte**)map + 4) = *(byte**)map;
 		*(uint*)(map + 4) = 0;
-		Console.WriteLine($"Map emptied: {Module1.hes((std.akp*)map)} held");
+		Console.WriteLine($"Map emptied: {Module1.AtomMapSize((std.AtomTree*)map)} held");
 
 		byte* list = Alloc(8);
-		Module1.hgm((std.adt*)list);
+		Module1.ConstructTreeHead((std.adt*)list);
 		byte* head = *(byte**)list;
 		foreach (string e in elements)
 		{

@@ -73,13 +73,13 @@ public unsafe class Part001Tests
 	{
 		byte* helper = Alloc(116), licenses = Alloc(12);
 		Module1.ConstructActivationHelper((FNEActivationHelperBase*)helper);
-		Module1.AddLicense((std.clg*)licenses, License("co_professional"));
-		Assert.True(Module1.IsFeatureActivated((FNEActivationHelperBase*)helper, (std.clg*)licenses, (std.ds*)Str("co_professional")));
+		Module1.AddLicense((std.LicenseVector*)licenses, License("co_professional"));
+		Assert.True(Module1.IsFeatureActivated((FNEActivationHelperBase*)helper, (std.LicenseVector*)licenses, (std.StdString*)Str("co_professional")));
 		Assert.False(Module1.IsLicenseActivated((FNEActivationHelperBase*)helper, License("co_professional")));
 		Assert.Equal(0, Module1.GetActivatedLicenseCount((FNEActivationHelperBase*)helper));
 		ProdCode prod;
 		LevCode lev;
-		Assert.Equal(1, Module1.GetProductAndLevelFromFeature((std.ds*)Str("co_professional"), &prod, &lev));
+		Assert.Equal(1, Module1.GetProductAndLevelFromFeature((std.StdString*)Str("co_professional"), &prod, &lev));
 		Assert.Equal(ProdCode.prodProfessional, prod);
 		byte* entry = Alloc(168), copy = Alloc(168);
 		for (int offset = 0; offset < 144; offset += 24)
@@ -105,7 +105,7 @@ public unsafe class Part001Tests
 		Assert.Equal(nag, Module1.GetNagTime(ver, false));
 		Assert.True(Module1.TimeToNagAgain(nag));
 		Assert.Equal(5, Module1.GetLaunchCountValue(ProdCode.prodStandard, LevCode.prodFull, ver));
-		Assert.Equal(2, Module1.GetTimebombStatusFromActCode((std.ds*)Str("Q7RT-88KD-M2ZX-0100")));
+		Assert.Equal(2, Module1.GetTimebombStatusFromActCode((std.StdString*)Str("Q7RT-88KD-M2ZX-0100")));
 	}
 
 	[Fact]
@@ -141,32 +141,32 @@ public unsafe class Part001Tests
 		byte* table = PeriodicTable(80);
 		*(double*)(*(byte**)(table + 4) + 80 * 448 + 200) = -38.83;
 		*(double*)(*(byte**)(table + 4) + 80 * 448 + 248) = 356.7;
-		Assert.Equal(cs.cs_ElementState.Liquid, Module1.fek((cs.csPeriodicTable*)table, 80, 25f));
-		Assert.Equal(cs.cs_ElementState.Gas, Module1.fek((cs.csPeriodicTable*)table, 80, 400f));
+		Assert.Equal(cs.cs_ElementState.Liquid, Module1.GetElementState((cs.csPeriodicTable*)table, 80, 25f));
+		Assert.Equal(cs.cs_ElementState.Gas, Module1.GetElementState((cs.csPeriodicTable*)table, 80, 400f));
 		byte* colors = Alloc(12);
 		ushort* red = stackalloc ushort[] { 65535, 0, 0 };
-		Assert.Equal(0, Module1.fbc((CDXColorTable*)colors, (CDXColor*)red));
+		Assert.Equal(0, Module1.ColorTableFindOrAdd((CDXColorTable*)colors, (CDXColor*)red));
 		red[1] = 1000;
-		Assert.Equal(0, Module1.ltx((CDXColorTable*)colors, (CDXColor*)red, true, false));
+		Assert.Equal(0, Module1.ColorTableFindColor((CDXColorTable*)colors, (CDXColor*)red, true, false));
 		byte* list = Alloc(8);
-		Module1.hgm((std.adt*)list);
+		Module1.ConstructTreeHead((std.adt*)list);
 		Assert.True(*(byte**)list == **(byte***)list);
 		Module1.fbs((std.lf*)list);
 		Assert.True(*(byte**)list == null);
 		byte* vector = Alloc(12);
-		pe** grown = Module1.hdj(null, Module1.hdd((std.zz*)vector, 3));
-		Module1.hdc((std.zz*)vector, grown, 1, 3);
-		Assert.Equal(3u, Module1.hdh((std.zz*)vector));
-		Assert.True(Module1.hdg((std.zz*)vector));
+		pe** grown = Module1.AllocatePointers(null, Module1.PointerVectorCalculateGrowth((std.zz*)vector, 3));
+		Module1.ChangePointerArray((std.zz*)vector, grown, 1, 3);
+		Assert.Equal(3u, Module1.PointerVectorCapacity((std.zz*)vector));
+		Assert.True(Module1.PointerVectorHasUnusedCapacity((std.zz*)vector));
 	}
 
 	[Fact]
 	public void ElementRangesAtTheirEdges()
 	{
-		Assert.Equal(new[] { false, true, true, false }, new[] { Module1.fdo(56), Module1.fdo(57), Module1.fdo(71), Module1.fdo(72) });
-		Assert.Equal(new[] { false, true, true, false }, new[] { Module1.fdp(88), Module1.fdp(89), Module1.fdp(103), Module1.fdp(104) });
-		Assert.Equal(new[] { false, true, true, false }, new[] { Module1.fdl(20), Module1.fdl(21), Module1.fdl(30), Module1.fdl(31) });
-		Assert.Equal(new[] { 0, 1, 5, 6, 6, -1 }, new[] { Module1.fee(2), Module1.fee(3), Module1.fee(86), Module1.fee(87), Module1.fee(88), Module1.fee(125) });
+		Assert.Equal(new[] { false, true, true, false }, new[] { Module1.IsLanthanide(56), Module1.IsLanthanide(57), Module1.IsLanthanide(71), Module1.IsLanthanide(72) });
+		Assert.Equal(new[] { false, true, true, false }, new[] { Module1.IsActinide(88), Module1.IsActinide(89), Module1.IsActinide(103), Module1.IsActinide(104) });
+		Assert.Equal(new[] { false, true, true, false }, new[] { Module1.IsTransitionMetal(20), Module1.IsTransitionMetal(21), Module1.IsTransitionMetal(30), Module1.IsTransitionMetal(31) });
+		Assert.Equal(new[] { 0, 1, 5, 6, 6, -1 }, new[] { Module1.GetPeriodIndex(2), Module1.GetPeriodIndex(3), Module1.GetPeriodIndex(86), Module1.GetPeriodIndex(87), Module1.GetPeriodIndex(88), Module1.GetPeriodIndex(125) });
 	}
 
 	[Fact]
@@ -174,11 +174,11 @@ public unsafe class Part001Tests
 	{
 		byte* colors = Alloc(12);
 		ushort* color = stackalloc ushort[] { 1, 2, 3 };
-		Module1.fbb((CDXColorTable*)colors, (CDXColor*)color);
+		Module1.ColorTableAddColor((CDXColorTable*)colors, (CDXColor*)color);
 		color[0] = 9;
-		Module1.fbb((CDXColorTable*)colors, (CDXColor*)color);
-		Assert.Equal(1, Module1.fbc((CDXColorTable*)colors, (CDXColor*)color));
-		Assert.Equal(2, Module1.fba((CDXColorTable*)colors));
+		Module1.ColorTableAddColor((CDXColorTable*)colors, (CDXColor*)color);
+		Assert.Equal(1, Module1.ColorTableFindOrAdd((CDXColorTable*)colors, (CDXColor*)color));
+		Assert.Equal(2, Module1.ColorTableNumColors((CDXColorTable*)colors));
 	}
 
 	[Fact]
@@ -193,11 +193,11 @@ public unsafe class Part001Tests
 	{
 		byte* licenses = Alloc(12);
 		for (int i = 0; i < 5; i++)
-			Module1.AddLicense((std.clg*)licenses, License("feature" + i));
+			Module1.AddLicense((std.LicenseVector*)licenses, License("feature" + i));
 		Assert.Equal(5u, Module1.LicenseVectorSize((std.LicenseVector*)licenses));
 		Assert.True(Module1.LicenseVectorCapacity((std.LicenseVector*)licenses) >= 5u);
-		Assert.Equal("feature0", Module1.GetString(Module1.GetLicenseName(Module1.GetLicenseAt((std.clg*)licenses, 0))));
-		Assert.Equal("feature4", Module1.GetString(Module1.GetLicenseName(Module1.GetLicenseAt((std.clg*)licenses, 4))));
+		Assert.Equal("feature0", Module1.GetString(Module1.GetLicenseName(Module1.GetLicenseAt((std.LicenseVector*)licenses, 0))));
+		Assert.Equal("feature4", Module1.GetString(Module1.GetLicenseName(Module1.GetLicenseAt((std.LicenseVector*)licenses, 4))));
 	}
 
 	[Fact]
