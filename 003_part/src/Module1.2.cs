@@ -10,7 +10,8 @@ internal partial class Module1
 {
 	// The C++/CLI start-up state: no DllMain call is in progress; the default domain's per-process
 	// and native start; the count of domains that use the module and its exit flags; the lock of
-	// the exit lists; the process exit list (__onexitbegin_m, __onexitend_m, __exit_list_size) and the facets to release (_Fac_head).
+	// the exit lists; the process exit list (__onexitbegin_m, __onexitend_m, __exit_list_size) and
+	// the facets to release (_Fac_head).
 	internal static uint __scrt_native_dllmain_reason = uint.MaxValue;
 	internal static __scrt_native_startup_state __scrt_current_native_startup_state;
 	internal static bool moduleInitialized;

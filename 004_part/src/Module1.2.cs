@@ -10,7 +10,8 @@ internal partial class Module1
 {
     // The C++/CLI start-up state: no DllMain or vcclrit call is in progress; the default domain's
     // per-process and native start, the count of domains that use the module, and the lists of
-    // functions to run at process exit (il, im, ik) and the facets to release (kj).
+    // functions to run at process exit (__onexitbegin_m, __onexitend_m, __exit_list_size) and the
+    // facets to release (_Fac_head).
     internal static uint __native_dllmain_reason = uint.MaxValue;
     internal static uint __native_vcclrit_reason = uint.MaxValue;
     internal static __enative_startup_state __native_startup_state;
