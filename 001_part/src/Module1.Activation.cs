@@ -23,14 +23,12 @@ internal partial class Module1
 
     unsafe static internal ProdCode GetProdCode(ActivateCheck* a)
     {
-        ProdCode Pc = (ProdCode)(*(int*)((byte*)a + 96));
-        return Pc;
+        return (ProdCode)(*(int*)((byte*)a + 96));
     }
 
     unsafe static internal LevCode GetLevCode(ActivateCheck* a)
     {
-        LevCode Lc = (LevCode)(*(int*)((byte*)a + 100));
-        return Lc;
+        return (LevCode)(*(int*)((byte*)a + 100));
     }
 
     unsafe static internal uint LicenseVectorSize(std.LicenseVector* a)

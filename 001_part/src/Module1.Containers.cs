@@ -10,8 +10,7 @@ internal unsafe partial class Module1
     internal static std.aqt* TreeIteratorDereference(std.aqs* a) {
         var t_0 = (*(byte**)a);
         var t_1 = (t_0 + 16);
-        var t_2 = (std.aqt*)(t_1);
-        return t_2;
+        return (std.aqt*)(t_1);
     }
 
     internal static std.aqs* GetTreeEnd(apr* a, std.aqs* b) {
@@ -38,8 +37,7 @@ internal unsafe partial class Module1
         var t_2 = _Right;
         var t_3 = (*(uint*)t_2);
         var t_4 = (t_1 == t_3);
-        var t_5 = t_4;
-        return t_5;
+        return t_4;
     }
 
     internal static std.aqv* InitTreeIterator(std.aqv* a) {
@@ -50,8 +48,7 @@ internal unsafe partial class Module1
     internal static std.aqw* TreeIteratorDereference(std.aqv* a) {
         var t_0 = (*(byte**)a);
         var t_1 = (t_0 + 16);
-        var t_2 = (std.aqw*)(t_1);
-        return t_2;
+        return (std.aqw*)(t_1);
     }
 
     internal static std.aqv* GetTreeEnd(aps* a, std.aqv* b) {
@@ -78,8 +75,7 @@ internal unsafe partial class Module1
         var t_2 = _Right;
         var t_3 = (*(uint*)t_2);
         var t_4 = (t_1 == t_3);
-        var t_5 = t_4;
-        return t_5;
+        return t_4;
     }
 
     internal static std.aqy* InitTreeIterator(std.aqy* a) {
@@ -90,8 +86,7 @@ internal unsafe partial class Module1
     internal static std.aqz* TreeIteratorDereference(std.aqy* a) {
         var t_0 = (*(byte**)a);
         var t_1 = (t_0 + 16);
-        var t_2 = (std.aqz*)(t_1);
-        return t_2;
+        return (std.aqz*)(t_1);
     }
 
     internal static std.aqy* GetTreeEnd(apt* a, std.aqy* b) {
@@ -118,8 +113,7 @@ internal unsafe partial class Module1
         var t_2 = _Right;
         var t_3 = (*(uint*)t_2);
         var t_4 = (t_1 == t_3);
-        var t_5 = t_4;
-        return t_5;
+        return t_4;
     }
 
     internal static std.arb* InitTreeIterator(std.arb* a) {
@@ -130,8 +124,7 @@ internal unsafe partial class Module1
     internal static std.arc* TreeIteratorDereference(std.arb* a) {
         var t_0 = (*(byte**)a);
         var t_1 = (t_0 + 16);
-        var t_2 = (std.arc*)(t_1);
-        return t_2;
+        return (std.arc*)(t_1);
     }
 
     internal static std.arb* GetTreeEnd(apu* a, std.arb* b) {
@@ -158,8 +151,7 @@ internal unsafe partial class Module1
         var t_2 = _Right;
         var t_3 = (*(uint*)t_2);
         var t_4 = (t_1 == t_3);
-        var t_5 = t_4;
-        return t_5;
+        return t_4;
     }
 
     internal static std.arf* InitTreeIterator(std.arf* a) {
@@ -170,8 +162,7 @@ internal unsafe partial class Module1
     internal static std.arg* TreeIteratorDereference(std.arf* a) {
         var t_0 = (*(byte**)a);
         var t_1 = (t_0 + 16);
-        var t_2 = (std.arg*)(t_1);
-        return t_2;
+        return (std.arg*)(t_1);
     }
 
     internal static std.arf* GetTreeEnd(apv* a, std.arf* b) {
@@ -198,8 +189,7 @@ internal unsafe partial class Module1
         var t_2 = _Right;
         var t_3 = (*(uint*)t_2);
         var t_4 = (t_1 == t_3);
-        var t_5 = t_4;
-        return t_5;
+        return t_4;
     }
 
     internal static std.ari* InitTreeIterator(std.ari* a) {
@@ -210,8 +200,7 @@ internal unsafe partial class Module1
     internal static std.arj* TreeIteratorDereference(std.ari* a) {
         var t_0 = (*(byte**)a);
         var t_1 = (t_0 + 16);
-        var t_2 = (std.arj*)(t_1);
-        return t_2;
+        return (std.arj*)(t_1);
     }
 
     internal static std.ari* GetTreeEnd(apw* a, std.ari* b) {
@@ -238,8 +227,7 @@ internal unsafe partial class Module1
         var t_2 = _Right;
         var t_3 = (*(uint*)t_2);
         var t_4 = (t_1 == t_3);
-        var t_5 = t_4;
-        return t_5;
+        return t_4;
     }
 
     internal static std.arl* InitTreeIterator(std.arl* a) {
@@ -250,8 +238,7 @@ internal unsafe partial class Module1
     internal static std.arm* TreeIteratorDereference(std.arl* a) {
         var t_0 = (*(byte**)a);
         var t_1 = (t_0 + 16);
-        var t_2 = (std.arm*)(t_1);
-        return t_2;
+        return (std.arm*)(t_1);
     }
 
     internal static std.arl* GetTreeEnd(apx* a, std.arl* b) {
@@ -278,8 +265,7 @@ internal unsafe partial class Module1
         var t_2 = _Right;
         var t_3 = (*(uint*)t_2);
         var t_4 = (t_1 == t_3);
-        var t_5 = t_4;
-        return t_5;
+        return t_4;
     }
 
     internal static std.aro* InitTreeIterator(std.aro* a) {
@@ -290,8 +276,7 @@ internal unsafe partial class Module1
     internal static std.arp* TreeIteratorDereference(std.aro* a) {
         var t_0 = (*(byte**)a);
         var t_1 = (t_0 + 16);
-        var t_2 = (std.arp*)(t_1);
-        return t_2;
+        return (std.arp*)(t_1);
     }
 
     internal static std.aro* GetTreeEnd(apy* a, std.aro* b) {
@@ -318,8 +303,7 @@ internal unsafe partial class Module1
         var t_2 = _Right;
         var t_3 = (*(uint*)t_2);
         var t_4 = (t_1 == t_3);
-        var t_5 = t_4;
-        return t_5;
+        return t_4;
     }
 
     internal static std.arr* InitTreeIterator(std.arr* a) {
@@ -330,8 +314,7 @@ internal unsafe partial class Module1
     internal static std.ars* TreeIteratorDereference(std.arr* a) {
         var t_0 = (*(byte**)a);
         var t_1 = (t_0 + 16);
-        var t_2 = (std.ars*)(t_1);
-        return t_2;
+        return (std.ars*)(t_1);
     }
 
     internal static std.arr* GetTreeEnd(apz* a, std.arr* b) {
@@ -366,8 +349,7 @@ internal unsafe partial class Module1
 
     internal static ModelFragment*** ModelFragmentVectorEnd(std.ModelFragmentVectorAlloc* a) {
         var t_0 = ((byte*)a + 8);
-        var t_1 = (ModelFragment***)(t_0);
-        return t_1;
+        return (ModelFragment***)(t_0);
     }
 
     internal static bool TreeIteratorEqual(std.et* a, std.et* _Right) {
@@ -376,8 +358,7 @@ internal unsafe partial class Module1
         var t_2 = _Right;
         var t_3 = (*(uint*)t_2);
         var t_4 = (t_1 == t_3);
-        var t_5 = t_4;
-        return t_5;
+        return t_4;
     }
 
     internal static bool TreeIteratorNotEqual(std.et* a, std.et* _Right) {
@@ -386,8 +367,7 @@ internal unsafe partial class Module1
         var t_2 = _Right;
         var t_3 = (*(uint*)t_2);
         var t_4 = (t_1 != t_3);
-        var t_5 = t_4;
-        return t_5;
+        return t_4;
     }
 
     internal static std.ahh* InitTreeIterator(std.ahh* a, std.ahg* _Pnode, std.arw* _Plist) {
@@ -417,8 +397,7 @@ internal unsafe partial class Module1
         var t_2 = _Right;
         var t_3 = (*(uint*)t_2);
         var t_4 = (t_1 == t_3);
-        var t_5 = t_4;
-        return t_5;
+        return t_4;
     }
 
     internal static bool TreeIteratorNotEqual(std.eu* a, std.eu* _Right) {
@@ -427,8 +406,7 @@ internal unsafe partial class Module1
         var t_2 = _Right;
         var t_3 = (*(uint*)t_2);
         var t_4 = (t_1 != t_3);
-        var t_5 = t_4;
-        return t_5;
+        return t_4;
     }
 
     internal static std.eu* InitTreeIterator(std.eu* a, std.ahi* _Pnode, std.ary* _Plist) {
@@ -458,8 +436,7 @@ internal unsafe partial class Module1
         var t_2 = _Right;
         var t_3 = (*(uint*)t_2);
         var t_4 = (t_1 == t_3);
-        var t_5 = t_4;
-        return t_5;
+        return t_4;
     }
 
     internal static bool TreeIteratorNotEqual(std.ev* a, std.ev* _Right) {
@@ -468,8 +445,7 @@ internal unsafe partial class Module1
         var t_2 = _Right;
         var t_3 = (*(uint*)t_2);
         var t_4 = (t_1 != t_3);
-        var t_5 = t_4;
-        return t_5;
+        return t_4;
     }
 
     internal static std.ahk* InitTreeIterator(std.ahk* a, std.ahj* _Pnode, std.asa* _Plist) {
@@ -499,8 +475,7 @@ internal unsafe partial class Module1
 
     internal static ExMacroMol*** ExMacroMolVectorEnd(std.ExMacroMolVectorAlloc* a) {
         var t_0 = ((byte*)a + 8);
-        var t_1 = (ExMacroMol***)(t_0);
-        return t_1;
+        return (ExMacroMol***)(t_0);
     }
 
     internal static ExMacroMol*** ExMacroMolVectorFirst(std.ExMacroMolVectorAlloc* a) {
@@ -533,14 +508,12 @@ internal unsafe partial class Module1
 
     internal static pe*** PointerVectorEnd(std.ahq* a) {
         var t_0 = ((byte*)a + 8);
-        var t_1 = (pe***)(t_0);
-        return t_1;
+        return (pe***)(t_0);
     }
 
     internal static pe*** PointerVectorLast(std.ahq* a) {
         var t_0 = ((byte*)a + 4);
-        var t_1 = (pe***)(t_0);
-        return t_1;
+        return (pe***)(t_0);
     }
 
     internal static std.ahr* GetPointerVectorVal(std.ahq* a) {
@@ -577,19 +550,16 @@ internal unsafe partial class Module1
         var t_10 = (t_9 - t_8);
         var t_11 = (t_10 < t_7);
         if (t_11) {
-            var t_12 = (uint)_Newsize;
-            return t_12;
+            return (uint)_Newsize;
         }
         var t_13 = (uint)t_8;
         var t_14 = (uint)t_7;
         var t_15 = (t_13 + t_14);
         var t_16 = (t_15 >= _Newsize);
         if (t_16) {
-            var t_18 = (uint)t_15;
-            return t_18;
+            return (uint)t_15;
         }
-        var t_19 = (uint)_Newsize;
-        return t_19;
+        return (uint)_Newsize;
     }
 
     internal static void hde(std.zz* a, pe** _First, pe** _Last) {
@@ -619,20 +589,17 @@ internal unsafe partial class Module1
         var t_1 = (*(pe***)t_0);
         var t_2 = (*(pe***)a);
         var t_3 = (t_1 - t_2);
-        var t_6 = (uint)t_3;
-        return t_6;
+        return (uint)t_3;
     }
 
     internal static uint PointerVectorMaxSize(std.zz* a) {
-        var t_0 = (uint)1073741823;
-        return t_0;
+        return (uint)1073741823;
     }
 
     internal static pe** AllocatePointers(std.ahs* a, uint _Count) {
         var t_0 = (uint)4;
         var t_1 = AllocateElements(_Count, t_0, true);
-        var t_2 = (pe**)(t_1);
-        return t_2;
+        return (pe**)(t_1);
     }
 
     internal static void DeallocatePointers(std.ahs* a, pe** _Ptr, uint _Count) {
@@ -654,8 +621,7 @@ internal unsafe partial class Module1
 
     internal static Atom*** AtomVectorEnd(std.AtomVectorAlloc* a) {
         var t_0 = ((byte*)a + 8);
-        var t_1 = (Atom***)(t_0);
-        return t_1;
+        return (Atom***)(t_0);
     }
 
     internal static std.ahx* GetTreeComparator(std.asi* a) {
@@ -726,14 +692,12 @@ internal unsafe partial class Module1
     }
 
     internal static uint FourByteAllocatorMaxSize(std.rc* A_0) {
-        var t_0 = (uint)1073741823;
-        return t_0;
+        return (uint)1073741823;
     }
 
     internal static ModelObject*** ModelObjectVectorEnd(std.ModelObjectVectorAlloc* a) {
         var t_0 = ((byte*)a + 8);
-        var t_1 = (ModelObject***)(t_0);
-        return t_1;
+        return (ModelObject***)(t_0);
     }
 
     internal static std.AtomTreeNode* AtomMapIteratorNode(std.AtomTreeIteratorBase* a) {
@@ -743,15 +707,13 @@ internal unsafe partial class Module1
     internal static std.AtomMapValue* AtomMapIteratorDereference(std.gc* a) {
         var t_0 = (*(byte**)a);
         var t_1 = (t_0 + 16);
-        var t_2 = (std.AtomMapValue*)(t_1);
-        return t_2;
+        return (std.AtomMapValue*)(t_1);
     }
 
     internal static std.AtomMapValue* AtomMapIteratorArrow(std.gc* a) {
         var t_0 = (*(byte**)a);
         var t_1 = (t_0 + 16);
-        var t_2 = (std.AtomMapValue*)(t_1);
-        return t_2;
+        return (std.AtomMapValue*)(t_1);
     }
 
     internal static std.gc* InitAtomMapIterator(std.gc* a, std.AtomTreeNode* _Pnode, std.AtomTreeVal* _Plist) {
@@ -766,8 +728,7 @@ internal unsafe partial class Module1
 
     internal static uint* AtomMapSizeRef(std.AtomTreeAlloc* a) {
         var t_0 = ((byte*)a + 4);
-        var t_1 = (uint*)(t_0);
-        return t_1;
+        return (uint*)(t_0);
     }
 
     internal static std.AtomTreeNode** AtomMapHead(std.AtomTreeAlloc* a) {
@@ -798,28 +759,24 @@ internal unsafe partial class Module1
         var t_0 = (long)_Pnode;
         var t_1 = (long)16;
         var t_2 = (t_0 + t_1);
-        var t_3 = (Atom**)t_2;
-        return t_3;
+        return (Atom**)t_2;
     }
 
     internal static std.AtomTreeNode** AtomMapRoot(std.AtomTree* a) {
         var t_0 = (*(byte**)a);
         var t_5 = (t_0 + 4);
-        var t_6 = (std.AtomTreeNode**)t_5;
-        return t_6;
+        return (std.AtomTreeNode**)t_5;
     }
 
     internal static std.AtomTreeNode** AtomMapRightmost(std.AtomTree* a) {
         var t_0 = (*(byte**)a);
         var t_5 = (t_0 + 8);
-        var t_6 = (std.AtomTreeNode**)t_5;
-        return t_6;
+        return (std.AtomTreeNode**)t_5;
     }
 
     internal static std.AtomTreeNode** AtomMapLeftmost(std.AtomTree* a) {
         var t_0 = (*(std.AtomTreeNode**)a);
-        var t_4 = (std.AtomTreeNode**)t_0;
-        return t_4;
+        return (std.AtomTreeNode**)t_0;
     }
 
     internal static void AtomMapEraseSubtree(std.AtomTree* a, std.AtomTreeNode* _Rootnode) {
@@ -854,8 +811,7 @@ internal unsafe partial class Module1
 
     internal static uint AtomMapSize(std.AtomTree* a) {
         var t_0 = ((byte*)a + 4);
-        var t_1 = (*(uint*)t_0);
-        return t_1;
+        return (*(uint*)t_0);
     }
 
     internal static AtomMap* ConstructAtomMap(AtomMap* a) {
@@ -881,8 +837,7 @@ internal unsafe partial class Module1
 
     internal static MODensityCube** MODensityCubeVectorEnd(std.MODensityCubeVectorAlloc* a) {
         var t_0 = ((byte*)a + 8);
-        var t_1 = (MODensityCube**)(t_0);
-        return t_1;
+        return (MODensityCube**)(t_0);
     }
 
     internal static bool TreeIteratorEqual(std.fg* a, std.fg* _Right) {
@@ -891,8 +846,7 @@ internal unsafe partial class Module1
         var t_2 = _Right;
         var t_3 = (*(uint*)t_2);
         var t_4 = (t_1 == t_3);
-        var t_5 = t_4;
-        return t_5;
+        return t_4;
     }
 
     internal static bool TreeIteratorNotEqual(std.fg* a, std.fg* _Right) {
@@ -901,8 +855,7 @@ internal unsafe partial class Module1
         var t_2 = _Right;
         var t_3 = (*(uint*)t_2);
         var t_4 = (t_1 != t_3);
-        var t_5 = t_4;
-        return t_5;
+        return t_4;
     }
 
     internal static std.fg* InitTreeIterator(std.fg* a, std.akt* _Pnode, std.auh* _Plist) {
@@ -928,8 +881,7 @@ internal unsafe partial class Module1
 
     internal static bool AtomPointerLess(std.AtomLess* a, Atom** _Left, Atom** _Right) {
         var t_0 = (uint)(*(uint*)_Right);
-        var t_1 = ((*(uint*)_Left) < t_0);
-        return t_1;
+        return ((*(uint*)_Left) < t_0);
     }
 
     internal static std.acx* mdo(std.amf* a) {
@@ -941,8 +893,7 @@ internal unsafe partial class Module1
     }
 
     internal static uint EightByteAllocatorMaxSize(std.ss* A_0) {
-        var t_0 = (uint)536870911;
-        return t_0;
+        return (uint)536870911;
     }
 
     internal static bool TreeIteratorEqual(std.fi* a, std.fi* _Right) {
@@ -951,8 +902,7 @@ internal unsafe partial class Module1
         var t_2 = _Right;
         var t_3 = (*(uint*)t_2);
         var t_4 = (t_1 == t_3);
-        var t_5 = t_4;
-        return t_5;
+        return t_4;
     }
 
     internal static bool TreeIteratorNotEqual(std.fi* a, std.fi* _Right) {
@@ -961,8 +911,7 @@ internal unsafe partial class Module1
         var t_2 = _Right;
         var t_3 = (*(uint*)t_2);
         var t_4 = (t_1 != t_3);
-        var t_5 = t_4;
-        return t_5;
+        return t_4;
     }
 
     internal static std.aml* InitTreeIterator(std.aml* a, std.amk* _Pnode, std.avk* _Plist) {
@@ -1005,8 +954,7 @@ internal unsafe partial class Module1
 
     internal static cs.csElement** ElementVectorEnd(std.ElementVectorAlloc* a) {
         var t_0 = ((byte*)a + 8);
-        var t_1 = (cs.csElement**)(t_0);
-        return t_1;
+        return (cs.csElement**)(t_0);
     }
 
     internal static std.amq* hfv(std.amo* a) {
@@ -1061,8 +1009,7 @@ internal unsafe partial class Module1
 
     internal static CXmlNode*** CXmlNodeVectorEnd(std.CXmlNodeVectorAlloc* a) {
         var t_0 = ((byte*)a + 8);
-        var t_1 = (CXmlNode***)(t_0);
-        return t_1;
+        return (CXmlNode***)(t_0);
     }
 
     internal static bool TreeIteratorEqual(std.fl* a, std.fl* _Right) {
@@ -1071,8 +1018,7 @@ internal unsafe partial class Module1
         var t_2 = _Right;
         var t_3 = (*(uint*)t_2);
         var t_4 = (t_1 == t_3);
-        var t_5 = t_4;
-        return t_5;
+        return t_4;
     }
 
     internal static bool TreeIteratorNotEqual(std.fl* a, std.fl* _Right) {
@@ -1081,8 +1027,7 @@ internal unsafe partial class Module1
         var t_2 = _Right;
         var t_3 = (*(uint*)t_2);
         var t_4 = (t_1 != t_3);
-        var t_5 = t_4;
-        return t_5;
+        return t_4;
     }
 
     internal static std.ang* InitTreeIterator(std.ang* a, std.anf* _Pnode, std.avu* _Plist) {
@@ -1117,8 +1062,7 @@ internal unsafe partial class Module1
 
     internal static sbyte** CharVectorEnd(std.CharVectorAlloc* a) {
         var t_0 = ((byte*)a + 8);
-        var t_1 = (sbyte**)(t_0);
-        return t_1;
+        return (sbyte**)(t_0);
     }
 
     internal static sbyte** CharVectorFirst(std.CharVectorAlloc* a) {
@@ -1135,8 +1079,7 @@ internal unsafe partial class Module1
 
     internal static FileCord** FileCordVectorEnd(std.FileCordVectorAlloc* a) {
         var t_0 = ((byte*)a + 8);
-        var t_1 = (FileCord**)(t_0);
-        return t_1;
+        return (FileCord**)(t_0);
     }
 
     internal static FileCord** FileCordVectorFirst(std.FileCordVectorAlloc* a) {
@@ -1153,8 +1096,7 @@ internal unsafe partial class Module1
 
     internal static cs.kr** VectorEnd(std.adx* a) {
         var t_0 = ((byte*)a + 8);
-        var t_1 = (cs.kr**)(t_0);
-        return t_1;
+        return (cs.kr**)(t_0);
     }
 
     internal static cs.kr** VectorFirst(std.adx* a) {
@@ -1175,8 +1117,7 @@ internal unsafe partial class Module1
 
     internal static cs.me** VectorEnd(std.ady* a) {
         var t_0 = ((byte*)a + 8);
-        var t_1 = (cs.me**)(t_0);
-        return t_1;
+        return (cs.me**)(t_0);
     }
 
     internal static std.anj* GetVectorVal(std.ady* a) {
@@ -1185,8 +1126,7 @@ internal unsafe partial class Module1
 
     internal static uint** UIntVectorLast(std.UIntVectorAlloc* a) {
         var t_0 = ((byte*)a + 4);
-        var t_1 = (uint**)(t_0);
-        return t_1;
+        return (uint**)(t_0);
     }
 
     internal static uint** UIntVectorFirst(std.UIntVectorAlloc* a) {
@@ -1253,8 +1193,7 @@ internal unsafe partial class Module1
 
     internal static ModelGroupRecord*** ModelGroupRecordVectorEnd(std.ModelGroupRecordVectorAlloc* a) {
         var t_0 = ((byte*)a + 8);
-        var t_1 = (ModelGroupRecord***)(t_0);
-        return t_1;
+        return (ModelGroupRecord***)(t_0);
     }
 
     internal static ModelGroupRecord*** ModelGroupRecordVectorFirst(std.ModelGroupRecordVectorAlloc* a) {

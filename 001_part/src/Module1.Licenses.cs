@@ -237,8 +237,7 @@ internal partial class Module1
 
     internal static unsafe std.OStream* WriteComponentData(std.OStream* _Ostr, std.yv** _Val)
     {
-        std.OStream* stream = OStreamInsert(_Ostr, *_Val);
-        return stream;
+        return OStreamInsert(_Ostr, *_Val);
     }
 
     internal static unsafe std.cli* ForwardLicenseVectorPair(std.cli* _Val)
@@ -258,8 +257,7 @@ internal partial class Module1
 
     internal static unsafe std.LicenseVector* ForwardLicenseVector(std.LicenseVector* _Arg)
     {
-        std.LicenseVector* arg = _Arg;
-        return arg;
+        return _Arg;
     }
 
     internal static unsafe std.LicenseVectorData* ConstructLicenseVectorData(std.LicenseVectorData* data, std.LicenseAllocator* _Al)
@@ -309,14 +307,12 @@ internal partial class Module1
 
     internal static unsafe FNELicense* ForwardLicense(FNELicense* _Arg)
     {
-        FNELicense* arg = _Arg;
-        return arg;
+        return _Arg;
     }
 
     internal static unsafe FNELicense* UnwrapLicensePointer(FNELicense* _Src)
     {
-        FNELicense* src = _Src;
-        return src;
+        return _Src;
     }
 
     internal static unsafe FNELicense** AssignLicensePointer(FNELicense** _Dest, FNELicense* _Src)
@@ -515,8 +511,7 @@ internal partial class Module1
     internal static unsafe std.StdString* ReplaceString(std.StdString* str, uint _Off, uint _N0, sbyte* _Ptr)
     {
         uint num = (uint)strlen(_Ptr);
-        std.StdString* result = NarrowStringReplace(str, _Off, _N0, _Ptr, num);
-        return result;
+        return NarrowStringReplace(str, _Off, _N0, _Ptr, num);
     }
 
     internal static unsafe void CopyReplacedString(std.NarrowStringReplaceLambda.__l2.cnb* copier, sbyte* _New_ptr, sbyte* _Old_ptr, uint _Old_size, uint _Off, uint _N0, sbyte* _Ptr, uint _Count)
@@ -740,8 +735,7 @@ internal partial class Module1
         {
             aPtr = (sbyte*)*(int*)self;
         }
-        uint position = TraitsFind(aPtr, (uint)(*(int*)((nint)self + 16)), _Off, rPtr, (uint)(*(int*)((nint)right + 16)));
-        return position;
+        return TraitsFind(aPtr, (uint)(*(int*)((nint)self + 16)), _Off, rPtr, (uint)(*(int*)((nint)right + 16)));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]

@@ -406,8 +406,7 @@ internal partial class Module1 {
 	}
 
 	internal unsafe static uint MaxLicenseCount(std.LicenseAllocator* allocator) {
-		uint result=48806446u;
-		return result;
+		return 48806446u;
 	}
 
 	internal unsafe static void DestroyLicensePointerRange(FNELicense** _First,FNELicense** _Last) {

@@ -1193,20 +1193,17 @@ internal partial class Module1
 
 	internal static unsafe ProdCode GetProductCode(ActivateCheck* self)
 	{
-		ProdCode result = (ProdCode)(*(int*)((nint)self + 96 + 12));
-		return result;
+		return (ProdCode)(*(int*)((nint)self + 96 + 12));
 	}
 
 	internal static unsafe LevCode GetLevelCode(ActivateCheck* self)
 	{
-		LevCode result = (LevCode)(*(int*)((nint)self + 96 + 16));
-		return result;
+		return (LevCode)(*(int*)((nint)self + 96 + 16));
 	}
 
 	internal static unsafe OfficeVer GetVersionCode(ActivateCheck* self)
 	{
-		OfficeVer result = (OfficeVer)(*(int*)((nint)self + 96 + 20));
-		return result;
+		return (OfficeVer)(*(int*)((nint)self + 96 + 20));
 	}
 
 	internal static unsafe void LicenseVectorDestroy(std.LicenseVector* self)
@@ -1228,8 +1225,7 @@ internal partial class Module1
 		{
 			data = (sbyte*)(*(int*)rep);
 		}
-		uint result = TraitsFind(data, (uint)(*(int*)((nint)rep + 16)), _Off, _Ptr, needleLength);
-		return result;
+		return TraitsFind(data, (uint)(*(int*)((nint)rep + 16)), _Off, _Ptr, needleLength);
 	}
 
 	internal static unsafe sbyte* StringCStr(std.NarrowString* self)
@@ -1274,8 +1270,7 @@ internal partial class Module1
 		{
 			data = (sbyte*)(*(int*)rep);
 		}
-		std.NarrowString* result = StringAppend(self, data, (uint)(*(int*)((nint)rep + 16)));
-		return result;
+		return StringAppend(self, data, (uint)(*(int*)((nint)rep + 16)));
 	}
 
 	internal static unsafe std.NarrowString* StringAssign(std.NarrowString* self, std.NarrowString* _Right)
@@ -2463,8 +2458,7 @@ internal partial class Module1
 	internal static unsafe int GetTimebombStatusFromActCode(std.NarrowString* actcode)
 	{
 		long timebombFromActCode = GetTimebombFromActCode(actcode);
-		int result = GetTimebombStatus(timebombFromActCode);
-		return result;
+		return GetTimebombStatus(timebombFromActCode);
 	}
 
 	internal static void BAResetCache()
@@ -2475,8 +2469,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool BAIsCacheSet()
 	{
-		bool result = cacheIsSet;
-		return result;
+		return cacheIsSet;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -2899,8 +2892,7 @@ internal partial class Module1
 		{
 			data = (char*)(*(int*)rep);
 		}
-		std.WideString* result = WideStringAssign(self, data, (uint)(*(int*)((nint)rep + 16)));
-		return result;
+		return WideStringAssign(self, data, (uint)(*(int*)((nint)rep + 16)));
 	}
 
 	internal static unsafe std.WideString* WStringAddress(std.WideString* _Ptr)

@@ -9,7 +9,7 @@ internal partial class Module1
 {
     internal  static unsafe void StringBufTidy(std.StringBuf* d)
     {
-        if ((((*(int*)((nint)d +(nint) 64)) & 1) != 0))
+        if ((((*(int*)((nint)d + 64)) & 1) != 0))
         {
             sbyte* e;
             if (StreamBufPptr(((std.StreamBuf*)d)) == null)
@@ -20,12 +20,12 @@ internal partial class Module1
             {
                 e = StreamBufEpptr(((std.StreamBuf*)d));
             }
-            DeallocateChars(((std.CharAllocator*)((nint)d +(nint) 68)) , StreamBufEback(((std.StreamBuf*)d)) ,((uint)(((nint)e - (nint)StreamBufEback(((std.StreamBuf*)d)))))  );
+            DeallocateChars(((std.CharAllocator*)((nint)d + 68)) , StreamBufEback(((std.StreamBuf*)d)) ,((uint)(((nint)e - (nint)StreamBufEback(((std.StreamBuf*)d)))))  );
         }
         StreamBufSetg(((std.StreamBuf*)d) , null , null , null );
         StreamBufSetp(((std.StreamBuf*)d) , null , null );
-        *(int*)((nint)d +(nint) 60) = (int)0;
-        *(int*)((nint)d +(nint) 64) = (*(int*)((nint)d +(nint) 64)) &  -2 ;
+        *(int*)((nint)d + 60) = 0;
+        *(int*)((nint)d + 64) = (*(int*)((nint)d + 64)) &  -2 ;
     }
 
     internal  static unsafe std.NarrowStringIterator* InitStringIterator(std.NarrowStringIterator* d , sbyte* _Parg , std._Container_base0* _Pstring)
@@ -36,20 +36,18 @@ internal partial class Module1
     }
     internal  static unsafe std.NarrowStringIterator* StringIteratorSubtract(std.NarrowStringIterator* d , int _Off)
     {
-        std.NarrowStringIterator* e = StringIteratorAdd(d ,  -_Off );
-        return(e);
+        return StringIteratorAdd(d ,  -_Off );
     }
     internal  static unsafe std.StreamPos* InitStreamPos(std.StreamPos* d , long _Off)
     {
         *(long*)d = _Off;
-        *(long*)((nint)d +(nint) 8) = 0L;
-        *(int*)((nint)d +(nint) 16) = (int)StreamPosInitialState;
+        *(long*)((nint)d + 8) = 0L;
+        *(int*)((nint)d + 16) = (int)StreamPosInitialState;
         return(d);
     }
     internal  static unsafe long StreamPosOffset(std.StreamPos* d)
     {
-        long e = (*(long*)d + (*(int*)((nint)d +(nint) 8)));
-        return(e);
+        return (*(long*)d + (*(int*)((nint)d + 8)));
     }
     internal  static unsafe std.NarrowString* StringAppend(std.NarrowString* d , std.NarrowString* _Right , uint _Roff , uint _Count)
     {
@@ -62,79 +60,73 @@ internal partial class Module1
         {
             _Count = e;
         }
-        if (((uint)(StringNpos - (*(int*)((nint)d +(nint) 16)))) <= _Count)
+        if (((uint)(StringNpos - (*(int*)((nint)d + 16)))) <= _Count)
         {
             ThrowLengthError(d);
         }
         if ((0u) < _Count)
         {
-            e =((uint)((*(int*)((nint)d +(nint) 16)))) + _Count;
+            e =((uint)((*(int*)((nint)d + 16)))) + _Count;
             
-                if(StringGrow(d , e , (0 != 0)))
+                if(StringGrow(d , e , false))
             {
-                TraitsCopy(((StringData(d) + (*(int*)((nint)d +(nint) 16))) ), ((StringConstData(_Right) + (int)_Roff) ), _Count);
+                TraitsCopy(((StringData(d) + (*(int*)((nint)d + 16))) ), ((StringConstData(_Right) + (int)_Roff) ), _Count);
                 StringSetSize(d , e);
             }
         }
-        std.NarrowString* f = d;
-        return(f);
+        return d;
     }
     internal  static unsafe std.WideString* AssignWideString(std.WideString* d , std.WideString* _Right)
     {
-        std.WideString* e = WideStringAssign(d , _Right);
-        return(e);
+        return WideStringAssign(d , _Right);
     }
     internal  static unsafe std.WideStringAllocator* GetWideStringAllocator(std.WideString* d , std.WideStringAllocator* e)
     {
-        InitWideStringAllocator(e , (std.WideStringAllocator*)((nint)d +(nint) 24));
-        std.WideStringAllocator* f = e;
-        return(f);
+        InitWideStringAllocator(e , (std.WideStringAllocator*)((nint)d + 24));
+        return e;
     }
     internal  static unsafe void LicenseVectorPushBack(std.LicenseVector* d , FNELicense* _Val)
     {
         if (IsInsideLicenses(d , LicenseAddress(_Val)))
         {
             uint e =((uint)((((nint)LicenseAddress(_Val) - *(int*)d) / 96)));
-            if ((*(int*)((nint)d +(nint) 4)) == (*(int*)((nint)d +(nint) 8)))
+            if ((*(int*)((nint)d + 4)) == (*(int*)((nint)d + 8)))
             {
                 ReserveLicenses(d , 1u);
             }
-            OrphanLicenseRange(d , (FNELicense*)(*(int*)((nint)d +(nint) 4)) , (FNELicense*)(*(int*)((nint)d +(nint) 4)));
-            ConstructLicenseValue(((std.LicenseAllocator*)((nint)d +(nint) 12)) , (FNELicense*)(*(int*)((nint)d +(nint) 4)) , ForwardLicensePointer((FNELicense*)(*(int*)d +((int)((e * 96u))))));
-           *(int*)((nint)d +(nint) 4) = (*(int*)((nint)d +(nint) 4) + 96);
+            OrphanLicenseRange(d , (FNELicense*)(*(int*)((nint)d + 4)) , (FNELicense*)(*(int*)((nint)d + 4)));
+            ConstructLicenseValue(((std.LicenseAllocator*)((nint)d + 12)) , (FNELicense*)(*(int*)((nint)d + 4)) , ForwardLicensePointer((FNELicense*)(*(int*)d +((int)((e * 96u))))));
+           *(int*)((nint)d + 4) = (*(int*)((nint)d + 4) + 96);
         }
         else
         {
-            if ((*(int*)((nint)d +(nint) 4)) == (*(int*)((nint)d +(nint) 8)))
+            if ((*(int*)((nint)d + 4)) == (*(int*)((nint)d + 8)))
             {
                 ReserveLicenses(d , 1u);
             }
-            OrphanLicenseRange(d , (FNELicense*)(*(int*)((nint)d +(nint) 4)) , (FNELicense*)(*(int*)((nint)d +(nint) 4)));
-            ConstructLicenseValue(((std.LicenseAllocator*)((nint)d +(nint) 12)) , (FNELicense*)(*(int*)((nint)d +(nint) 4)) , ForwardLicensePointer(_Val));
-            *(int*)((nint)d +(nint) 4) = (*(int*)((nint)d +(nint) 4) + 96);
+            OrphanLicenseRange(d , (FNELicense*)(*(int*)((nint)d + 4)) , (FNELicense*)(*(int*)((nint)d + 4)));
+            ConstructLicenseValue(((std.LicenseAllocator*)((nint)d + 12)) , (FNELicense*)(*(int*)((nint)d + 4)) , ForwardLicensePointer(_Val));
+            *(int*)((nint)d + 4) = (*(int*)((nint)d + 4) + 96);
         }
     }
     internal  static unsafe std.LicenseIterator* BeginLicenses(std.LicenseVector* d , std.LicenseIterator* e)
     {
         InitLicenseIterator(e , (FNELicense*)(*(int*)d) , (std._Container_base0*)d);
-        std.LicenseIterator* f = e;
-        return(f);
+        return e;
     }
     internal  static unsafe std.LicenseIterator* EndLicenses(std.LicenseVector* d , std.LicenseIterator* e)
     {
-        InitLicenseIterator(e , (FNELicense*)(*(int*)((nint)d +(nint) 4)) , (std._Container_base0*)d);
-        std.LicenseIterator* f = e;
-        return(f);
+        InitLicenseIterator(e , (FNELicense*)(*(int*)((nint)d + 4)) , (std._Container_base0*)d);
+        return e;
     }
     internal  static unsafe std.LicenseAllocator* GetLicenseAllocator(std.LicenseVector* d , std.LicenseAllocator* e)
     {
-        InitLicenseAllocator(e , ((std.LicenseAllocator*)((nint)d +(nint) 12)));
-        std.LicenseAllocator* f = e;
-        return(f);
+        InitLicenseAllocator(e , ((std.LicenseAllocator*)((nint)d + 12)));
+        return e;
     }
     internal  static unsafe void DestroyLicenses(std.LicenseVector* d , FNELicense* _First , FNELicense* _Last)
     {
-        DestroyLicenseRange(_First , _Last , ((std.LicenseAllocator*)((nint)d +(nint) 12)));
+        DestroyLicenseRange(_First , _Last , ((std.LicenseAllocator*)((nint)d + 12)));
     }
     internal  static unsafe void DeallocateLicenses(std.LicenseAllocator* d , FNELicense* _Ptr , uint __unnamed001)
     {
@@ -145,21 +137,21 @@ internal partial class Module1
     }
     internal  static unsafe void StringBufInit(std.StringBuf* d , sbyte* _Ptr , uint _Count , int _State)
     {
-        *(int*)((nint)d +(nint) 60) = (int)0;
-       *(int*)((nint)d +(nint) 64) = _State;
-        if ((_Count != 0u) && (((*(int*)((nint)d +(nint) 64)) & ((int)6)) != ((int)6)))
+        *(int*)((nint)d + 60) = 0;
+       *(int*)((nint)d + 64) = _State;
+        if ((_Count != 0u) && (((*(int*)((nint)d + 64)) & ((int)6)) != ((int)6)))
         {
-            sbyte* e = AllocateChars(((std.CharAllocator*)((nint)d +(nint) 68)) , _Count);
+            sbyte* e = AllocateChars(((std.CharAllocator*)((nint)d + 68)) , _Count);
             TraitsCopy(e , _Ptr , _Count);
-            *(int*)((nint)d +(nint) 60) = (int)((e + (int)_Count));
-            if (((((*(int*)((nint)d +(nint) 64)) & ((int)4))) == 0))
+            *(int*)((nint)d + 60) = (int)((e + (int)_Count));
+            if (((((*(int*)((nint)d + 64)) & ((int)4))) == 0))
             {
                 StreamBufSetg(((std.StreamBuf*)d) , e , e , ((e + (int)_Count)) );
             }
-            if (((((*(int*)((nint)d +(nint) 64)) & ((int)2))) == 0))
+            if (((((*(int*)((nint)d + 64)) & ((int)2))) == 0))
             {
                 sbyte* f;
-                if (((((*(int*)((nint)d +(nint) 64)) & ((int)16))) != 0))
+                if (((((*(int*)((nint)d + 64)) & ((int)16))) != 0))
                 {
                     f = ((e + (int)_Count));
                 }
@@ -174,7 +166,7 @@ internal partial class Module1
                     StreamBufSetg(((std.StreamBuf*)d) , e , null , e );
                 }
             }
-            *(int*)((nint)d +(nint) 64) = ((*(int*)((nint)d +(nint) 64)) | ((int)1));
+            *(int*)((nint)d + 64) = ((*(int*)((nint)d + 64)) | ((int)1));
         }
     }
     internal  static unsafe int StringBufGetMode(std.StringBuf* d , int _Mode)
@@ -196,35 +188,30 @@ internal partial class Module1
         {
             e = e |(int) ((int)16);
         }
-        int f = e;
-        return(f);
+        return e;
     }
     internal  static unsafe std.NarrowStringIterator* StringIteratorAdd(std.NarrowStringIterator* d , int _Off)
     {
        *(int*)d = *(int*)d + _Off;
-        std.NarrowStringIterator* e = d;
-        return(e);
+        return d;
     }
     internal  static unsafe FNELicense* DereferenceLicenseIterator(std.LicenseIterator* d)
     {
-        FNELicense* e = DereferenceLicenseIterator(((std.LicenseConstIterator*)d));
-        return(e);
+        return DereferenceLicenseIterator(((std.LicenseConstIterator*)d));
     }
     internal  static unsafe std.LicenseIterator* IncrementLicenseIterator(std.LicenseIterator* d)
     {
         IncrementLicenseIterator(((std.LicenseConstIterator*)d));
-        std.LicenseIterator* e = d;
-        return(e);
+        return d;
     }
     internal  static unsafe std.WideString* WideStringAssign(std.WideString* d , std.WideString* _Right)
     {
-        std.WideString* e = WideStringAssign(d , _Right , 0u ,WideStringNpos );
-        return(e);
+        return WideStringAssign(d , _Right , 0u ,WideStringNpos );
     }
     internal  static unsafe bool WideStringInside(std.WideString* d , char* _Ptr)
     {
         bool e = false;
-        if ((_Ptr != null) && ((nuint)WideStringData(d) <= (nuint)_Ptr) && ((nuint)_Ptr < (nuint)((nint)WideStringData(d) + *(int*)((nint)d +(nint) 16) * 2)))
+        if ((_Ptr != null) && ((nuint)WideStringData(d) <= (nuint)_Ptr) && ((nuint)_Ptr < (nuint)((nint)WideStringData(d) + *(int*)((nint)d + 16) * 2)))
         {
             e = true;
         }
@@ -232,13 +219,12 @@ internal partial class Module1
         {
             e = false;
         }
-        bool f = e;
-        return(f);
+        return e;
     }
     internal  static unsafe bool IsInsideLicenses(std.LicenseVector* d , FNELicense* _Ptr)
     {
         int e;
-        if (((nuint)_Ptr < (uint)(*(int*)((nint)d +(nint) 4))) && ((uint)(*(int*)d) <= (nuint)_Ptr))
+        if (((nuint)_Ptr < (uint)(*(int*)((nint)d + 4))) && ((uint)(*(int*)d) <= (nuint)_Ptr))
         {
             e = 1;
         }
@@ -246,8 +232,7 @@ internal partial class Module1
         {
             e = 0;
         }
-        bool f = (e != 0);
-        return(f);
+        return (e != 0);
     }
     internal  static unsafe void ReserveLicenses(std.LicenseVector* d , uint _Count)
     {
@@ -274,13 +259,11 @@ internal partial class Module1
     }
     internal  static unsafe uint LicenseCapacity(std.LicenseVector* d)
     {
-        uint e =((uint)(((*(int*)((nint)d +(nint) 8) - *(int*)d) / 96)) );
-        return(e);
+        return ((uint)(((*(int*)((nint)d + 8) - *(int*)d) / 96)) );
     }
     internal  static unsafe uint LicenseMaxSize(std.LicenseVector* d)
     {
-        uint e = LicenseAllocatorMaxSize(((std.LicenseAllocator*)((nint)d +(nint) 12)));
-        return(e);
+        return LicenseAllocatorMaxSize(((std.LicenseAllocator*)((nint)d + 12)));
     }
     internal  static unsafe uint GrowLicenseCapacityTo(std.LicenseVector* d , uint _Count)
     {
@@ -300,13 +283,11 @@ internal partial class Module1
         {
             e = _Count;
         }
-        uint f = e;
-        return(f);
+        return e;
     }
     internal  static unsafe FNELicense* AllocateLicenses(std.LicenseAllocator* d , uint _Count)
     {
-        FNELicense* e = AllocateLicenses(_Count , null);
-        return(e);
+        return AllocateLicenses(_Count , null);
     }
     internal  static unsafe uint LicenseAllocatorMaxSize(std.LicenseAllocator* d)
     {
@@ -320,8 +301,7 @@ internal partial class Module1
         {
             l = 1u;
         }
-        uint f = l;
-        return(f);
+        return l;
     }
     internal  static unsafe bool StringNotEquals(std.NarrowString* _Left , std.NarrowString* _Right)
     {
@@ -334,8 +314,7 @@ internal partial class Module1
         {
             d = false;
         }
-        bool e = d;
-        return(e);
+        return d;
     }
     internal  static unsafe bool StringEquals(std.NarrowString* _Left , std.NarrowString* _Right)
     {
@@ -348,8 +327,7 @@ internal partial class Module1
         {
             d = false;
         }
-        bool e = d;
-        return(e);
+        return d;
     }
     internal  static unsafe bool StringEquals(std.NarrowString* _Left , sbyte* _Right)
     {
@@ -362,23 +340,19 @@ internal partial class Module1
         {
             d = false;
         }
-        bool e = d;
-        return(e);
+        return d;
     }
     internal  static unsafe std.WideStringAllocator* ForwardWideStringAllocator(std.WideStringAllocator* _Arg)
     {
-        std.WideStringAllocator* d = _Arg;
-        return(d);
+        return _Arg;
     }
     internal  static unsafe std.WideString* ForwardWideString(std.WideString* _Arg)
     {
-        std.WideString* d = _Arg;
-        return(d);
+        return _Arg;
     }
     internal  static unsafe std.LicenseVector* ForwardLicenseVector(std.LicenseVector* _Arg)
     {
-        std.LicenseVector* d = _Arg;
-        return(d);
+        return _Arg;
     }
     internal  static unsafe bool WideStringAllocatorsDiffer(std.WideStringAllocator* _Left , std.WideStringAllocator* _Right)
     {
@@ -391,8 +365,7 @@ internal partial class Module1
         {
             d = false;
         }
-        bool e = d;
-        return(e);
+        return d;
     }
     internal  static unsafe bool LicenseAllocatorsDiffer(std.LicenseAllocator* _Left , std.LicenseAllocator* _Right)
     {
@@ -405,18 +378,15 @@ internal partial class Module1
         {
             d = false;
         }
-        bool e = d;
-        return(e);
+        return d;
     }
     internal  static unsafe FNELicense* ForwardLicensePointer(FNELicense* _Arg)
     {
-        FNELicense* d = _Arg;
-        return(d);
+        return _Arg;
     }
     internal  static unsafe FNELicense* LicenseAddress(FNELicense* _Val)
     {
-        FNELicense* d = _Val;
-        return(d);
+        return _Val;
     }
     internal  static unsafe void ConstructLicenseValue(std.LicenseAllocator* _Alval, FNELicense* _Pdest, FNELicense* _Src)
     {
@@ -436,33 +406,29 @@ internal partial class Module1
     }
     internal  static unsafe FNELicense* LicenseVectorUninitCopy(std.LicenseVector* d , FNELicense* _First , FNELicense* _Last , FNELicense* _Ptr)
     {
-        FNELicense* e = UninitializedCopyLicenseRange(_First , _Last , _Ptr , ((std.LicenseAllocator*)((nint)d +(nint) 12)));
-        return(e);
+        return UninitializedCopyLicenseRange(_First , _Last , _Ptr , ((std.LicenseAllocator*)((nint)d + 12)));
     }
     internal  static unsafe std.NarrowString* StringInsert(std.NarrowString* d , uint _Off , std.NarrowString* _Right)
     {
-        std.NarrowString* e = StringInsert(d , _Off , _Right , 0u ,uint.MaxValue );
-        return(e);
+        return StringInsert(d , _Off , _Right , 0u ,uint.MaxValue );
     }
     internal  static unsafe std.NarrowString* StringInsert(std.NarrowString* d , uint _Off , sbyte* _Ptr)
     {
-        std.NarrowString* e = StringInsert(d , _Off , _Ptr , TraitsLength(_Ptr));
-        return(e);
+        return StringInsert(d , _Off , _Ptr , TraitsLength(_Ptr));
     }
     internal  static unsafe uint StringCapacity(std.NarrowString* d)
     {
-        uint e =((uint)((*(int*)((nint)d +(nint) 20))) );
-        return(e);
+        return ((uint)((*(int*)((nint)d + 20))) );
     }
     internal  static unsafe void StringReserve(std.NarrowString* d , uint _Newcap)
     {
-        if (((uint)((*(int*)((nint)d +(nint) 16)))) <= _Newcap)
+        if (((uint)((*(int*)((nint)d + 16)))) <= _Newcap)
         {
-            if ((((*(int*)((nint)d +(nint) 20)) != _Newcap)) == false)
+            if ((((*(int*)((nint)d + 20)) != _Newcap)) == false)
             {
                 return;
             }
-            uint e =((uint)((*(int*)((nint)d +(nint) 16))));
+            uint e =((uint)((*(int*)((nint)d + 16))));
             if (StringGrow(d , _Newcap , true))
             {
                 StringSetSize(d , e);
@@ -471,7 +437,7 @@ internal partial class Module1
     }
     internal  static unsafe std.NarrowString* StringInsert(std.NarrowString* d , uint _Off , std.NarrowString* _Right , uint _Roff , uint _Count)
     {
-        if ((((uint)(*(int*)((nint)d +(nint) 16))) < _Off) || ((StringSize(_Right)) < _Roff))
+        if ((((uint)(*(int*)((nint)d + 16))) < _Off) || ((StringSize(_Right)) < _Roff))
         {
             ThrowOutOfRange(d);
         }
@@ -480,18 +446,18 @@ internal partial class Module1
         {
             _Count = e;
         }
-        if (((uint)(-1 - (*(int*)((nint)d +(nint) 16)))) <= _Count)
+        if (((uint)(-1 - (*(int*)((nint)d + 16)))) <= _Count)
         {
             ThrowLengthError(d);
         }
         uint f;
         if ((0u) < _Count)
         {
-            e =((uint)((*(int*)((nint)d +(nint) 16)))) + _Count;
+            e =((uint)((*(int*)((nint)d + 16)))) + _Count;
             
-                if(StringGrow(d , e , (0 != 0)))
+                if(StringGrow(d , e , false))
             {
-                TraitsMove((StringData(d) + ((int)(_Off + _Count))) ,(StringData(d) + (int)_Off) , (uint)(((*(int*)((nint)d +(nint) 16)) - _Off)));
+                TraitsMove((StringData(d) + ((int)(_Off + _Count))) ,(StringData(d) + (int)_Off) , (uint)(((*(int*)((nint)d + 16)) - _Off)));
                 if (d == _Right)
                 {
                     if (_Off < _Roff)
@@ -513,23 +479,19 @@ internal partial class Module1
                 StringSetSize(d , e);
             }
         }
-        std.NarrowString* l = d;
-        return(l);
+        return d;
     }
     internal  static unsafe std.NarrowString* ForwardString(std.NarrowString* _Arg)
     {
-        std.NarrowString* d = _Arg;
-        return(d);
+        return _Arg;
     }
     internal  static unsafe bool WideStringAllocatorsEqual(std.WideStringAllocator* d , std.WideStringAllocator* e)
     {
-        bool f = true;
-        return(f);
+        return true;
     }
     internal  static unsafe bool LicenseAllocatorsEqual(std.LicenseAllocator* d , std.LicenseAllocator* e)
     {
-        bool f = true;
-        return(f);
+        return true;
     }
     internal  static unsafe std._Nonscalar_ptr_iterator_tag LicensePointerCategory(FNELicense* d , FNELicense* e)
     {
@@ -554,8 +516,7 @@ internal partial class Module1
             _Dest =((FNELicense*)(((nint)_Dest + 96)));
             _First =((FNELicense*)(((nint)_First + 96)));
         }
-        FNELicense* d = _Dest;
-        return(d);
+        return _Dest;
     }
     internal  static unsafe FNELicense* UninitializedCopyLicenseRange(FNELicense* _First , FNELicense* _Last , FNELicense* _Dest , std.LicenseAllocator* _Al)
     {
@@ -570,13 +531,11 @@ internal partial class Module1
     }
     internal  static unsafe FNELicense* PassLicense(FNELicense* _Arg)
     {
-        FNELicense* d = _Arg;
-        return(d);
+        return _Arg;
     }
     internal  static unsafe FNELicense* NullLicense(FNELicense* d)
     {
-        FNELicense* e = (FNELicense*)0;
-        return(e);
+        return (FNELicense*)0;
     }
     internal  static unsafe void DestroyLicenseObject(std.LicenseAllocator* d, FNELicense* _Ptr)
     {
@@ -593,24 +552,23 @@ internal partial class Module1
         {
             delete((void*)d);
         }
-        void* f = (void*)d;
-        return(f);
+        return (void*)d;
     }
     internal  static unsafe void ActivationRegEntryAssign(ActivationRegEntry* d , ActivationRegEntry* rhs)
     {
-        UserInfoAssign((UserInfo*)((nint)d +(nint) 56) , ((UserInfo*)((nint)rhs +(nint) 56)));
-        StringAssign(((std.NarrowString*)((nint)d +(nint) 28)) , ((std.NarrowString*)((nint)rhs +(nint) 28)));
+        UserInfoAssign((UserInfo*)((nint)d + 56) , ((UserInfo*)((nint)rhs + 56)));
+        StringAssign(((std.NarrowString*)((nint)d + 28)) , ((std.NarrowString*)((nint)rhs + 28)));
         StringAssign(((std.NarrowString*)d) , ((std.NarrowString*)rhs));
-        *(long*)((nint)d +(nint) 168) = *(long*)((nint)rhs +(nint) 168);
-        *(byte*)((nint)d +(nint) 176) = *(byte*)((nint)rhs +(nint) 176);
-        *(byte*)((nint)d +(nint) 177) = *(byte*)((nint)rhs +(nint) 177);
-        *(byte*)((nint)d +(nint) 178) = *(byte*)((nint)rhs +(nint) 178);
-        *(long*)((nint)d +(nint) 184) = *(long*)((nint)rhs +(nint) 184);
+        *(long*)((nint)d + 168) = *(long*)((nint)rhs + 168);
+        *(byte*)((nint)d + 176) = *(byte*)((nint)rhs + 176);
+        *(byte*)((nint)d + 177) = *(byte*)((nint)rhs + 177);
+        *(byte*)((nint)d + 178) = *(byte*)((nint)rhs + 178);
+        *(long*)((nint)d + 184) = *(long*)((nint)rhs + 184);
     }
     internal  static unsafe bool ActivationRegEntryEquals(ActivationRegEntry* d , ActivationRegEntry* rhs)
     {
         bool e = false;
-        if (StringEquals(((std.NarrowString*)((nint)d +(nint) 28)) , ((std.NarrowString*)((nint)rhs +(nint) 28))) && ((*(byte*)((nint)d +(nint) 176)) == (*(byte*)((nint)rhs +(nint) 176))) && ((*(long*)((nint)d +(nint) 168)) == (*(long*)((nint)rhs +(nint) 168))) && ((*(byte*)((nint)d +(nint) 178)) == (*(byte*)((nint)rhs +(nint) 178))) && ((*(long*)((nint)d +(nint) 184)) == (*(long*)((nint)rhs +(nint) 184))))
+        if (StringEquals(((std.NarrowString*)((nint)d + 28)) , ((std.NarrowString*)((nint)rhs + 28))) && ((*(byte*)((nint)d + 176)) == (*(byte*)((nint)rhs + 176))) && ((*(long*)((nint)d + 168)) == (*(long*)((nint)rhs + 168))) && ((*(byte*)((nint)d + 178)) == (*(byte*)((nint)rhs + 178))) && ((*(long*)((nint)d + 184)) == (*(long*)((nint)rhs + 184))))
         {
             e = true;
         }
@@ -618,25 +576,22 @@ internal partial class Module1
         {
             e = false;
         }
-        bool f = e;
-        return(f);
+        return e;
     }
     internal  static unsafe void UserInfoAssign(UserInfo* d , UserInfo* rhs)
     {
         StringAssign(((std.NarrowString*)d) , ((std.NarrowString*)rhs));
-        StringAssign(((std.NarrowString*)((nint)d +(nint) 28)) , ((std.NarrowString*)((nint)rhs +(nint) 28)));
-        StringAssign(((std.NarrowString*)((nint)d +(nint) 56)) , ((std.NarrowString*)((nint)rhs +(nint) 56)));
-        StringAssign(((std.NarrowString*)((nint)d +(nint) 84)) , ((std.NarrowString*)((nint)rhs +(nint) 84)));
+        StringAssign(((std.NarrowString*)((nint)d + 28)) , ((std.NarrowString*)((nint)rhs + 28)));
+        StringAssign(((std.NarrowString*)((nint)d + 56)) , ((std.NarrowString*)((nint)rhs + 56)));
+        StringAssign(((std.NarrowString*)((nint)d + 84)) , ((std.NarrowString*)((nint)rhs + 84)));
     }
     internal  static unsafe string GetString(std.NarrowString* str)
     {
-        string d = new string(StringCStr(str));
-        return(d);
+        return new string(StringCStr(str));
     }
     internal  static unsafe string wGetString(std.WideString* str)
     {
-        string d = new string(GetWideChars(str));
-        return(d);
+        return new string(GetWideChars(str));
     }
 
     internal static  void CreateAndShowActivationHTMLPage(string filename , string name , string version , string serial , string company , string email , string actcode)
@@ -661,7 +616,7 @@ internal partial class Module1
         {
             return;
         }
-        ShowWebPage(fileNoForm , (0 != 0));
+        ShowWebPage(fileNoForm , false);
     }
     internal  static DialogResult ShowTopMostMessageBox(string s1 , string s2 , MessageBoxButtons buttons , MessageBoxIcon icon , MessageBoxDefaultButton defaultButton)
     {
@@ -789,15 +744,15 @@ internal partial class Module1
         sKeyLic = OpenNagSecurityKey(ver);
         if (sKeyLic == null)
         {
-            rv = FNECallHome ? ((int)-1) : ((int)0);
+            rv = FNECallHome ? -1 : 0;
             return(rv);
         }
         KeyName = FNECallHome ? ("FNECallHome") : ("RegistrationNag");
-        t_last_nag_check = GetTimeFromOpenKey(sKeyLic , KeyName , (1 != 0));
+        t_last_nag_check = GetTimeFromOpenKey(sKeyLic , KeyName , true);
         sKeyLic.Close();
         if ((t_last_nag_check == (int)-1) || (t_last_nag_check == 1))
         {
-            rv = FNECallHome ? ((int)-1) : ((int)0);
+            rv = FNECallHome ? -1 : 0;
         }
         else
         {
@@ -821,13 +776,12 @@ internal partial class Module1
     }
     internal static  unsafe char* GetWideChars(std.WideString* d)
     {
-        char* e = WideStringCStr(d);
-        return(e);
+        return WideStringCStr(d);
     }
     internal static  unsafe bool LicenseEquals(FNELicense* d , FNELicense* rhs)
     {
         int e;
-        if (StringEquals(((std.NarrowString*)d) , ((std.NarrowString*)rhs)) && StringEquals(((std.NarrowString*)((nint)d +(nint) 28)) , ((std.NarrowString*)((nint)rhs +(nint) 28))))
+        if (StringEquals(((std.NarrowString*)d) , ((std.NarrowString*)rhs)) && StringEquals(((std.NarrowString*)((nint)d + 28)) , ((std.NarrowString*)((nint)rhs + 28))))
         {
             e = 1;
         }
@@ -835,18 +789,15 @@ internal partial class Module1
         {
             e = 0;
         }
-        bool f = (e != 0);
-        return(f);
+        return (e != 0);
     }
     internal static  unsafe tm* GetLicenseDateTime(FNELicense* d)
     {
-        tm* e = ((tm*)((nint)d +(nint) 60));
-        return(e);
+        return ((tm*)((nint)d + 60));
     }
     internal static  unsafe bool bhh(FNELicense* d)
     {
-        bool e = ((*(byte*)((nint)d +(nint) 57)) != 0);
-        return(e);
+        return ((*(byte*)((nint)d + 57)) != 0);
     }
     internal static  unsafe int FeatureNameToProductAndLevel(std.NarrowString* featureName , ProdCode* prod , LevCode* lev)
     {
@@ -877,18 +828,16 @@ internal partial class Module1
     }
     internal  static  unsafe bool IsLicenseActivated(FNEActivationHelperBase* d, FNELicense* feature)
     {
-        bool e = ContainsLicense(((std.LicenseVector*)((nint)d +(nint) 4)) , feature);
-        return(e);
+        return ContainsLicense(((std.LicenseVector*)((nint)d + 4)) , feature);
     }
     internal  static  unsafe bool IsFeatureActivated(FNEActivationHelperBase* d , std.LicenseVector* activatedLicenses , std.NarrowString* featureName)
     {
-        bool e = ContainsFeature(activatedLicenses , featureName);
-        return(e);
+        return ContainsFeature(activatedLicenses , featureName);
     }
     internal static  unsafe bool IsLicenseVectorEmpty(std.LicenseVector* d)
     {
         int f;
-        if ((*(int*)d) == (*(int*)((nint)d +(nint) 4)))
+        if ((*(int*)d) == (*(int*)((nint)d + 4)))
         {
             f = 1;
         }
@@ -896,24 +845,22 @@ internal partial class Module1
         {
             f = 0;
         }
-        bool e = (f != 0);
-        return(e);
+        return (f != 0);
     }
     internal static  unsafe FNELicense* GetLicenseAt(std.LicenseVector* d , uint _Pos)
     {
-        FNELicense* e = ((FNELicense*)(*(int*)d + (int)(_Pos * 96u)));
-        return(e);
+        return ((FNELicense*)(*(int*)d + (int)(_Pos * 96u)));
     }
     internal static  unsafe std.LicenseConstIterator* InitLicenseConstIterator(std.LicenseConstIterator* d)
     {
-       *(int*)d = (int)0;
+       *(int*)d = 0;
         return(d);
     }
     internal static  unsafe bool LicenseVectorBuy(std.LicenseVector* d , uint _Capacity)
     {
-        *(int*)d = (int)0;
-       *(int*)((nint)d +(nint) 4) = (int)0;
-        *(int*)((nint)d +(nint) 8) = (int)0;
+        *(int*)d = 0;
+       *(int*)((nint)d + 4) = 0;
+        *(int*)((nint)d + 8) = 0;
         bool e = false;
         if (_Capacity == 0u)
         {
@@ -926,17 +873,16 @@ internal partial class Module1
         }
         else
         {
-            *(int*)d = (int)AllocateLicenses(((std.LicenseAllocator*)((nint)d +(nint) 12)) , _Capacity);
-           *(int*)((nint)d +(nint) 4) = *(int*)d;
-            *(int*)((nint)d +(nint) 8) = *(int*)d + (int)_Capacity * 96;
+            *(int*)d = (int)AllocateLicenses(((std.LicenseAllocator*)((nint)d + 12)) , _Capacity);
+           *(int*)((nint)d + 4) = *(int*)d;
+            *(int*)((nint)d + 8) = *(int*)d + (int)_Capacity * 96;
         }
         e = true;
         return(e);
     }
     internal static  unsafe FNELicense* LicenseVectorUninitCopy(std.LicenseVector* d , std.LicenseConstIterator _First , std.LicenseConstIterator _Last , FNELicense* _Ptr)
     {
-        FNELicense* e = UninitializedCopyLicenses(_First , _Last , _Ptr , ((std.LicenseAllocator*)((nint)d +(nint) 12)));
-        return(e);
+        return UninitializedCopyLicenses(_First , _Last , _Ptr , ((std.LicenseAllocator*)((nint)d + 12)));
     }
     internal static  unsafe std._Nonscalar_ptr_iterator_tag LicensePointerCategory(std.LicenseConstIterator* d , FNELicense** e)
     {
@@ -955,8 +901,7 @@ internal partial class Module1
     }
     internal static  unsafe FNELicense* biq(FNELicense* _Arg)
     {
-        FNELicense* d = _Arg;
-        return(d);
+        return _Arg;
     }
     internal  static  unsafe void MessagePopupMoreLessErrorLog(FNEActivationHelperWin* d , std.NarrowString* inMessage , bool inSpecificErrorDetection)
     {
@@ -981,22 +926,19 @@ internal partial class Module1
         sEmailComposition = Uri.EscapeUriString(sEmailComposition);
         sBody = Uri.EscapeDataString(sBody);
         sEmailComposition += "&body=" + sBody;
-        ShowWebPage(sEmailComposition , (1 != 0));
+        ShowWebPage(sEmailComposition , true);
     }
     internal static  unsafe uint _tcsclen(sbyte* _String)
     {
-        uint length = _mbslen((byte*)_String);
-        return(length);
+        return _mbslen((byte*)_String);
     }
     internal static  double difftime(long _Time1 , long _Time2)
     {
-        double value = _difftime64(_Time1 , _Time2);
-        return(value);
+        return _difftime64(_Time1 , _Time2);
     }
     internal static  unsafe long mktime(tm* _Tm)
     {
-        long time_rv = _mktime64(_Tm);
-        return(time_rv);
+        return _mktime64(_Tm);
     }
     internal static  unsafe bool LicenseNotEquals(FNELicense* d , FNELicense* rhs)
     {
@@ -1009,8 +951,7 @@ internal partial class Module1
         {
             e = 0;
         }
-        bool f = (e != 0);
-        return(f);
+        return (e != 0);
     }
     internal static  unsafe void SetLicenseName(FNELicense* d , std.NarrowString* fName)
     {
