@@ -8,57 +8,57 @@ using System.IO;
 
 internal partial class Module1
 {
-    unsafe static internal SKUActivated CheckWhichSKU(ActivateCheck* a, [MarshalAs(UnmanagedType.U1)] bool fastFNECheck)
+    unsafe static internal SKUActivated CheckWhichSKU(ActivateCheck* self, [MarshalAs(UnmanagedType.U1)] bool fastFNECheck)
     {
         SKUActivated act;
 
-        ProdCode Pc = (ProdCode)(*(int*)((byte*)a + 96));
-        OfficeVer Ov = (OfficeVer)(*(int*)((byte*)a + 104));
-        LevCode Lc = (LevCode)(*(int*)((byte*)a + 100));
+        ProdCode Pc = (ProdCode)(*(int*)((byte*)self + 96));
+        OfficeVer Ov = (OfficeVer)(*(int*)((byte*)self + 104));
+        LevCode Lc = (LevCode)(*(int*)((byte*)self + 100));
 
         act = CheckWhichSKU(Lc, Ov, Pc, fastFNECheck);
 
         return act;
     }
 
-    unsafe static internal ProdCode GetProdCode(ActivateCheck* a)
+    unsafe static internal ProdCode GetProdCode(ActivateCheck* self)
     {
-        return (ProdCode)(*(int*)((byte*)a + 96));
+        return (ProdCode)(*(int*)((byte*)self + 96));
     }
 
-    unsafe static internal LevCode GetLevCode(ActivateCheck* a)
+    unsafe static internal LevCode GetLevCode(ActivateCheck* self)
     {
-        return (LevCode)(*(int*)((byte*)a + 100));
+        return (LevCode)(*(int*)((byte*)self + 100));
     }
 
-    unsafe static internal uint LicenseVectorSize(std.LicenseVector* a)
+    unsafe static internal uint LicenseVectorSize(std.LicenseVector* self)
     {
-        return (uint)((*(int*)((byte*)a + 4) - *(int*)a) / 88);
+        return (uint)((*(int*)((byte*)self + 4) - *(int*)self) / 88);
     }
 
-    unsafe static internal void DestroyLicenseVector(std.LicenseVector* a)
+    unsafe static internal void DestroyLicenseVector(std.LicenseVector* self)
     {
-        TidyLicenseVector(a);
+        TidyLicenseVector(self);
     }
 
-    unsafe static internal std.LicenseVector* ConstructLicenseVector(std.LicenseVector* a)
+    unsafe static internal std.LicenseVector* ConstructLicenseVector(std.LicenseVector* self)
     {
-        *(int*)a = 0;
-        *(int*)((byte*)a + 4) = 0;
-        *(int*)((byte*)a + 8) = 0;
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        *(int*)((byte*)self + 8) = 0;
 
-        return a;
+        return self;
     }
 
-    unsafe static internal std.WideString* WideStringAppend(std.WideString* a, [MarshalAs(UnmanagedType.U2)] char _Ch)
+    unsafe static internal std.WideString* WideStringAppend(std.WideString* self, [MarshalAs(UnmanagedType.U2)] char _Ch)
     {
-        WideStringPushBack(a, _Ch);
-        return a;
+        WideStringPushBack(self, _Ch);
+        return self;
     }
 
-    unsafe static internal std.NarrowStringConstIterator* NarrowStringEnd(std.NarrowString* a, std.NarrowStringConstIterator* result)
+    unsafe static internal std.NarrowStringConstIterator* NarrowStringEnd(std.NarrowString* self, std.NarrowStringConstIterator* result)
     {
-        std.NarrowStringVal* val = (std.NarrowStringVal*)a;
+        std.NarrowStringVal* val = (std.NarrowStringVal*)self;
         sbyte* data = (sbyte*)val;
 
         if (*(uint*)((byte*)val + 20) >= 16)
@@ -68,9 +68,9 @@ internal partial class Module1
         return result;
     }
 
-    unsafe static internal std.NarrowStringIterator* NarrowStringEnd(std.NarrowString* a, std.NarrowStringIterator* result)
+    unsafe static internal std.NarrowStringIterator* NarrowStringEnd(std.NarrowString* self, std.NarrowStringIterator* result)
     {
-        std.NarrowStringVal* val = (std.NarrowStringVal*)a;
+        std.NarrowStringVal* val = (std.NarrowStringVal*)self;
         sbyte* data = (sbyte*)val;
 
         if (*(uint*)((byte*)val + 20) >= 16)
@@ -80,66 +80,66 @@ internal partial class Module1
         return result;
     }
 
-    unsafe static internal FNELicense** LicenseVectorLast(std.LicenseVectorAlloc* a)
+    unsafe static internal FNELicense** LicenseVectorLast(std.LicenseVectorAlloc* self)
     {
-        return (FNELicense**)((byte*)a + 4);
+        return (FNELicense**)((byte*)self + 4);
     }
 
-    unsafe static internal FNELicense** LicenseVectorFirst(std.LicenseVectorAlloc* a)
+    unsafe static internal FNELicense** LicenseVectorFirst(std.LicenseVectorAlloc* self)
     {
-        return (FNELicense**)a;
+        return (FNELicense**)self;
     }
 
-    unsafe static internal std.LicenseVectorAlloc* ConstructLicenseVectorAlloc(std.LicenseVectorAlloc* a)
+    unsafe static internal std.LicenseVectorAlloc* ConstructLicenseVectorAlloc(std.LicenseVectorAlloc* self)
     {
-        *(int*)a = 0;
-        *(int*)((byte*)a + 4) = 0;
-        *(int*)((byte*)a + 8) = 0;
-        return a;
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        *(int*)((byte*)self + 8) = 0;
+        return self;
     }
 
-    unsafe static internal std.NarrowStringConstIterator* NarrowIteratorSubtract(std.NarrowStringConstIterator* a, int _Off)
+    unsafe static internal std.NarrowStringConstIterator* NarrowIteratorSubtract(std.NarrowStringConstIterator* self, int _Off)
     {
-        *(sbyte**)a -= _Off;
-        return a;
+        *(sbyte**)self -= _Off;
+        return self;
     }
 
-    unsafe static internal std.NarrowStringIterator* NarrowIteratorSubtract(std.NarrowStringIterator* a, int _Off)
+    unsafe static internal std.NarrowStringIterator* NarrowIteratorSubtract(std.NarrowStringIterator* self, int _Off)
     {
-        *(sbyte**)a -= _Off;
-        return a;
+        *(sbyte**)self -= _Off;
+        return self;
     }
 
-    unsafe static internal void WideStringInitEmpty(std.WideString* a)
+    unsafe static internal void WideStringInitEmpty(std.WideString* self)
     {
-        std.WideStringVal* val = (std.WideStringVal*)a;
+        std.WideStringVal* val = (std.WideStringVal*)self;
         *(int*)((byte*)val + 16) = 0;
         *(int*)((byte*)val + 20) = 7;
         *(char*)val = '\0';
     }
 
-    unsafe static internal void WideStringGrowByCopy(std.WideStringGrowByLambda* a, char* _New_ptr, char* _Old_ptr, uint _Old_size, [MarshalAs(UnmanagedType.U2)] char _Ch)
+    unsafe static internal void WideStringGrowByCopy(std.WideStringGrowByLambda* self, char* _New_ptr, char* _Old_ptr, uint _Old_size, [MarshalAs(UnmanagedType.U2)] char _Ch)
     {
         memcpy(_New_ptr, _Old_ptr, _Old_size * 2);
         _New_ptr[_Old_size] = _Ch;
         _New_ptr[_Old_size + 1] = '\0';
     }
 
-    unsafe static internal std.WideString* WideStringAssign(std.WideString* a, char* _Ptr)
+    unsafe static internal std.WideString* WideStringAssign(std.WideString* self, char* _Ptr)
     {
         uint count = wcslen(_Ptr);
-        return WideStringAssign(a, _Ptr, count);
+        return WideStringAssign(self, _Ptr, count);
     }
 
-    unsafe static internal void WideStringReallocateForCopy(std.WideStringReallocateForLambda* a, char* _New_ptr, uint _Count, char* _Ptr)
+    unsafe static internal void WideStringReallocateForCopy(std.WideStringReallocateForLambda* self, char* _New_ptr, uint _Count, char* _Ptr)
     {
         memcpy(_New_ptr, _Ptr, _Count * 2);
         _New_ptr[_Count] = '\0';
     }
 
-    unsafe static internal void WideStringMoveConstruct(std.WideString* a, std.WideString* _Right, std.TrueTag tag)
+    unsafe static internal void WideStringMoveConstruct(std.WideString* self, std.WideString* _Right, std.TrueTag tag)
     {
-        memcpy(a, _Right, 24);
+        memcpy(self, _Right, 24);
 
         std.WideStringVal* right = (std.WideStringVal*)_Right;
         *(int*)((byte*)right + 16) = 0;
@@ -147,88 +147,88 @@ internal partial class Module1
         *(char*)right = '\0';
     }
 
-    unsafe static internal FNELicense** LicenseVectorEnd(std.LicenseVectorAlloc* a)
+    unsafe static internal FNELicense** LicenseVectorEnd(std.LicenseVectorAlloc* self)
     {
-        return (FNELicense**)((byte*)a + 8);
+        return (FNELicense**)((byte*)self + 8);
     }
 
-    unsafe static internal FNELicense** LicenseVectorLastConst(std.LicenseVectorAlloc* a)
+    unsafe static internal FNELicense** LicenseVectorLastConst(std.LicenseVectorAlloc* self)
     {
-        return (FNELicense**)((byte*)a + 4);
+        return (FNELicense**)((byte*)self + 4);
     }
 
-    unsafe static internal FNELicense** LicenseVectorFirstConst(std.LicenseVectorAlloc* a)
+    unsafe static internal FNELicense** LicenseVectorFirstConst(std.LicenseVectorAlloc* self)
     {
-        return (FNELicense**)a;
+        return (FNELicense**)self;
     }
 
-    unsafe static internal std.LicenseVectorVal* GetLicenseVectorVal(std.LicenseVectorAlloc* a)
+    unsafe static internal std.LicenseVectorVal* GetLicenseVectorVal(std.LicenseVectorAlloc* self)
     {
-        return (std.LicenseVectorVal*)a;
+        return (std.LicenseVectorVal*)self;
     }
 
-    unsafe static internal std.LicenseAllocator* GetLicenseAllocator(std.LicenseVectorAlloc* a)
+    unsafe static internal std.LicenseAllocator* GetLicenseAllocator(std.LicenseVectorAlloc* self)
     {
-        return (std.LicenseAllocator*)a;
+        return (std.LicenseAllocator*)self;
     }
 
-    unsafe static internal void DestroyLicenseVectorAlloc(std.LicenseVectorAlloc* a)
+    unsafe static internal void DestroyLicenseVectorAlloc(std.LicenseVectorAlloc* self)
     {
     }
 
-    unsafe static internal uint LicenseVectorCapacity(std.LicenseVector* a)
+    unsafe static internal uint LicenseVectorCapacity(std.LicenseVector* self)
     {
-        return (uint)((*(int*)((byte*)a + 8) - *(int*)a) / 88);
+        return (uint)((*(int*)((byte*)self + 8) - *(int*)self) / 88);
     }
 
-    unsafe static internal void DeallocateLicenses(std.LicenseAllocator* a, FNELicense* _Ptr, uint _Count)
+    unsafe static internal void DeallocateLicenses(std.LicenseAllocator* self, FNELicense* _Ptr, uint _Count)
     {
         DeallocateBytes(_Ptr, _Count, 88);
     }
 
-    unsafe static internal char* WideStringValData(std.WideStringVal* a)
+    unsafe static internal char* WideStringValData(std.WideStringVal* self)
     {
-        char* p = (char*)a;
-        if (*(uint*)((byte*)a + 20) >= 8)
-            p = *(char**)a;
+        char* p = (char*)self;
+        if (*(uint*)((byte*)self + 20) >= 8)
+            p = *(char**)self;
         return p;
     }
 
-    unsafe static internal std.NarrowStringConstIterator* NarrowIteratorAdd(std.NarrowStringConstIterator* a, int _Off)
+    unsafe static internal std.NarrowStringConstIterator* NarrowIteratorAdd(std.NarrowStringConstIterator* self, int _Off)
     {
-        *(sbyte**)a += _Off;
-        return a;
+        *(sbyte**)self += _Off;
+        return self;
     }
 
-    unsafe static internal std.NarrowStringIterator* NarrowIteratorAdd(std.NarrowStringIterator* a, int _Off)
+    unsafe static internal std.NarrowStringIterator* NarrowIteratorAdd(std.NarrowStringIterator* self, int _Off)
     {
-        *(sbyte**)a += _Off;
-        return a;
+        *(sbyte**)self += _Off;
+        return self;
     }
 
-    unsafe static internal std.LicenseVectorVal* GetPairVal(std.LicenseVectorPair* a)
+    unsafe static internal std.LicenseVectorVal* GetPairVal(std.LicenseVectorPair* self)
     {
-        return (std.LicenseVectorVal*)a;
+        return (std.LicenseVectorVal*)self;
     }
 
-    unsafe static internal std.LicenseAllocator* GetPairAllocator(std.LicenseVectorPair* a)
+    unsafe static internal std.LicenseAllocator* GetPairAllocator(std.LicenseVectorPair* self)
     {
-        return (std.LicenseAllocator*)a;
+        return (std.LicenseAllocator*)self;
     }
 
-    unsafe static internal FNELicense** LicenseVectorEndConst(std.LicenseVectorAlloc* a)
+    unsafe static internal FNELicense** LicenseVectorEndConst(std.LicenseVectorAlloc* self)
     {
-        return (FNELicense**)((byte*)a + 8);
+        return (FNELicense**)((byte*)self + 8);
     }
 
-    unsafe static internal std.LicenseVectorVal* GetLicenseVectorValConst(std.LicenseVectorAlloc* a)
+    unsafe static internal std.LicenseVectorVal* GetLicenseVectorValConst(std.LicenseVectorAlloc* self)
     {
-        return (std.LicenseVectorVal*)a;
+        return (std.LicenseVectorVal*)self;
     }
 
-    unsafe static internal std.LicenseVectorVal* GetPairValConst(std.LicenseVectorPair* a)
+    unsafe static internal std.LicenseVectorVal* GetPairValConst(std.LicenseVectorPair* self)
     {
-        return (std.LicenseVectorVal*)a;
+        return (std.LicenseVectorVal*)self;
     }
 
     static internal void NoOp()
@@ -255,25 +255,25 @@ internal partial class Module1
         return _Ptr;
     }
 
-    unsafe static internal std.LicenseVectorPair* ConstructLicenseVectorPair(std.LicenseVectorPair* a, std._Zero_then_variadic_args_t tag)
+    unsafe static internal std.LicenseVectorPair* ConstructLicenseVectorPair(std.LicenseVectorPair* self, std._Zero_then_variadic_args_t tag)
     {
-        *(int*)a = 0;
-        *(int*)((byte*)a + 4) = 0;
-        *(int*)((byte*)a + 8) = 0;
-        return a;
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        *(int*)((byte*)self + 8) = 0;
+        return self;
     }
 
-    unsafe static internal std.WideString* WideStringReallocateGrowBy(std.WideString* a, uint _Size_increase, std.WideStringGrowByLambda _Fn, [MarshalAs(UnmanagedType.U2)] char _Ch)
+    unsafe static internal std.WideString* WideStringReallocateGrowBy(std.WideString* self, uint _Size_increase, std.WideStringGrowByLambda _Fn, [MarshalAs(UnmanagedType.U2)] char _Ch)
     {
-        std.WideStringVal* val = (std.WideStringVal*)a;
+        std.WideStringVal* val = (std.WideStringVal*)self;
         uint oldSize = *(uint*)((byte*)val + 16);
 
-        if (WideStringMaxSize(a) - oldSize < _Size_increase)
+        if (WideStringMaxSize(self) - oldSize < _Size_increase)
             ThrowLengthError();
 
         uint newSize = oldSize + _Size_increase;
         uint oldCapacity = *(uint*)((byte*)val + 20);
-        uint newCapacity = WideStringCalculateGrowth(a, newSize);
+        uint newCapacity = WideStringCalculateGrowth(self, newSize);
         char* newPtr = (char*)AllocateBytes(newCapacity + 1, 2, true);
 
         *(int*)((byte*)val + 16) = (int)newSize;
@@ -295,17 +295,17 @@ internal partial class Module1
         }
         *(char**)val = newPtr;
 
-        return a;
+        return self;
     }
 
-    unsafe static internal std.WideString* WideStringReallocateFor(std.WideString* a, uint _New_size, std.WideStringReallocateForLambda _Fn, char* _Ptr)
+    unsafe static internal std.WideString* WideStringReallocateFor(std.WideString* self, uint _New_size, std.WideStringReallocateForLambda _Fn, char* _Ptr)
     {
-        if (_New_size > WideStringMaxSize(a))
+        if (_New_size > WideStringMaxSize(self))
             ThrowLengthError();
 
-        std.WideStringVal* val = (std.WideStringVal*)a;
+        std.WideStringVal* val = (std.WideStringVal*)self;
         uint oldCapacity = *(uint*)((byte*)val + 20);
-        uint newCapacity = WideStringCalculateGrowth(a, _New_size);
+        uint newCapacity = WideStringCalculateGrowth(self, _New_size);
         char* newPtr = (char*)AllocateBytes(newCapacity + 1, 2, true);
 
         *(int*)((byte*)val + 16) = (int)_New_size;
@@ -318,7 +318,7 @@ internal partial class Module1
             DeallocateBytes(*(char**)val, oldCapacity + 1, 2);
         *(char**)val = newPtr;
 
-        return a;
+        return self;
     }
 
     unsafe static internal std.WideStringVal* AddressOfWideStringVal(std.WideStringVal* _Val)
@@ -326,25 +326,25 @@ internal partial class Module1
         return _Val;
     }
 
-    unsafe static internal std.LicenseVectorVal* ConstructLicenseVectorVal(std.LicenseVectorVal* a)
+    unsafe static internal std.LicenseVectorVal* ConstructLicenseVectorVal(std.LicenseVectorVal* self)
     {
-        *(int*)a = 0;
-        *(int*)((byte*)a + 4) = 0;
-        *(int*)((byte*)a + 8) = 0;
-        return a;
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        *(int*)((byte*)self + 8) = 0;
+        return self;
     }
 
-    unsafe static internal std.LicenseAllocator* ConstructLicenseAllocator(std.LicenseAllocator* a)
+    unsafe static internal std.LicenseAllocator* ConstructLicenseAllocator(std.LicenseAllocator* self)
     {
-        return a;
+        return self;
     }
 
-    unsafe static internal uint NarrowStringCapacity(std.NarrowString* a)
+    unsafe static internal uint NarrowStringCapacity(std.NarrowString* self)
     {
-        return *(uint*)((byte*)a + 20);
+        return *(uint*)((byte*)self + 20);
     }
 
-    unsafe static internal std.NarrowString* NarrowStringInsert(std.NarrowString* a, uint _Off, std.NarrowString* _Right)
+    unsafe static internal std.NarrowString* NarrowStringInsert(std.NarrowString* self, uint _Off, std.NarrowString* _Right)
     {
         std.NarrowStringVal* right = (std.NarrowStringVal*)_Right;
         sbyte* data = (sbyte*)right;
@@ -352,12 +352,12 @@ internal partial class Module1
         if (*(uint*)((byte*)right + 20) >= 16)
             data = *(sbyte**)right;
 
-        return NarrowStringInsert(a, _Off, data, *(uint*)((byte*)right + 16));
+        return NarrowStringInsert(self, _Off, data, *(uint*)((byte*)right + 16));
     }
 
-    unsafe static internal std.WideStringAllocator* GetWideStringAllocator(std.WideStringAllocator* a)
+    unsafe static internal std.WideStringAllocator* GetWideStringAllocator(std.WideStringAllocator* self)
     {
-        return a;
+        return self;
     }
 
     unsafe static internal FNELicense* ForwardLicensePointer(FNELicense* _Ptr)
@@ -365,34 +365,34 @@ internal partial class Module1
         return _Ptr;
     }
 
-    unsafe static internal void ActivationRegEntryAssign(ActivationRegEntry* a, ActivationRegEntry* rhs)
+    unsafe static internal void ActivationRegEntryAssign(ActivationRegEntry* self, ActivationRegEntry* rhs)
     {
-        UserInfoAssign((UserInfo*)((byte*)a + 48), (UserInfo*)((byte*)rhs + 48));
-        NarrowStringAssign((std.NarrowString*)((byte*)a + 24), (std.NarrowString*)((byte*)rhs + 24));
-        NarrowStringAssign((std.NarrowString*)a, (std.NarrowString*)rhs);
-        *(long*)((byte*)a + 144) = *(long*)((byte*)rhs + 144);
-        *((byte*)a + 152) = *((byte*)rhs + 152);
-        *((byte*)a + 153) = *((byte*)rhs + 153);
-        *((byte*)a + 154) = *((byte*)rhs + 154);
-        *(long*)((byte*)a + 160) = *(long*)((byte*)rhs + 160);
+        UserInfoAssign((UserInfo*)((byte*)self + 48), (UserInfo*)((byte*)rhs + 48));
+        NarrowStringAssign((std.NarrowString*)((byte*)self + 24), (std.NarrowString*)((byte*)rhs + 24));
+        NarrowStringAssign((std.NarrowString*)self, (std.NarrowString*)rhs);
+        *(long*)((byte*)self + 144) = *(long*)((byte*)rhs + 144);
+        *((byte*)self + 152) = *((byte*)rhs + 152);
+        *((byte*)self + 153) = *((byte*)rhs + 153);
+        *((byte*)self + 154) = *((byte*)rhs + 154);
+        *(long*)((byte*)self + 160) = *(long*)((byte*)rhs + 160);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    unsafe static internal bool ActivationRegEntryEquals(ActivationRegEntry* a, ActivationRegEntry* rhs)
+    unsafe static internal bool ActivationRegEntryEquals(ActivationRegEntry* self, ActivationRegEntry* rhs)
     {
-        return NarrowStringEquals((std.NarrowString*)((byte*)a + 24), (std.NarrowString*)((byte*)rhs + 24))
-            && *((byte*)a + 152) == *((byte*)rhs + 152)
-            && *(long*)((byte*)a + 144) == *(long*)((byte*)rhs + 144)
-            && *((byte*)a + 154) == *((byte*)rhs + 154)
-            && *(long*)((byte*)a + 160) == *(long*)((byte*)rhs + 160);
+        return NarrowStringEquals((std.NarrowString*)((byte*)self + 24), (std.NarrowString*)((byte*)rhs + 24))
+            && *((byte*)self + 152) == *((byte*)rhs + 152)
+            && *(long*)((byte*)self + 144) == *(long*)((byte*)rhs + 144)
+            && *((byte*)self + 154) == *((byte*)rhs + 154)
+            && *(long*)((byte*)self + 160) == *(long*)((byte*)rhs + 160);
     }
 
-    unsafe static internal void UserInfoAssign(UserInfo* a, UserInfo* rhs)
+    unsafe static internal void UserInfoAssign(UserInfo* self, UserInfo* rhs)
     {
-        NarrowStringAssign((std.NarrowString*)a, (std.NarrowString*)rhs);
-        NarrowStringAssign((std.NarrowString*)((byte*)a + 24), (std.NarrowString*)((byte*)rhs + 24));
-        NarrowStringAssign((std.NarrowString*)((byte*)a + 48), (std.NarrowString*)((byte*)rhs + 48));
-        NarrowStringAssign((std.NarrowString*)((byte*)a + 72), (std.NarrowString*)((byte*)rhs + 72));
+        NarrowStringAssign((std.NarrowString*)self, (std.NarrowString*)rhs);
+        NarrowStringAssign((std.NarrowString*)((byte*)self + 24), (std.NarrowString*)((byte*)rhs + 24));
+        NarrowStringAssign((std.NarrowString*)((byte*)self + 48), (std.NarrowString*)((byte*)rhs + 48));
+        NarrowStringAssign((std.NarrowString*)((byte*)self + 72), (std.NarrowString*)((byte*)rhs + 72));
     }
 
     unsafe static internal string GetString(std.NarrowString* str)
@@ -635,43 +635,43 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    unsafe static internal bool LicenseEquals(FNELicense* a, FNELicense* rhs)
+    unsafe static internal bool LicenseEquals(FNELicense* self, FNELicense* rhs)
     {
-        return NarrowStringEquals((std.NarrowString*)a, (std.NarrowString*)rhs)
-            && NarrowStringEquals((std.NarrowString*)((byte*)a + 24), (std.NarrowString*)((byte*)rhs + 24));
+        return NarrowStringEquals((std.NarrowString*)self, (std.NarrowString*)rhs)
+            && NarrowStringEquals((std.NarrowString*)((byte*)self + 24), (std.NarrowString*)((byte*)rhs + 24));
     }
 
-    unsafe static internal std.NarrowString* GetLicenseName(FNELicense* a)
+    unsafe static internal std.NarrowString* GetLicenseName(FNELicense* self)
     {
-        return (std.NarrowString*)a;
+        return (std.NarrowString*)self;
     }
 
-    unsafe static internal std.NarrowString* GetLicenseVersion(FNELicense* a)
+    unsafe static internal std.NarrowString* GetLicenseVersion(FNELicense* self)
     {
-        return (std.NarrowString*)((byte*)a + 24);
-    }
-
-    [return: MarshalAs(UnmanagedType.U1)]
-    unsafe static internal bool IsLicenseSuccess(FNELicense* a)
-    {
-        return *((byte*)a + 48) != 0;
-    }
-
-    unsafe static internal tm* GetLicenseDateTime(FNELicense* a)
-    {
-        return (tm*)((byte*)a + 52);
+        return (std.NarrowString*)((byte*)self + 24);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    unsafe static internal bool IsLicenseTimedOut(FNELicense* a)
+    unsafe static internal bool IsLicenseSuccess(FNELicense* self)
     {
-        return *((byte*)a + 49) != 0;
+        return *((byte*)self + 48) != 0;
     }
 
-    unsafe static internal void DestroyLicenseContainerMember(std.LicenseContainer* a)
+    unsafe static internal tm* GetLicenseDateTime(FNELicense* self)
     {
-        TidyLicenseContainer((std.LicenseContainer*)((byte*)a + 112));
-        DestroyLicenseContainerBase((std.LicenseContainerBase*)((byte*)a + 112));
+        return (tm*)((byte*)self + 52);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    unsafe static internal bool IsLicenseTimedOut(FNELicense* self)
+    {
+        return *((byte*)self + 49) != 0;
+    }
+
+    unsafe static internal void DestroyLicenseContainerMember(std.LicenseContainer* self)
+    {
+        TidyLicenseContainer((std.LicenseContainer*)((byte*)self + 112));
+        DestroyLicenseContainerBase((std.LicenseContainerBase*)((byte*)self + 112));
     }
 
     unsafe static internal DosPath* InitializeDosPath(DosPath* _this, DosPath.DefaultBehaviorType fDefaultMissingParts)

@@ -104,18 +104,18 @@ internal partial class Module1 {
 		FreeNative(ptr);
 	}
 
-	internal unsafe static std.NarrowString* StringInit(std.NarrowString* this_) {
-		NativeStringInit(this_, 1);
-		return this_;
+	internal unsafe static std.NarrowString* StringInit(std.NarrowString* self) {
+		NativeStringInit(self, 1);
+		return self;
 	}
 
-	internal unsafe static std.NarrowString* StringAssign(std.NarrowString* this_, sbyte* _Ptr, uint _Count) {
-		NativeStringAssign(this_, _Ptr, _Count, 1);
-		return this_;
+	internal unsafe static std.NarrowString* StringAssign(std.NarrowString* self, sbyte* _Ptr, uint _Count) {
+		NativeStringAssign(self, _Ptr, _Count, 1);
+		return self;
 	}
 
-	internal unsafe static void StringPushBack(std.NarrowString* this_, sbyte _Ch) {
-		NativeStringReplace(this_, *(uint*)((byte*)this_+16), 0u, &_Ch, 1u, 1);
+	internal unsafe static void StringPushBack(std.NarrowString* self, sbyte _Ch) {
+		NativeStringReplace(self, *(uint*)((byte*)self+16), 0u, &_Ch, 1u, 1);
 	}
 
 	internal unsafe static std.NarrowString* StringReplace(std.NarrowString* str, uint _Off, uint _N0, sbyte* _Ptr, uint _Count) {
@@ -166,10 +166,10 @@ internal partial class Module1 {
 		return CopyConstructLicenses(_First, _Last, _Dest, allocator);
 	}
 
-	internal unsafe static void ClearAndReserveLicenses(std.LicenseVector* dis, uint _Newsize) {
-		uint capacity=LicenseCapacity(dis);
+	internal unsafe static void ClearAndReserveLicenses(std.LicenseVector* self, uint _Newsize) {
+		uint capacity=LicenseCapacity(self);
 		uint newCapacity=Math.Max(_Newsize, capacity+capacity/2);
-		ChangeLicenseArray(dis, (FNELicense*)AllocateRecords(newCapacity, 88u), 0u, newCapacity);
+		ChangeLicenseArray(self, (FNELicense*)AllocateRecords(newCapacity, 88u), 0u, newCapacity);
 	}
 
 	// A vector of records at 0 (first), 4 (last) and 8 (end); an SKU_FNELicense (104 bytes)
@@ -197,26 +197,26 @@ internal partial class Module1 {
 		vec[2]=newVec+newCapacity*recordSize;
 	}
 
-	internal unsafe static void EmplaceLicenseReallocate(std.LicenseVector* dis, FNELicense* _Whereptr, FNELicense* _Val) {
-		EmplaceRecordReallocate((byte**)dis, (byte*)_Whereptr, (byte*)_Val, 88);
+	internal unsafe static void EmplaceLicenseReallocate(std.LicenseVector* self, FNELicense* _Whereptr, FNELicense* _Val) {
+		EmplaceRecordReallocate((byte**)self, (byte*)_Whereptr, (byte*)_Val, 88);
 	}
 
-	internal unsafe static void EmplaceSkuReallocate(std.SkuList* this_, SKU_FNELicense* _Whereptr, SKU_FNELicense* _Val) {
-		EmplaceRecordReallocate((byte**)this_, (byte*)_Whereptr, (byte*)_Val, 104);
+	internal unsafe static void EmplaceSkuReallocate(std.SkuList* self, SKU_FNELicense* _Whereptr, SKU_FNELicense* _Val) {
+		EmplaceRecordReallocate((byte**)self, (byte*)_Whereptr, (byte*)_Val, 104);
 	}
 
-	internal unsafe static void EmplaceBackSkuUnchecked(std.SkuList* this_, SKU_FNELicense* _Val) {
-		byte** lastSlot=(byte**)((byte*)this_+4);
+	internal unsafe static void EmplaceBackSkuUnchecked(std.SkuList* self, SKU_FNELicense* _Val) {
+		byte** lastSlot=(byte**)((byte*)self+4);
 		NativeRecordCopy(*lastSlot, (byte*)_Val, 104, 88, 24);
 		*lastSlot+=104;
 	}
 
-	internal unsafe static void TidySkus(std.SkuList* this_) {
-		byte** vec=(byte**)this_;
+	internal unsafe static void TidySkus(std.SkuList* self) {
+		byte** vec=(byte**)self;
 		if (vec[0]!=null) {
 			NativeRecordsDestroy(vec[0], vec[1], 104, 88, 24);
 			DeletePointer(vec[0]);
 		}
-		InitSkuList(this_);
+		InitSkuList(self);
 	}
 }

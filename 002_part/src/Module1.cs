@@ -247,16 +247,16 @@ internal partial class Module1 {
 		return _mktime64(_Tm);
 	}
 
-	internal unsafe static bool is_not_equal_to(FNELicense* this_,FNELicense* rhs) {
-		return !AreLicensesEqual(this_,rhs);
+	internal unsafe static bool is_not_equal_to(FNELicense* self,FNELicense* rhs) {
+		return !AreLicensesEqual(self,rhs);
 	}
 
-	internal unsafe static void SetExpDate(FNELicense* this_,bool* exp) {
-		*((byte*)this_+48)=*(byte*)exp;
+	internal unsafe static void SetExpDate(FNELicense* self,bool* exp) {
+		*((byte*)self+48)=*(byte*)exp;
 	}
 
-	internal unsafe static bool IsCustomSKUorInternational(FNEActivation* this_) {
-		return *((byte*)this_+4)!=0;
+	internal unsafe static bool IsCustomSKUorInternational(FNEActivation* self) {
+		return *((byte*)self+4)!=0;
 	}
 
 	internal unsafe static cs.CriticalSection* InitCriticalSection(cs.CriticalSection* _This) {
@@ -264,86 +264,86 @@ internal partial class Module1 {
 		return _This;
 	}
 
-	internal unsafe static void DestroyCriticalSection(cs.CriticalSection* this_) {
-		DeleteCriticalSection((_RTL_CRITICAL_SECTION*)this_);
+	internal unsafe static void DestroyCriticalSection(cs.CriticalSection* self) {
+		DeleteCriticalSection((_RTL_CRITICAL_SECTION*)self);
 	}
 
-	internal unsafe static void Enter(cs.CriticalSection* this_) {
-		EnterCriticalSection((_RTL_CRITICAL_SECTION*)this_);
+	internal unsafe static void Enter(cs.CriticalSection* self) {
+		EnterCriticalSection((_RTL_CRITICAL_SECTION*)self);
 	}
 
-	internal unsafe static void Leave(cs.CriticalSection* this_) {
-		LeaveCriticalSection((_RTL_CRITICAL_SECTION*)this_);
+	internal unsafe static void Leave(cs.CriticalSection* self) {
+		LeaveCriticalSection((_RTL_CRITICAL_SECTION*)self);
 	}
 
-	internal unsafe static cs.CriticalSectionLocker* InitCriticalSectionLocker(cs.CriticalSectionLocker* this_,cs.CriticalSection* cs) {
-		*(void**)this_=cs;
-		EnterCriticalSection(*(_RTL_CRITICAL_SECTION**)this_);
-		return this_;
+	internal unsafe static cs.CriticalSectionLocker* InitCriticalSectionLocker(cs.CriticalSectionLocker* self,cs.CriticalSection* cs) {
+		*(void**)self=cs;
+		EnterCriticalSection(*(_RTL_CRITICAL_SECTION**)self);
+		return self;
 	}
 
-	internal unsafe static void ReleaseCriticalSectionLocker(cs.CriticalSectionLocker* this_) {
-		if (*(void**)this_!=null) {
-			LeaveCriticalSection(*(_RTL_CRITICAL_SECTION**)this_);
+	internal unsafe static void ReleaseCriticalSectionLocker(cs.CriticalSectionLocker* self) {
+		if (*(void**)self!=null) {
+			LeaveCriticalSection(*(_RTL_CRITICAL_SECTION**)self);
 		}
 	}
 
-	internal unsafe static void PushBackLicense(std.LicenseVector* dis,FNELicense* _Val) {
-		EmplaceBackLicense(dis,_Val);
+	internal unsafe static void PushBackLicense(std.LicenseVector* self,FNELicense* _Val) {
+		EmplaceBackLicense(self,_Val);
 	}
 
-	internal unsafe static void EmplaceBackLicense(std.LicenseVector* dis,FNELicense* V) {
-		FNELicense** lastSlot=(FNELicense**)((byte*)dis+4);
-		if (*lastSlot!=*(FNELicense**)((byte*)dis+8)) {
+	internal unsafe static void EmplaceBackLicense(std.LicenseVector* self,FNELicense* V) {
+		FNELicense** lastSlot=(FNELicense**)((byte*)self+4);
+		if (*lastSlot!=*(FNELicense**)((byte*)self+8)) {
 			ConstructLicenseCopy(*lastSlot,V);
 			*lastSlot=(FNELicense*)((byte*)*lastSlot+88);
 		} else {
-			EmplaceLicenseReallocate(dis,*lastSlot,V);
+			EmplaceLicenseReallocate(self,*lastSlot,V);
 		}
 	}
 
-	internal unsafe static void EmplaceBackLicenseUnchecked(std.LicenseVector* dis,FNELicense* V) {
-		FNELicense** lastSlot=(FNELicense**)((byte*)dis+4);
+	internal unsafe static void EmplaceBackLicenseUnchecked(std.LicenseVector* self,FNELicense* V) {
+		FNELicense** lastSlot=(FNELicense**)((byte*)self+4);
 		ConstructLicenseCopy(*lastSlot,V);
 		*lastSlot=(FNELicense*)((byte*)*lastSlot+88);
 	}
 
-	internal unsafe static sbyte* StringEnd(std.NarrowString* this_) {
-		sbyte* adr=(sbyte*)this_;
-		if (16u<=*(uint*)((byte*)this_+20)) {
-			adr=*(sbyte**)this_;
+	internal unsafe static sbyte* StringEnd(std.NarrowString* self) {
+		sbyte* adr=(sbyte*)self;
+		if (16u<=*(uint*)((byte*)self+20)) {
+			adr=*(sbyte**)self;
 		}
-		return adr+*(int*)((byte*)this_+16);
+		return adr+*(int*)((byte*)self+16);
 	}
 
-	internal unsafe static sbyte* StringData(std.NarrowString* this_) {
-		sbyte* adr=(sbyte*)this_;
-		if (16u<=*(uint*)((byte*)this_+20)) {
-			adr=*(sbyte**)this_;
+	internal unsafe static sbyte* StringData(std.NarrowString* self) {
+		sbyte* adr=(sbyte*)self;
+		if (16u<=*(uint*)((byte*)self+20)) {
+			adr=*(sbyte**)self;
 		}
 		return adr;
 	}
 
-	internal unsafe static std.NarrowString* StringAppendChar(std.NarrowString* this_,sbyte _Ch) {
-		StringPushBack(this_,_Ch);
-		return this_;
+	internal unsafe static std.NarrowString* StringAppendChar(std.NarrowString* self,sbyte _Ch) {
+		StringPushBack(self,_Ch);
+		return self;
 	}
 
-	internal unsafe static void DestroyLicenseRange(std.LicenseVector* this_,FNELicense* _First,FNELicense* _Last) {
+	internal unsafe static void DestroyLicenseRange(std.LicenseVector* self,FNELicense* _First,FNELicense* _Last) {
 	}
 
-	internal unsafe static void CopyConstructLicenseVector(std.LicenseVector* this_,std.LicenseVector* _Right,std.ej tag) {
-		CopyAllocator((std.LicenseAllocator*)this_,(std.LicenseAllocator*)_Right);
-		InitSkuList((std.SkuList*)this_);
+	internal unsafe static void CopyConstructLicenseVector(std.LicenseVector* self,std.LicenseVector* _Right,std.ej tag) {
+		CopyAllocator((std.LicenseAllocator*)self,(std.LicenseAllocator*)_Right);
+		InitSkuList((std.SkuList*)self);
 		FNELicense* last=*(FNELicense**)((byte*)_Right+4);
 		FNELicense* first=*(FNELicense**)_Right;
-		AssignLicenses(this_,first,last,default(std.forward_iterator_tag));
+		AssignLicenses(self,first,last,default(std.forward_iterator_tag));
 	}
 
-	internal unsafe static void MoveConstructLicenseVector(std.LicenseVector* this_,std.LicenseVector* _Right,std.ei tag) {
-		*(int*)this_=*(int*)_Right;
-		*(int*)((byte*)this_+4)=*(int*)((byte*)_Right+4);
-		*(int*)((byte*)this_+8)=*(int*)((byte*)_Right+8);
+	internal unsafe static void MoveConstructLicenseVector(std.LicenseVector* self,std.LicenseVector* _Right,std.ei tag) {
+		*(int*)self=*(int*)_Right;
+		*(int*)((byte*)self+4)=*(int*)((byte*)_Right+4);
+		*(int*)((byte*)self+8)=*(int*)((byte*)_Right+8);
 		*(int*)_Right=0;
 		*(int*)((byte*)_Right+4)=0;
 		*(int*)((byte*)_Right+8)=0;
@@ -371,20 +371,20 @@ internal partial class Module1 {
 	internal unsafe static void CopyAllocator(std.LicenseAllocator* _Left,std.LicenseAllocator* _Right) {
 	}
 
-	internal unsafe static void AssignLicenseRange(std.LicenseVector* dis,FNELicense* _First,FNELicense* _Last) {
-		AssignLicenses(dis,_First,_Last,default(std.forward_iterator_tag));
+	internal unsafe static void AssignLicenseRange(std.LicenseVector* self,FNELicense* _First,FNELicense* _Last) {
+		AssignLicenses(self,_First,_Last,default(std.forward_iterator_tag));
 	}
 
 	internal unsafe static FNELicense* DereferenceLicenseIterator(FNELicense** _It) {
 		return *_It;
 	}
 
-	internal unsafe static void ChangeLicenseArray(std.LicenseVector* dis,FNELicense* _Newvec,uint _Newsize,uint _Newcapacity) {
-		FNELicense** firstSlot=(FNELicense**)dis;
-		FNELicense** lastSlot=(FNELicense**)((byte*)dis+4);
-		FNELicense** endSlot=(FNELicense**)((byte*)dis+8);
+	internal unsafe static void ChangeLicenseArray(std.LicenseVector* self,FNELicense* _Newvec,uint _Newsize,uint _Newcapacity) {
+		FNELicense** firstSlot=(FNELicense**)self;
+		FNELicense** lastSlot=(FNELicense**)((byte*)self+4);
+		FNELicense** endSlot=(FNELicense**)((byte*)self+8);
 		if (*firstSlot!=null) {
-			DestroyLicenses(*firstSlot,*lastSlot,(std.LicenseAllocator*)dis);
+			DestroyLicenses(*firstSlot,*lastSlot,(std.LicenseAllocator*)self);
 			uint num=(uint)(((byte*)*endSlot-(byte*)*firstSlot)/88);
 			DeallocateLicenses((void*)*firstSlot,num*88u);
 		}
@@ -393,16 +393,16 @@ internal partial class Module1 {
 		*endSlot=(FNELicense*)((byte*)_Newvec+(int)_Newcapacity*88);
 	}
 
-	internal unsafe static FNELicense* UninitializedCopyLicenses(std.LicenseVector* dis,FNELicense* _First,FNELicense* _Last,FNELicense* _Dest) {
-		return CopyConstructLicenses(_First,_Last,_Dest,(std.LicenseAllocator*)dis);
+	internal unsafe static FNELicense* UninitializedCopyLicenses(std.LicenseVector* self,FNELicense* _First,FNELicense* _Last,FNELicense* _Dest) {
+		return CopyConstructLicenses(_First,_Last,_Dest,(std.LicenseAllocator*)self);
 	}
 
-	internal unsafe static void UninitializedCopyLicensesNoResult(std.LicenseVector* dis,FNELicense* _First,FNELicense* _Last,FNELicense* _Dest,std.ei tag) {
-		CopyConstructLicenses(_First,_Last,_Dest,(std.LicenseAllocator*)dis);
+	internal unsafe static void UninitializedCopyLicensesNoResult(std.LicenseVector* self,FNELicense* _First,FNELicense* _Last,FNELicense* _Dest,std.ei tag) {
+		CopyConstructLicenses(_First,_Last,_Dest,(std.LicenseAllocator*)self);
 	}
 
-	internal unsafe static uint LicenseCapacity(std.LicenseVector* dis) {
-		return (uint)((*(int*)((byte*)dis+8)-*(int*)dis)/88);
+	internal unsafe static uint LicenseCapacity(std.LicenseVector* self) {
+		return (uint)((*(int*)((byte*)self+8)-*(int*)self)/88);
 	}
 
 	internal unsafe static uint MaxLicenseCount(std.LicenseAllocator* allocator) {
@@ -412,16 +412,16 @@ internal partial class Module1 {
 	internal unsafe static void DestroyLicensePointerRange(FNELicense** _First,FNELicense** _Last) {
 	}
 
-	internal unsafe static void AssignLicenses(std.LicenseVector* dis,FNELicense* _First,FNELicense* _Last,std.forward_iterator_tag tag) {
+	internal unsafe static void AssignLicenses(std.LicenseVector* self,FNELicense* _First,FNELicense* _Last,std.forward_iterator_tag tag) {
 		uint num=(uint)(int)(((byte*)_Last-(byte*)_First)/88);
-		FNELicense** firstSlot=(FNELicense**)dis;
-		FNELicense** lastSlot=(FNELicense**)((byte*)dis+4);
-		FNELicense** endSlot=(FNELicense**)((byte*)dis+8);
+		FNELicense** firstSlot=(FNELicense**)self;
+		FNELicense** lastSlot=(FNELicense**)((byte*)self+4);
+		FNELicense** endSlot=(FNELicense**)((byte*)self+8);
 		uint num2=(uint)((*(int*)lastSlot-*(int*)firstSlot)/88);
 		if (num>num2) {
 			uint num3=(uint)((*(int*)endSlot-*(int*)firstSlot)/88);
 			if (num>num3) {
-				ClearAndReserveLicenses(dis,num);
+				ClearAndReserveLicenses(self,num);
 				num2=0u;
 			}
 			FNELicense* mid=(FNELicense*)((byte*)_First+(int)(num2*88u));
@@ -432,7 +432,7 @@ internal partial class Module1 {
 				dest=(FNELicense*)((byte*)dest+88);
 				src=(FNELicense*)((byte*)src+88);
 			}
-			*lastSlot=CopyConstructLicenseRange(mid,_Last,*lastSlot,(std.LicenseAllocator*)dis);
+			*lastSlot=CopyConstructLicenseRange(mid,_Last,*lastSlot,(std.LicenseAllocator*)self);
 		} else {
 			FNELicense* newLast=(FNELicense*)((byte*)*firstSlot+(int)(num*88u));
 			FNELicense* dest=*firstSlot;
@@ -442,7 +442,7 @@ internal partial class Module1 {
 				dest=(FNELicense*)((byte*)dest+88);
 				src=(FNELicense*)((byte*)src+88);
 			}
-			DestroyLicenses(newLast,*lastSlot,(std.LicenseAllocator*)dis);
+			DestroyLicenses(newLast,*lastSlot,(std.LicenseAllocator*)self);
 			*lastSlot=newLast;
 		}
 	}
@@ -464,10 +464,10 @@ internal partial class Module1 {
 		return _Dest;
 	}
 
-	internal unsafe static void BackoutEmplaceLicense(std.UninitializedLicenseBackout* this_,FNELicense* _Val) {
-		FNELicense* last=*(FNELicense**)((byte*)this_+4);
+	internal unsafe static void BackoutEmplaceLicense(std.UninitializedLicenseBackout* self,FNELicense* _Val) {
+		FNELicense* last=*(FNELicense**)((byte*)self+4);
 		ConstructLicenseValue(last,_Val);
-		*(int*)((byte*)this_+4)=*(int*)((byte*)this_+4)+88;
+		*(int*)((byte*)self+4)=*(int*)((byte*)self+4)+88;
 	}
 
 	internal unsafe static void AdvanceLicensePointer(FNELicense** _Where,int _Off) {
@@ -486,28 +486,28 @@ internal partial class Module1 {
 		return _Where;
 	}
 
-	internal unsafe static void SelectMBrowserEntry(ProgInfo* this_) {
-		ProgInfo.ValidProductAndLevel* cPtr=*(ProgInfo.ValidProductAndLevel**)this_;
-		ProgInfo.ValidProductAndLevel* cPtrEnd=*(ProgInfo.ValidProductAndLevel**)((byte*)this_+4);
+	internal unsafe static void SelectMBrowserEntry(ProgInfo* self) {
+		ProgInfo.ValidProductAndLevel* cPtr=*(ProgInfo.ValidProductAndLevel**)self;
+		ProgInfo.ValidProductAndLevel* cPtrEnd=*(ProgInfo.ValidProductAndLevel**)((byte*)self+4);
 		while(cPtr!=cPtrEnd) {
 			if (*(LevCode*)((byte*)cPtr+4)==LevCode.Mbrowser) {
-				*(ProdCode*)((byte*)this_+12)=*(ProdCode*)cPtr;
-				*(LevCode*)((byte*)this_+16)=*(LevCode*)((byte*)cPtr+4);
+				*(ProdCode*)((byte*)self+12)=*(ProdCode*)cPtr;
+				*(LevCode*)((byte*)self+16)=*(LevCode*)((byte*)cPtr+4);
 				break;
 			}
 			cPtr=(ProgInfo.ValidProductAndLevel*)((byte*)cPtr+8);
 		}
 	}
 
-	internal unsafe static int ProgInfoOfficeVersion(ProgInfo* this_) {
-		return *(int*)((byte*)this_+28);
+	internal unsafe static int ProgInfoOfficeVersion(ProgInfo* self) {
+		return *(int*)((byte*)self+28);
 	}
 
-	internal unsafe static void SetActivationRegEntryValid(ActivationRegEntry* this_,bool hadExpiredLicense,bool isTrial,long tb) {
-		*(sbyte*)((byte*)this_+144)=1;
-		*(bool*)((byte*)this_+146)=hadExpiredLicense;
-		*(bool*)((byte*)this_+145)=isTrial;
-		*(long*)((byte*)this_+152)=tb;
+	internal unsafe static void SetActivationRegEntryValid(ActivationRegEntry* self,bool hadExpiredLicense,bool isTrial,long tb) {
+		*(sbyte*)((byte*)self+144)=1;
+		*(bool*)((byte*)self+146)=hadExpiredLicense;
+		*(bool*)((byte*)self+145)=isTrial;
+		*(long*)((byte*)self+152)=tb;
 	}
 
 	internal static bool IS_MBROWSER_SIGN_ON() {
@@ -596,77 +596,77 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal unsafe static bool operator_not_equal_to(std.SkuListConstIterator* this_,std.SkuListConstIterator* _Right) {
-		return !(*(int*)this_==*(int*)_Right);
+	internal unsafe static bool operator_not_equal_to(std.SkuListConstIterator* self,std.SkuListConstIterator* _Right) {
+		return !(*(int*)self==*(int*)_Right);
 	}
 
-	internal unsafe static SKU_FNELicense* SkuIteratorValue(std.SkuListConstIterator* this_) {
-		return *(SKU_FNELicense**)this_;
+	internal unsafe static SKU_FNELicense* SkuIteratorValue(std.SkuListConstIterator* self) {
+		return *(SKU_FNELicense**)self;
 	}
 
-	internal unsafe static std.SkuListIterator* GetSkuListEnd(std.SkuList* this_,std.SkuListIterator* _Tmp) {
-		*(SKU_FNELicense**)_Tmp=*(SKU_FNELicense**)((byte*)this_+4);
+	internal unsafe static std.SkuListIterator* GetSkuListEnd(std.SkuList* self,std.SkuListIterator* _Tmp) {
+		*(SKU_FNELicense**)_Tmp=*(SKU_FNELicense**)((byte*)self+4);
 		return _Tmp;
 	}
 
-	internal unsafe static std.SkuListIterator* GetSkuListBegin(std.SkuList* this_,std.SkuListIterator* _Tmp) {
-		*(SKU_FNELicense**)_Tmp=*(SKU_FNELicense**)this_;
+	internal unsafe static std.SkuListIterator* GetSkuListBegin(std.SkuList* self,std.SkuListIterator* _Tmp) {
+		*(SKU_FNELicense**)_Tmp=*(SKU_FNELicense**)self;
 		return _Tmp;
 	}
 
-	internal unsafe static void PushBackSku(std.SkuList* this_,SKU_FNELicense* _Val) {
-		SKU_FNELicense** lastSlot=(SKU_FNELicense**)((byte*)this_+4);
-		if (*lastSlot!=*(SKU_FNELicense**)((byte*)this_+8)) {
-			EmplaceBackSkuUnchecked(this_,_Val);
+	internal unsafe static void PushBackSku(std.SkuList* self,SKU_FNELicense* _Val) {
+		SKU_FNELicense** lastSlot=(SKU_FNELicense**)((byte*)self+4);
+		if (*lastSlot!=*(SKU_FNELicense**)((byte*)self+8)) {
+			EmplaceBackSkuUnchecked(self,_Val);
 		} else {
-			EmplaceSkuReallocate(this_,*lastSlot,_Val);
+			EmplaceSkuReallocate(self,*lastSlot,_Val);
 		}
 	}
 
-	internal unsafe static void EmplaceBackSku(std.SkuList* this_,SKU_FNELicense* _Val) {
-		SKU_FNELicense** lastSlot=(SKU_FNELicense**)((byte*)this_+4);
-		if (*lastSlot!=*(SKU_FNELicense**)((byte*)this_+8)) {
-			EmplaceBackSkuUnchecked(this_,_Val);
+	internal unsafe static void EmplaceBackSku(std.SkuList* self,SKU_FNELicense* _Val) {
+		SKU_FNELicense** lastSlot=(SKU_FNELicense**)((byte*)self+4);
+		if (*lastSlot!=*(SKU_FNELicense**)((byte*)self+8)) {
+			EmplaceBackSkuUnchecked(self,_Val);
 		} else {
-			EmplaceSkuReallocate(this_,*lastSlot,_Val);
+			EmplaceSkuReallocate(self,*lastSlot,_Val);
 		}
 	}
 
-	internal unsafe static void TidySkuList(std.SkuList* this_) {
-		TidySkus(this_);
+	internal unsafe static void TidySkuList(std.SkuList* self) {
+		TidySkus(self);
 	}
 
-	internal unsafe static std.SkuList* InitSkuList(std.SkuList* this_) {
-		*(int*)this_=0;
-		*(int*)((byte*)this_+4)=0;
-		*(int*)((byte*)this_+8)=0;
-		return this_;
+	internal unsafe static std.SkuList* InitSkuList(std.SkuList* self) {
+		*(int*)self=0;
+		*(int*)((byte*)self+4)=0;
+		*(int*)((byte*)self+8)=0;
+		return self;
 	}
 
-	internal unsafe static uint StringFind(std.NarrowString* this_,std.NarrowString* _Right,uint _Off) {
+	internal unsafe static uint StringFind(std.NarrowString* self,std.NarrowString* _Right,uint _Off) {
 		sbyte* rightData=(sbyte*)_Right;
 		if (16u<=*(uint*)((byte*)_Right+20)) {
 			rightData=*(sbyte**)_Right;
 		}
-		sbyte* thisData=(sbyte*)this_;
-		if (16u<=*(uint*)((byte*)this_+20)) {
-			thisData=*(sbyte**)this_;
+		sbyte* thisData=(sbyte*)self;
+		if (16u<=*(uint*)((byte*)self+20)) {
+			thisData=*(sbyte**)self;
 		}
-		return FindInString(thisData,*(uint*)((byte*)this_+16),_Off,rightData,*(uint*)((byte*)_Right+16));
+		return FindInString(thisData,*(uint*)((byte*)self+16),_Off,rightData,*(uint*)((byte*)_Right+16));
 	}
 
-	internal unsafe static std.SkuListIterator* InitSkuIterator(std.SkuListIterator* this_,SKU_FNELicense* _Left,std._Container_base0* container) {
-		*(SKU_FNELicense**)this_=_Left;
-		return this_;
+	internal unsafe static std.SkuListIterator* InitSkuIterator(std.SkuListIterator* self,SKU_FNELicense* _Left,std._Container_base0* container) {
+		*(SKU_FNELicense**)self=_Left;
+		return self;
 	}
 
-	internal unsafe static void DeleteSkuHolder(std.SkuHolder* dis) {
-		if (*(void**)dis!=null) {
-			DeletePointer(*(void**)dis);
+	internal unsafe static void DeleteSkuHolder(std.SkuHolder* self) {
+		if (*(void**)self!=null) {
+			DeletePointer(*(void**)self);
 		}
 	}
 
-	internal unsafe static bool isEqual_SKU(std.SkuListConstIterator* a,std.SkuListConstIterator* b) {
-		return *(int*)a==*(int*)b;
+	internal unsafe static bool isEqual_SKU(std.SkuListConstIterator* self,std.SkuListConstIterator* b) {
+		return *(int*)self==*(int*)b;
 	}
 }

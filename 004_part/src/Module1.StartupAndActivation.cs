@@ -64,17 +64,17 @@ internal partial class Module1
         nativeLoaded = true;
     }
 
-    internal static unsafe void InitializeCurrentDomain(b.LanguageSupport* d)
+    internal static unsafe void InitializeCurrentDomain(b.LanguageSupport* self)
     {
         initProgress = b.Progress.State.Started;
         _initatexit_app_domain();
         if (ShouldRunStartup())
         {
-            InitializeDefaultAppDomain(d);
+            InitializeDefaultAppDomain(self);
         }
         initProgress = b.Progress.State.Succeeded;
         registerProgress = b.Progress.State.Started;
-        SetHandleMessage((HandleSlot*)d, "The C++ module failed to load during registration for the unload events.\n");
+        SetHandleMessage((HandleSlot*)self, "The C++ module failed to load during registration for the unload events.\n");
         b.ModuleUninitializer._ModuleUninitializer.AddHandler(new EventHandler(OnAppDomainUnload));
         registerProgress = b.Progress.State.Succeeded;
         exitCallbackEnabled = 1;
@@ -164,9 +164,9 @@ internal partial class Module1
         RunExitList(ref __onexitbegin_m, ref __onexitend_m, ref __exit_list_size);
     }
 
-    internal static unsafe void ReleaseNodeFacet(std._Fac_node* d)
+    internal static unsafe void ReleaseNodeFacet(std._Fac_node* self)
     {
-        std.locale.facet* released = FacetDecref(*(std.locale.facet**)((byte*)d + 4));
+        std.locale.facet* released = FacetDecref(*(std.locale.facet**)((byte*)self + 4));
         if (released != null)
         {
             delete(released);
@@ -174,7 +174,7 @@ internal partial class Module1
     }
 
     // The licence check: a product needs activation unless the licence service grants the feature of its product and level, at its version.
-    internal static unsafe bool NeedsActivation(ActivateCheck* d, LevCode lev, OfficeVer ver, ProdCode prod)
+    internal static unsafe bool NeedsActivation(ActivateCheck* self, LevCode lev, OfficeVer ver, ProdCode prod)
     {
         flcError* error;
         flcLicensing* licensing;
@@ -196,28 +196,28 @@ internal partial class Module1
     }
 
     // -1 where the product needs activation (the user warned if asked), else 0.
-    internal static unsafe int CheckActivation(ActivateCheck* d, bool showWarning)
+    internal static unsafe int CheckActivation(ActivateCheck* self, bool showWarning)
     {
-        if (!NeedsActivation(d))
+        if (!NeedsActivation(self))
         {
             return 0;
         }
         if (showWarning)
         {
-            ShowMessageBox("You must activate " + GetActivationProduct(d) + " to continue.", "GalleVan Software Activation", MessageBoxButtons.OK);
+            ShowMessageBox("You must activate " + GetActivationProduct(self) + " to continue.", "GalleVan Software Activation", MessageBoxButtons.OK);
         }
         return -1;
     }
 
     // Tries to activate: the user's details go to the licence server, and the product counts as activated once the service grants it.
-    internal static unsafe bool TryToActivate(ActivateCheck* d)
+    internal static unsafe bool TryToActivate(ActivateCheck* self)
     {
         flcError* error;
         flcComm* comm;
         void* response;
         uint responseSize;
         FlcErrorCreate(&error);
-        byte[] request = Encoding.UTF8.GetBytes(GetString((std.NarrowString*)((byte*)d + 28)) + "\n" + GetString((std.NarrowString*)((byte*)d + 84)));
+        byte[] request = Encoding.UTF8.GetBytes(GetString((std.NarrowString*)((byte*)self + 28)) + "\n" + GetString((std.NarrowString*)((byte*)self + 84)));
         bool sent = false;
         if (FlcCommCreate(&comm, error) != 0)
         {
@@ -228,7 +228,7 @@ internal partial class Module1
             FlcCommDelete(&comm, error);
         }
         FlcErrorDelete(&error);
-        return sent && !NeedsActivation(d);
+        return sent && !NeedsActivation(self);
     }
 
     internal static RegistryKey OpenSubkeyWriteable(string pathname)
@@ -249,53 +249,53 @@ internal partial class Module1
 
     // The deque<unsigned char> of a BitQueue: its auxiliary object 0, allocators 4, 8, 12, map 16,
     // map size 20, offset 24, size 28; blocks of 16.
-    internal static unsafe void DequeConstruct(std.BitDeque* d)
+    internal static unsafe void DequeConstruct(std.BitDeque* self)
     {
-        std._Aux_cont* aux = AllocateGbAux((std.AuxAllocator*)((byte*)d + 4), 1u);
-        InitAuxContainer(aux, (std._Container_base_aux*)d);
-        *(std._Aux_cont**)d = aux;
-        *(int*)((byte*)d + 16) = 0;
-        *(int*)((byte*)d + 20) = 0;
-        *(int*)((byte*)d + 24) = 0;
-        *(int*)((byte*)d + 28) = 0;
+        std._Aux_cont* aux = AllocateGbAux((std.AuxAllocator*)((byte*)self + 4), 1u);
+        InitAuxContainer(aux, (std._Container_base_aux*)self);
+        *(std._Aux_cont**)self = aux;
+        *(int*)((byte*)self + 16) = 0;
+        *(int*)((byte*)self + 20) = 0;
+        *(int*)((byte*)self + 24) = 0;
+        *(int*)((byte*)self + 28) = 0;
     }
 
-    internal static unsafe void DequeDestroy(std.BitDeque* d)
+    internal static unsafe void DequeDestroy(std.BitDeque* self)
     {
-        byte** map = *(byte***)((byte*)d + 16);
-        uint mapSize = *(uint*)((byte*)d + 20);
+        byte** map = *(byte***)((byte*)self + 16);
+        uint mapSize = *(uint*)((byte*)self + 20);
         for (uint block = 0u; block < mapSize; block++)
         {
             if (map[block] != null)
             {
-                FreeFtBytes((std.ByteAllocator*)((byte*)d + 12), map[block], 16u);
+                FreeFtBytes((std.ByteAllocator*)((byte*)self + 12), map[block], 16u);
             }
         }
         if (map != null)
         {
-            FreeGcBytePtrs((std.DequeMapAllocator*)((byte*)d + 8), map, mapSize);
+            FreeGcBytePtrs((std.DequeMapAllocator*)((byte*)self + 8), map, mapSize);
         }
-        ReleaseFxBase((std.fx*)d);
+        ReleaseFxBase((std.fx*)self);
     }
 
-    internal static unsafe void FreeAuxObject(std.ga* d)
+    internal static unsafe void FreeAuxObject(std.ga* self)
     {
-        FreeGbAuxBlock((std.AuxAllocator*)((byte*)d + 4), *(std._Aux_cont**)d, 1u);
-        *(std._Aux_cont**)d = null;
+        FreeGbAuxBlock((std.AuxAllocator*)((byte*)self + 4), *(std._Aux_cont**)self, 1u);
+        *(std._Aux_cont**)self = null;
     }
 
-    internal static unsafe void GrowBitQueueMap(std.BitDeque* d, uint count)
+    internal static unsafe void GrowBitQueueMap(std.BitDeque* self, uint count)
     {
-        byte*** map = (byte***)((byte*)d + 16);
-        uint* mapSize = (uint*)((byte*)d + 20);
-        std.DequeMapAllocator* mapAllocator = (std.DequeMapAllocator*)((byte*)d + 8);
+        byte*** map = (byte***)((byte*)self + 16);
+        uint* mapSize = (uint*)((byte*)self + 20);
+        std.DequeMapAllocator* mapAllocator = (std.DequeMapAllocator*)((byte*)self + 8);
         byte* none = null;
         uint increment = Math.Max(*mapSize / 2u, 8u);
         if (count < increment)
         {
             count = increment;
         }
-        uint boxOffset = *(uint*)((byte*)d + 24) / 16u;
+        uint boxOffset = *(uint*)((byte*)self + 24) / 16u;
         byte** newMap = AllocateGcPtrs(mapAllocator, *mapSize + count);
         byte** next = CopyPointerRange(*map + boxOffset, *map + *mapSize, newMap + boxOffset, mapAllocator, default, default);
         if (boxOffset <= count)
@@ -343,18 +343,18 @@ internal partial class Module1
         *(uint*)((byte*)d + 28) = size + 1u;
     }
 
-    internal static unsafe byte* DequeFront(std.BitDeque* d)
+    internal static unsafe byte* DequeFront(std.BitDeque* self)
     {
         int* front = stackalloc int[2];
-        CreateFzFromFs(d, (std.BitDequeIterator*)front);
+        CreateFzFromFs(self, (std.BitDequeIterator*)front);
         return GetFzBytePointer((std.BitDequeIterator*)front);
     }
 
-    internal static unsafe void DequePopFront(std.BitDeque* d)
+    internal static unsafe void DequePopFront(std.BitDeque* self)
     {
-        uint* offset = (uint*)((byte*)d + 24);
-        uint* size = (uint*)((byte*)d + 28);
-        *offset = *(uint*)((byte*)d + 20) * 16u <= *offset + 1u ? 0u : *offset + 1u;
+        uint* offset = (uint*)((byte*)self + 24);
+        uint* size = (uint*)((byte*)self + 28);
+        *offset = *(uint*)((byte*)self + 20) * 16u <= *offset + 1u ? 0u : *offset + 1u;
         *size = *size - 1u;
         if (*size == 0u)
         {
@@ -363,10 +363,10 @@ internal partial class Module1
     }
 
     // A deque iterator: the deque's auxiliary object at 0, the offset at 4.
-    internal static unsafe byte* DequeIteratorDereference(std.BitDequeConstIterator* d)
+    internal static unsafe byte* DequeIteratorDereference(std.BitDequeConstIterator* self)
     {
-        std.BitDeque* deque = (std.BitDeque*)GetAuxContainer(*(std._Aux_cont**)d);
-        uint offset = *(uint*)((byte*)d + 4);
+        std.BitDeque* deque = (std.BitDeque*)GetAuxContainer(*(std._Aux_cont**)self);
+        uint offset = *(uint*)((byte*)self + 4);
         uint block = offset / 16u;
         uint mapSize = *(uint*)((byte*)deque + 20);
         if (mapSize <= block)

@@ -563,16 +563,16 @@ internal partial class Module1
         startupProgress = b.Progress.State.Uninitialized;
     }
 
-    internal static unsafe void InitializeDefaultAppDomain(b.LanguageSupport* d)
+    internal static unsafe void InitializeDefaultAppDomain(b.LanguageSupport* self)
     {
-        SetHandleMessage((HandleSlot*)d, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        SetHandleMessage((HandleSlot*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         InitializeDefaultDomain();
     }
 
     [DebuggerStepThrough]
-    internal static unsafe void InitializeUninitializer(b.LanguageSupport* d)
+    internal static unsafe void InitializeUninitializer(b.LanguageSupport* self)
     {
-        SetHandleMessage((HandleSlot*)d, "The C++ module failed to load during registration for the unload events.\n");
+        SetHandleMessage((HandleSlot*)self, "The C++ module failed to load during registration for the unload events.\n");
         RegisterModuleUninitializer(new EventHandler(OnAppDomainUnload));
     }
 
@@ -612,7 +612,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-    internal static unsafe void ReleaseOnFailure(b.LanguageSupport* d, Exception innerException)
+    internal static unsafe void ReleaseOnFailure(b.LanguageSupport* self, Exception innerException)
     {
         try
         {
@@ -631,13 +631,13 @@ internal partial class Module1
 
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [DebuggerStepThrough]
-    internal static unsafe void InitializeNativeModule(b.LanguageSupport* d)
+    internal static unsafe void InitializeNativeModule(b.LanguageSupport* self)
     {
         bool incremented = false;
         RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
-            SetHandleMessage((HandleSlot*)d, "The C++ module failed to load.\n");
+            SetHandleMessage((HandleSlot*)self, "The C++ module failed to load.\n");
             RuntimeHelpers.PrepareConstrainedRegions();
             try
             {
@@ -647,56 +647,56 @@ internal partial class Module1
                 Interlocked.Increment(ref domainCount);
                 incremented = true;
             }
-            InitializeCurrentDomain(d);
+            InitializeCurrentDomain(self);
         }
         catch (Exception e)
         {
             if (incremented)
             {
-                ReleaseOnFailure(d, e);
+                ReleaseOnFailure(self, e);
             }
-            ThrowModuleLoadException(GetHandleMessage((HandleSlot*)d), e);
+            ThrowModuleLoadException(GetHandleMessage((HandleSlot*)self), e);
         }
     }
 
-    internal static unsafe b.LanguageSupport* AllocateHandleSlot(b.LanguageSupport* d)
+    internal static unsafe b.LanguageSupport* AllocateHandleSlot(b.LanguageSupport* self)
     {
-        AllocHandle((HandleSlot*)d);
-        return d;
+        AllocHandle((HandleSlot*)self);
+        return self;
     }
 
-    internal static unsafe void FreeHandleSlot(b.LanguageSupport* d)
+    internal static unsafe void FreeHandleSlot(b.LanguageSupport* self)
     {
-        FreeHandle((HandleSlot*)d);
+        FreeHandle((HandleSlot*)self);
     }
 
     [DebuggerStepThrough]
-    internal static unsafe HandleSlot* AllocHandle(HandleSlot* d)
+    internal static unsafe HandleSlot* AllocHandle(HandleSlot* self)
     {
         IntPtr handle = (IntPtr)GCHandle.Alloc(null);
-        *(void**)d = handle.ToPointer();
-        return d;
+        *(void**)self = handle.ToPointer();
+        return self;
     }
 
     [DebuggerStepThrough]
-    internal static unsafe void FreeHandle(HandleSlot* d)
+    internal static unsafe void FreeHandle(HandleSlot* self)
     {
-        GCHandle handle = (GCHandle)new IntPtr(*(void**)d);
+        GCHandle handle = (GCHandle)new IntPtr(*(void**)self);
         handle.Free();
-        *(void**)d = null;
+        *(void**)self = null;
     }
 
     [DebuggerStepThrough]
-    internal static unsafe HandleSlot* SetHandleMessage(HandleSlot* d, string t)
+    internal static unsafe HandleSlot* SetHandleMessage(HandleSlot* self, string t)
     {
-        GCHandle handle = (GCHandle)new IntPtr(*(void**)d);
+        GCHandle handle = (GCHandle)new IntPtr(*(void**)self);
         handle.Target = t;
-        return d;
+        return self;
     }
 
-    internal static unsafe string GetHandleMessage(HandleSlot* d)
+    internal static unsafe string GetHandleMessage(HandleSlot* self)
     {
-        GCHandle handle = (GCHandle)new IntPtr(*(void**)d);
+        GCHandle handle = (GCHandle)new IntPtr(*(void**)self);
         return (string)handle.Target;
     }
 
@@ -831,19 +831,19 @@ internal partial class Module1
         return 1;
     }
 
-    internal static unsafe std._Container_base_aux* AssignContainerBase(std._Container_base_aux* d, std._Container_base_aux* e)
+    internal static unsafe std._Container_base_aux* AssignContainerBase(std._Container_base_aux* self, std._Container_base_aux* e)
     {
-        return d;
+        return self;
     }
 
-    internal static unsafe sbyte* LogicErrorMessage(std.logic_error* d)
+    internal static unsafe sbyte* LogicErrorMessage(std.logic_error* self)
     {
-        return StringCStr((std.NarrowString*)((nint)d + 12));
+        return StringCStr((std.NarrowString*)((nint)self + 12));
     }
 
-    internal static unsafe sbyte* RuntimeErrorMessage(std.runtime_error* d)
+    internal static unsafe sbyte* RuntimeErrorMessage(std.runtime_error* self)
     {
-        return StringCStr((std.NarrowString*)((nint)d + 12));
+        return StringCStr((std.NarrowString*)((nint)self + 12));
     }
 
     internal static unsafe void _AtModuleExit_m(delegate*<void> pf)
@@ -854,11 +854,11 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std._Fac_node* InitFacNode(std._Fac_node* d, std._Fac_node* _Nextarg, std.locale.facet* _Facptrarg)
+    internal static unsafe std._Fac_node* InitFacNode(std._Fac_node* self, std._Fac_node* _Nextarg, std.locale.facet* _Facptrarg)
     {
-        *(std._Fac_node**)d = _Nextarg;
-        *(std.locale.facet**)((nint)d + 4) = _Facptrarg;
-        return d;
+        *(std._Fac_node**)self = _Nextarg;
+        *(std.locale.facet**)((nint)self + 4) = _Facptrarg;
+        return self;
     }
 
     internal static unsafe void _Fac_tidy_m()
@@ -893,17 +893,17 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void* DestroyFacNode(std._Fac_node* d, uint e)
+    internal static unsafe void* DestroyFacNode(std._Fac_node* self, uint e)
     {
-        ReleaseNodeFacet(d);
+        ReleaseNodeFacet(self);
         if ((e & 1u) != 0u)
         {
-            delete((void*)d);
+            delete((void*)self);
         }
-        return (void*)d;
+        return (void*)self;
     }
 
-    internal static unsafe void RegisterFacet(std.locale.facet* d)
+    internal static unsafe void RegisterFacet(std.locale.facet* self)
     {
         if (_Fac_head == null)
         {
@@ -912,14 +912,14 @@ internal partial class Module1
         std._Fac_node* node = (std._Fac_node*)@new(8u);
         if (node != null)
         {
-            InitFacNode(node, _Fac_head, d);
+            InitFacNode(node, _Fac_head, self);
         }
         _Fac_head = node;
     }
 
-    internal static unsafe std.CopyOps* AssignBd(std.CopyOps* d, std.CopyOps* e)
+    internal static unsafe std.CopyOps* AssignBd(std.CopyOps* self, std.CopyOps* e)
     {
-        return d;
+        return self;
     }
 
     [DebuggerStepThrough]
@@ -937,87 +937,87 @@ internal partial class Module1
         return (delegate*<void*>)pointer.ToPointer();
     }
 
-    internal static unsafe ProgInfo* InitProgramInfo(ProgInfo* d, ProdCode prodCode, LevCode lev, OfficeVer ver, OfficeVer verRegCodeCom, int verBug, int verBuild)
+    internal static unsafe ProgInfo* InitProgramInfo(ProgInfo* self, ProdCode prodCode, LevCode lev, OfficeVer ver, OfficeVer verRegCodeCom, int verBug, int verBuild)
     {
-        *(int*)d = (int)prodCode;
-        *(int*)((nint)d + 4) = (int)lev;
-        *(int*)((nint)d + 8) = (int)ver;
-        *(int*)((nint)d + 12) = (int)verRegCodeCom;
-        *(int*)((nint)d + 16) = verBug;
-        *(int*)((nint)d + 20) = verBuild;
-        return d;
+        *(int*)self = (int)prodCode;
+        *(int*)((nint)self + 4) = (int)lev;
+        *(int*)((nint)self + 8) = (int)ver;
+        *(int*)((nint)self + 12) = (int)verRegCodeCom;
+        *(int*)((nint)self + 16) = verBug;
+        *(int*)((nint)self + 20) = verBuild;
+        return self;
     }
 
-    internal static unsafe ProdCode GetProgramInfoProduct(ProgInfo* d)
+    internal static unsafe ProdCode GetProgramInfoProduct(ProgInfo* self)
     {
-        return (ProdCode)(*(int*)d);
+        return (ProdCode)(*(int*)self);
     }
 
-    internal static unsafe void SetProgramInfoProduct(ProgInfo* d, ProdCode p)
+    internal static unsafe void SetProgramInfoProduct(ProgInfo* self, ProdCode p)
     {
-        *(int*)d = (int)p;
+        *(int*)self = (int)p;
     }
 
-    internal static unsafe LevCode GetProgramInfoLevel(ProgInfo* d)
+    internal static unsafe LevCode GetProgramInfoLevel(ProgInfo* self)
     {
-        return (LevCode)(*(int*)((nint)d + 4));
+        return (LevCode)(*(int*)((nint)self + 4));
     }
 
-    internal static unsafe void SetProgramInfoLevel(ProgInfo* d, LevCode l)
+    internal static unsafe void SetProgramInfoLevel(ProgInfo* self, LevCode l)
     {
-        *(int*)((nint)d + 4) = (int)l;
+        *(int*)((nint)self + 4) = (int)l;
     }
 
-    internal static unsafe OfficeVer GetProgramInfoVersion(ProgInfo* d)
+    internal static unsafe OfficeVer GetProgramInfoVersion(ProgInfo* self)
     {
-        return (OfficeVer)(*(int*)((nint)d + 8));
+        return (OfficeVer)(*(int*)((nint)self + 8));
     }
 
-    internal static unsafe OfficeVer GetProgramInfoVersionRegCode(ProgInfo* d)
+    internal static unsafe OfficeVer GetProgramInfoVersionRegCode(ProgInfo* self)
     {
-        return (OfficeVer)(*(int*)((nint)d + 12));
+        return (OfficeVer)(*(int*)((nint)self + 12));
     }
 
-    internal static unsafe int GetProgramInfoBug(ProgInfo* d)
+    internal static unsafe int GetProgramInfoBug(ProgInfo* self)
     {
-        return *(int*)((nint)d + 16);
+        return *(int*)((nint)self + 16);
     }
 
-    internal static unsafe int GetProgramInfoBuild(ProgInfo* d)
+    internal static unsafe int GetProgramInfoBuild(ProgInfo* self)
     {
-        return *(int*)((nint)d + 20);
+        return *(int*)((nint)self + 20);
     }
 
-    internal static unsafe UserInfo* GetActivationUserInfo(ActivationRegEntry* d)
+    internal static unsafe UserInfo* GetActivationUserInfo(ActivationRegEntry* self)
     {
-        return (UserInfo*)((nint)d + 56);
-    }
-
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsActivationEntryEmpty(ActivationRegEntry* d)
-    {
-        return StringIsEmpty((std.NarrowString*)((nint)d + 28));
-    }
-
-    internal static unsafe long GetActivationNagTime(ActivationRegEntry* d)
-    {
-        return *(long*)((nint)d + 168);
-    }
-
-    internal static unsafe UserInfo* CopyUserInfo(UserInfo* d, UserInfo* e)
-    {
-        AssignString((std.NarrowString*)d, (std.NarrowString*)e);
-        AssignString((std.NarrowString*)((nint)d + 28), (std.NarrowString*)((nint)e + 28));
-        AssignString((std.NarrowString*)((nint)d + 56), (std.NarrowString*)((nint)e + 56));
-        AssignString((std.NarrowString*)((nint)d + 84), (std.NarrowString*)((nint)e + 84));
-        return d;
+        return (UserInfo*)((nint)self + 56);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool ShouldActivate(ActivateCheck* d, [MarshalAs(UnmanagedType.U1)] bool showWarning, [MarshalAs(UnmanagedType.U1)] bool tryToActivate)
+    internal static unsafe bool IsActivationEntryEmpty(ActivationRegEntry* self)
+    {
+        return StringIsEmpty((std.NarrowString*)((nint)self + 28));
+    }
+
+    internal static unsafe long GetActivationNagTime(ActivationRegEntry* self)
+    {
+        return *(long*)((nint)self + 168);
+    }
+
+    internal static unsafe UserInfo* CopyUserInfo(UserInfo* self, UserInfo* e)
+    {
+        AssignString((std.NarrowString*)self, (std.NarrowString*)e);
+        AssignString((std.NarrowString*)((nint)self + 28), (std.NarrowString*)((nint)e + 28));
+        AssignString((std.NarrowString*)((nint)self + 56), (std.NarrowString*)((nint)e + 56));
+        AssignString((std.NarrowString*)((nint)self + 84), (std.NarrowString*)((nint)e + 84));
+        return self;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool ShouldActivate(ActivateCheck* self, [MarshalAs(UnmanagedType.U1)] bool showWarning, [MarshalAs(UnmanagedType.U1)] bool tryToActivate)
     {
         bool result;
-        if (CheckActivation(d, showWarning) != -1)
+        if (CheckActivation(self, showWarning) != -1)
         {
             result = false;
         }
@@ -1027,40 +1027,40 @@ internal partial class Module1
         }
         else
         {
-            result = !TryToActivate(d);
+            result = !TryToActivate(self);
         }
         return result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool NeedsActivation(ActivateCheck* d)
+    internal static unsafe bool NeedsActivation(ActivateCheck* self)
     {
-        ProgInfo* info = (ProgInfo*)((nint)d + 112);
-        return NeedsActivation(d, GetProgramInfoLevel(info), GetProgramInfoVersion(info), GetProgramInfoProduct(info));
+        ProgInfo* info = (ProgInfo*)((nint)self + 112);
+        return NeedsActivation(self, GetProgramInfoLevel(info), GetProgramInfoVersion(info), GetProgramInfoProduct(info));
     }
 
-    internal static unsafe ProdCode GetActivationProduct(ActivateCheck* d)
+    internal static unsafe ProdCode GetActivationProduct(ActivateCheck* self)
     {
-        return GetProgramInfoProduct((ProgInfo*)((nint)d + 112));
+        return GetProgramInfoProduct((ProgInfo*)((nint)self + 112));
     }
 
-    internal static unsafe LevCode GetActivationLevel(ActivateCheck* d)
+    internal static unsafe LevCode GetActivationLevel(ActivateCheck* self)
     {
-        return GetProgramInfoLevel((ProgInfo*)((nint)d + 112));
+        return GetProgramInfoLevel((ProgInfo*)((nint)self + 112));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsSentryActive(std.OStream.sentry* d)
+    internal static unsafe bool IsSentryActive(std.OStream.sentry* self)
     {
-        return *(byte*)((nint)d + 4) != 0;
+        return *(byte*)((nint)self + 4) != 0;
     }
 
-    internal static unsafe void AssignUserInfo(UserInfo* d, UserInfo* rhs)
+    internal static unsafe void AssignUserInfo(UserInfo* self, UserInfo* rhs)
     {
-        AssignString((std.NarrowString*)d, (std.NarrowString*)rhs);
-        AssignString((std.NarrowString*)((nint)d + 28), (std.NarrowString*)((nint)rhs + 28));
-        AssignString((std.NarrowString*)((nint)d + 56), (std.NarrowString*)((nint)rhs + 56));
-        AssignString((std.NarrowString*)((nint)d + 84), (std.NarrowString*)((nint)rhs + 84));
+        AssignString((std.NarrowString*)self, (std.NarrowString*)rhs);
+        AssignString((std.NarrowString*)((nint)self + 28), (std.NarrowString*)((nint)rhs + 28));
+        AssignString((std.NarrowString*)((nint)self + 56), (std.NarrowString*)((nint)rhs + 56));
+        AssignString((std.NarrowString*)((nint)self + 84), (std.NarrowString*)((nint)rhs + 84));
     }
 
     internal static unsafe string GetString(std.NarrowString* str)
@@ -1243,211 +1243,211 @@ internal partial class Module1
         return _Where;
     }
 
-    internal static unsafe void delete(void* d, void* e)
+    internal static unsafe void delete(void* self, void* e)
     {
     }
 
-    internal static unsafe std._Aux_cont* InitAuxContainer(std._Aux_cont* d, std._Container_base_aux* _Pcont)
+    internal static unsafe std._Aux_cont* InitAuxContainer(std._Aux_cont* self, std._Container_base_aux* _Pcont)
     {
-        *(std._Container_base_aux**)d = _Pcont;
-        return d;
+        *(std._Container_base_aux**)self = _Pcont;
+        return self;
     }
 
-    internal static unsafe std._Container_base_aux* GetAuxContainer(std._Aux_cont* d)
+    internal static unsafe std._Container_base_aux* GetAuxContainer(std._Aux_cont* self)
     {
-        return *(std._Container_base_aux**)d;
+        return *(std._Container_base_aux**)self;
     }
 
-    internal static unsafe std._Container_base_aux* ContainerBaseIdentity(std._Container_base_aux* d)
+    internal static unsafe std._Container_base_aux* ContainerBaseIdentity(std._Container_base_aux* self)
     {
-        return d;
+        return self;
     }
 
-    internal static unsafe void ReleaseContainerBase(std._Container_base_aux* d)
+    internal static unsafe void ReleaseContainerBase(std._Container_base_aux* self)
     {
     }
 
-    internal static unsafe std._Iterator_base_aux* InitIteratorBase(std._Iterator_base_aux* d)
+    internal static unsafe std._Iterator_base_aux* InitIteratorBase(std._Iterator_base_aux* self)
     {
-        *(void**)d = null;
-        return d;
+        *(void**)self = null;
+        return self;
     }
 
-    internal static unsafe void SetIteratorBase(std._Iterator_base_aux* d, std._Container_base_aux* _Pcont)
+    internal static unsafe void SetIteratorBase(std._Iterator_base_aux* self, std._Container_base_aux* _Pcont)
     {
-        *(void**)d = *(void**)_Pcont;
+        *(void**)self = *(void**)_Pcont;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsIteratorValid(std._Iterator_base_aux* d)
+    internal static unsafe bool IsIteratorValid(std._Iterator_base_aux* self)
     {
-        return *(void**)d != null;
+        return *(void**)self != null;
     }
 
-    internal static unsafe SBlock* InitBlock(SBlock* d, uint l, uint r)
+    internal static unsafe SBlock* InitBlock(SBlock* self, uint l, uint r)
     {
-        *(uint*)d = l;
-        *(uint*)((nint)d + 4) = r;
-        return d;
+        *(uint*)self = l;
+        *(uint*)((nint)self + 4) = r;
+        return self;
     }
 
-    internal static unsafe SBlock* AssignBlock(SBlock* d, SBlock* roBlock)
+    internal static unsafe SBlock* AssignBlock(SBlock* self, SBlock* roBlock)
     {
-        *(int*)d = *(int*)roBlock;
-        *(int*)((nint)d + 4) = *(int*)((nint)roBlock + 4);
-        return d;
+        *(int*)self = *(int*)roBlock;
+        *(int*)((nint)self + 4) = *(int*)((nint)roBlock + 4);
+        return self;
     }
 
-    internal static unsafe BitQueue* InitBitQueue(BitQueue* d)
+    internal static unsafe BitQueue* InitBitQueue(BitQueue* self)
     {
-        DequeConstruct((std.BitDeque*)d);
-        return d;
+        DequeConstruct((std.BitDeque*)self);
+        return self;
     }
 
-    internal static unsafe void DestroyBitQueue(BitQueue* d)
+    internal static unsafe void DestroyBitQueue(BitQueue* self)
     {
-        DequeDestroy((std.BitDeque*)d);
+        DequeDestroy((std.BitDeque*)self);
     }
 
-    internal static unsafe void PushBits(BitQueue* d, byte bits, int n)
+    internal static unsafe void PushBits(BitQueue* self, byte bits, int n)
     {
         for (int i = 0; i < n; i++)
         {
-            DequePushBack(d, (byte)(bits & 1));
+            DequePushBack(self, (byte)(bits & 1));
             bits = (byte)(bits >> 1);
         }
     }
 
-    internal static unsafe byte PopBit(BitQueue* d)
+    internal static unsafe byte PopBit(BitQueue* self)
     {
-        if (IsBitQueueEmpty((std.BitDeque*)d))
+        if (IsBitQueueEmpty((std.BitDeque*)self))
         {
             return 0;
         }
-        byte bit = *DequeFront((std.BitDeque*)d);
-        DequePopFront((std.BitDeque*)d);
+        byte bit = *DequeFront((std.BitDeque*)self);
+        DequePopFront((std.BitDeque*)self);
         return bit;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsBitQueueEmpty(std.BitDeque* d)
+    internal static unsafe bool IsBitQueueEmpty(std.BitDeque* self)
     {
-        return *(int*)((nint)d + 28) == 0;
+        return *(int*)((nint)self + 28) == 0;
     }
 
-    internal static unsafe void ReleaseFxBase(std.fx* d)
+    internal static unsafe void ReleaseFxBase(std.fx* self)
     {
-        ReleaseFyBase((std.fy*)d);
+        ReleaseFyBase((std.fy*)self);
     }
 
-    internal static unsafe void ReleaseFyBase(std.fy* d)
+    internal static unsafe void ReleaseFyBase(std.fy* self)
     {
-        FreeAuxObject((std.ga*)d);
+        FreeAuxObject((std.ga*)self);
     }
 
-    internal static unsafe std.BitDequeIterator* CreateFzFromFs(std.BitDeque* d, std.BitDequeIterator* e)
+    internal static unsafe std.BitDequeIterator* CreateFzFromFs(std.BitDeque* self, std.BitDequeIterator* e)
     {
-        InitFzRange(e, (uint)(*(int*)((nint)d + 24)), (std._Container_base_aux*)d);
+        InitFzRange(e, (uint)(*(int*)((nint)self + 24)), (std._Container_base_aux*)self);
         return e;
     }
 
-    internal static unsafe std.ByteAllocator* InitFtBase(std.ByteAllocator* d)
+    internal static unsafe std.ByteAllocator* InitFtBase(std.ByteAllocator* self)
     {
-        return d;
+        return self;
     }
 
-    internal static unsafe std.ByteAllocator* AssignFtBase(std.ByteAllocator* d, std.ByteAllocator* e)
+    internal static unsafe std.ByteAllocator* AssignFtBase(std.ByteAllocator* self, std.ByteAllocator* e)
     {
-        return d;
+        return self;
     }
 
-    internal static unsafe byte* AllocateFtBytes(std.ByteAllocator* d, uint _Count)
+    internal static unsafe byte* AllocateFtBytes(std.ByteAllocator* self, uint _Count)
     {
         return AllocateBytes(_Count, (byte*)null);
     }
 
-    internal static unsafe void ConstructByte(std.ByteAllocator* d, byte* _Ptr, byte* _Val)
+    internal static unsafe void ConstructByte(std.ByteAllocator* self, byte* _Ptr, byte* _Val)
     {
         ConstructByteAt(_Ptr, _Val);
     }
 
-    internal static unsafe void DestroyByte(std.ByteAllocator* d, byte* _Ptr)
+    internal static unsafe void DestroyByte(std.ByteAllocator* self, byte* _Ptr)
     {
         DestroyByteAt(_Ptr);
     }
 
-    internal static unsafe byte* GetFzBytePointer(std.BitDequeIterator* d)
+    internal static unsafe byte* GetFzBytePointer(std.BitDequeIterator* self)
     {
-        return DequeIteratorDereference((std.BitDequeConstIterator*)d);
+        return DequeIteratorDereference((std.BitDequeConstIterator*)self);
     }
 
-    internal static unsafe uint GetFsFtMax(std.BitDeque* d)
+    internal static unsafe uint GetFsFtMax(std.BitDeque* self)
     {
-        return GetMaxSize((std.ByteAllocator*)((nint)d + 12));
+        return GetMaxSize((std.ByteAllocator*)((nint)self + 12));
     }
 
-    internal static unsafe void FreeFtBytes(std.ByteAllocator* d, byte* _Ptr, uint __unnamed001)
-    {
-        delete((void*)_Ptr);
-    }
-
-    internal static unsafe void FreeGbAuxBlock(std.AuxAllocator* d, std._Aux_cont* _Ptr, uint __unnamed001)
+    internal static unsafe void FreeFtBytes(std.ByteAllocator* self, byte* _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe void FreeGcBytePtrs(std.DequeMapAllocator* d, byte** _Ptr, uint __unnamed001)
+    internal static unsafe void FreeGbAuxBlock(std.AuxAllocator* self, std._Aux_cont* _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe byte** AllocateGcPtrs(std.DequeMapAllocator* d, uint _Count)
+    internal static unsafe void FreeGcBytePtrs(std.DequeMapAllocator* self, byte** _Ptr, uint __unnamed001)
+    {
+        delete((void*)_Ptr);
+    }
+
+    internal static unsafe byte** AllocateGcPtrs(std.DequeMapAllocator* self, uint _Count)
     {
         return AllocateBytePointers(_Count, (byte**)null);
     }
 
-    internal static unsafe void DestroyGcPtrs(std.DequeMapAllocator* d, byte** _Ptr)
+    internal static unsafe void DestroyGcPtrs(std.DequeMapAllocator* self, byte** _Ptr)
     {
         DestroyBytePtr(_Ptr);
     }
 
-    internal static unsafe std.BitDequeIterator* InitFzRange(std.BitDequeIterator* d, uint _Off, std._Container_base_aux* _Pdeque)
+    internal static unsafe std.BitDequeIterator* InitFzRange(std.BitDequeIterator* self, uint _Off, std._Container_base_aux* _Pdeque)
     {
-        InitGdRange((std.BitDequeConstIterator*)d, _Off, _Pdeque);
-        return d;
+        InitGdRange((std.BitDequeConstIterator*)self, _Off, _Pdeque);
+        return self;
     }
 
-    internal static unsafe uint GetMaxSize(std.ByteAllocator* d)
+    internal static unsafe uint GetMaxSize(std.ByteAllocator* self)
     {
         uint count = uint.MaxValue;
         return 0u < count ? count : 1u;
     }
 
-    internal static unsafe std.BitDequeConstIterator* InitGdRange(std.BitDequeConstIterator* d, uint _Off, std._Container_base_aux* _Pdeque)
+    internal static unsafe std.BitDequeConstIterator* InitGdRange(std.BitDequeConstIterator* self, uint _Off, std._Container_base_aux* _Pdeque)
     {
-        InitGeBase((std.ge*)d);
+        InitGeBase((std.ge*)self);
         if (_Pdeque == null || (uint)(*(int*)((nint)_Pdeque + 24)) > _Off || _Off > (uint)(*(int*)((nint)_Pdeque + 24) + *(int*)((nint)_Pdeque + 28)))
         {
             _invalid_parameter_noinfo();
         }
-        SetIteratorBase((std._Iterator_base_aux*)d, _Pdeque);
-        *(int*)((nint)d + 4) = (int)_Off;
-        return d;
+        SetIteratorBase((std._Iterator_base_aux*)self, _Pdeque);
+        *(int*)((nint)self + 4) = (int)_Off;
+        return self;
     }
 
-    internal static unsafe std.ge* InitGeBase(std.ge* d)
+    internal static unsafe std.ge* InitGeBase(std.ge* self)
     {
-        InitGfBase((std.gf*)d);
-        return d;
+        InitGfBase((std.gf*)self);
+        return self;
     }
 
-    internal static unsafe std.gf* InitGfBase(std.gf* d)
+    internal static unsafe std.gf* InitGfBase(std.gf* self)
     {
-        InitIteratorBase((std._Iterator_base_aux*)d);
-        return d;
+        InitIteratorBase((std._Iterator_base_aux*)self);
+        return self;
     }
 
-    internal static unsafe std._Aux_cont* AllocateGbAux(std.AuxAllocator* d, uint _Count)
+    internal static unsafe std._Aux_cont* AllocateGbAux(std.AuxAllocator* self, uint _Count)
     {
         return AllocateAuxObjects(_Count, (std._Aux_cont*)null);
     }
@@ -1465,18 +1465,18 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe std.DequeMapAllocator* AssignGc(std.DequeMapAllocator* d, std.ByteAllocator* e)
+    internal static unsafe std.DequeMapAllocator* AssignGc(std.DequeMapAllocator* self, std.ByteAllocator* e)
     {
-        return d;
+        return self;
     }
 
     internal static unsafe void DestroyBytePtr(byte** _Ptr)
     {
     }
 
-    internal static unsafe std.AuxAllocator* AssignGb(std.AuxAllocator* d, std.ByteAllocator* e)
+    internal static unsafe std.AuxAllocator* AssignGb(std.AuxAllocator* self, std.ByteAllocator* e)
     {
-        return d;
+        return self;
     }
 
     internal static unsafe byte** UncheckedBase(byte*** _It)
@@ -1484,7 +1484,7 @@ internal partial class Module1
         return UncheckedBase(_It, default(std._Unchanged_checked_iterator_base_type_tag));
     }
 
-    internal static unsafe std._Scalar_ptr_iterator_tag GetScalarIteratorTag(byte*** d, byte*** e)
+    internal static unsafe std._Scalar_ptr_iterator_tag GetScalarIteratorTag(byte*** self, byte*** e)
     {
         return default(std._Scalar_ptr_iterator_tag);
     }
@@ -1514,9 +1514,9 @@ internal partial class Module1
         return *_It;
     }
 
-    internal static unsafe std.random_access_iterator_tag* GetRandomAccessTag(std.random_access_iterator_tag* d, byte*** e)
+    internal static unsafe std.random_access_iterator_tag* GetRandomAccessTag(std.random_access_iterator_tag* self, byte*** e)
     {
-        return d;
+        return self;
     }
 
     internal static unsafe void FillPointerValues(byte** _First, uint _Count, byte** _Val, std._Range_checked_iterator_tag __unnamed003)
@@ -1527,19 +1527,19 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void SetActivationCode(ActivationRegEntry* d, std.NarrowString* ac)
+    internal static unsafe void SetActivationCode(ActivationRegEntry* self, std.NarrowString* ac)
     {
-        AssignString((std.NarrowString*)((nint)d + 28), ac);
+        AssignString((std.NarrowString*)((nint)self + 28), ac);
     }
 
-    internal static unsafe void SetActivationNagTime(ActivationRegEntry* d, long nt)
+    internal static unsafe void SetActivationNagTime(ActivationRegEntry* self, long nt)
     {
-        *(long*)((nint)d + 168) = nt;
+        *(long*)((nint)self + 168) = nt;
     }
 
-    internal static unsafe void SetActivationName(ActivationRegEntry* d, std.NarrowString* s)
+    internal static unsafe void SetActivationName(ActivationRegEntry* self, std.NarrowString* s)
     {
-        AssignString((std.NarrowString*)d, s);
+        AssignString((std.NarrowString*)self, s);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -1608,11 +1608,11 @@ internal partial class Module1
         return DecryptLaunchCount(encrypted, prod, level, ver);
     }
 
-    internal static unsafe void AssignActivationRegEntry(ActivationRegEntry* d, ActivationRegEntry* rhs)
+    internal static unsafe void AssignActivationRegEntry(ActivationRegEntry* self, ActivationRegEntry* rhs)
     {
-        AssignUserInfo((UserInfo*)((nint)d + 56), (UserInfo*)((nint)rhs + 56));
-        AssignString((std.NarrowString*)((nint)d + 28), (std.NarrowString*)((nint)rhs + 28));
-        AssignString((std.NarrowString*)d, (std.NarrowString*)rhs);
-        *(long*)((nint)d + 168) = *(long*)((nint)rhs + 168);
+        AssignUserInfo((UserInfo*)((nint)self + 56), (UserInfo*)((nint)rhs + 56));
+        AssignString((std.NarrowString*)((nint)self + 28), (std.NarrowString*)((nint)rhs + 28));
+        AssignString((std.NarrowString*)self, (std.NarrowString*)rhs);
+        *(long*)((nint)self + 168) = *(long*)((nint)rhs + 168);
     }
 }

@@ -3,89 +3,89 @@ using Microsoft.Win32;
 
 internal unsafe partial class Module1
 {
-    internal static void SetVendor(FNELicense* d, std.NarrowString* vendorStr)
+    internal static void SetVendor(FNELicense* self, std.NarrowString* vendorStr)
     {
-        StringAssign((std.NarrowString*)((byte*)d + 28), vendorStr);
+        StringAssign((std.NarrowString*)((byte*)self + 28), vendorStr);
     }
 
-    internal static void SetExpired(FNELicense* d, bool* exp)
+    internal static void SetExpired(FNELicense* self, bool* exp)
     {
-        *((byte*)d + 56) = *(byte*)exp;
+        *((byte*)self + 56) = *(byte*)exp;
     }
 
-    internal static bool GetActivatedFlag(FNEActivation* d)
+    internal static bool GetActivatedFlag(FNEActivation* self)
     {
-        return *((byte*)d + 4) != 0;
+        return *((byte*)self + 4) != 0;
     }
 
-    internal static std.LicenseVector* AssignLicenses(std.LicenseVector* d, std.LicenseVector* right)
+    internal static std.LicenseVector* AssignLicenses(std.LicenseVector* self, std.LicenseVector* right)
     {
-        if (d != right)
+        if (self != right)
         {
-            FNELicense** myFirst = (FNELicense**)d;
-            FNELicense** myLast = (FNELicense**)((byte*)d + 4);
-            FNELicense** myEnd = (FNELicense**)((byte*)d + 8);
+            FNELicense** myFirst = (FNELicense**)self;
+            FNELicense** myLast = (FNELicense**)((byte*)self + 4);
+            FNELicense** myEnd = (FNELicense**)((byte*)self + 8);
             FNELicense** rightFirst = (FNELicense**)right;
             FNELicense** rightLast = (FNELicense**)((byte*)right + 4);
 
-            OrphanAllIterators((std._Container_base0*)d);
+            OrphanAllIterators((std._Container_base0*)self);
             if (LicenseCount(right) == 0u)
             {
-                ClearLicenses(d);
+                ClearLicenses(self);
             }
-            else if (LicenseCount(right) <= LicenseCount(d))
+            else if (LicenseCount(right) <= LicenseCount(self))
             {
                 FNELicense* newLast = CopyLicenses(*rightFirst, *rightLast, *myFirst);
-                DestroyLicenses(d, newLast, *myLast);
+                DestroyLicenses(self, newLast, *myLast);
                 *myLast = (FNELicense*)((byte*)*myFirst + LicenseCount(right) * 96u);
             }
-            else if (LicenseCount(right) <= LicenseCapacity(d))
+            else if (LicenseCount(right) <= LicenseCapacity(self))
             {
-                FNELicense* mid = (FNELicense*)((byte*)*rightFirst + LicenseCount(d) * 96u);
+                FNELicense* mid = (FNELicense*)((byte*)*rightFirst + LicenseCount(self) * 96u);
                 CopyLicenses(*rightFirst, mid, *myFirst);
-                *myLast = UninitCopyLicenses(d, mid, *rightLast, *myLast);
+                *myLast = UninitCopyLicenses(self, mid, *rightLast, *myLast);
             }
             else
             {
                 if (*myFirst != null)
                 {
-                    DestroyLicenses(d, *myFirst, *myLast);
-                    DeallocateLicenses((std.LicenseAllocator*)((byte*)d + 12), *myFirst, (uint)(((byte*)*myEnd - (byte*)*myFirst) / 96));
+                    DestroyLicenses(self, *myFirst, *myLast);
+                    DeallocateLicenses((std.LicenseAllocator*)((byte*)self + 12), *myFirst, (uint)(((byte*)*myEnd - (byte*)*myFirst) / 96));
                 }
-                if (LicenseVectorBuy(d, LicenseCount(right)))
+                if (LicenseVectorBuy(self, LicenseCount(right)))
                 {
-                    *myLast = UninitCopyLicenses(d, *rightFirst, *rightLast, *myFirst);
+                    *myLast = UninitCopyLicenses(self, *rightFirst, *rightLast, *myFirst);
                 }
             }
         }
-        return d;
+        return self;
     }
 
-    internal static void PushBackLicense(std.LicenseVector* d, FNELicense* val)
+    internal static void PushBackLicense(std.LicenseVector* self, FNELicense* val)
     {
-        FNELicense** myFirst = (FNELicense**)d;
-        FNELicense** myLast = (FNELicense**)((byte*)d + 4);
-        FNELicense** myEnd = (FNELicense**)((byte*)d + 8);
+        FNELicense** myFirst = (FNELicense**)self;
+        FNELicense** myLast = (FNELicense**)((byte*)self + 4);
+        FNELicense** myEnd = (FNELicense**)((byte*)self + 8);
 
-        if (IsInsideLicenses(d, AddressOfLicense(val)))
+        if (IsInsideLicenses(self, AddressOfLicense(val)))
         {
             uint index = (uint)(((byte*)AddressOfLicense(val) - (byte*)*myFirst) / 96);
             if (*myLast == *myEnd)
             {
-                ReserveLicenses(d, 1u);
+                ReserveLicenses(self, 1u);
             }
-            OrphanLicenseRange(d, *myLast, *myLast);
-            ConstructLicense((std.LicenseAllocator*)((byte*)d + 12), *myLast, (FNELicense*)((byte*)*myFirst + index * 96u));
+            OrphanLicenseRange(self, *myLast, *myLast);
+            ConstructLicense((std.LicenseAllocator*)((byte*)self + 12), *myLast, (FNELicense*)((byte*)*myFirst + index * 96u));
             *myLast = (FNELicense*)((byte*)*myLast + 96);
         }
         else
         {
             if (*myLast == *myEnd)
             {
-                ReserveLicenses(d, 1u);
+                ReserveLicenses(self, 1u);
             }
-            OrphanLicenseRange(d, *myLast, *myLast);
-            bip((std.LicenseAllocator*)((byte*)d + 12), *myLast, val);
+            OrphanLicenseRange(self, *myLast, *myLast);
+            bip((std.LicenseAllocator*)((byte*)self + 12), *myLast, val);
             *myLast = (FNELicense*)((byte*)*myLast + 96);
         }
     }
@@ -101,9 +101,9 @@ internal unsafe partial class Module1
         return CopyLicenses(first, last, dest, category);
     }
 
-    internal static FNELicense* UninitCopyLicenses(std.LicenseVector* d, FNELicense* first, FNELicense* last, FNELicense* ptr)
+    internal static FNELicense* UninitCopyLicenses(std.LicenseVector* self, FNELicense* first, FNELicense* last, FNELicense* ptr)
     {
-        return UninitializedCopyLicenses(first, last, ptr, (std.LicenseAllocator*)((byte*)d + 12));
+        return UninitializedCopyLicenses(first, last, ptr, (std.LicenseAllocator*)((byte*)self + 12));
     }
 
     internal static FNELicense* AddressOfLicense(FNELicense* val)
@@ -137,27 +137,27 @@ internal unsafe partial class Module1
         return arg;
     }
 
-    internal static void SetKey(ActivationRegEntry* d, std.NarrowString* ac)
+    internal static void SetKey(ActivationRegEntry* self, std.NarrowString* ac)
     {
-        StringAssign((std.NarrowString*)((byte*)d + 28), ac);
+        StringAssign((std.NarrowString*)((byte*)self + 28), ac);
     }
 
-    internal static void SetDialogState(ActivationRegEntry* d, bool hadExpiredLicense, bool isTrial, long tb)
+    internal static void SetDialogState(ActivationRegEntry* self, bool hadExpiredLicense, bool isTrial, long tb)
     {
-        *(sbyte*)((byte*)d + 176) = 1;
-        *(bool*)((byte*)d + 178) = hadExpiredLicense;
-        *(bool*)((byte*)d + 177) = isTrial;
-        *(long*)((byte*)d + 184) = tb;
+        *(sbyte*)((byte*)self + 176) = 1;
+        *(bool*)((byte*)self + 178) = hadExpiredLicense;
+        *(bool*)((byte*)self + 177) = isTrial;
+        *(long*)((byte*)self + 184) = tb;
     }
 
-    internal static void SetLaunchTime(ActivationRegEntry* d, long nt)
+    internal static void SetLaunchTime(ActivationRegEntry* self, long nt)
     {
-        *(long*)((byte*)d + 168) = nt;
+        *(long*)((byte*)self + 168) = nt;
     }
 
-    internal static void SetName(ActivationRegEntry* d, std.NarrowString* s)
+    internal static void SetName(ActivationRegEntry* self, std.NarrowString* s)
     {
-        StringAssign((std.NarrowString*)d, s);
+        StringAssign((std.NarrowString*)self, s);
     }
 
     internal static bool IsValidatedBy(double verToBeChecked, double potentialParentVer)
@@ -235,9 +235,9 @@ internal unsafe partial class Module1
         return cachedOfficeVer == ver && cachedLev == lev && cachedProd == prod;
     }
 
-    internal static void DestroySkuLicense(SKU_FNELicense* d)
+    internal static void DestroySkuLicense(SKU_FNELicense* self)
     {
-        DestroyLicense((FNELicense*)((byte*)d + 16));
+        DestroyLicense((FNELicense*)((byte*)self + 16));
     }
 
     internal static int GetLaunchCountValue(ProdCode prod, LevCode level, OfficeVer ver)
@@ -290,160 +290,160 @@ internal unsafe partial class Module1
         return DecryptLaunchCount(actualVal, prod, level, ver);
     }
 
-    internal static std.NarrowString* ReplaceString(std.NarrowString* d, uint off, uint n0, sbyte* ptr)
+    internal static std.NarrowString* ReplaceString(std.NarrowString* self, uint off, uint n0, sbyte* ptr)
     {
-        return ReplaceString(d, off, n0, ptr, TraitsLength(ptr));
+        return ReplaceString(self, off, n0, ptr, TraitsLength(ptr));
     }
 
-    internal static uint FindString(std.NarrowString* d, std.NarrowString* right, uint off)
+    internal static uint FindString(std.NarrowString* self, std.NarrowString* right, uint off)
     {
-        return FindString(d, StringConstData(right), off, StringSize(right));
+        return FindString(self, StringConstData(right), off, StringSize(right));
     }
 
-    internal static std.SkuIterator* BeginSkus(std.SkuVector* d, std.SkuIterator* result)
+    internal static std.SkuIterator* BeginSkus(std.SkuVector* self, std.SkuIterator* result)
     {
-        InitSkuIterator(result, *(SKU_FNELicense**)d, (std._Container_base0*)d);
+        InitSkuIterator(result, *(SKU_FNELicense**)self, (std._Container_base0*)self);
         return result;
     }
 
-    internal static std.SkuIterator* EndSkus(std.SkuVector* d, std.SkuIterator* result)
+    internal static std.SkuIterator* EndSkus(std.SkuVector* self, std.SkuIterator* result)
     {
-        InitSkuIterator(result, *(SKU_FNELicense**)((byte*)d + 4), (std._Container_base0*)d);
+        InitSkuIterator(result, *(SKU_FNELicense**)((byte*)self + 4), (std._Container_base0*)self);
         return result;
     }
 
-    internal static void PushBackSku(std.SkuVector* d, SKU_FNELicense* val)
+    internal static void PushBackSku(std.SkuVector* self, SKU_FNELicense* val)
     {
-        SKU_FNELicense** myFirst = (SKU_FNELicense**)d;
-        SKU_FNELicense** myLast = (SKU_FNELicense**)((byte*)d + 4);
-        SKU_FNELicense** myEnd = (SKU_FNELicense**)((byte*)d + 8);
+        SKU_FNELicense** myFirst = (SKU_FNELicense**)self;
+        SKU_FNELicense** myLast = (SKU_FNELicense**)((byte*)self + 4);
+        SKU_FNELicense** myEnd = (SKU_FNELicense**)((byte*)self + 8);
 
-        if (IsInsideSkus(d, AddressOfSku(val)))
+        if (IsInsideSkus(self, AddressOfSku(val)))
         {
             uint index = (uint)(((byte*)AddressOfSku(val) - (byte*)*myFirst) / 112);
             if (*myLast == *myEnd)
             {
-                ReserveSkus(d, 1u);
+                ReserveSkus(self, 1u);
             }
-            OrphanSkuRange(d, *myLast, *myLast);
-            ConstructSkuCopy((std.SkuAllocator*)((byte*)d + 12), *myLast, (SKU_FNELicense*)((byte*)*myFirst + index * 112u));
+            OrphanSkuRange(self, *myLast, *myLast);
+            ConstructSkuCopy((std.SkuAllocator*)((byte*)self + 12), *myLast, (SKU_FNELicense*)((byte*)*myFirst + index * 112u));
             *myLast = (SKU_FNELicense*)((byte*)*myLast + 112);
         }
         else
         {
             if (*myLast == *myEnd)
             {
-                ReserveSkus(d, 1u);
+                ReserveSkus(self, 1u);
             }
-            OrphanSkuRange(d, *myLast, *myLast);
-            ConstructSku((std.SkuAllocator*)((byte*)d + 12), *myLast, val);
+            OrphanSkuRange(self, *myLast, *myLast);
+            ConstructSku((std.SkuAllocator*)((byte*)self + 12), *myLast, val);
             *myLast = (SKU_FNELicense*)((byte*)*myLast + 112);
         }
     }
 
-    internal static SKU_FNELicense* DereferenceSkuIterator(std.SkuConstIterator* d)
+    internal static SKU_FNELicense* DereferenceSkuIterator(std.SkuConstIterator* self)
     {
-        return *(SKU_FNELicense**)d;
+        return *(SKU_FNELicense**)self;
     }
 
-    internal static bool SkuIteratorsDiffer(std.SkuConstIterator* d, std.SkuConstIterator* right)
+    internal static bool SkuIteratorsDiffer(std.SkuConstIterator* self, std.SkuConstIterator* right)
     {
-        return !SkuIteratorsEqual(d, right);
+        return !SkuIteratorsEqual(self, right);
     }
 
-    internal static bool IsInsideSkus(std.SkuVector* d, SKU_FNELicense* ptr)
+    internal static bool IsInsideSkus(std.SkuVector* self, SKU_FNELicense* ptr)
     {
-        SKU_FNELicense* first = *(SKU_FNELicense**)d;
-        SKU_FNELicense* last = *(SKU_FNELicense**)((byte*)d + 4);
+        SKU_FNELicense* first = *(SKU_FNELicense**)self;
+        SKU_FNELicense* last = *(SKU_FNELicense**)((byte*)self + 4);
         return ptr < last && first <= ptr;
     }
 
-    internal static void ReserveSkus(std.SkuVector* d, uint count)
+    internal static void ReserveSkus(std.SkuVector* self, uint count)
     {
-        uint size = SkuCount(d);
-        if (SkuMaxSize(d) - count < size)
+        uint size = SkuCount(self);
+        if (SkuMaxSize(self) - count < size)
         {
-            ThrowLengthError(d);
+            ThrowLengthError(self);
         }
         else
         {
             size = size + count;
-            if (SkuCapacity(d) < size)
+            if (SkuCapacity(self) < size)
             {
-                ReallocateSkus(d, GrowSkuCapacityTo(d, size));
+                ReallocateSkus(self, GrowSkuCapacityTo(self, size));
             }
         }
     }
 
-    internal static void TidySkus(std.SkuVector* d)
+    internal static void TidySkus(std.SkuVector* self)
     {
-        SKU_FNELicense** myFirst = (SKU_FNELicense**)d;
-        SKU_FNELicense** myLast = (SKU_FNELicense**)((byte*)d + 4);
-        SKU_FNELicense** myEnd = (SKU_FNELicense**)((byte*)d + 8);
+        SKU_FNELicense** myFirst = (SKU_FNELicense**)self;
+        SKU_FNELicense** myLast = (SKU_FNELicense**)((byte*)self + 4);
+        SKU_FNELicense** myEnd = (SKU_FNELicense**)((byte*)self + 8);
 
         if (*myFirst != null)
         {
-            OrphanAllIterators((std._Container_base0*)d);
-            DestroySkus(d, *myFirst, *myLast);
-            DeallocateSkus((std.SkuAllocator*)((byte*)d + 12), *myFirst, (uint)(((byte*)*myEnd - (byte*)*myFirst) / 112));
+            OrphanAllIterators((std._Container_base0*)self);
+            DestroySkus(self, *myFirst, *myLast);
+            DeallocateSkus((std.SkuAllocator*)((byte*)self + 12), *myFirst, (uint)(((byte*)*myEnd - (byte*)*myFirst) / 112));
         }
         *myFirst = null;
         *myLast = null;
         *myEnd = null;
     }
 
-    internal static void OrphanSkuRange(std.SkuVector* d, SKU_FNELicense* first, SKU_FNELicense* last)
+    internal static void OrphanSkuRange(std.SkuVector* self, SKU_FNELicense* first, SKU_FNELicense* last)
     {
     }
 
-    internal static std.SkuVectorVal* InitSkuVectorValue(std.SkuVectorVal* d, std.SkuAllocator* al)
+    internal static std.SkuVectorVal* InitSkuVectorValue(std.SkuVectorVal* self, std.SkuAllocator* al)
     {
-        InitSkuAllocator((std.SkuAllocator*)((byte*)d + 12), al);
-        *(int*)d = 0;
-        *(int*)((byte*)d + 4) = 0;
-        *(int*)((byte*)d + 8) = 0;
-        return d;
+        InitSkuAllocator((std.SkuAllocator*)((byte*)self + 12), al);
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        *(int*)((byte*)self + 8) = 0;
+        return self;
     }
 
-    internal static void DestroySkuVectorValue(std.SkuVectorVal* d)
+    internal static void DestroySkuVectorValue(std.SkuVectorVal* self)
     {
     }
 
-    internal static std.SkuAllocator* InitSkuAllocator(std.SkuAllocator* d)
+    internal static std.SkuAllocator* InitSkuAllocator(std.SkuAllocator* self)
     {
-        return d;
+        return self;
     }
 
-    internal static std.SkuAllocator* InitSkuAllocator(std.SkuAllocator* d, std.SkuAllocator* other)
+    internal static std.SkuAllocator* InitSkuAllocator(std.SkuAllocator* self, std.SkuAllocator* other)
     {
-        return d;
+        return self;
     }
 
-    internal static std.SkuConstIterator* IncrementSkuIterator(std.SkuConstIterator* d)
+    internal static std.SkuConstIterator* IncrementSkuIterator(std.SkuConstIterator* self)
     {
-        *(SKU_FNELicense**)d = (SKU_FNELicense*)((byte*)*(SKU_FNELicense**)d + 112);
-        return d;
+        *(SKU_FNELicense**)self = (SKU_FNELicense*)((byte*)*(SKU_FNELicense**)self + 112);
+        return self;
     }
 
-    internal static bool SkuIteratorsEqual(std.SkuConstIterator* d, std.SkuConstIterator* right)
+    internal static bool SkuIteratorsEqual(std.SkuConstIterator* self, std.SkuConstIterator* right)
     {
-        CheckSkuIteratorCompat(d, right);
-        return *(SKU_FNELicense**)d == *(SKU_FNELicense**)right;
+        CheckSkuIteratorCompat(self, right);
+        return *(SKU_FNELicense**)self == *(SKU_FNELicense**)right;
     }
 
-    internal static std.SkuIterator* InitSkuIterator(std.SkuIterator* d, SKU_FNELicense* parg, std._Container_base0* pvector)
+    internal static std.SkuIterator* InitSkuIterator(std.SkuIterator* self, SKU_FNELicense* parg, std._Container_base0* pvector)
     {
-        InitSkuConstIterator((std.SkuConstIterator*)d, parg, pvector);
-        return d;
+        InitSkuConstIterator((std.SkuConstIterator*)self, parg, pvector);
+        return self;
     }
 
-    internal static std.NarrowString* ReplaceString(std.NarrowString* d, uint off, uint n0, std.NarrowString* right, uint roff, uint count)
+    internal static std.NarrowString* ReplaceString(std.NarrowString* self, uint off, uint n0, std.NarrowString* right, uint roff, uint count)
     {
-        uint* mySize = (uint*)((byte*)d + 16);
+        uint* mySize = (uint*)((byte*)self + 16);
 
         if (*mySize < off || StringSize(right) < roff)
         {
-            ThrowOutOfRange(d);
+            ThrowOutOfRange(self);
         }
         if (*mySize - off < n0)
         {
@@ -456,18 +456,18 @@ internal unsafe partial class Module1
         }
         if (StringNpos - count <= *mySize - n0)
         {
-            ThrowLengthError(d);
+            ThrowLengthError(self);
         }
 
         uint tailLength = *mySize - n0 - off;
         uint newSize = *mySize + count - n0;
         if (*mySize < newSize)
         {
-            StringGrow(d, newSize, false);
+            StringGrow(self, newSize, false);
         }
 
-        sbyte* buffer = StringData(d);
-        if (d != right)
+        sbyte* buffer = StringData(self);
+        if (self != right)
         {
             TraitsMove(buffer + off + count, buffer + off + n0, tailLength);
             TraitsCopy(buffer + off, StringConstData(right) + roff, count);
@@ -493,34 +493,34 @@ internal unsafe partial class Module1
             TraitsMove(buffer + off + count, buffer + off + n0, tailLength);
             TraitsMove(buffer + off + n0, buffer + roff + count, count - n0);
         }
-        StringSetSize(d, newSize);
-        return d;
+        StringSetSize(self, newSize);
+        return self;
     }
 
-    internal static uint SkuCapacity(std.SkuVector* d)
+    internal static uint SkuCapacity(std.SkuVector* self)
     {
-        return (uint)(((byte*)*(SKU_FNELicense**)((byte*)d + 8) - (byte*)*(SKU_FNELicense**)d) / 112);
+        return (uint)(((byte*)*(SKU_FNELicense**)((byte*)self + 8) - (byte*)*(SKU_FNELicense**)self) / 112);
     }
 
-    internal static uint SkuCount(std.SkuVector* d)
+    internal static uint SkuCount(std.SkuVector* self)
     {
-        return (uint)(((byte*)*(SKU_FNELicense**)((byte*)d + 4) - (byte*)*(SKU_FNELicense**)d) / 112);
+        return (uint)(((byte*)*(SKU_FNELicense**)((byte*)self + 4) - (byte*)*(SKU_FNELicense**)self) / 112);
     }
 
-    internal static uint SkuMaxSize(std.SkuVector* d)
+    internal static uint SkuMaxSize(std.SkuVector* self)
     {
-        return SkuAllocatorMaxSize((std.SkuAllocator*)((byte*)d + 12));
+        return SkuAllocatorMaxSize((std.SkuAllocator*)((byte*)self + 12));
     }
 
-    internal static void DestroySkus(std.SkuVector* d, SKU_FNELicense* first, SKU_FNELicense* last)
+    internal static void DestroySkus(std.SkuVector* self, SKU_FNELicense* first, SKU_FNELicense* last)
     {
-        DestroySkuRange(first, last, (std.SkuAllocator*)((byte*)d + 12));
+        DestroySkuRange(first, last, (std.SkuAllocator*)((byte*)self + 12));
     }
 
-    internal static uint GrowSkuCapacityTo(std.SkuVector* d, uint count)
+    internal static uint GrowSkuCapacityTo(std.SkuVector* self, uint count)
     {
-        uint capacity = SkuCapacity(d);
-        capacity = SkuMaxSize(d) - capacity / 2u < capacity ? 0u : capacity + capacity / 2u;
+        uint capacity = SkuCapacity(self);
+        capacity = SkuMaxSize(self) - capacity / 2u < capacity ? 0u : capacity + capacity / 2u;
         if (capacity < count)
         {
             capacity = count;
@@ -528,28 +528,28 @@ internal unsafe partial class Module1
         return capacity;
     }
 
-    internal static void DeallocateSkus(std.SkuAllocator* d, SKU_FNELicense* ptr, uint count)
+    internal static void DeallocateSkus(std.SkuAllocator* self, SKU_FNELicense* ptr, uint count)
     {
         delete((void*)ptr);
     }
 
-    internal static std.SkuConstIterator* InitSkuConstIterator(std.SkuConstIterator* d, SKU_FNELicense* parg, std._Container_base0* pvector)
+    internal static std.SkuConstIterator* InitSkuConstIterator(std.SkuConstIterator* self, SKU_FNELicense* parg, std._Container_base0* pvector)
     {
-        *(SKU_FNELicense**)d = parg;
-        AdoptIteratorBase((std._Iterator_base0*)d, (void*)pvector);
-        return d;
+        *(SKU_FNELicense**)self = parg;
+        AdoptIteratorBase((std._Iterator_base0*)self, (void*)pvector);
+        return self;
     }
 
-    internal static void CheckSkuIteratorCompat(std.SkuConstIterator* d, std.SkuConstIterator* other)
+    internal static void CheckSkuIteratorCompat(std.SkuConstIterator* self, std.SkuConstIterator* other)
     {
     }
 
-    internal static SKU_FNELicense* AllocateSkus(std.SkuAllocator* d, uint count)
+    internal static SKU_FNELicense* AllocateSkus(std.SkuAllocator* self, uint count)
     {
         return AllocateSkus(count, null);
     }
 
-    internal static uint SkuAllocatorMaxSize(std.SkuAllocator* d)
+    internal static uint SkuAllocatorMaxSize(std.SkuAllocator* self)
     {
         uint count = 38347922u;
         return 0u < count ? count : 1u;
@@ -570,9 +570,9 @@ internal unsafe partial class Module1
         ConstructSkuAt(alval, dest, UncheckedSku(src));
     }
 
-    internal static SKU_FNELicense* UninitCopySkus(std.SkuVector* d, SKU_FNELicense* first, SKU_FNELicense* last, SKU_FNELicense* ptr)
+    internal static SKU_FNELicense* UninitCopySkus(std.SkuVector* self, SKU_FNELicense* first, SKU_FNELicense* last, SKU_FNELicense* ptr)
     {
-        return UninitializedCopySkus(first, last, ptr, (std.SkuAllocator*)((byte*)d + 12));
+        return UninitializedCopySkus(first, last, ptr, (std.SkuAllocator*)((byte*)self + 12));
     }
 
     internal static void DestroySkuRange(SKU_FNELicense* first, SKU_FNELicense* last, std.SkuAllocator* al)
@@ -581,7 +581,7 @@ internal unsafe partial class Module1
         DestroySkuRange(first, last, al, category);
     }
 
-    internal static void ConstructSkuAt(std.SkuAllocator* d, SKU_FNELicense* ptr, SKU_FNELicense* val)
+    internal static void ConstructSkuAt(std.SkuAllocator* self, SKU_FNELicense* ptr, SKU_FNELicense* val)
     {
         CopyConstructSku(ptr, val);
     }
@@ -602,7 +602,7 @@ internal unsafe partial class Module1
         return UninitializedCopySkus(first, last, dest, al, NullSku(first), category);
     }
 
-    internal static std._Nonscalar_ptr_iterator_tag SkuPointerCategory(SKU_FNELicense* d, SKU_FNELicense* e)
+    internal static std._Nonscalar_ptr_iterator_tag SkuPointerCategory(SKU_FNELicense* self, SKU_FNELicense* e)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
@@ -615,7 +615,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static SKU_FNELicense* NullSku(SKU_FNELicense* d)
+    internal static SKU_FNELicense* NullSku(SKU_FNELicense* self)
     {
         return null;
     }
@@ -625,7 +625,7 @@ internal unsafe partial class Module1
         DestroySkuObject(alval, dest);
     }
 
-    internal static void DestroySkuObject(std.SkuAllocator* d, SKU_FNELicense* ptr)
+    internal static void DestroySkuObject(std.SkuAllocator* self, SKU_FNELicense* ptr)
     {
         DestructSku(ptr);
     }
@@ -640,14 +640,14 @@ internal unsafe partial class Module1
         DeleteSku(ptr, 0u);
     }
 
-    internal static void* DeleteSku(SKU_FNELicense* d, uint flags)
+    internal static void* DeleteSku(SKU_FNELicense* self, uint flags)
     {
-        DestroySkuLicense(d);
+        DestroySkuLicense(self);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)d);
+            delete((void*)self);
         }
-        return (void*)d;
+        return (void*)self;
     }
 
     internal static SKU_FNELicense* PassSku(SKU_FNELicense* arg)
@@ -655,66 +655,66 @@ internal unsafe partial class Module1
         return arg;
     }
 
-    internal static std._Container_proxy* InitContainerProxy(std._Container_proxy* d)
+    internal static std._Container_proxy* InitContainerProxy(std._Container_proxy* self)
     {
-        *(int*)d = 0;
-        *(int*)((byte*)d + 4) = 0;
-        return d;
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        return self;
     }
 
-    internal static std._Iterator_base12* InitIteratorBase(std._Iterator_base12* d)
+    internal static std._Iterator_base12* InitIteratorBase(std._Iterator_base12* self)
     {
-        *(int*)d = 0;
-        *(int*)((byte*)d + 4) = 0;
-        return d;
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        return self;
     }
 
-    internal static void DestroyIteratorBase(std._Iterator_base12* d)
+    internal static void DestroyIteratorBase(std._Iterator_base12* self)
     {
     }
 
-    internal static SBlock* InitBlock(SBlock* d, uint l, uint r)
+    internal static SBlock* InitBlock(SBlock* self, uint l, uint r)
     {
-        *(uint*)d = l;
-        *(uint*)((byte*)d + 4) = r;
-        return d;
+        *(uint*)self = l;
+        *(uint*)((byte*)self + 4) = r;
+        return self;
     }
 
-    internal static SBlock* InitBlock(SBlock* d, SBlock* roBlock)
+    internal static SBlock* InitBlock(SBlock* self, SBlock* roBlock)
     {
-        *(int*)d = *(int*)roBlock;
-        *(int*)((byte*)d + 4) = *(int*)((byte*)roBlock + 4);
-        return d;
+        *(int*)self = *(int*)roBlock;
+        *(int*)((byte*)self + 4) = *(int*)((byte*)roBlock + 4);
+        return self;
     }
 
-    internal static BitQueue* InitBitQueue(BitQueue* d)
+    internal static BitQueue* InitBitQueue(BitQueue* self)
     {
-        InitBitDeque((std.BitDeque*)d);
-        return d;
+        InitBitDeque((std.BitDeque*)self);
+        return self;
     }
 
-    internal static void DestroyBitQueue(BitQueue* d)
+    internal static void DestroyBitQueue(BitQueue* self)
     {
-        DestroyBitDeque((std.BitDeque*)d);
+        DestroyBitDeque((std.BitDeque*)self);
     }
 
-    internal static void BitPush(BitQueue* d, byte bits, int n)
+    internal static void BitPush(BitQueue* self, byte bits, int n)
     {
         for (int i = 0; i < n; i++)
         {
-            BitDequePushBack(d, (byte)(bits & 1));
+            BitDequePushBack(self, (byte)(bits & 1));
             bits = (byte)(bits >> 1);
         }
     }
 
-    internal static byte BitPop(BitQueue* d)
+    internal static byte BitPop(BitQueue* self)
     {
-        if (IsBitDequeEmpty((std.BitDeque*)d))
+        if (IsBitDequeEmpty((std.BitDeque*)self))
         {
             return 0;
         }
-        byte front = *BitDequeFront((std.BitDeque*)d);
-        BitDequePopFront((std.BitDeque*)d);
+        byte front = *BitDequeFront((std.BitDeque*)self);
+        BitDequePopFront((std.BitDeque*)self);
         return front;
     }
 
@@ -731,46 +731,46 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static std.NarrowString* AppendChar(std.NarrowString* d, sbyte ch)
+    internal static std.NarrowString* AppendChar(std.NarrowString* self, sbyte ch)
     {
-        return StringAppend(d, 1u, ch);
+        return StringAppend(self, 1u, ch);
     }
 
-    internal static sbyte* CharPointerAt(std.NarrowString* d, uint off)
+    internal static sbyte* CharPointerAt(std.NarrowString* self, uint off)
     {
-        return StringConstData(d) + off;
+        return StringConstData(self) + off;
     }
 
-    internal static sbyte* GetCString(std.NarrowString* d)
+    internal static sbyte* GetCString(std.NarrowString* self)
     {
-        return StringCStr(d);
+        return StringCStr(self);
     }
 
-    internal static bool IsBitDequeEmpty(std.BitDeque* d)
+    internal static bool IsBitDequeEmpty(std.BitDeque* self)
     {
-        return *(int*)((byte*)d + 16) == 0;
+        return *(int*)((byte*)self + 16) == 0;
     }
 
-    internal static void DestroyBitDequeIterator(std.BitDequeIterator* d)
+    internal static void DestroyBitDequeIterator(std.BitDequeIterator* self)
     {
-        DestroyBitDequeConstIterator((std.BitDequeConstIterator*)d);
+        DestroyBitDequeConstIterator((std.BitDequeConstIterator*)self);
     }
 
-    internal static void DestroyBitDequeConstIterator(std.BitDequeConstIterator* d)
+    internal static void DestroyBitDequeConstIterator(std.BitDequeConstIterator* self)
     {
-        DestroyIteratorBase((std._Iterator_base12*)d);
+        DestroyIteratorBase((std._Iterator_base12*)self);
     }
 
-    internal static void GrowBitDequeMap(std.BitDeque* d, uint count)
+    internal static void GrowBitDequeMap(std.BitDeque* self, uint count)
     {
-        byte*** map = (byte***)((byte*)d + 4);
-        uint* mapSize = (uint*)((byte*)d + 8);
-        std.DequeMapAllocator* mapAllocator = (std.DequeMapAllocator*)((byte*)d + 21);
+        byte*** map = (byte***)((byte*)self + 4);
+        uint* mapSize = (uint*)((byte*)self + 8);
+        std.DequeMapAllocator* mapAllocator = (std.DequeMapAllocator*)((byte*)self + 21);
 
         //guarantee some room at back, also prevent overflow
-        if (BitDequeMaxSize(d) / 16u - *mapSize < count)
+        if (BitDequeMaxSize(self) / 16u - *mapSize < count)
         {
-            ThrowLengthError(d);
+            ThrowLengthError(self);
         }
 
         uint increment = *mapSize / 2u;
@@ -778,12 +778,12 @@ internal unsafe partial class Module1
         {
             increment = 8u;
         }
-        if (count < increment && *mapSize <= BitDequeMaxSize(d) / 16u - increment)
+        if (count < increment && *mapSize <= BitDequeMaxSize(self) / 16u - increment)
         {
             count = increment;
         }
 
-        uint boxOffset = *(uint*)((byte*)d + 12) / 16u;
+        uint boxOffset = *(uint*)((byte*)self + 12) / 16u;
         byte** newMap = AllocateMap(mapAllocator, *mapSize + count);
         byte** next = newMap + boxOffset;
         next = UninitCopyMap(*map + boxOffset, *map + *mapSize, next, mapAllocator);
@@ -810,71 +810,71 @@ internal unsafe partial class Module1
         *mapSize = *mapSize + count;
     }
 
-    internal static std.ByteAllocator* InitByteAllocator(std.ByteAllocator* d)
+    internal static std.ByteAllocator* InitByteAllocator(std.ByteAllocator* self)
     {
-        return d;
+        return self;
     }
 
-    internal static std.ByteAllocator* InitByteAllocator(std.ByteAllocator* d, std.ByteAllocator* other)
+    internal static std.ByteAllocator* InitByteAllocator(std.ByteAllocator* self, std.ByteAllocator* other)
     {
-        return d;
+        return self;
     }
 
-    internal static byte* AllocateBytes(std.ByteAllocator* d, uint count)
+    internal static byte* AllocateBytes(std.ByteAllocator* self, uint count)
     {
         return AllocateBytes(count, null);
     }
 
-    internal static byte* DereferenceBitDequeIterator(std.BitDequeIterator* d)
+    internal static byte* DereferenceBitDequeIterator(std.BitDequeIterator* self)
     {
-        return DereferenceBitDequeConstIterator((std.BitDequeConstIterator*)d);
+        return DereferenceBitDequeConstIterator((std.BitDequeConstIterator*)self);
     }
 
-    internal static uint BitDequeMaxSize(std.BitDeque* d)
+    internal static uint BitDequeMaxSize(std.BitDeque* self)
     {
-        return ByteAllocatorMaxSize((std.ByteAllocator*)((byte*)d + 20));
+        return ByteAllocatorMaxSize((std.ByteAllocator*)((byte*)self + 20));
     }
 
-    internal static void DeallocateBytes(std.ByteAllocator* d, byte* ptr, uint count)
-    {
-        delete((void*)ptr);
-    }
-
-    internal static void DeallocateMap(std.DequeMapAllocator* d, byte** ptr, uint count)
+    internal static void DeallocateBytes(std.ByteAllocator* self, byte* ptr, uint count)
     {
         delete((void*)ptr);
     }
 
-    internal static byte** AllocateMap(std.DequeMapAllocator* d, uint count)
+    internal static void DeallocateMap(std.DequeMapAllocator* self, byte** ptr, uint count)
+    {
+        delete((void*)ptr);
+    }
+
+    internal static byte** AllocateMap(std.DequeMapAllocator* self, uint count)
     {
         return AllocateMap(count, null);
     }
 
-    internal static std.BitDequeIterator* InitBitDequeIterator(std.BitDequeIterator* d, uint off, std._Container_base12* pdeque)
+    internal static std.BitDequeIterator* InitBitDequeIterator(std.BitDequeIterator* self, uint off, std._Container_base12* pdeque)
     {
-        InitBitDequeConstIterator((std.BitDequeConstIterator*)d, off, pdeque);
-        return d;
+        InitBitDequeConstIterator((std.BitDequeConstIterator*)self, off, pdeque);
+        return self;
     }
 
-    internal static void DeallocateProxy(std.ProxyAllocator* d, std._Container_proxy* ptr, uint count)
+    internal static void DeallocateProxy(std.ProxyAllocator* self, std._Container_proxy* ptr, uint count)
     {
         delete((void*)ptr);
     }
 
-    internal static std._Container_proxy* AllocateProxy(std.ProxyAllocator* d, uint count)
+    internal static std._Container_proxy* AllocateProxy(std.ProxyAllocator* self, uint count)
     {
         return AllocateProxy(count, null);
     }
 
-    internal static uint ByteAllocatorMaxSize(std.ByteAllocator* d)
+    internal static uint ByteAllocatorMaxSize(std.ByteAllocator* self)
     {
         uint count = uint.MaxValue;
         return 0u < count ? count : 1u;
     }
 
-    internal static void AdoptBitDequeIterator(std.BitDequeConstIterator* d, std.BitDeque* pdeque)
+    internal static void AdoptBitDequeIterator(std.BitDequeConstIterator* self, std.BitDeque* pdeque)
     {
-        AdoptIteratorBase((std._Iterator_base12*)d, (std._Container_base12*)pdeque);
+        AdoptIteratorBase((std._Iterator_base12*)self, (std._Container_base12*)pdeque);
     }
 
     internal static void ConstructByte(std.ByteAllocator* alval, byte* dest)
@@ -910,8 +910,8 @@ internal unsafe partial class Module1
         DestroyMapEntryAt(alval, dest);
     }
 
-    internal static std.DequeMapAllocator* InitMapAllocator(std.DequeMapAllocator* d, std.ByteAllocator* other)
+    internal static std.DequeMapAllocator* InitMapAllocator(std.DequeMapAllocator* self, std.ByteAllocator* other)
     {
-        return d;
+        return self;
     }
 }

@@ -47,45 +47,45 @@ internal unsafe partial class Module1
         FreeNative(ptr);
     }
 
-    internal static ProdCode GetProgramInfoProduct(ProgInfo* d)
+    internal static ProdCode GetProgramInfoProduct(ProgInfo* self)
     {
-        return *(ProdCode*)((byte*)d + 12);
+        return *(ProdCode*)((byte*)self + 12);
     }
 
-    internal static LevCode GetProgramInfoLevel(ProgInfo* d)
+    internal static LevCode GetProgramInfoLevel(ProgInfo* self)
     {
-        return *(LevCode*)((byte*)d + 16);
+        return *(LevCode*)((byte*)self + 16);
     }
 
-    internal static OfficeVer GetProgramInfoVersion(ProgInfo* d)
+    internal static OfficeVer GetProgramInfoVersion(ProgInfo* self)
     {
-        return *(OfficeVer*)((byte*)d + 20);
+        return *(OfficeVer*)((byte*)self + 20);
     }
 
     // std::string (28 bytes: characters or their pointer at 0, size 16, capacity 20, allocator 24)
-    internal static sbyte* StringData(std.NarrowString* d)
+    internal static sbyte* StringData(std.NarrowString* self)
     {
-        return (sbyte*)NativeStringData(d, 1);
+        return (sbyte*)NativeStringData(self, 1);
     }
 
-    internal static sbyte* StringConstData(std.NarrowString* d)
+    internal static sbyte* StringConstData(std.NarrowString* self)
     {
-        return StringData(d);
+        return StringData(self);
     }
 
-    internal static sbyte* StringCStr(std.NarrowString* d)
+    internal static sbyte* StringCStr(std.NarrowString* self)
     {
-        return StringData(d);
+        return StringData(self);
     }
 
-    internal static uint StringSize(std.NarrowString* d)
+    internal static uint StringSize(std.NarrowString* self)
     {
-        return *(uint*)((byte*)d + 16);
+        return *(uint*)((byte*)self + 16);
     }
 
-    internal static bool StringIsEmpty(std.NarrowString* d)
+    internal static bool StringIsEmpty(std.NarrowString* self)
     {
-        return StringSize(d) == 0u;
+        return StringSize(self) == 0u;
     }
 
     internal static uint TraitsLength(sbyte* ptr)
@@ -110,71 +110,71 @@ internal unsafe partial class Module1
         return dest;
     }
 
-    internal static void StringSetSize(std.NarrowString* d, uint newSize)
+    internal static void StringSetSize(std.NarrowString* self, uint newSize)
     {
-        NativeStringSetSize(d, newSize, 1);
+        NativeStringSetSize(self, newSize, 1);
     }
 
-    internal static bool StringGrow(std.NarrowString* d, uint newSize, bool trim)
+    internal static bool StringGrow(std.NarrowString* self, uint newSize, bool trim)
     {
         if (StringNpos - 1u < newSize)
         {
-            ThrowLengthError(d);
+            ThrowLengthError(self);
         }
-        if (*(uint*)((byte*)d + 20) < newSize)
+        if (*(uint*)((byte*)self + 20) < newSize)
         {
-            NativeStringReserve(d, newSize, 1);
+            NativeStringReserve(self, newSize, 1);
         }
         else if (trim && newSize < 16u)
         {
-            StringSetSize(d, Math.Min(newSize, StringSize(d)));
-            NativeStringShrink(d, 1);
+            StringSetSize(self, Math.Min(newSize, StringSize(self)));
+            NativeStringShrink(self, 1);
         }
         else if (newSize == 0u)
         {
-            StringSetSize(d, 0u);
+            StringSetSize(self, 0u);
         }
         return 0u < newSize;
     }
 
-    internal static void ThrowOutOfRange(std.NarrowString* d)
+    internal static void ThrowOutOfRange(std.NarrowString* self)
     {
         throw new ArgumentOutOfRangeException("invalid string position");
     }
 
-    internal static void ThrowLengthError(std.NarrowString* d)
+    internal static void ThrowLengthError(std.NarrowString* self)
     {
         throw new InvalidOperationException("string too long");
     }
 
-    internal static std.NarrowString* StringAssign(std.NarrowString* d, std.NarrowString* right)
+    internal static std.NarrowString* StringAssign(std.NarrowString* self, std.NarrowString* right)
     {
-        if (d != right)
+        if (self != right)
         {
-            NativeStringAssign(d, StringConstData(right), StringSize(right), 1);
+            NativeStringAssign(self, StringConstData(right), StringSize(right), 1);
         }
-        return d;
+        return self;
     }
 
-    internal static std.NarrowString* StringAppend(std.NarrowString* d, uint count, sbyte ch)
+    internal static std.NarrowString* StringAppend(std.NarrowString* self, uint count, sbyte ch)
     {
         for (uint i = 0u; i < count; i++)
         {
-            NativeStringReplace(d, StringSize(d), 0u, &ch, 1u, 1);
+            NativeStringReplace(self, StringSize(self), 0u, &ch, 1u, 1);
         }
-        return d;
+        return self;
     }
 
-    internal static std.NarrowString* StringInsert(std.NarrowString* d, uint off, sbyte* ptr, uint count)
+    internal static std.NarrowString* StringInsert(std.NarrowString* self, uint off, sbyte* ptr, uint count)
     {
-        NativeStringReplace(d, off, 0u, ptr, count, 1);
-        return d;
+        NativeStringReplace(self, off, 0u, ptr, count, 1);
+        return self;
     }
 
-    internal static std.NarrowString* ReplaceString(std.NarrowString* d, uint off, uint n0, sbyte* ptr, uint count)
+    internal static std.NarrowString* ReplaceString(std.NarrowString* self, uint off, uint n0, sbyte* ptr, uint count)
     {
-        NativeStringReplace(d, off, n0, ptr, count, 1);
-        return d;
+        NativeStringReplace(self, off, n0, ptr, count, 1);
+        return self;
     }
 
     internal static int StringCompare(std.NarrowString* left, std.NarrowString* right)
@@ -187,23 +187,23 @@ internal unsafe partial class Module1
         return NativeCompare((byte*)StringConstData(left), StringSize(left), (byte*)right, TraitsLength(right));
     }
 
-    internal static uint FindString(std.NarrowString* d, sbyte* ptr, uint off, uint count)
+    internal static uint FindString(std.NarrowString* self, sbyte* ptr, uint off, uint count)
     {
-        return NativeFind((byte*)StringConstData(d), StringSize(d), off, (byte*)ptr, count);
+        return NativeFind((byte*)StringConstData(self), StringSize(self), off, (byte*)ptr, count);
     }
 
     // std::wstring (28 bytes, 8 characters in place)
-    internal static char* WideStringData(std.WideString* d)
+    internal static char* WideStringData(std.WideString* self)
     {
-        return (char*)NativeStringData(d, 2);
+        return (char*)NativeStringData(self, 2);
     }
 
-    internal static char* WideStringCStr(std.WideString* d)
+    internal static char* WideStringCStr(std.WideString* self)
     {
-        return WideStringData(d);
+        return WideStringData(self);
     }
 
-    internal static std.WideString* WideStringAssign(std.WideString* d, std.WideString* right, uint off, uint count)
+    internal static std.WideString* WideStringAssign(std.WideString* self, std.WideString* right, uint off, uint count)
     {
         uint size = *(uint*)((byte*)right + 16);
         if (size < off)
@@ -211,16 +211,16 @@ internal unsafe partial class Module1
             throw new ArgumentOutOfRangeException("invalid string position");
         }
         count = Math.Min(count, size - off);
-        if (d == right)
+        if (self == right)
         {
-            NativeStringReplace(d, off + count, size, WideStringData(d), 0u, 2);
-            NativeStringReplace(d, 0u, off, WideStringData(d), 0u, 2);
+            NativeStringReplace(self, off + count, size, WideStringData(self), 0u, 2);
+            NativeStringReplace(self, 0u, off, WideStringData(self), 0u, 2);
         }
         else
         {
-            NativeStringAssign(d, WideStringData(right) + off, count, 2);
+            NativeStringAssign(self, WideStringData(right) + off, count, 2);
         }
-        return d;
+        return self;
     }
 
     internal static void InitWideStringAllocator(std.WideStringAllocator* dest, std.WideStringAllocator* src)
@@ -228,80 +228,80 @@ internal unsafe partial class Module1
     }
 
     // std::basic_stringbuf: its streambuf's get area at 4 (first), 8 (next), 12 (end) and put area at 16, 20, 24; the allocator at 68.
-    internal static sbyte* StreamBufEback(std.StreamBuf* d)
+    internal static sbyte* StreamBufEback(std.StreamBuf* self)
     {
-        return *(sbyte**)((byte*)d + 4);
+        return *(sbyte**)((byte*)self + 4);
     }
 
-    internal static sbyte* StreamBufGptr(std.StreamBuf* d)
+    internal static sbyte* StreamBufGptr(std.StreamBuf* self)
     {
-        return *(sbyte**)((byte*)d + 8);
+        return *(sbyte**)((byte*)self + 8);
     }
 
-    internal static sbyte* StreamBufEgptr(std.StreamBuf* d)
+    internal static sbyte* StreamBufEgptr(std.StreamBuf* self)
     {
-        return *(sbyte**)((byte*)d + 12);
+        return *(sbyte**)((byte*)self + 12);
     }
 
-    internal static sbyte* StreamBufPptr(std.StreamBuf* d)
+    internal static sbyte* StreamBufPptr(std.StreamBuf* self)
     {
-        return *(sbyte**)((byte*)d + 20);
+        return *(sbyte**)((byte*)self + 20);
     }
 
-    internal static sbyte* StreamBufEpptr(std.StreamBuf* d)
+    internal static sbyte* StreamBufEpptr(std.StreamBuf* self)
     {
-        return *(sbyte**)((byte*)d + 24);
+        return *(sbyte**)((byte*)self + 24);
     }
 
-    internal static void StreamBufSetg(std.StreamBuf* d, sbyte* first, sbyte* next, sbyte* last)
+    internal static void StreamBufSetg(std.StreamBuf* self, sbyte* first, sbyte* next, sbyte* last)
     {
-        *(sbyte**)((byte*)d + 4) = first;
-        *(sbyte**)((byte*)d + 8) = next;
-        *(sbyte**)((byte*)d + 12) = last;
+        *(sbyte**)((byte*)self + 4) = first;
+        *(sbyte**)((byte*)self + 8) = next;
+        *(sbyte**)((byte*)self + 12) = last;
     }
 
-    internal static void StreamBufSetp(std.StreamBuf* d, sbyte* first, sbyte* next, sbyte* last)
+    internal static void StreamBufSetp(std.StreamBuf* self, sbyte* first, sbyte* next, sbyte* last)
     {
-        *(sbyte**)((byte*)d + 16) = first;
-        *(sbyte**)((byte*)d + 20) = next;
-        *(sbyte**)((byte*)d + 24) = last;
+        *(sbyte**)((byte*)self + 16) = first;
+        *(sbyte**)((byte*)self + 20) = next;
+        *(sbyte**)((byte*)self + 24) = last;
     }
 
-    internal static void StreamBufSetp(std.StreamBuf* d, sbyte* first, sbyte* last)
+    internal static void StreamBufSetp(std.StreamBuf* self, sbyte* first, sbyte* last)
     {
-        StreamBufSetp(d, first, first, last);
+        StreamBufSetp(self, first, first, last);
     }
 
-    internal static sbyte* AllocateChars(std.CharAllocator* d, uint count)
+    internal static sbyte* AllocateChars(std.CharAllocator* self, uint count)
     {
         return (sbyte*)AllocateNative(count);
     }
 
-    internal static void DeallocateChars(std.CharAllocator* d, sbyte* ptr, uint count)
+    internal static void DeallocateChars(std.CharAllocator* self, sbyte* ptr, uint count)
     {
         FreeNative(ptr);
     }
 
     // The vector of 96-byte FNELicense records: first 0, last 4, end 8, allocator 12.
-    internal static uint LicenseCount(std.LicenseVector* d)
+    internal static uint LicenseCount(std.LicenseVector* self)
     {
-        return (uint)((*(int*)((byte*)d + 4) - *(int*)d) / 96);
+        return (uint)((*(int*)((byte*)self + 4) - *(int*)self) / 96);
     }
 
-    internal static void ClearLicenses(std.LicenseVector* d)
+    internal static void ClearLicenses(std.LicenseVector* self)
     {
-        DestroyLicenses(d, *(FNELicense**)d, *(FNELicense**)((byte*)d + 4));
-        *(int*)((byte*)d + 4) = *(int*)d;
+        DestroyLicenses(self, *(FNELicense**)self, *(FNELicense**)((byte*)self + 4));
+        *(int*)((byte*)self + 4) = *(int*)self;
     }
 
-    internal static void ThrowLengthError(std.LicenseVector* d)
+    internal static void ThrowLengthError(std.LicenseVector* self)
     {
         throw new InvalidOperationException("vector<T> too long");
     }
 
-    internal static void ReallocateLicenses(std.LicenseVector* d, uint capacity)
+    internal static void ReallocateLicenses(std.LicenseVector* self, uint capacity)
     {
-        NativeRecordsReallocate((byte**)d, capacity, 96, 96, 28);
+        NativeRecordsReallocate((byte**)self, capacity, 96, 96, 28);
     }
 
     internal static FNELicense* AllocateLicenses(uint count, FNELicense* hint)
@@ -309,9 +309,9 @@ internal unsafe partial class Module1
         return (FNELicense*)AllocateNative(count * 96u);
     }
 
-    internal static void DestroyLicense(FNELicense* d)
+    internal static void DestroyLicense(FNELicense* self)
     {
-        NativeLicenseDestroy((byte*)d, 28);
+        NativeLicenseDestroy((byte*)self, 28);
     }
 
     internal static void AssignLicense(FNELicense* dest, FNELicense* src)
@@ -358,28 +358,28 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static FNELicense* DereferenceLicenseIterator(std.LicenseConstIterator* d)
+    internal static FNELicense* DereferenceLicenseIterator(std.LicenseConstIterator* self)
     {
-        return *(FNELicense**)d;
+        return *(FNELicense**)self;
     }
 
-    internal static void IncrementLicenseIterator(std.LicenseConstIterator* d)
+    internal static void IncrementLicenseIterator(std.LicenseConstIterator* self)
     {
-        *(FNELicense**)d = (FNELicense*)((byte*)*(FNELicense**)d + 96);
+        *(FNELicense**)self = (FNELicense*)((byte*)*(FNELicense**)self + 96);
     }
 
-    internal static std.LicenseConstIterator* InitLicenseConstIterator(std.LicenseConstIterator* d, FNELicense* parg, std._Container_base0* pvector)
+    internal static std.LicenseConstIterator* InitLicenseConstIterator(std.LicenseConstIterator* self, FNELicense* parg, std._Container_base0* pvector)
     {
-        *(FNELicense**)d = parg;
-        AdoptIteratorBase((std._Iterator_base0*)d, pvector);
-        return d;
+        *(FNELicense**)self = parg;
+        AdoptIteratorBase((std._Iterator_base0*)self, pvector);
+        return self;
     }
 
-    internal static void OrphanAllIterators(std._Container_base0* d)
+    internal static void OrphanAllIterators(std._Container_base0* self)
     {
     }
 
-    internal static void AdoptIteratorBase(std._Iterator_base0* d, void* container)
+    internal static void AdoptIteratorBase(std._Iterator_base0* self, void* container)
     {
     }
 
@@ -409,14 +409,14 @@ internal unsafe partial class Module1
     }
 
     // The vector of 112-byte SKU_FNELicense records (a 16-byte head, then the FNELicense).
-    internal static void ThrowLengthError(std.SkuVector* d)
+    internal static void ThrowLengthError(std.SkuVector* self)
     {
         throw new InvalidOperationException("vector<T> too long");
     }
 
-    internal static void ReallocateSkus(std.SkuVector* d, uint capacity)
+    internal static void ReallocateSkus(std.SkuVector* self, uint capacity)
     {
-        NativeRecordsReallocate((byte**)d, capacity, 112, 96, 28);
+        NativeRecordsReallocate((byte**)self, capacity, 112, 96, 28);
     }
 
     internal static SKU_FNELicense* AllocateSkus(uint count, SKU_FNELicense* hint)
@@ -450,31 +450,31 @@ internal unsafe partial class Module1
     }
 
     // The std::deque<unsigned char> of a BitQueue: proxy 0, map 4, map size 8, offset 12, size 16; blocks of 16.
-    internal static void InitBitDeque(std.BitDeque* d)
+    internal static void InitBitDeque(std.BitDeque* self)
     {
         std._Container_proxy* proxy = InitContainerProxy(AllocateProxy(null, 1u));
-        *(std.BitDeque**)proxy = d;
-        *(std._Container_proxy**)d = proxy;
-        *(int*)((byte*)d + 4) = 0;
-        *(int*)((byte*)d + 8) = 0;
-        *(int*)((byte*)d + 12) = 0;
-        *(int*)((byte*)d + 16) = 0;
+        *(std.BitDeque**)proxy = self;
+        *(std._Container_proxy**)self = proxy;
+        *(int*)((byte*)self + 4) = 0;
+        *(int*)((byte*)self + 8) = 0;
+        *(int*)((byte*)self + 12) = 0;
+        *(int*)((byte*)self + 16) = 0;
     }
 
-    internal static void DestroyBitDeque(std.BitDeque* d)
+    internal static void DestroyBitDeque(std.BitDeque* self)
     {
-        byte** map = *(byte***)((byte*)d + 4);
-        uint mapSize = *(uint*)((byte*)d + 8);
+        byte** map = *(byte***)((byte*)self + 4);
+        uint mapSize = *(uint*)((byte*)self + 8);
         for (uint block = 0u; block < mapSize; block++)
         {
-            DeallocateBytes((std.ByteAllocator*)((byte*)d + 20), map[block], 16u);
+            DeallocateBytes((std.ByteAllocator*)((byte*)self + 20), map[block], 16u);
         }
         if (map != null)
         {
-            DeallocateMap((std.DequeMapAllocator*)((byte*)d + 21), map, mapSize);
+            DeallocateMap((std.DequeMapAllocator*)((byte*)self + 21), map, mapSize);
         }
-        DeallocateProxy(null, *(std._Container_proxy**)d, 1u);
-        *(int*)d = 0;
+        DeallocateProxy(null, *(std._Container_proxy**)self, 1u);
+        *(int*)self = 0;
     }
 
     internal static void BitDequePushBack(BitQueue* queue, byte val)
@@ -503,18 +503,18 @@ internal unsafe partial class Module1
         *(uint*)((byte*)d + 16) = size + 1u;
     }
 
-    internal static byte* BitDequeFront(std.BitDeque* d)
+    internal static byte* BitDequeFront(std.BitDeque* self)
     {
         int* iterator = stackalloc int[3];
-        InitBitDequeIterator((std.BitDequeIterator*)iterator, *(uint*)((byte*)d + 12), (std._Container_base12*)d);
+        InitBitDequeIterator((std.BitDequeIterator*)iterator, *(uint*)((byte*)self + 12), (std._Container_base12*)self);
         return DereferenceBitDequeIterator((std.BitDequeIterator*)iterator);
     }
 
-    internal static void BitDequePopFront(std.BitDeque* d)
+    internal static void BitDequePopFront(std.BitDeque* self)
     {
-        uint* offset = (uint*)((byte*)d + 12);
-        uint* size = (uint*)((byte*)d + 16);
-        *offset = *(uint*)((byte*)d + 8) * 16u <= *offset + 1u ? 0u : *offset + 1u;
+        uint* offset = (uint*)((byte*)self + 12);
+        uint* size = (uint*)((byte*)self + 16);
+        *offset = *(uint*)((byte*)self + 8) * 16u <= *offset + 1u ? 0u : *offset + 1u;
         *size = *size - 1u;
         if (*size == 0u)
         {
@@ -522,28 +522,28 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void ThrowLengthError(std.BitDeque* d)
+    internal static void ThrowLengthError(std.BitDeque* self)
     {
         throw new InvalidOperationException("deque<T> too long");
     }
 
     // A deque iterator: proxy 0, next iterator 4, offset 8.
-    internal static void InitBitDequeConstIterator(std.BitDequeConstIterator* d, uint off, std._Container_base12* pdeque)
+    internal static void InitBitDequeConstIterator(std.BitDequeConstIterator* self, uint off, std._Container_base12* pdeque)
     {
-        InitIteratorBase((std._Iterator_base12*)d);
-        *(uint*)((byte*)d + 8) = off;
-        AdoptIteratorBase((std._Iterator_base12*)d, pdeque);
+        InitIteratorBase((std._Iterator_base12*)self);
+        *(uint*)((byte*)self + 8) = off;
+        AdoptIteratorBase((std._Iterator_base12*)self, pdeque);
     }
 
-    internal static void AdoptIteratorBase(std._Iterator_base12* d, std._Container_base12* container)
+    internal static void AdoptIteratorBase(std._Iterator_base12* self, std._Container_base12* container)
     {
-        *(std._Container_proxy**)d = container == null ? null : *(std._Container_proxy**)container;
+        *(std._Container_proxy**)self = container == null ? null : *(std._Container_proxy**)container;
     }
 
-    internal static byte* DereferenceBitDequeConstIterator(std.BitDequeConstIterator* d)
+    internal static byte* DereferenceBitDequeConstIterator(std.BitDequeConstIterator* self)
     {
-        std.BitDeque* deque = **(std.BitDeque***)d;
-        uint offset = *(uint*)((byte*)d + 8);
+        std.BitDeque* deque = **(std.BitDeque***)self;
+        uint offset = *(uint*)((byte*)self + 8);
         uint block = offset / 16u;
         uint mapSize = *(uint*)((byte*)deque + 8);
         if (mapSize <= block)

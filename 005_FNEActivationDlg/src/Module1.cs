@@ -7,151 +7,151 @@ using Microsoft.Win32;
 
 internal partial class Module1
 {
-    internal  static unsafe void StringBufTidy(std.StringBuf* d)
+    internal  static unsafe void StringBufTidy(std.StringBuf* self)
     {
-        if ((((*(int*)((nint)d + 64)) & 1) != 0))
+        if ((((*(int*)((nint)self + 64)) & 1) != 0))
         {
             sbyte* e;
-            if (StreamBufPptr(((std.StreamBuf*)d)) == null)
+            if (StreamBufPptr(((std.StreamBuf*)self)) == null)
             {
-                e = StreamBufEgptr(((std.StreamBuf*)d));
+                e = StreamBufEgptr(((std.StreamBuf*)self));
             }
             else
             {
-                e = StreamBufEpptr(((std.StreamBuf*)d));
+                e = StreamBufEpptr(((std.StreamBuf*)self));
             }
-            DeallocateChars(((std.CharAllocator*)((nint)d + 68)) , StreamBufEback(((std.StreamBuf*)d)) ,((uint)(((nint)e - (nint)StreamBufEback(((std.StreamBuf*)d)))))  );
+            DeallocateChars(((std.CharAllocator*)((nint)self + 68)) , StreamBufEback(((std.StreamBuf*)self)) ,((uint)(((nint)e - (nint)StreamBufEback(((std.StreamBuf*)self)))))  );
         }
-        StreamBufSetg(((std.StreamBuf*)d) , null , null , null );
-        StreamBufSetp(((std.StreamBuf*)d) , null , null );
-        *(int*)((nint)d + 60) = 0;
-        *(int*)((nint)d + 64) = (*(int*)((nint)d + 64)) &  -2 ;
+        StreamBufSetg(((std.StreamBuf*)self) , null , null , null );
+        StreamBufSetp(((std.StreamBuf*)self) , null , null );
+        *(int*)((nint)self + 60) = 0;
+        *(int*)((nint)self + 64) = (*(int*)((nint)self + 64)) &  -2 ;
     }
 
-    internal  static unsafe std.NarrowStringIterator* InitStringIterator(std.NarrowStringIterator* d , sbyte* _Parg , std._Container_base0* _Pstring)
+    internal  static unsafe std.NarrowStringIterator* InitStringIterator(std.NarrowStringIterator* self , sbyte* _Parg , std._Container_base0* _Pstring)
     {
-        AdoptIteratorBase(((std._Iterator_base0*)d) , (void*) _Pstring);
-        *(int*)d = (int)_Parg;
-        return(d);
+        AdoptIteratorBase(((std._Iterator_base0*)self) , (void*) _Pstring);
+        *(int*)self = (int)_Parg;
+        return(self);
     }
-    internal  static unsafe std.NarrowStringIterator* StringIteratorSubtract(std.NarrowStringIterator* d , int _Off)
+    internal  static unsafe std.NarrowStringIterator* StringIteratorSubtract(std.NarrowStringIterator* self , int _Off)
     {
-        return StringIteratorAdd(d ,  -_Off );
+        return StringIteratorAdd(self ,  -_Off );
     }
-    internal  static unsafe std.StreamPos* InitStreamPos(std.StreamPos* d , long _Off)
+    internal  static unsafe std.StreamPos* InitStreamPos(std.StreamPos* self , long _Off)
     {
-        *(long*)d = _Off;
-        *(long*)((nint)d + 8) = 0L;
-        *(int*)((nint)d + 16) = (int)StreamPosInitialState;
-        return(d);
+        *(long*)self = _Off;
+        *(long*)((nint)self + 8) = 0L;
+        *(int*)((nint)self + 16) = (int)StreamPosInitialState;
+        return(self);
     }
-    internal  static unsafe long StreamPosOffset(std.StreamPos* d)
+    internal  static unsafe long StreamPosOffset(std.StreamPos* self)
     {
-        return (*(long*)d + (*(int*)((nint)d + 8)));
+        return (*(long*)self + (*(int*)((nint)self + 8)));
     }
-    internal  static unsafe std.NarrowString* StringAppend(std.NarrowString* d , std.NarrowString* _Right , uint _Roff , uint _Count)
+    internal  static unsafe std.NarrowString* StringAppend(std.NarrowString* self , std.NarrowString* _Right , uint _Roff , uint _Count)
     {
         if ((StringSize(_Right)) < _Roff)
         {
-            ThrowOutOfRange(d);
+            ThrowOutOfRange(self);
         }
         uint e = ((StringSize(_Right)) - _Roff);
         if (e < _Count)
         {
             _Count = e;
         }
-        if (((uint)(StringNpos - (*(int*)((nint)d + 16)))) <= _Count)
+        if (((uint)(StringNpos - (*(int*)((nint)self + 16)))) <= _Count)
         {
-            ThrowLengthError(d);
+            ThrowLengthError(self);
         }
         if ((0u) < _Count)
         {
-            e =((uint)((*(int*)((nint)d + 16)))) + _Count;
+            e =((uint)((*(int*)((nint)self + 16)))) + _Count;
             
-                if(StringGrow(d , e , false))
+                if(StringGrow(self , e , false))
             {
-                TraitsCopy(((StringData(d) + (*(int*)((nint)d + 16))) ), ((StringConstData(_Right) + (int)_Roff) ), _Count);
-                StringSetSize(d , e);
+                TraitsCopy(((StringData(self) + (*(int*)((nint)self + 16))) ), ((StringConstData(_Right) + (int)_Roff) ), _Count);
+                StringSetSize(self , e);
             }
         }
-        return d;
+        return self;
     }
-    internal  static unsafe std.WideString* AssignWideString(std.WideString* d , std.WideString* _Right)
+    internal  static unsafe std.WideString* AssignWideString(std.WideString* self , std.WideString* _Right)
     {
-        return WideStringAssign(d , _Right);
+        return WideStringAssign(self , _Right);
     }
-    internal  static unsafe std.WideStringAllocator* GetWideStringAllocator(std.WideString* d , std.WideStringAllocator* e)
+    internal  static unsafe std.WideStringAllocator* GetWideStringAllocator(std.WideString* self , std.WideStringAllocator* e)
     {
-        InitWideStringAllocator(e , (std.WideStringAllocator*)((nint)d + 24));
+        InitWideStringAllocator(e , (std.WideStringAllocator*)((nint)self + 24));
         return e;
     }
-    internal  static unsafe void LicenseVectorPushBack(std.LicenseVector* d , FNELicense* _Val)
+    internal  static unsafe void LicenseVectorPushBack(std.LicenseVector* self , FNELicense* _Val)
     {
-        if (IsInsideLicenses(d , LicenseAddress(_Val)))
+        if (IsInsideLicenses(self , LicenseAddress(_Val)))
         {
-            uint e =((uint)((((nint)LicenseAddress(_Val) - *(int*)d) / 96)));
-            if ((*(int*)((nint)d + 4)) == (*(int*)((nint)d + 8)))
+            uint e =((uint)((((nint)LicenseAddress(_Val) - *(int*)self) / 96)));
+            if ((*(int*)((nint)self + 4)) == (*(int*)((nint)self + 8)))
             {
-                ReserveLicenses(d , 1u);
+                ReserveLicenses(self , 1u);
             }
-            OrphanLicenseRange(d , (FNELicense*)(*(int*)((nint)d + 4)) , (FNELicense*)(*(int*)((nint)d + 4)));
-            ConstructLicenseValue(((std.LicenseAllocator*)((nint)d + 12)) , (FNELicense*)(*(int*)((nint)d + 4)) , ForwardLicensePointer((FNELicense*)(*(int*)d +((int)((e * 96u))))));
-           *(int*)((nint)d + 4) = (*(int*)((nint)d + 4) + 96);
+            OrphanLicenseRange(self , (FNELicense*)(*(int*)((nint)self + 4)) , (FNELicense*)(*(int*)((nint)self + 4)));
+            ConstructLicenseValue(((std.LicenseAllocator*)((nint)self + 12)) , (FNELicense*)(*(int*)((nint)self + 4)) , ForwardLicensePointer((FNELicense*)(*(int*)self +((int)((e * 96u))))));
+           *(int*)((nint)self + 4) = (*(int*)((nint)self + 4) + 96);
         }
         else
         {
-            if ((*(int*)((nint)d + 4)) == (*(int*)((nint)d + 8)))
+            if ((*(int*)((nint)self + 4)) == (*(int*)((nint)self + 8)))
             {
-                ReserveLicenses(d , 1u);
+                ReserveLicenses(self , 1u);
             }
-            OrphanLicenseRange(d , (FNELicense*)(*(int*)((nint)d + 4)) , (FNELicense*)(*(int*)((nint)d + 4)));
-            ConstructLicenseValue(((std.LicenseAllocator*)((nint)d + 12)) , (FNELicense*)(*(int*)((nint)d + 4)) , ForwardLicensePointer(_Val));
-            *(int*)((nint)d + 4) = (*(int*)((nint)d + 4) + 96);
+            OrphanLicenseRange(self , (FNELicense*)(*(int*)((nint)self + 4)) , (FNELicense*)(*(int*)((nint)self + 4)));
+            ConstructLicenseValue(((std.LicenseAllocator*)((nint)self + 12)) , (FNELicense*)(*(int*)((nint)self + 4)) , ForwardLicensePointer(_Val));
+            *(int*)((nint)self + 4) = (*(int*)((nint)self + 4) + 96);
         }
     }
-    internal  static unsafe std.LicenseIterator* BeginLicenses(std.LicenseVector* d , std.LicenseIterator* e)
+    internal  static unsafe std.LicenseIterator* BeginLicenses(std.LicenseVector* self , std.LicenseIterator* e)
     {
-        InitLicenseIterator(e , (FNELicense*)(*(int*)d) , (std._Container_base0*)d);
+        InitLicenseIterator(e , (FNELicense*)(*(int*)self) , (std._Container_base0*)self);
         return e;
     }
-    internal  static unsafe std.LicenseIterator* EndLicenses(std.LicenseVector* d , std.LicenseIterator* e)
+    internal  static unsafe std.LicenseIterator* EndLicenses(std.LicenseVector* self , std.LicenseIterator* e)
     {
-        InitLicenseIterator(e , (FNELicense*)(*(int*)((nint)d + 4)) , (std._Container_base0*)d);
+        InitLicenseIterator(e , (FNELicense*)(*(int*)((nint)self + 4)) , (std._Container_base0*)self);
         return e;
     }
-    internal  static unsafe std.LicenseAllocator* GetLicenseAllocator(std.LicenseVector* d , std.LicenseAllocator* e)
+    internal  static unsafe std.LicenseAllocator* GetLicenseAllocator(std.LicenseVector* self , std.LicenseAllocator* e)
     {
-        InitLicenseAllocator(e , ((std.LicenseAllocator*)((nint)d + 12)));
+        InitLicenseAllocator(e , ((std.LicenseAllocator*)((nint)self + 12)));
         return e;
     }
-    internal  static unsafe void DestroyLicenses(std.LicenseVector* d , FNELicense* _First , FNELicense* _Last)
+    internal  static unsafe void DestroyLicenses(std.LicenseVector* self , FNELicense* _First , FNELicense* _Last)
     {
-        DestroyLicenseRange(_First , _Last , ((std.LicenseAllocator*)((nint)d + 12)));
+        DestroyLicenseRange(_First , _Last , ((std.LicenseAllocator*)((nint)self + 12)));
     }
-    internal  static unsafe void DeallocateLicenses(std.LicenseAllocator* d , FNELicense* _Ptr , uint __unnamed001)
+    internal  static unsafe void DeallocateLicenses(std.LicenseAllocator* self , FNELicense* _Ptr , uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
-    internal  static unsafe void CheckLicenseIteratorCompat(std.LicenseConstIterator* d , std.LicenseConstIterator* e)
+    internal  static unsafe void CheckLicenseIteratorCompat(std.LicenseConstIterator* self , std.LicenseConstIterator* e)
     {
     }
-    internal  static unsafe void StringBufInit(std.StringBuf* d , sbyte* _Ptr , uint _Count , int _State)
+    internal  static unsafe void StringBufInit(std.StringBuf* self , sbyte* _Ptr , uint _Count , int _State)
     {
-        *(int*)((nint)d + 60) = 0;
-       *(int*)((nint)d + 64) = _State;
-        if ((_Count != 0u) && (((*(int*)((nint)d + 64)) & ((int)6)) != ((int)6)))
+        *(int*)((nint)self + 60) = 0;
+       *(int*)((nint)self + 64) = _State;
+        if ((_Count != 0u) && (((*(int*)((nint)self + 64)) & ((int)6)) != ((int)6)))
         {
-            sbyte* e = AllocateChars(((std.CharAllocator*)((nint)d + 68)) , _Count);
+            sbyte* e = AllocateChars(((std.CharAllocator*)((nint)self + 68)) , _Count);
             TraitsCopy(e , _Ptr , _Count);
-            *(int*)((nint)d + 60) = (int)((e + (int)_Count));
-            if (((((*(int*)((nint)d + 64)) & ((int)4))) == 0))
+            *(int*)((nint)self + 60) = (int)((e + (int)_Count));
+            if (((((*(int*)((nint)self + 64)) & ((int)4))) == 0))
             {
-                StreamBufSetg(((std.StreamBuf*)d) , e , e , ((e + (int)_Count)) );
+                StreamBufSetg(((std.StreamBuf*)self) , e , e , ((e + (int)_Count)) );
             }
-            if (((((*(int*)((nint)d + 64)) & ((int)2))) == 0))
+            if (((((*(int*)((nint)self + 64)) & ((int)2))) == 0))
             {
                 sbyte* f;
-                if (((((*(int*)((nint)d + 64)) & ((int)16))) != 0))
+                if (((((*(int*)((nint)self + 64)) & ((int)16))) != 0))
                 {
                     f = ((e + (int)_Count));
                 }
@@ -160,16 +160,16 @@ internal partial class Module1
                     f = e;
                 }
 
-                StreamBufSetp(((std.StreamBuf*)d) , e ,f ,((e + (int)_Count)) );
-                if (StreamBufGptr(((std.StreamBuf*)d)) == null)
+                StreamBufSetp(((std.StreamBuf*)self) , e ,f ,((e + (int)_Count)) );
+                if (StreamBufGptr(((std.StreamBuf*)self)) == null)
                 {
-                    StreamBufSetg(((std.StreamBuf*)d) , e , null , e );
+                    StreamBufSetg(((std.StreamBuf*)self) , e , null , e );
                 }
             }
-            *(int*)((nint)d + 64) = ((*(int*)((nint)d + 64)) | ((int)1));
+            *(int*)((nint)self + 64) = ((*(int*)((nint)self + 64)) | ((int)1));
         }
     }
-    internal  static unsafe int StringBufGetMode(std.StringBuf* d , int _Mode)
+    internal  static unsafe int StringBufGetMode(std.StringBuf* self , int _Mode)
     {
         int e = 0;
         if ((_Mode & 1) == 0)
@@ -190,28 +190,28 @@ internal partial class Module1
         }
         return e;
     }
-    internal  static unsafe std.NarrowStringIterator* StringIteratorAdd(std.NarrowStringIterator* d , int _Off)
+    internal  static unsafe std.NarrowStringIterator* StringIteratorAdd(std.NarrowStringIterator* self , int _Off)
     {
-       *(int*)d = *(int*)d + _Off;
-        return d;
+       *(int*)self = *(int*)self + _Off;
+        return self;
     }
-    internal  static unsafe FNELicense* DereferenceLicenseIterator(std.LicenseIterator* d)
+    internal  static unsafe FNELicense* DereferenceLicenseIterator(std.LicenseIterator* self)
     {
-        return DereferenceLicenseIterator(((std.LicenseConstIterator*)d));
+        return DereferenceLicenseIterator(((std.LicenseConstIterator*)self));
     }
-    internal  static unsafe std.LicenseIterator* IncrementLicenseIterator(std.LicenseIterator* d)
+    internal  static unsafe std.LicenseIterator* IncrementLicenseIterator(std.LicenseIterator* self)
     {
-        IncrementLicenseIterator(((std.LicenseConstIterator*)d));
-        return d;
+        IncrementLicenseIterator(((std.LicenseConstIterator*)self));
+        return self;
     }
-    internal  static unsafe std.WideString* WideStringAssign(std.WideString* d , std.WideString* _Right)
+    internal  static unsafe std.WideString* WideStringAssign(std.WideString* self , std.WideString* _Right)
     {
-        return WideStringAssign(d , _Right , 0u ,WideStringNpos );
+        return WideStringAssign(self , _Right , 0u ,WideStringNpos );
     }
-    internal  static unsafe bool WideStringInside(std.WideString* d , char* _Ptr)
+    internal  static unsafe bool WideStringInside(std.WideString* self , char* _Ptr)
     {
         bool e = false;
-        if ((_Ptr != null) && ((nuint)WideStringData(d) <= (nuint)_Ptr) && ((nuint)_Ptr < (nuint)((nint)WideStringData(d) + *(int*)((nint)d + 16) * 2)))
+        if ((_Ptr != null) && ((nuint)WideStringData(self) <= (nuint)_Ptr) && ((nuint)_Ptr < (nuint)((nint)WideStringData(self) + *(int*)((nint)self + 16) * 2)))
         {
             e = true;
         }
@@ -221,10 +221,10 @@ internal partial class Module1
         }
         return e;
     }
-    internal  static unsafe bool IsInsideLicenses(std.LicenseVector* d , FNELicense* _Ptr)
+    internal  static unsafe bool IsInsideLicenses(std.LicenseVector* self , FNELicense* _Ptr)
     {
         int e;
-        if (((nuint)_Ptr < (uint)(*(int*)((nint)d + 4))) && ((uint)(*(int*)d) <= (nuint)_Ptr))
+        if (((nuint)_Ptr < (uint)(*(int*)((nint)self + 4))) && ((uint)(*(int*)self) <= (nuint)_Ptr))
         {
             e = 1;
         }
@@ -234,42 +234,42 @@ internal partial class Module1
         }
         return (e != 0);
     }
-    internal  static unsafe void ReserveLicenses(std.LicenseVector* d , uint _Count)
+    internal  static unsafe void ReserveLicenses(std.LicenseVector* self , uint _Count)
     {
-        uint e = LicenseCount(d);
-        if ((LicenseMaxSize(d) - _Count) < e)
+        uint e = LicenseCount(self);
+        if ((LicenseMaxSize(self) - _Count) < e)
         {
-            ThrowLengthError(d);
+            ThrowLengthError(self);
             return;
         }
         e = (e + _Count);
-        if (e <= LicenseCapacity(d))
+        if (e <= LicenseCapacity(self))
         {
             return;
         }
-       ReallocateLicenses(d , GrowLicenseCapacityTo(d ,((uint)(e))) );
+       ReallocateLicenses(self , GrowLicenseCapacityTo(self ,((uint)(e))) );
     }
-    internal  static unsafe void OrphanLicenseRange(std.LicenseVector* d , FNELicense* e , FNELicense* f)
+    internal  static unsafe void OrphanLicenseRange(std.LicenseVector* self , FNELicense* e , FNELicense* f)
     {
     }
-    internal  static unsafe std.LicenseIterator* InitLicenseIterator(std.LicenseIterator* d , FNELicense* _Parg , std._Container_base0* _Pvector)
+    internal  static unsafe std.LicenseIterator* InitLicenseIterator(std.LicenseIterator* self , FNELicense* _Parg , std._Container_base0* _Pvector)
     {
-        InitLicenseConstIterator(((std.LicenseConstIterator*)d) , _Parg , _Pvector);
-        return(d);
+        InitLicenseConstIterator(((std.LicenseConstIterator*)self) , _Parg , _Pvector);
+        return(self);
     }
-    internal  static unsafe uint LicenseCapacity(std.LicenseVector* d)
+    internal  static unsafe uint LicenseCapacity(std.LicenseVector* self)
     {
-        return ((uint)(((*(int*)((nint)d + 8) - *(int*)d) / 96)) );
+        return ((uint)(((*(int*)((nint)self + 8) - *(int*)self) / 96)) );
     }
-    internal  static unsafe uint LicenseMaxSize(std.LicenseVector* d)
+    internal  static unsafe uint LicenseMaxSize(std.LicenseVector* self)
     {
-        return LicenseAllocatorMaxSize(((std.LicenseAllocator*)((nint)d + 12)));
+        return LicenseAllocatorMaxSize(((std.LicenseAllocator*)((nint)self + 12)));
     }
-    internal  static unsafe uint GrowLicenseCapacityTo(std.LicenseVector* d , uint _Count)
+    internal  static unsafe uint GrowLicenseCapacityTo(std.LicenseVector* self , uint _Count)
     {
-        uint e = LicenseCapacity(d);
+        uint e = LicenseCapacity(self);
         uint l;
-        if ((LicenseMaxSize(d) - (e / 2u)) < e)
+        if ((LicenseMaxSize(self) - (e / 2u)) < e)
         {
             l = 0u;
         }
@@ -285,11 +285,11 @@ internal partial class Module1
         }
         return e;
     }
-    internal  static unsafe FNELicense* AllocateLicenses(std.LicenseAllocator* d , uint _Count)
+    internal  static unsafe FNELicense* AllocateLicenses(std.LicenseAllocator* self , uint _Count)
     {
         return AllocateLicenses(_Count , null);
     }
-    internal  static unsafe uint LicenseAllocatorMaxSize(std.LicenseAllocator* d)
+    internal  static unsafe uint LicenseAllocatorMaxSize(std.LicenseAllocator* self)
     {
         uint e = 44739242u;
         uint l;
@@ -404,61 +404,61 @@ internal partial class Module1
         d = CopyLicenseRange(_First , _Last , _Dest , e);
         return(d);
     }
-    internal  static unsafe FNELicense* LicenseVectorUninitCopy(std.LicenseVector* d , FNELicense* _First , FNELicense* _Last , FNELicense* _Ptr)
+    internal  static unsafe FNELicense* LicenseVectorUninitCopy(std.LicenseVector* self , FNELicense* _First , FNELicense* _Last , FNELicense* _Ptr)
     {
-        return UninitializedCopyLicenseRange(_First , _Last , _Ptr , ((std.LicenseAllocator*)((nint)d + 12)));
+        return UninitializedCopyLicenseRange(_First , _Last , _Ptr , ((std.LicenseAllocator*)((nint)self + 12)));
     }
-    internal  static unsafe std.NarrowString* StringInsert(std.NarrowString* d , uint _Off , std.NarrowString* _Right)
+    internal  static unsafe std.NarrowString* StringInsert(std.NarrowString* self , uint _Off , std.NarrowString* _Right)
     {
-        return StringInsert(d , _Off , _Right , 0u ,uint.MaxValue );
+        return StringInsert(self , _Off , _Right , 0u ,uint.MaxValue );
     }
-    internal  static unsafe std.NarrowString* StringInsert(std.NarrowString* d , uint _Off , sbyte* _Ptr)
+    internal  static unsafe std.NarrowString* StringInsert(std.NarrowString* self , uint _Off , sbyte* _Ptr)
     {
-        return StringInsert(d , _Off , _Ptr , TraitsLength(_Ptr));
+        return StringInsert(self , _Off , _Ptr , TraitsLength(_Ptr));
     }
-    internal  static unsafe uint StringCapacity(std.NarrowString* d)
+    internal  static unsafe uint StringCapacity(std.NarrowString* self)
     {
-        return ((uint)((*(int*)((nint)d + 20))) );
+        return ((uint)((*(int*)((nint)self + 20))) );
     }
-    internal  static unsafe void StringReserve(std.NarrowString* d , uint _Newcap)
+    internal  static unsafe void StringReserve(std.NarrowString* self , uint _Newcap)
     {
-        if (((uint)((*(int*)((nint)d + 16)))) <= _Newcap)
+        if (((uint)((*(int*)((nint)self + 16)))) <= _Newcap)
         {
-            if ((((*(int*)((nint)d + 20)) != _Newcap)) == false)
+            if ((((*(int*)((nint)self + 20)) != _Newcap)) == false)
             {
                 return;
             }
-            uint e =((uint)((*(int*)((nint)d + 16))));
-            if (StringGrow(d , _Newcap , true))
+            uint e =((uint)((*(int*)((nint)self + 16))));
+            if (StringGrow(self , _Newcap , true))
             {
-                StringSetSize(d , e);
+                StringSetSize(self , e);
             }
         }
     }
-    internal  static unsafe std.NarrowString* StringInsert(std.NarrowString* d , uint _Off , std.NarrowString* _Right , uint _Roff , uint _Count)
+    internal  static unsafe std.NarrowString* StringInsert(std.NarrowString* self , uint _Off , std.NarrowString* _Right , uint _Roff , uint _Count)
     {
-        if ((((uint)(*(int*)((nint)d + 16))) < _Off) || ((StringSize(_Right)) < _Roff))
+        if ((((uint)(*(int*)((nint)self + 16))) < _Off) || ((StringSize(_Right)) < _Roff))
         {
-            ThrowOutOfRange(d);
+            ThrowOutOfRange(self);
         }
         uint e = ((StringSize(_Right)) - _Roff);
         if (e < _Count)
         {
             _Count = e;
         }
-        if (((uint)(-1 - (*(int*)((nint)d + 16)))) <= _Count)
+        if (((uint)(-1 - (*(int*)((nint)self + 16)))) <= _Count)
         {
-            ThrowLengthError(d);
+            ThrowLengthError(self);
         }
         uint f;
         if ((0u) < _Count)
         {
-            e =((uint)((*(int*)((nint)d + 16)))) + _Count;
+            e =((uint)((*(int*)((nint)self + 16)))) + _Count;
             
-                if(StringGrow(d , e , false))
+                if(StringGrow(self , e , false))
             {
-                TraitsMove((StringData(d) + ((int)(_Off + _Count))) ,(StringData(d) + (int)_Off) , (uint)(((*(int*)((nint)d + 16)) - _Off)));
-                if (d == _Right)
+                TraitsMove((StringData(self) + ((int)(_Off + _Count))) ,(StringData(self) + (int)_Off) , (uint)(((*(int*)((nint)self + 16)) - _Off)));
+                if (self == _Right)
                 {
                     if (_Off < _Roff)
                     {
@@ -469,31 +469,31 @@ internal partial class Module1
                         f =((uint)((_Roff)));
                     }
 
-                    TraitsMove(((StringData(d) + (int)_Off) ) , ((StringData(d) + (int)f)) , _Count);
+                    TraitsMove(((StringData(self) + (int)_Off) ) , ((StringData(self) + (int)f)) , _Count);
                 }
                 else
                 {
-                    TraitsCopy(((StringData(d) + (int)_Off) ) , ((StringConstData(_Right) + (int)_Roff)) , _Count);
+                    TraitsCopy(((StringData(self) + (int)_Off) ) , ((StringConstData(_Right) + (int)_Roff)) , _Count);
                 }
 
-                StringSetSize(d , e);
+                StringSetSize(self , e);
             }
         }
-        return d;
+        return self;
     }
     internal  static unsafe std.NarrowString* ForwardString(std.NarrowString* _Arg)
     {
         return _Arg;
     }
-    internal  static unsafe bool WideStringAllocatorsEqual(std.WideStringAllocator* d , std.WideStringAllocator* e)
+    internal  static unsafe bool WideStringAllocatorsEqual(std.WideStringAllocator* self , std.WideStringAllocator* e)
     {
         return true;
     }
-    internal  static unsafe bool LicenseAllocatorsEqual(std.LicenseAllocator* d , std.LicenseAllocator* e)
+    internal  static unsafe bool LicenseAllocatorsEqual(std.LicenseAllocator* self , std.LicenseAllocator* e)
     {
         return true;
     }
-    internal  static unsafe std._Nonscalar_ptr_iterator_tag LicensePointerCategory(FNELicense* d , FNELicense* e)
+    internal  static unsafe std._Nonscalar_ptr_iterator_tag LicensePointerCategory(FNELicense* self , FNELicense* e)
     {
         std._Nonscalar_ptr_iterator_tag f;
         std._Nonscalar_ptr_iterator_tag l = default(std._Nonscalar_ptr_iterator_tag);
@@ -533,11 +533,11 @@ internal partial class Module1
     {
         return _Arg;
     }
-    internal  static unsafe FNELicense* NullLicense(FNELicense* d)
+    internal  static unsafe FNELicense* NullLicense(FNELicense* self)
     {
         return (FNELicense*)0;
     }
-    internal  static unsafe void DestroyLicenseObject(std.LicenseAllocator* d, FNELicense* _Ptr)
+    internal  static unsafe void DestroyLicenseObject(std.LicenseAllocator* self, FNELicense* _Ptr)
     {
         DestructLicense(_Ptr);
     }
@@ -545,30 +545,30 @@ internal partial class Module1
     {
         DeleteLicense(_Ptr , 0u);
     }
-    internal  static unsafe void* DeleteLicense(FNELicense* d , uint e)
+    internal  static unsafe void* DeleteLicense(FNELicense* self , uint e)
     {
-        DestroyLicense(d);
+        DestroyLicense(self);
         if ((e & 1u) != 0u)
         {
-            delete((void*)d);
+            delete((void*)self);
         }
-        return (void*)d;
+        return (void*)self;
     }
-    internal  static unsafe void ActivationRegEntryAssign(ActivationRegEntry* d , ActivationRegEntry* rhs)
+    internal  static unsafe void ActivationRegEntryAssign(ActivationRegEntry* self , ActivationRegEntry* rhs)
     {
-        UserInfoAssign((UserInfo*)((nint)d + 56) , ((UserInfo*)((nint)rhs + 56)));
-        StringAssign(((std.NarrowString*)((nint)d + 28)) , ((std.NarrowString*)((nint)rhs + 28)));
-        StringAssign(((std.NarrowString*)d) , ((std.NarrowString*)rhs));
-        *(long*)((nint)d + 168) = *(long*)((nint)rhs + 168);
-        *(byte*)((nint)d + 176) = *(byte*)((nint)rhs + 176);
-        *(byte*)((nint)d + 177) = *(byte*)((nint)rhs + 177);
-        *(byte*)((nint)d + 178) = *(byte*)((nint)rhs + 178);
-        *(long*)((nint)d + 184) = *(long*)((nint)rhs + 184);
+        UserInfoAssign((UserInfo*)((nint)self + 56) , ((UserInfo*)((nint)rhs + 56)));
+        StringAssign(((std.NarrowString*)((nint)self + 28)) , ((std.NarrowString*)((nint)rhs + 28)));
+        StringAssign(((std.NarrowString*)self) , ((std.NarrowString*)rhs));
+        *(long*)((nint)self + 168) = *(long*)((nint)rhs + 168);
+        *(byte*)((nint)self + 176) = *(byte*)((nint)rhs + 176);
+        *(byte*)((nint)self + 177) = *(byte*)((nint)rhs + 177);
+        *(byte*)((nint)self + 178) = *(byte*)((nint)rhs + 178);
+        *(long*)((nint)self + 184) = *(long*)((nint)rhs + 184);
     }
-    internal  static unsafe bool ActivationRegEntryEquals(ActivationRegEntry* d , ActivationRegEntry* rhs)
+    internal  static unsafe bool ActivationRegEntryEquals(ActivationRegEntry* self , ActivationRegEntry* rhs)
     {
         bool e = false;
-        if (StringEquals(((std.NarrowString*)((nint)d + 28)) , ((std.NarrowString*)((nint)rhs + 28))) && ((*(byte*)((nint)d + 176)) == (*(byte*)((nint)rhs + 176))) && ((*(long*)((nint)d + 168)) == (*(long*)((nint)rhs + 168))) && ((*(byte*)((nint)d + 178)) == (*(byte*)((nint)rhs + 178))) && ((*(long*)((nint)d + 184)) == (*(long*)((nint)rhs + 184))))
+        if (StringEquals(((std.NarrowString*)((nint)self + 28)) , ((std.NarrowString*)((nint)rhs + 28))) && ((*(byte*)((nint)self + 176)) == (*(byte*)((nint)rhs + 176))) && ((*(long*)((nint)self + 168)) == (*(long*)((nint)rhs + 168))) && ((*(byte*)((nint)self + 178)) == (*(byte*)((nint)rhs + 178))) && ((*(long*)((nint)self + 184)) == (*(long*)((nint)rhs + 184))))
         {
             e = true;
         }
@@ -578,12 +578,12 @@ internal partial class Module1
         }
         return e;
     }
-    internal  static unsafe void UserInfoAssign(UserInfo* d , UserInfo* rhs)
+    internal  static unsafe void UserInfoAssign(UserInfo* self , UserInfo* rhs)
     {
-        StringAssign(((std.NarrowString*)d) , ((std.NarrowString*)rhs));
-        StringAssign(((std.NarrowString*)((nint)d + 28)) , ((std.NarrowString*)((nint)rhs + 28)));
-        StringAssign(((std.NarrowString*)((nint)d + 56)) , ((std.NarrowString*)((nint)rhs + 56)));
-        StringAssign(((std.NarrowString*)((nint)d + 84)) , ((std.NarrowString*)((nint)rhs + 84)));
+        StringAssign(((std.NarrowString*)self) , ((std.NarrowString*)rhs));
+        StringAssign(((std.NarrowString*)((nint)self + 28)) , ((std.NarrowString*)((nint)rhs + 28)));
+        StringAssign(((std.NarrowString*)((nint)self + 56)) , ((std.NarrowString*)((nint)rhs + 56)));
+        StringAssign(((std.NarrowString*)((nint)self + 84)) , ((std.NarrowString*)((nint)rhs + 84)));
     }
     internal  static unsafe string GetString(std.NarrowString* str)
     {
@@ -774,14 +774,14 @@ internal partial class Module1
             }
         }
     }
-    internal static  unsafe char* GetWideChars(std.WideString* d)
+    internal static  unsafe char* GetWideChars(std.WideString* self)
     {
-        return WideStringCStr(d);
+        return WideStringCStr(self);
     }
-    internal static  unsafe bool LicenseEquals(FNELicense* d , FNELicense* rhs)
+    internal static  unsafe bool LicenseEquals(FNELicense* self , FNELicense* rhs)
     {
         int e;
-        if (StringEquals(((std.NarrowString*)d) , ((std.NarrowString*)rhs)) && StringEquals(((std.NarrowString*)((nint)d + 28)) , ((std.NarrowString*)((nint)rhs + 28))))
+        if (StringEquals(((std.NarrowString*)self) , ((std.NarrowString*)rhs)) && StringEquals(((std.NarrowString*)((nint)self + 28)) , ((std.NarrowString*)((nint)rhs + 28))))
         {
             e = 1;
         }
@@ -791,13 +791,13 @@ internal partial class Module1
         }
         return (e != 0);
     }
-    internal static  unsafe tm* GetLicenseDateTime(FNELicense* d)
+    internal static  unsafe tm* GetLicenseDateTime(FNELicense* self)
     {
-        return ((tm*)((nint)d + 60));
+        return ((tm*)((nint)self + 60));
     }
-    internal static  unsafe bool bhh(FNELicense* d)
+    internal static  unsafe bool bhh(FNELicense* self)
     {
-        return ((*(byte*)((nint)d + 57)) != 0);
+        return ((*(byte*)((nint)self + 57)) != 0);
     }
     internal static  unsafe int FeatureNameToProductAndLevel(std.NarrowString* featureName , ProdCode* prod , LevCode* lev)
     {
@@ -826,18 +826,18 @@ internal partial class Module1
         }
         return(rv);
     }
-    internal  static  unsafe bool IsLicenseActivated(FNEActivationHelperBase* d, FNELicense* feature)
+    internal  static  unsafe bool IsLicenseActivated(FNEActivationHelperBase* self, FNELicense* feature)
     {
-        return ContainsLicense(((std.LicenseVector*)((nint)d + 4)) , feature);
+        return ContainsLicense(((std.LicenseVector*)((nint)self + 4)) , feature);
     }
-    internal  static  unsafe bool IsFeatureActivated(FNEActivationHelperBase* d , std.LicenseVector* activatedLicenses , std.NarrowString* featureName)
+    internal  static  unsafe bool IsFeatureActivated(FNEActivationHelperBase* self , std.LicenseVector* activatedLicenses , std.NarrowString* featureName)
     {
         return ContainsFeature(activatedLicenses , featureName);
     }
-    internal static  unsafe bool IsLicenseVectorEmpty(std.LicenseVector* d)
+    internal static  unsafe bool IsLicenseVectorEmpty(std.LicenseVector* self)
     {
         int f;
-        if ((*(int*)d) == (*(int*)((nint)d + 4)))
+        if ((*(int*)self) == (*(int*)((nint)self + 4)))
         {
             f = 1;
         }
@@ -847,44 +847,44 @@ internal partial class Module1
         }
         return (f != 0);
     }
-    internal static  unsafe FNELicense* GetLicenseAt(std.LicenseVector* d , uint _Pos)
+    internal static  unsafe FNELicense* GetLicenseAt(std.LicenseVector* self , uint _Pos)
     {
-        return ((FNELicense*)(*(int*)d + (int)(_Pos * 96u)));
+        return ((FNELicense*)(*(int*)self + (int)(_Pos * 96u)));
     }
-    internal static  unsafe std.LicenseConstIterator* InitLicenseConstIterator(std.LicenseConstIterator* d)
+    internal static  unsafe std.LicenseConstIterator* InitLicenseConstIterator(std.LicenseConstIterator* self)
     {
-       *(int*)d = 0;
-        return(d);
+       *(int*)self = 0;
+        return(self);
     }
-    internal static  unsafe bool LicenseVectorBuy(std.LicenseVector* d , uint _Capacity)
+    internal static  unsafe bool LicenseVectorBuy(std.LicenseVector* self , uint _Capacity)
     {
-        *(int*)d = 0;
-       *(int*)((nint)d + 4) = 0;
-        *(int*)((nint)d + 8) = 0;
+        *(int*)self = 0;
+       *(int*)((nint)self + 4) = 0;
+        *(int*)((nint)self + 8) = 0;
         bool e = false;
         if (_Capacity == 0u)
         {
             e = false;
             return(e);
         }
-        if ((LicenseMaxSize(d) < _Capacity))
+        if ((LicenseMaxSize(self) < _Capacity))
         {
-            ThrowLengthError(d);
+            ThrowLengthError(self);
         }
         else
         {
-            *(int*)d = (int)AllocateLicenses(((std.LicenseAllocator*)((nint)d + 12)) , _Capacity);
-           *(int*)((nint)d + 4) = *(int*)d;
-            *(int*)((nint)d + 8) = *(int*)d + (int)_Capacity * 96;
+            *(int*)self = (int)AllocateLicenses(((std.LicenseAllocator*)((nint)self + 12)) , _Capacity);
+           *(int*)((nint)self + 4) = *(int*)self;
+            *(int*)((nint)self + 8) = *(int*)self + (int)_Capacity * 96;
         }
         e = true;
         return(e);
     }
-    internal static  unsafe FNELicense* LicenseVectorUninitCopy(std.LicenseVector* d , std.LicenseConstIterator _First , std.LicenseConstIterator _Last , FNELicense* _Ptr)
+    internal static  unsafe FNELicense* LicenseVectorUninitCopy(std.LicenseVector* self , std.LicenseConstIterator _First , std.LicenseConstIterator _Last , FNELicense* _Ptr)
     {
-        return UninitializedCopyLicenses(_First , _Last , _Ptr , ((std.LicenseAllocator*)((nint)d + 12)));
+        return UninitializedCopyLicenses(_First , _Last , _Ptr , ((std.LicenseAllocator*)((nint)self + 12)));
     }
-    internal static  unsafe std._Nonscalar_ptr_iterator_tag LicensePointerCategory(std.LicenseConstIterator* d , FNELicense** e)
+    internal static  unsafe std._Nonscalar_ptr_iterator_tag LicensePointerCategory(std.LicenseConstIterator* self , FNELicense** e)
     {
         std._Nonscalar_ptr_iterator_tag f;
         std._Nonscalar_ptr_iterator_tag l = default(std._Nonscalar_ptr_iterator_tag);
@@ -895,7 +895,7 @@ internal partial class Module1
     {
         bvp(_Alval , _Pdest , biq(_Src));
     }
-    internal static  unsafe void bvp(std.LicenseAllocator* d , FNELicense* _Ptr , FNELicense* _Val)
+    internal static  unsafe void bvp(std.LicenseAllocator* self , FNELicense* _Ptr , FNELicense* _Val)
     {
         ConstructLicenseCopy(_Ptr , _Val);
     }
@@ -903,11 +903,11 @@ internal partial class Module1
     {
         return _Arg;
     }
-    internal  static  unsafe void MessagePopupMoreLessErrorLog(FNEActivationHelperWin* d , std.NarrowString* inMessage , bool inSpecificErrorDetection)
+    internal  static  unsafe void MessagePopupMoreLessErrorLog(FNEActivationHelperWin* self , std.NarrowString* inMessage , bool inSpecificErrorDetection)
     {
         MessagePopupMoreLessErrorLog(inMessage , inSpecificErrorDetection);
     }
-    internal  static  unsafe void ComposeEmail(FNEActivationHelperWin* d , std.NarrowString* inToAddress , std.NarrowString* inSubject , std.NarrowString* inBody , std.NarrowString* inAttachmentPath)
+    internal  static  unsafe void ComposeEmail(FNEActivationHelperWin* self , std.NarrowString* inToAddress , std.NarrowString* inSubject , std.NarrowString* inBody , std.NarrowString* inAttachmentPath)
     {
         string sBody;
         string sEmailComposition = null;
@@ -940,10 +940,10 @@ internal partial class Module1
     {
         return _mktime64(_Tm);
     }
-    internal static  unsafe bool LicenseNotEquals(FNELicense* d , FNELicense* rhs)
+    internal static  unsafe bool LicenseNotEquals(FNELicense* self , FNELicense* rhs)
     {
         int e;
-        if ((LicenseEquals(d , rhs) == false))
+        if ((LicenseEquals(self , rhs) == false))
         {
             e = 1;
         }
@@ -953,8 +953,8 @@ internal partial class Module1
         }
         return (e != 0);
     }
-    internal static  unsafe void SetLicenseName(FNELicense* d , std.NarrowString* fName)
+    internal static  unsafe void SetLicenseName(FNELicense* self , std.NarrowString* fName)
     {
-        StringAssign(((std.NarrowString*)d) ,fName);
+        StringAssign(((std.NarrowString*)self) ,fName);
     }
 }
