@@ -251,7 +251,7 @@ internal partial class Module1
     // map size 20, offset 24, size 28; blocks of 16.
     internal static unsafe void DequeConstruct(std.BitDeque* self)
     {
-        std._Aux_cont* aux = AllocateGbAux((std.AuxAllocator*)((byte*)self + 4), 1u);
+        std._Aux_cont* aux = AuxAllocatorAllocate((std.AuxAllocator*)((byte*)self + 4), 1u);
         InitAuxContainer(aux, (std._Container_base_aux*)self);
         *(std._Aux_cont**)self = aux;
         *(int*)((byte*)self + 16) = 0;
@@ -268,19 +268,19 @@ internal partial class Module1
         {
             if (map[block] != null)
             {
-                FreeFtBytes((std.ByteAllocator*)((byte*)self + 12), map[block], 16u);
+                ByteAllocatorDeallocate((std.ByteAllocator*)((byte*)self + 12), map[block], 16u);
             }
         }
         if (map != null)
         {
-            FreeGcBytePtrs((std.DequeMapAllocator*)((byte*)self + 8), map, mapSize);
+            DequeMapAllocatorDeallocate((std.DequeMapAllocator*)((byte*)self + 8), map, mapSize);
         }
         ReleaseFxBase((std.fx*)self);
     }
 
     internal static unsafe void FreeAuxObject(std.ga* self)
     {
-        FreeGbAuxBlock((std.AuxAllocator*)((byte*)self + 4), *(std._Aux_cont**)self, 1u);
+        AuxAllocatorDeallocate((std.AuxAllocator*)((byte*)self + 4), *(std._Aux_cont**)self, 1u);
         *(std._Aux_cont**)self = null;
     }
 
@@ -296,7 +296,7 @@ internal partial class Module1
             count = increment;
         }
         uint boxOffset = *(uint*)((byte*)self + 24) / 16u;
-        byte** newMap = AllocateGcPtrs(mapAllocator, *mapSize + count);
+        byte** newMap = DequeMapAllocatorAllocate(mapAllocator, *mapSize + count);
         byte** next = CopyPointerRange(*map + boxOffset, *map + *mapSize, newMap + boxOffset, mapAllocator, default, default);
         if (boxOffset <= count)
         {
@@ -312,7 +312,7 @@ internal partial class Module1
         }
         if (*map != null)
         {
-            FreeGcBytePtrs(mapAllocator, *map, *mapSize);
+            DequeMapAllocatorDeallocate(mapAllocator, *map, *mapSize);
         }
         *map = newMap;
         *mapSize += count;
@@ -337,7 +337,7 @@ internal partial class Module1
         byte** map = *(byte***)((byte*)d + 16);
         if (map[block] == null)
         {
-            map[block] = AllocateFtBytes((std.ByteAllocator*)((byte*)d + 12), 16u);
+            map[block] = ByteAllocatorAllocate((std.ByteAllocator*)((byte*)d + 12), 16u);
         }
         ConstructByte((std.ByteAllocator*)((byte*)d + 12), map[block] + newOffset % 16u, &val);
         *(uint*)((byte*)d + 28) = size + 1u;
@@ -346,8 +346,8 @@ internal partial class Module1
     internal static unsafe byte* DequeFront(std.BitDeque* self)
     {
         int* front = stackalloc int[2];
-        CreateFzFromFs(self, (std.BitDequeIterator*)front);
-        return GetFzBytePointer((std.BitDequeIterator*)front);
+        BitDequeBegin(self, (std.BitDequeIterator*)front);
+        return BitDequeIteratorDereference((std.BitDequeIterator*)front);
     }
 
     internal static unsafe void DequePopFront(std.BitDeque* self)

@@ -1345,23 +1345,23 @@ internal partial class Module1
         FreeAuxObject((std.ga*)self);
     }
 
-    internal static unsafe std.BitDequeIterator* CreateFzFromFs(std.BitDeque* self, std.BitDequeIterator* e)
+    internal static unsafe std.BitDequeIterator* BitDequeBegin(std.BitDeque* self, std.BitDequeIterator* e)
     {
-        InitFzRange(e, (uint)(*(int*)((nint)self + 24)), (std._Container_base_aux*)self);
+        InitBitDequeIterator(e, (uint)(*(int*)((nint)self + 24)), (std._Container_base_aux*)self);
         return e;
     }
 
-    internal static unsafe std.ByteAllocator* InitFtBase(std.ByteAllocator* self)
+    internal static unsafe std.ByteAllocator* InitByteAllocator(std.ByteAllocator* self)
     {
         return self;
     }
 
-    internal static unsafe std.ByteAllocator* AssignFtBase(std.ByteAllocator* self, std.ByteAllocator* e)
+    internal static unsafe std.ByteAllocator* AssignByteAllocator(std.ByteAllocator* self, std.ByteAllocator* e)
     {
         return self;
     }
 
-    internal static unsafe byte* AllocateFtBytes(std.ByteAllocator* self, uint _Count)
+    internal static unsafe byte* ByteAllocatorAllocate(std.ByteAllocator* self, uint _Count)
     {
         return AllocateBytes(_Count, (byte*)null);
     }
@@ -1376,44 +1376,44 @@ internal partial class Module1
         DestroyByteAt(_Ptr);
     }
 
-    internal static unsafe byte* GetFzBytePointer(std.BitDequeIterator* self)
+    internal static unsafe byte* BitDequeIteratorDereference(std.BitDequeIterator* self)
     {
         return DequeIteratorDereference((std.BitDequeConstIterator*)self);
     }
 
-    internal static unsafe uint GetFsFtMax(std.BitDeque* self)
+    internal static unsafe uint BitDequeMaxSize(std.BitDeque* self)
     {
         return GetMaxSize((std.ByteAllocator*)((nint)self + 12));
     }
 
-    internal static unsafe void FreeFtBytes(std.ByteAllocator* self, byte* _Ptr, uint __unnamed001)
+    internal static unsafe void ByteAllocatorDeallocate(std.ByteAllocator* self, byte* _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe void FreeGbAuxBlock(std.AuxAllocator* self, std._Aux_cont* _Ptr, uint __unnamed001)
+    internal static unsafe void AuxAllocatorDeallocate(std.AuxAllocator* self, std._Aux_cont* _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe void FreeGcBytePtrs(std.DequeMapAllocator* self, byte** _Ptr, uint __unnamed001)
+    internal static unsafe void DequeMapAllocatorDeallocate(std.DequeMapAllocator* self, byte** _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe byte** AllocateGcPtrs(std.DequeMapAllocator* self, uint _Count)
+    internal static unsafe byte** DequeMapAllocatorAllocate(std.DequeMapAllocator* self, uint _Count)
     {
         return AllocateBytePointers(_Count, (byte**)null);
     }
 
-    internal static unsafe void DestroyGcPtrs(std.DequeMapAllocator* self, byte** _Ptr)
+    internal static unsafe void DequeMapAllocatorDestroy(std.DequeMapAllocator* self, byte** _Ptr)
     {
         DestroyBytePtr(_Ptr);
     }
 
-    internal static unsafe std.BitDequeIterator* InitFzRange(std.BitDequeIterator* self, uint _Off, std._Container_base_aux* _Pdeque)
+    internal static unsafe std.BitDequeIterator* InitBitDequeIterator(std.BitDequeIterator* self, uint _Off, std._Container_base_aux* _Pdeque)
     {
-        InitGdRange((std.BitDequeConstIterator*)self, _Off, _Pdeque);
+        InitBitDequeConstIterator((std.BitDequeConstIterator*)self, _Off, _Pdeque);
         return self;
     }
 
@@ -1423,7 +1423,7 @@ internal partial class Module1
         return 0u < count ? count : 1u;
     }
 
-    internal static unsafe std.BitDequeConstIterator* InitGdRange(std.BitDequeConstIterator* self, uint _Off, std._Container_base_aux* _Pdeque)
+    internal static unsafe std.BitDequeConstIterator* InitBitDequeConstIterator(std.BitDequeConstIterator* self, uint _Off, std._Container_base_aux* _Pdeque)
     {
         InitGeBase((std.ge*)self);
         if (_Pdeque == null || (uint)(*(int*)((nint)_Pdeque + 24)) > _Off || _Off > (uint)(*(int*)((nint)_Pdeque + 24) + *(int*)((nint)_Pdeque + 28)))
@@ -1447,7 +1447,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std._Aux_cont* AllocateGbAux(std.AuxAllocator* self, uint _Count)
+    internal static unsafe std._Aux_cont* AuxAllocatorAllocate(std.AuxAllocator* self, uint _Count)
     {
         return AllocateAuxObjects(_Count, (std._Aux_cont*)null);
     }
@@ -1465,7 +1465,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe std.DequeMapAllocator* AssignGc(std.DequeMapAllocator* self, std.ByteAllocator* e)
+    internal static unsafe std.DequeMapAllocator* AssignDequeMapAllocator(std.DequeMapAllocator* self, std.ByteAllocator* e)
     {
         return self;
     }
@@ -1474,7 +1474,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe std.AuxAllocator* AssignGb(std.AuxAllocator* self, std.ByteAllocator* e)
+    internal static unsafe std.AuxAllocator* AssignAuxAllocator(std.AuxAllocator* self, std.ByteAllocator* e)
     {
         return self;
     }
