@@ -219,13 +219,13 @@ internal partial class Module1
 
 	internal static unsafe void SetModelDisplayOption(ModelDisplayProperties* self, ModelDisplayOption value)
 	{
-		*(sbyte*)((int)self + 42) = (sbyte)(int)value;
+		*(sbyte*)((int)self + 42) = (sbyte)value;
 		SetDisplayPropertiesChanged(self);
 	}
 
 	internal static unsafe void SetModelDisplayMode(ModelDisplayProperties* self, ModelDisplayMode value)
 	{
-		*(sbyte*)((int)self + 41) = (sbyte)(int)value;
+		*(sbyte*)((int)self + 41) = (sbyte)value;
 		SetDisplayPropertiesChanged(self);
 	}
 

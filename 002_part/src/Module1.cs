@@ -413,7 +413,7 @@ internal partial class Module1 {
 	}
 
 	internal unsafe static void AssignLicenses(std.LicenseVector* self,FNELicense* _First,FNELicense* _Last,std.forward_iterator_tag tag) {
-		uint num=(uint)(int)(((byte*)_Last-(byte*)_First)/88);
+		uint num=(uint)(((byte*)_Last-(byte*)_First)/88);
 		FNELicense** firstSlot=(FNELicense**)self;
 		FNELicense** lastSlot=(FNELicense**)((byte*)self+4);
 		FNELicense** endSlot=(FNELicense**)((byte*)self+8);

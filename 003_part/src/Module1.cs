@@ -1383,7 +1383,7 @@ internal partial class Module1
 				end = StreamBufEgptr((std.StreamBuf*)self);
 			}
 			sbyte* start = StreamBufEback((std.StreamBuf*)self);
-			uint count = (uint)(int)((nint)end - (nint)StreamBufEback((std.StreamBuf*)self));
+			uint count = (uint)((nint)end - (nint)StreamBufEback((std.StreamBuf*)self));
 			DeallocateBytes(start, count, 1u);
 		}
 		StreamBufSetg((std.StreamBuf*)self, null, null, null);
@@ -1453,14 +1453,14 @@ internal partial class Module1
 		sbyte* candidate = (sbyte*)((nint)_Haystack + (int)_Start_at);
 		while (true)
 		{
-			candidate = (sbyte*)memchr(candidate, *_Needle, (uint)(int)((nint)possibleMatchesEnd - (nint)candidate));
+			candidate = (sbyte*)memchr(candidate, *_Needle, (uint)((nint)possibleMatchesEnd - (nint)candidate));
 			if (candidate == null)
 			{
 				return uint.MaxValue;
 			}
 			if (memcmp(candidate, _Needle, _Needle_size) == 0)
 			{
-				return (uint)(int)((nint)candidate - (nint)_Haystack);
+				return (uint)((nint)candidate - (nint)_Haystack);
 			}
 			candidate = (sbyte*)((nint)candidate + 1);
 		}
@@ -1966,7 +1966,7 @@ internal partial class Module1
 			sbyte* found = (sbyte*)memchr((void*)((nint)data + (int)_Off), _Ch, size - _Off);
 			if (found != null)
 			{
-				return (uint)(int)((nint)found - (nint)data);
+				return (uint)((nint)found - (nint)data);
 			}
 		}
 		return uint.MaxValue;
@@ -2730,7 +2730,7 @@ internal partial class Module1
 
 	internal static unsafe byte** CopyPointers(byte** _First, byte** _Last, byte** _Dest)
 	{
-		uint byteCount = (uint)(int)((nint)_Last - (nint)_First);
+		uint byteCount = (uint)((nint)_Last - (nint)_First);
 		memmove(_Dest, _First, byteCount);
 		return (byte**)((nint)_Dest + (int)byteCount);
 	}
