@@ -23,28 +23,28 @@ namespace Huckel
         public double coeff1d;
         public double coeff2d;
 
-        public EHParameter(int i1, int i2, int i3, int i4, int i5, 
-            double d1, double d2, double d3, double e1, double e2, double e3, double e4, 
-            double c1, double c2, double c3, double c4, double c5, double c6)
+        public EHParameter(int atomicNumber, int valenceElectrons, int sQuantumNumber, int pQuantumNumber, int dQuantumNumber, 
+            double sIonisation, double pIonisation, double dIonisation, double sExponent, double pExponent, double dExponent, double dExponent2, 
+            double sCoefficient1, double sCoefficient2, double pCoefficient1, double pCoefficient2, double dCoefficient1, double dCoefficient2)
         {
-            atNum = i1;
-            nv = i2;
-            ns = i3;
-            np = i4;
-            nd = i5;
-            ips = d1;
-            ipp = d2;
-            ipd = d3;
-            exps = e1;
-            expp = e2;
-            expd = e3;
-            expd2 = e4;
-            coeff1s = c1;
-            coeff2s = c2;
-            coeff1p = c3;
-            coeff2p = c4;
-            coeff1d = c5;
-            coeff2d = c6;
+            atNum = atomicNumber;
+            nv = valenceElectrons;
+            ns = sQuantumNumber;
+            np = pQuantumNumber;
+            nd = dQuantumNumber;
+            ips = sIonisation;
+            ipp = pIonisation;
+            ipd = dIonisation;
+            exps = sExponent;
+            expp = pExponent;
+            expd = dExponent;
+            expd2 = dExponent2;
+            coeff1s = sCoefficient1;
+            coeff2s = sCoefficient2;
+            coeff1p = pCoefficient1;
+            coeff2p = pCoefficient2;
+            coeff1d = dCoefficient1;
+            coeff2d = dCoefficient2;
         }
     }
 }
