@@ -682,10 +682,10 @@ internal partial class Module1
 		*(bool*)((int)self + 36) = mod;
 	}
 
-	internal static unsafe cs.cs_ElementState GetElementState(cs.csPeriodicTable* self, int e, float degreesCelsius)
+	internal static unsafe cs.cs_ElementState GetElementState(cs.csPeriodicTable* self, int elementNumber, float degreesCelsius)
 	{
 		cs.cs_ElementState state;
-		cs.csElement* element = GetElementConst(self, e);
+		cs.csElement* element = GetElementConst(self, elementNumber);
 		if (degreesCelsius > *(double*)((int)element + 248))
 		{
 			state = cs.cs_ElementState.Gas;

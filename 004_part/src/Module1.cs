@@ -831,7 +831,7 @@ internal partial class Module1
         return 1;
     }
 
-    internal static unsafe std._Container_base_aux* AssignContainerBase(std._Container_base_aux* self, std._Container_base_aux* e)
+    internal static unsafe std._Container_base_aux* AssignContainerBase(std._Container_base_aux* self, std._Container_base_aux* right)
     {
         return self;
     }
@@ -893,10 +893,10 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void* DestroyFacNode(std._Fac_node* self, uint e)
+    internal static unsafe void* DestroyFacNode(std._Fac_node* self, uint flags)
     {
         ReleaseNodeFacet(self);
-        if ((e & 1u) != 0u)
+        if ((flags & 1u) != 0u)
         {
             delete((void*)self);
         }
@@ -917,7 +917,7 @@ internal partial class Module1
         _Fac_head = node;
     }
 
-    internal static unsafe std.CopyOps* AssignBd(std.CopyOps* self, std.CopyOps* e)
+    internal static unsafe std.CopyOps* AssignBd(std.CopyOps* self, std.CopyOps* right)
     {
         return self;
     }
@@ -1004,12 +1004,12 @@ internal partial class Module1
         return *(long*)((nint)self + 168);
     }
 
-    internal static unsafe UserInfo* CopyUserInfo(UserInfo* self, UserInfo* e)
+    internal static unsafe UserInfo* CopyUserInfo(UserInfo* self, UserInfo* rhs)
     {
-        AssignString((std.NarrowString*)self, (std.NarrowString*)e);
-        AssignString((std.NarrowString*)((nint)self + 28), (std.NarrowString*)((nint)e + 28));
-        AssignString((std.NarrowString*)((nint)self + 56), (std.NarrowString*)((nint)e + 56));
-        AssignString((std.NarrowString*)((nint)self + 84), (std.NarrowString*)((nint)e + 84));
+        AssignString((std.NarrowString*)self, (std.NarrowString*)rhs);
+        AssignString((std.NarrowString*)((nint)self + 28), (std.NarrowString*)((nint)rhs + 28));
+        AssignString((std.NarrowString*)((nint)self + 56), (std.NarrowString*)((nint)rhs + 56));
+        AssignString((std.NarrowString*)((nint)self + 84), (std.NarrowString*)((nint)rhs + 84));
         return self;
     }
 
@@ -1243,7 +1243,7 @@ internal partial class Module1
         return _Where;
     }
 
-    internal static unsafe void delete(void* self, void* e)
+    internal static unsafe void delete(void* ptr, void* place)
     {
     }
 
@@ -1345,10 +1345,10 @@ internal partial class Module1
         FreeAuxObject((std.ga*)self);
     }
 
-    internal static unsafe std.BitDequeIterator* BitDequeBegin(std.BitDeque* self, std.BitDequeIterator* e)
+    internal static unsafe std.BitDequeIterator* BitDequeBegin(std.BitDeque* self, std.BitDequeIterator* result)
     {
-        InitBitDequeIterator(e, (uint)(*(int*)((nint)self + 24)), (std._Container_base_aux*)self);
-        return e;
+        InitBitDequeIterator(result, (uint)(*(int*)((nint)self + 24)), (std._Container_base_aux*)self);
+        return result;
     }
 
     internal static unsafe std.ByteAllocator* InitByteAllocator(std.ByteAllocator* self)
@@ -1356,7 +1356,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.ByteAllocator* AssignByteAllocator(std.ByteAllocator* self, std.ByteAllocator* e)
+    internal static unsafe std.ByteAllocator* AssignByteAllocator(std.ByteAllocator* self, std.ByteAllocator* right)
     {
         return self;
     }
@@ -1465,7 +1465,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe std.DequeMapAllocator* AssignDequeMapAllocator(std.DequeMapAllocator* self, std.ByteAllocator* e)
+    internal static unsafe std.DequeMapAllocator* AssignDequeMapAllocator(std.DequeMapAllocator* self, std.ByteAllocator* right)
     {
         return self;
     }
@@ -1474,7 +1474,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe std.AuxAllocator* AssignAuxAllocator(std.AuxAllocator* self, std.ByteAllocator* e)
+    internal static unsafe std.AuxAllocator* AssignAuxAllocator(std.AuxAllocator* self, std.ByteAllocator* right)
     {
         return self;
     }
@@ -1484,7 +1484,7 @@ internal partial class Module1
         return UncheckedBase(_It, default(std._Unchanged_checked_iterator_base_type_tag));
     }
 
-    internal static unsafe std._Scalar_ptr_iterator_tag GetScalarIteratorTag(byte*** self, byte*** e)
+    internal static unsafe std._Scalar_ptr_iterator_tag GetScalarIteratorTag(byte*** first, byte*** last)
     {
         return default(std._Scalar_ptr_iterator_tag);
     }
@@ -1514,9 +1514,9 @@ internal partial class Module1
         return *_It;
     }
 
-    internal static unsafe std.random_access_iterator_tag* GetRandomAccessTag(std.random_access_iterator_tag* self, byte*** e)
+    internal static unsafe std.random_access_iterator_tag* GetRandomAccessTag(std.random_access_iterator_tag* result, byte*** iterator)
     {
-        return self;
+        return result;
     }
 
     internal static unsafe void FillPointerValues(byte** _First, uint _Count, byte** _Val, std._Range_checked_iterator_tag __unnamed003)

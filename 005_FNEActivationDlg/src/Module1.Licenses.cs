@@ -602,7 +602,7 @@ internal unsafe partial class Module1
         return UninitializedCopySkus(first, last, dest, al, NullSku(first), category);
     }
 
-    internal static std._Nonscalar_ptr_iterator_tag SkuPointerCategory(SKU_FNELicense* self, SKU_FNELicense* e)
+    internal static std._Nonscalar_ptr_iterator_tag SkuPointerCategory(SKU_FNELicense* first, SKU_FNELicense* last)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
@@ -615,7 +615,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static SKU_FNELicense* NullSku(SKU_FNELicense* self)
+    internal static SKU_FNELicense* NullSku(SKU_FNELicense* ptr)
     {
         return null;
     }

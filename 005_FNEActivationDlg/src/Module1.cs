@@ -80,10 +80,10 @@ internal partial class Module1
     {
         return WideStringAssign(self , _Right);
     }
-    internal  static unsafe std.WideStringAllocator* GetWideStringAllocator(std.WideString* self , std.WideStringAllocator* e)
+    internal  static unsafe std.WideStringAllocator* GetWideStringAllocator(std.WideString* self , std.WideStringAllocator* result)
     {
-        InitWideStringAllocator(e , (std.WideStringAllocator*)((nint)self + 24));
-        return e;
+        InitWideStringAllocator(result , (std.WideStringAllocator*)((nint)self + 24));
+        return result;
     }
     internal  static unsafe void LicenseVectorPushBack(std.LicenseVector* self , FNELicense* _Val)
     {
@@ -109,20 +109,20 @@ internal partial class Module1
             *(int*)((nint)self + 4) = (*(int*)((nint)self + 4) + 96);
         }
     }
-    internal  static unsafe std.LicenseIterator* BeginLicenses(std.LicenseVector* self , std.LicenseIterator* e)
+    internal  static unsafe std.LicenseIterator* BeginLicenses(std.LicenseVector* self , std.LicenseIterator* result)
     {
-        InitLicenseIterator(e , (FNELicense*)(*(int*)self) , (std._Container_base0*)self);
-        return e;
+        InitLicenseIterator(result , (FNELicense*)(*(int*)self) , (std._Container_base0*)self);
+        return result;
     }
-    internal  static unsafe std.LicenseIterator* EndLicenses(std.LicenseVector* self , std.LicenseIterator* e)
+    internal  static unsafe std.LicenseIterator* EndLicenses(std.LicenseVector* self , std.LicenseIterator* result)
     {
-        InitLicenseIterator(e , (FNELicense*)(*(int*)((nint)self + 4)) , (std._Container_base0*)self);
-        return e;
+        InitLicenseIterator(result , (FNELicense*)(*(int*)((nint)self + 4)) , (std._Container_base0*)self);
+        return result;
     }
-    internal  static unsafe std.LicenseAllocator* GetLicenseAllocator(std.LicenseVector* self , std.LicenseAllocator* e)
+    internal  static unsafe std.LicenseAllocator* GetLicenseAllocator(std.LicenseVector* self , std.LicenseAllocator* result)
     {
-        InitLicenseAllocator(e , ((std.LicenseAllocator*)((nint)self + 12)));
-        return e;
+        InitLicenseAllocator(result , ((std.LicenseAllocator*)((nint)self + 12)));
+        return result;
     }
     internal  static unsafe void DestroyLicenses(std.LicenseVector* self , FNELicense* _First , FNELicense* _Last)
     {
@@ -132,7 +132,7 @@ internal partial class Module1
     {
         delete((void*)_Ptr);
     }
-    internal  static unsafe void CheckLicenseIteratorCompat(std.LicenseConstIterator* self , std.LicenseConstIterator* e)
+    internal  static unsafe void CheckLicenseIteratorCompat(std.LicenseConstIterator* self , std.LicenseConstIterator* right)
     {
     }
     internal  static unsafe void StringBufInit(std.StringBuf* self , sbyte* _Ptr , uint _Count , int _State)
@@ -249,7 +249,7 @@ internal partial class Module1
         }
        ReallocateLicenses(self , GrowLicenseCapacityTo(self ,((uint)(e))) );
     }
-    internal  static unsafe void OrphanLicenseRange(std.LicenseVector* self , FNELicense* e , FNELicense* f)
+    internal  static unsafe void OrphanLicenseRange(std.LicenseVector* self , FNELicense* first , FNELicense* last)
     {
     }
     internal  static unsafe std.LicenseIterator* InitLicenseIterator(std.LicenseIterator* self , FNELicense* _Parg , std._Container_base0* _Pvector)
@@ -485,15 +485,15 @@ internal partial class Module1
     {
         return _Arg;
     }
-    internal  static unsafe bool WideStringAllocatorsEqual(std.WideStringAllocator* self , std.WideStringAllocator* e)
+    internal  static unsafe bool WideStringAllocatorsEqual(std.WideStringAllocator* self , std.WideStringAllocator* right)
     {
         return true;
     }
-    internal  static unsafe bool LicenseAllocatorsEqual(std.LicenseAllocator* self , std.LicenseAllocator* e)
+    internal  static unsafe bool LicenseAllocatorsEqual(std.LicenseAllocator* self , std.LicenseAllocator* right)
     {
         return true;
     }
-    internal  static unsafe std._Nonscalar_ptr_iterator_tag LicensePointerCategory(FNELicense* self , FNELicense* e)
+    internal  static unsafe std._Nonscalar_ptr_iterator_tag LicensePointerCategory(FNELicense* _First , FNELicense* _Last)
     {
         std._Nonscalar_ptr_iterator_tag f;
         std._Nonscalar_ptr_iterator_tag l = default(std._Nonscalar_ptr_iterator_tag);
@@ -533,7 +533,7 @@ internal partial class Module1
     {
         return _Arg;
     }
-    internal  static unsafe FNELicense* NullLicense(FNELicense* self)
+    internal  static unsafe FNELicense* NullLicense(FNELicense* _Ptr)
     {
         return (FNELicense*)0;
     }
@@ -545,10 +545,10 @@ internal partial class Module1
     {
         DeleteLicense(_Ptr , 0u);
     }
-    internal  static unsafe void* DeleteLicense(FNELicense* self , uint e)
+    internal  static unsafe void* DeleteLicense(FNELicense* self , uint flags)
     {
         DestroyLicense(self);
-        if ((e & 1u) != 0u)
+        if ((flags & 1u) != 0u)
         {
             delete((void*)self);
         }
@@ -884,7 +884,7 @@ internal partial class Module1
     {
         return UninitializedCopyLicenses(_First , _Last , _Ptr , ((std.LicenseAllocator*)((nint)self + 12)));
     }
-    internal static  unsafe std._Nonscalar_ptr_iterator_tag LicensePointerCategory(std.LicenseConstIterator* self , FNELicense** e)
+    internal static  unsafe std._Nonscalar_ptr_iterator_tag LicensePointerCategory(std.LicenseConstIterator* _First , FNELicense** _Dest)
     {
         std._Nonscalar_ptr_iterator_tag f;
         std._Nonscalar_ptr_iterator_tag l = default(std._Nonscalar_ptr_iterator_tag);
